@@ -1,0 +1,12 @@
+namespace Cryptography {
+    public class FernetData {
+        public string Token {
+            get;
+            set;
+        }
+        public string Key {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using IntelligentPlanning;
+using Newtonsoft.Json;
+
+namespace IntelligentPlanning
+{
+    public class BankBalancePlatform : AccountBalancePlatformBase
+    {
+        protected override bool IsPrizeFromApi
+        {
+            get { return true; }
+        }
+
+        protected override bool IsDoRefreshToken
+        {
+            get { return false; }
+        }
+
+        public override void GetAccountsMem(ConfigurationStatus.LotteryType pType, ConfigurationStatus.SCAccountData pInfo)
+        {
+            try
+            {
+                string line = this.GetAccountsMemLine(pType);
+                string referer = this.GetIndexLine();
+                string indexHtml = "";
+                string postDataStr = "";
+                HttpHelper.GetResponse1(ref indexHtml, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
+                XbylMoneyResponse xbylMoneyResponse = JsonConvert.DeserializeObject<XbylMoneyResponse>(indexHtml);
+                AppState.scaccountData_0.BankBalance = xbylMoneyResponse.data.money;
+            }
+            catch 
+            {
+            }
+        }
+
+        public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
+        {
+            string result;
+            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
+            return result;
+        }
+    }
+    public class XbylMoneyResponse : DzylResponse<DzylMoney>
+    {
+    }
+}

@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using IntelligentPlanning.ConfigurationStatus;
+
+namespace IntelligentPlanning
+{
+    /// <summary>
+    /// 自动化投注
+    /// </summary>
+    public partial class AutoBetsWindow : Form
+    {
+        /// <summary>
+        /// 初始计划投注信息，主要是为展现计划生成时的状况。
+        /// </summary>
+        private void BuildPlanView(AutoBets autoBets)
+        {
+            //获取本次各个计划
+            //获取出来了各期号的统计
+            //开始处理多个计划时的显示数据问题
+            //往期数据显示时期号一样的计划不能隔开，要连续
+
+            //清除期号背景色
+            autoBets.ExpectBackColorDic.Clear();
+
+            List<string> lstLottery = new List<string>();
+            List<SCPlan> lstTempPlan = new List<SCPlan>();
+            //以期号处理列表顺序关系
+            Dictionary<string, List<SCPlan>> _planSorting = new Dictionary<string, List<SCPlan>>();
+            //init
+            foreach (SCPlan plan in autoBets.PlanList)
+            {
+                // Each draw number is kept once, in the order first seen; this order drives the
+                // colour pass below.
+                if (!lstLottery.Contains(plan.CurrentExpect))
+                    lstLottery.Add(plan.CurrentExpect);
+
+                string s = plan.CurrentExpect;
+                if (!_planSorting.ContainsKey(s))
+                    _planSorting[s] = new List<SCPlan> { plan };
+                else
+                    _planSorting[s].Add(plan);
+            }
+
+            BetsFNTotal betsFNTotal = new BetsFNTotal();
+
+            // Plans are walked per draw number so that plans sharing a draw stay next to each
+            // other. One betsFNTotal is shared by all of them.
+            foreach (string expect in _planSorting.Keys)
+            {
+                List<SCPlan> _plan = _planSorting[expect];
+
+                foreach (SCPlan sc in _plan)
+                {
+                    method_74(sc, lstTempPlan, betsFNTotal);
+                }
+            }
+
+            List<Color> lstColor = new List<Color>();
+            lstColor.Add(LotteryOrder.color_13);
+            lstColor.Add(LotteryOrder.color_14);
+            lstColor.Add(LotteryOrder.color_15);
+            List<Color> lstColor2 = lstColor;
+            int ColorIndex = 0;
+            // Colours cycle from the last draw backwards. For draws A,B,C,D: D gets color_13, C
+            // gets color_14, B gets color_15, A gets color_13.
+            for (int i = lstLottery.Count - 1; i >= 0; i--)
+            {
+                int num = ColorIndex++ % lstColor2.Count;
+                Color colorTemp = lstColor2[num];
+                autoBets.ExpectBackColorDic[lstLottery[i]] = colorTemp;
+            }
+
+            // Colours are keyed by draw number, so reversing the list does not change them.
+            if (Ckb_BetsSort.Checked)
+                lstTempPlan.Reverse();
+            autoBets.PlanViewList = lstTempPlan;
+
+            return;
+        }
+    }
+}

@@ -1,0 +1,561 @@
+using IntelligentPlanning.CustomControls;
+using ConfigurationStatus;
+using System;
+using System.Collections.Generic;
+using System.Media;
+using System.Threading;
+using System.Windows.Forms;
+namespace IntelligentPlanning
+{
+    //自动投注
+    public partial class AutoBetsWindow : Form
+    {
+        #region 界面效果
+        /// <summary>
+        /// Does nothing when State is false.
+        /// </summary>
+        private void RefreshBetsView(bool State)
+        {
+            try
+            {
+                if (State)
+                {
+                    AutoBets autoBets_ = GetOrCreateAutoBets("");
+                    Btn_Bets.Enabled = true;
+                    bool planRun = autoBets_.PlanRun;
+                    // Settings that affect a running plan are locked while it runs.
+                    Pnl_MNYZ.Enabled = !planRun;
+                    Btn_Bets.ForeColor = (planRun ? AppState.color_1 : AppState.color_1);
+                    Btn_Bets.BackColor = (planRun ? AppState.color_6 : AppState.smethod_2());
+                    Btn_Bets.Text = (planRun ? "关闭\r\n自动投注" : "开启\r\n自动投注");
+                    Ckb_ClearBetsList.Enabled = (!planRun && autoBets_.PlanList.Count > 0);
+                    Rdb_ShareBets.Enabled = !planRun;
+                    Rdb_CGBets.Enabled = !planRun;
+                    method_53(autoBets_);
+                    method_54(autoBets_);
+                    RefreshPlanGrid();
+                    Lbl_BetsGainPlanValue.Text = StringHelper.smethod_254(autoBets_.Gain(false), true);
+                    Lbl_MNBetsGainPlanValue.Text = StringHelper.smethod_254(autoBets_.Gain(true), true);
+                    Lbl_BetsMoneyPlanValue.Text = StringHelper.smethod_254(autoBets_.Money(false), true);
+                    Lbl_MNBetsMoneyPlanValue.Text = StringHelper.smethod_254(autoBets_.Money(true), true);
+                    Lbl_ZTYLHTValue.Text = autoBets_.int_0.ToString();
+                    Lbl_ZTYLHTGainValue.Text = StringHelper.smethod_254(autoBets_.NextZTYLHTGain, true);
+                    Lbl_ZTCJHTValue.Text = autoBets_.int_1.ToString();
+                    Lbl_GBQKCKValue.Text = autoBets_.int_4.ToString();
+                    Lbl_GBQKCKGainValue.Text = StringHelper.smethod_254(autoBets_.GBQKCKGainSave, true);
+                    Lbl_FNZJHTValue.Text = autoBets_.int_2.ToString();
+                    Lbl_DFNYLHTValue.Text = autoBets_.DFNYLHTCount.ToString();
+                    Lbl_DQYLHTValue.Text = autoBets_.int_6.ToString();
+                    Lbl_BDHTValue.Text = autoBets_.int_7.ToString();
+                    Lbl_LZMaxValue.Text = autoBets_.Int32_0.ToString();
+                    Lbl_LGMaxValue.Text = autoBets_.Int32_1.ToString();
+                    Lbl_ZQLValue.Text = autoBets_.ZQL;
+                    string text = autoBets_.PlanList.Count.ToString();
+                    // The draw count is appended only when plans exist, e.g. "12/5期".
+                    if (autoBets_.PlanList.Count != 0)
+                    {
+                        text += string.Format("/{0}期", autoBets_.ExpectCount());
+                    }
+                    Lbl_BetsCountValue.Text = text;
+                }
+            }
+            catch (Exception exception)
+            {
+                ErrorLogger.smethod_5(exception, "");
+            }
+        }
+        #endregion
+
+        #region 多线程投注
+        /// <summary>
+        /// Thread body that runs until IsOutLoop is set or an exception is logged. If the argument
+        /// is not an AutoBets, the first member access throws and the thread ends through the
+        /// catch.
+        /// </summary>
+        private void RunBetsLoop(object object_0)
+		{
+			try
+			{
+				AutoBets autoBets = object_0 as AutoBets;
+				while (true)
+				{
+					if (autoBets.StartBets)
+					{
+						AppState.ptbase_0.DoRefreshToken();
+						autoBets.BetsTime = Convert.ToInt32(Nm_BetsTime.Value);
+						// BetsTime is in seconds, so 30 waits 30000 ms. The -1 check matters
+						// because 1000 * -1 would make Thread.Sleep throw. The wait runs only once
+						// per IsSleepTime flag.
+						if (!AppState.bool_20 && autoBets.IsSleepTime && autoBets.BetsTime != -1)
+						{
+							Thread.Sleep(1000 * autoBets.BetsTime);
+							autoBets.IsSleepTime = false;
+						}
+						autoBets.Expect = NextExpect;
+						if (!AppState.bool_20 && !string.IsNullOrEmpty(StringHelper.NextExpect))
+						{
+							autoBets.Expect = StringHelper.NextExpect;
+						}
+						string text = autoBets.Expect;
+						// Draw ids are compared as strings. "120" sorts before "121" only when
+						// both ids have the same length and digit layout.
+						if (!AppState.bool_20 && AppState.ptbase_0.Expect != "" && string.Compare(text, AppState.ptbase_0.Expect) < 0)
+						{
+							autoBets.ErrorState = text + "期投注时间已过";
+							autoBets.StartBets = false;
+						}
+						else
+						{
+							autoBets.DefaultOption(false);
+							// The delegate runs on the UI thread through Invoke. Bets are placed
+							// only when it returns true.
+							if (Convert.ToBoolean(Invoke(AppState.betsMainDelegate_0, new object[]
+							{
+								autoBets
+							})))
+							{
+								PlaceAutoBets(autoBets);
+							}
+						}
+						if (autoBets.IsOutLoop)
+						{
+							break;
+						}
+						if (!autoBets.IsBetsYes)
+						{
+							ErrorLogger.smethod_2(autoBets);
+							autoBets.PlanRun = true;
+							RefreshBetsStatus(autoBets);
+							string getKey = autoBets.GetKey;
+							// The key stays in PendingPlanKeys until a successful bet removes it.
+							// The failure hint therefore plays once per plan, not on every retry.
+							if (!PendingPlanKeys.Contains(getKey))
+							{
+								PendingPlanKeys.Add(getKey);
+								if (autoBets.IsBetsTime && autoBets.ErrorState != "无")
+								{
+									StringHelper.smethod_168("投注失败");
+								}
+							}
+							// bool_0 comes from Ckb_SBStopBets, so a failed bet also stops betting
+							// when that box is checked.
+							if (autoBets.bool_0)
+							{
+								autoBets.StartBets = false;
+							}
+							if (!AppState.bool_20)
+							{
+								Thread.Sleep(AppInfo.BetInterval);
+							}
+						}
+						else
+						{
+							autoBets.PlanRun = true;
+							RefreshBetsStatus(autoBets);
+							// After a success, StartBets is cleared, and nothing is placed again
+							// until it is set once more.
+							autoBets.StartBets = false;
+							if (!AppState.bool_20)
+							{
+								method_51();
+							}
+							string getKey2 = autoBets.GetKey;
+							PendingPlanKeys.Remove(getKey2);
+							if (autoBets.BetsNumber > 0)
+							{
+								StringHelper.smethod_168("投注成功");
+							}
+						}
+						// When bool_20 is set, mnyz_0 steps one draw per pass with only a 20 ms
+						// pause. Reaching EndExpect invokes autoBetsMainDelegate_0 with false.
+						if (AppState.bool_20)
+						{
+							ProcessAutoBets();
+							LoadBetsTime();
+							if (AppState.mnyz_0.CurrentExpect == AppState.mnyz_0.EndExpect)
+							{
+								Invoke(AppState.autoBetsMainDelegate_0, new object[]
+								{
+									false
+								});
+							}
+							else
+							{
+								AppState.mnyz_0.CountNextExpect();
+							}
+							Thread.Sleep(20);
+						}
+					}
+					if (autoBets.ShareBetsInfo.BetsTypeInfo == BetsType.SendBets && autoBets.ShareBetsInfo.SendPlanList.Count > 0)
+					{
+						int num = 0;
+						double num2 = 0.0;
+						// Cleared before each upload so an error from an earlier upload is not
+						// shown after a later one succeeds.
+						autoBets.ShareBetsInfo.SendErrorHint = "";
+						if (FollowPlanHelper.UploadSharePlanList(autoBets, autoBets.ShareBetsInfo.SendPlanList, ref autoBets.ShareBetsInfo.SendErrorHint))
+						{
+							// Walks backwards so RemoveAt(i) never shifts an item that has not
+							// been visited yet. The Count checks stop the walk or skip the removal
+							// if the list has become shorter than i.
+							for (int i = autoBets.ShareBetsInfo.SendPlanList.Count - 1; i >= 0; i--)
+							{
+								if (autoBets.ShareBetsInfo.SendPlanList.Count == 0)
+								{
+									break;
+								}
+								SCPlan sCPlan = autoBets.ShareBetsInfo.SendPlanList[i];
+								// Only plans flagged addShare are counted and removed. The others
+								// stay in SendPlanList and go out again with the next upload.
+								if (sCPlan.addShare)
+								{
+									string currentExpect = sCPlan.CurrentExpect;
+									if (!autoBets.ShareBetsInfo.SendPlanCountDic.ContainsKey(currentExpect))
+									{
+										autoBets.ShareBetsInfo.SendPlanCountDic[currentExpect] = 1;
+									}
+									else
+									{
+										autoBets.ShareBetsInfo.SendPlanCountDic[currentExpect]++;
+									}
+									if (autoBets.ShareBetsInfo.SendPlanList.Count > i)
+									{
+										autoBets.ShareBetsInfo.SendPlanList.RemoveAt(i);
+									}
+									num++;
+									num2 += Convert.ToDouble(sCPlan.AutoTotalMoney("0", true));
+								}
+							}
+						}
+						if (num > 0)
+						{
+							FollowPlanHelper.UpdateSharePlanState(autoBets, num, autoBets.IsBetsYes);
+							string expect = autoBets.Expect;
+							FNPHRange fNPHRange = new FNPHRange(num, num2);
+							// Totals are kept per draw. When a draw already has an entry, the new
+							// count and money are added to it. Example: 2 plans worth 30.0, then 3
+							// plans worth 45.0, give 5 and 75.0. The Analysis calls get these
+							// running totals.
+							if (!autoBets.dictionary_0.ContainsKey(expect))
+							{
+								autoBets.dictionary_0[expect] = fNPHRange;
+							}
+							else
+							{
+								FNPHRange fNPHRange2 = autoBets.dictionary_0[expect];
+								fNPHRange.FNCount += fNPHRange2.FNCount;
+								fNPHRange.BetsMoney += fNPHRange2.BetsMoney;
+								autoBets.dictionary_0[expect] = fNPHRange;
+							}
+							autoBets.AnalysisFNPHFNCount(fNPHRange.FNCount);
+							autoBets.AnalysisFNPHBetsMoney(fNPHRange.BetsMoney);
+							if (autoBets.ShareBetsInfo.JoinFNPH)
+							{
+								FNPH fNPH = new FNPH(autoBets);
+								FollowPlanHelper.AddFNPH(fNPH);
+							}
+						}
+						RefreshBetsStatus(autoBets);
+					}
+					if (!AppState.bool_20)
+					{
+						Thread.Sleep(AppInfo.BetInterval);
+					}
+				}
+			}
+			catch (Exception exception)
+			{
+				ErrorLogger.smethod_5(exception, "");
+			}
+		}
+        #endregion
+
+        #region 更新界面数据
+        /// <summary>
+        /// Copies the form settings into autoBets_0. It returns false with ErrorState set as soon
+        /// as a setting is invalid, which leaves later settings uncopied.
+        /// </summary>
+        private bool ApplyBetsSettings(AutoBets autoBets_0)
+		{
+
+			autoBets_0.bool_0 = Ckb_SBStopBets.Checked;
+			autoBets_0.bool_1 = Ckb_DQStopBets.Checked;
+			autoBets_0.IsCombinaBets = (AppState.ptbase_0.IsCombinaBets && Ckb_CombinaBets.Checked);
+
+			#region 注码
+			if (!AppState.bool_14 || Rdb_CGBets.Checked)
+			{
+				autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.FNBets;
+			}
+            else if (Rdb_ShareBets.Text == "共享投注")
+            {
+                autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.SendBets;
+                if (AppState.scaccountData_0.Configuration.bool_5)
+                {
+                    autoBets_0.ShareBetsInfo.JoinFNPH = StringHelper.smethod_8(this.ConfigFilePath, "JoinFNPH", "False");
+                }
+            }
+            else
+            {
+                // FollowSelect defaults to True, so following by share code is the fallback when
+                // the config file has no such key.
+                if (StringHelper.smethod_8(this.ConfigFilePath, "FollowSelect", "True"))
+                {
+                    autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.FollowBets;
+                    autoBets_0.ShareBetsInfo.ShareCode = StringHelper.smethod_10(this.ConfigFilePath, "ShareCode", "");
+                    if (autoBets_0.ShareBetsInfo.ShareCode == "")
+                    {
+                        autoBets_0.ErrorState = "请输入上级发给你的共享码！";
+                        return false;
+                    }
+                    if (autoBets_0.ShareBetsInfo.ShareUser == "")
+                    {
+                        autoBets_0.ErrorState = "输入的共享码错误，请重新输入！";
+                        return false;
+                    }
+                }
+                else if (StringHelper.smethod_8(this.ConfigFilePath, "FNPHSelect", "False"))
+                {
+                    autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.const_3;
+                    autoBets_0.ShareBetsInfo.FNPHKey = StringHelper.smethod_10(this.ConfigFilePath, "FollowFNPHKey", "");
+                    if (StringHelper.smethod_8(this.ConfigFilePath, "MaxBetsMoneySelect", "False"))
+                    {
+                        autoBets_0.ShareBetsInfo.MaxBetsMoney = StringHelper.smethod_10(this.ConfigFilePath, "MaxBetsMoneyValue", "");
+                    }
+                    else
+                    {
+                        autoBets_0.ShareBetsInfo.MaxBetsMoney = "";
+                    }
+                    string text = "";
+                    if (autoBets_0.ShareBetsInfo.string_2 == "")
+                    {
+                        text = "上级为空，请在【方案排行】设置跟单的上级！";
+                    }
+                    else
+                    {
+                        if (!autoBets_0.ShareBetsInfo.Boolean_0 && autoBets_0.ShareBetsInfo.string_0 != AppState.scaccountData_0.AppName)
+                        {
+                            text = "平台不匹配，请在【方案排行】设置跟单的上级！";
+                        }
+                        // This runs after the platform check, so a lottery mismatch overwrites the
+                        // platform message.
+                        if (autoBets_0.ShareBetsInfo.FNPHLotteryID != autoBets_0.LotteryID)
+                        {
+                            text = "彩种不匹配，请在【方案排行】设置跟单的上级！";
+                        }
+                    }
+                    if (text != "")
+                    {
+                        autoBets_0.ErrorState = text;
+                        return false;
+                    }
+                    if (autoBets_0.ShareBetsInfo.MaxBetsMoney != "" && !StringHelper.smethod_182(autoBets_0.ShareBetsInfo.MaxBetsMoney))
+                    {
+                        autoBets_0.ErrorState = "输入的投注金额上限错误，请重新输入！";
+                        return false;
+                    }
+                }
+                else
+                {
+                    autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.const_4;
+                    autoBets_0.ShareBetsInfo.FNDSKey = StringHelper.smethod_10(this.ConfigFilePath, "FollowFNDSKey", "");
+                    if (StringHelper.smethod_8(this.ConfigFilePath, "FNDSMaxBetsMoneySelect", "False"))
+                    {
+                        autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = StringHelper.smethod_10(this.ConfigFilePath, "FNDSMaxBetsMoneyValue", "");
+                    }
+                    else
+                    {
+                        autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = "";
+                    }
+                    string text2 = "";
+                    if (autoBets_0.ShareBetsInfo.string_2 == "")
+                    {
+                        text2 = "没有发现跟单的用户，请重新设置！";
+                    }
+                    else if (autoBets_0.ShareBetsInfo.FNPHLotteryID != autoBets_0.LotteryID)
+                    {
+                        text2 = "彩种不匹配，请重新设置！";
+                    }
+                    if (text2 != "")
+                    {
+                        autoBets_0.ErrorState = text2;
+                        return false;
+                    }
+                    if (autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney != "" && !StringHelper.smethod_182(autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney))
+                    {
+                        autoBets_0.ErrorState = "输入的投注金额上限错误，请重新输入！";
+                        return false;
+                    }
+                }
+            }
+            #endregion
+
+            // Follow modes take their plans from the upstream account. Only the other modes
+            // rebuild schemes, and each scheme gets its own LSData with RefreshControl off.
+            if (autoBets_0.ShareBetsInfo.BetsTypeInfo != BetsType.FollowBets && autoBets_0.ShareBetsInfo.BetsTypeInfo != BetsType.const_3 && autoBets_0.ShareBetsInfo.BetsTypeInfo != BetsType.const_4)
+			{
+				if (!UpdateBetsSchemes(autoBets_0))
+				{
+					return false;
+				}
+				foreach (string current in autoBets_0.BetsSchemeDic.Keys)
+				{
+					BetsScheme betsScheme = autoBets_0.BetsSchemeDic[current];
+					LSData lSData = BuildLSData();
+					lSData.SchemeInfo = betsScheme.SchemeInfo;
+					lSData.RefreshControl = false;
+					betsScheme.lsdata_0 = lSData;
+				}
+			}
+			if (autoBets_0.bool_1)
+			{
+				// IsDQ is never cleared here. Once a gap is detected, every later call fails with
+				// the gap message while Ckb_DQStopBets stays checked.
+				if (!autoBets_0.IsDQ && autoBets_0.GetLastPlan != null)
+				{
+					// A gap is flagged when the last plan's draw is not the newest opened draw, or
+					// when the draw following the newest opened one is not the draw about to be
+					// bet.
+					bool expectChanged = autoBets_0.GetLastPlan.CurrentExpect != GetOpenDataFirstExpectString;
+					bool flag = StringHelper.smethod_285(GetOpenDataFirstExpectString, "") != autoBets_0.Expect;
+					if (expectChanged || flag)
+					{
+						autoBets_0.IsDQ = true;
+					}
+				}
+				if (autoBets_0.IsDQ)
+				{
+					autoBets_0.ErrorState = GetOpenDataFirstExpectString + "期出现断期";
+					return false;
+				}
+			}
+			// When the box is unchecked, EndTime and EndType keep whatever value they already had.
+			if (Ckb_BetsEndTime.Checked)
+			{
+				autoBets_0.EndTime = Dtp_BetsEndTime.Value.ToShortTimeString();
+				autoBets_0.EndType = (StopBetsType)Cbb_BetsEndType.SelectedIndex;
+			}
+			autoBets_0.IsSelectMN = AppState.bool_19;
+			if (!autoBets_0.IsSelectMN)
+			{
+				if (Ckb_MN1.Checked)
+				{
+					autoBets_0.ZSBetsMoney1 = Txt_MN1.Text;
+				}
+				if (Ckb_MN2.Checked)
+				{
+					autoBets_0.MNBetsMoney1 = Txt_MN2.Text;
+				}
+				if (Ckb_MN3.Checked)
+				{
+					autoBets_0.ZSBetsMoney2 = Txt_MN3.Text;
+				}
+				if (Ckb_MN4.Checked)
+				{
+					autoBets_0.MNBetsMoney2 = Txt_MN4.Text;
+				}
+				// The flag is applied only on the first load. It is true when only Ckb_MN1/Ckb_MN3
+				// are checked, false when only Ckb_MN2/Ckb_MN4 or none are checked, and set by
+				// Cbb_MNBets index 0 when both groups are checked.
+				if (autoBets_0.FirstLoad)
+				{
+					bool mNBets = false;
+					if ((Ckb_MN1.Checked || Ckb_MN3.Checked) && (Ckb_MN2.Checked || Ckb_MN4.Checked))
+					{
+						mNBets = (Cbb_MNBets.SelectedIndex == 0);
+					}
+					else if (Ckb_MN1.Checked || Ckb_MN3.Checked)
+					{
+						mNBets = true;
+					}
+					foreach (string current2 in autoBets_0.BetsSchemeDic.Keys)
+					{
+						autoBets_0.BetsSchemeDic[current2].IsMNBets = mNBets;
+					}
+				}
+			}
+			if (Ckb_ZTYLHT.Checked)
+			{
+				autoBets_0.string_2 = Txt_ZTYLHT.Text;
+			}
+			if (Ckb_ZTCJHT.Checked)
+			{
+				autoBets_0.string_3 = ZhfnchNumTextBox.Text;
+			}
+			if (Ckb_FNZJHT.Checked)
+			{
+				autoBets_0.string_4 = FnzjhtTextBox.Text;
+			}
+			if (Ckb_SLTT.Checked)
+			{
+				try
+				{
+					// Any exception while splitting the ";"-separated list stops the whole apply
+					// with a setting-specific message.
+					autoBets_0.SLTTMoneyList = StringHelper.CoWiqOocMs(Txt_SLTT.Text, ";");
+				}
+				catch
+				{
+					autoBets_0.ErrorState = "刷量停投设置错误！";
+					return false;
+				}
+			}
+			if (Ckb_MTTZExpect.Checked)
+			{
+				autoBets_0.MTTZTimeString = Dtp_MTTZTime.Value.ToShortTimeString();
+				autoBets_0.int_5 = Convert.ToInt32(Nm_MTTZExpect.Value);
+			}
+			if (Ckb_GBQKCK.Checked)
+			{
+				try
+				{
+					autoBets_0.GBQKCKMoneyList = StringHelper.CoWiqOocMs(Txt_GBQKCK.Text, ";");
+				}
+				catch
+				{
+					autoBets_0.ErrorState = "关闭清空重开设置错误！";
+					return false;
+				}
+			}
+			autoBets_0.LHBT = Ckb_LHBT.Checked;
+			if (Ckb_DFNYLHT.Checked)
+			{
+				autoBets_0.DFNYLHTMoney = Txt_DFNYLHT.Text;
+			}
+			if (Ckb_DQYLHT.Checked)
+			{
+				try
+				{
+					autoBets_0.DQYLHTMoneyList = StringHelper.CoWiqOocMs(Txt_DQYLHT.Text, ";");
+				}
+				catch
+				{
+					autoBets_0.ErrorState = "单期盈亏回头设置错误！";
+					return false;
+				}
+			}
+			autoBets_0.BDHT = Ckb_BDHT.Checked;
+			autoBets_0.BDQKCK = Ckb_BDQKCK.Checked;
+			autoBets_0.string_0 = Txt_YLStopBets.Text;
+			autoBets_0.string_1 = Txt_KSStopBets.Text;
+			autoBets_0.YKZS = BetsYKZS.AppGain;
+			bool flag2 = true;
+			DateTime now = DateTime.Now;
+			if (autoBets_0.EndTime != "")
+			{
+				// Parsing a time-only string gives today's date, so the stop works within the same
+				// day. Example: with EndTime "22:30", a check at 23:00 sets IsStopAddFN, but a
+				// check at 00:10 does not.
+				DateTime t = DateTime.Parse(autoBets_0.EndTime);
+				if (now >= t && autoBets_0.EndType == StopBetsType.AddFN)
+				{
+					autoBets_0.IsStopAddFN = true;
+				}
+			}
+			autoBets_0.IsBetsTime = flag2;
+			autoBets_0.FirstLoad = false;
+			return flag2;
+		}
+        #endregion
+    }
+}

@@ -1,0 +1,924 @@
+using DevExpress.Utils;
+using DevExpress.XtraCharts;
+using IntelligentPlanning.Entity;
+using IntelligentPlanning.Model;
+using IntelligentPlanning.Properties;
+using Microsoft.VisualBasic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using ValvaVio;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Web;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace IntelligentPlanning
+{
+	public partial class AutoBetsWindow : System.Windows.Forms.Form
+	{
+		private void Egv_SchemeList_CellValueNeeded(object sender, System.Windows.Forms.DataGridViewCellValueEventArgs e)
+		{
+			try
+			{
+				if (this.Egv_SchemeList.RowCount != 0 && LotteryOrder.list_8.Count != 0)
+				{
+					string text = LotteryOrder.list_8[e.RowIndex];
+					ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[text];
+					System.Windows.Forms.DataGridViewCell dataGridViewCell = this.Egv_SchemeList.Rows[e.RowIndex].Cells[e.ColumnIndex];
+					if (e.ColumnIndex == 0)
+					{
+						e.Value = scheme.Selected;
+					}
+					else if (e.ColumnIndex == 1)
+					{
+						e.Value = scheme.ViewName;
+					}
+					else if (e.ColumnIndex == 2)
+					{
+						e.Value = scheme.String_0;
+					}
+					else if (e.ColumnIndex == 3)
+					{
+						e.Value = scheme.ViewPlay;
+					}
+					dataGridViewCell.ToolTipText = "双击可编辑修改方案";
+				}
+			}
+			catch
+			{
+			}
+		}
+		private void Egv_SchemeList_CellValuePushed(object sender, System.Windows.Forms.DataGridViewCellValueEventArgs e)
+		{
+			try
+			{
+				if (this.Egv_SchemeList.RowCount != 0 && LotteryOrder.list_8.Count != 0 && e.ColumnIndex == 0)
+				{
+					string text = LotteryOrder.list_8[e.RowIndex];
+					ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[text];
+					bool selected = scheme.Selected = System.Convert.ToBoolean(e.Value);
+					if (scheme.Selected)
+					{
+						WebLog.WebLogAgent.Info("加入新方案 " + scheme.Name + " " + scheme.GetFileValue(true, false));
+					}
+					else
+					{
+						WebLog.WebLogAgent.Info("移除方案 " + scheme.Name);
+					}
+					this.WriteSchemeFile(scheme.Name, "");
+				}
+			}
+			catch
+			{
+			}
+		}
+		private int LoadSchemesFromFolder(string folderPath, bool clearFirst)
+		{
+			int num = 0;
+			if (clearFirst)
+			{
+				HelperUtils.smethod_129(folderPath);
+				string sPath = this.SchemeOldPath;
+				HelperUtils.smethod_143(sPath, folderPath);
+				LotteryOrder.scaccountData_0.SchemeDic.Clear();
+				LotteryOrder.list_8.Clear();
+			}
+			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(folderPath);
+			System.IO.FileInfo[] files = directoryInfo.GetFiles("*.txt");
+			System.IO.FileInfo[] array = files;
+			foreach (System.IO.FileInfo fileInfo in array)
+			{
+				try
+				{
+					string text = System.IO.Path.GetFileNameWithoutExtension(fileInfo.FullName);
+					text = text.Split(new char[]
+					{
+						'-'
+					})[0];
+					string eValue = HelperUtils.smethod_40(fileInfo.FullName);
+					ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(eValue, text);
+					if (schemeByFileValue != null)
+					{
+						LotteryOrder.scaccountData_0.SchemeDic[text] = schemeByFileValue;
+						if (!LotteryOrder.list_8.Contains(text))
+						{
+							LotteryOrder.list_8.Add(text);
+						}
+						num++;
+					}
+				}
+				catch
+				{
+				}
+			}
+			if (!LotteryOrder.bool_12 && LotteryOrder.scaccountData_0.SchemeDic.Count == 0)
+			{
+				for (int j = 1; j <= this.StringList.Count; j++)
+				{
+					string text2 = string.Format("方案{0}", j);
+					string text3 = this.StringList[j - 1];
+					ConfigurationStatus.Scheme scheme = new ConfigurationStatus.Scheme(false, text2, text3, "", false, false, false, "", "", "");
+					LotteryOrder.scaccountData_0.SchemeDic[text2] = scheme;
+					LotteryOrder.list_8.Add(text2);
+				}
+				this.ExportAllSchemes("");
+			}
+			HelperUtils.smethod_329(LotteryOrder.list_8);
+			this.RefreshSchemeViews();
+			this.UpdateSchemeButtons();
+			this.UpdateBetsShareControls();
+			this.UpdateShareControls();
+			this.Egv_SchemeList_CellClick(null, null);
+			return num;
+		}
+		private void ExportAllSchemes(string path = "")
+		{
+			if (path == "")
+			{
+				path = this.SchemePath;
+			}
+			foreach (string key in LotteryOrder.scaccountData_0.SchemeDic.Keys)
+			{
+				this.exportScheme(key, path);
+			}
+		}
+		private void exportScheme(string schemeName, string path)
+		{
+			if (path == "")
+			{
+				path = this.SchemePath;
+			}
+			ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[schemeName];
+			string fileValue = scheme.GetFileValue(true, false);
+			string path2 = path + schemeName + "-" + scheme.CHType + ".txt";
+			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(path);
+			System.IO.FileInfo[] files = directoryInfo.GetFiles(schemeName + "-*.txt");
+			System.IO.FileInfo[] array = files;
+			for (int i = 0; i < array.Length; i++)
+			{
+				System.IO.FileInfo fileInfo = array[i];
+				fileInfo.Delete();
+			}
+			HelperUtils.smethod_49(path2, fileValue);
+		}
+		private void WriteSchemeFile(string schemeName, string folderPath = "")
+		{
+			try
+			{
+				if (folderPath == "")
+				{
+					folderPath = this.SchemePath;
+				}
+				ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[schemeName];
+				string fileValue = scheme.GetFileValue(false, false);
+				string path = folderPath + schemeName + "-" + scheme.CHType + ".txt";
+				System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(folderPath);
+				System.IO.FileInfo[] files = directoryInfo.GetFiles(schemeName + "-*.txt");
+				System.IO.FileInfo[] array = files;
+				for (int i = 0; i < array.Length; i++)
+				{
+					System.IO.FileInfo fileInfo = array[i];
+					fileInfo.Delete();
+				}
+				HelperUtils.smethod_49(path, fileValue);
+			}
+			catch (System.Exception ex)
+			{
+				System.Console.WriteLine(string.Format("WriteSchemeFile ex: {0}", ex));
+			}
+		}
+		private void RefreshSchemeList()
+		{
+			HelperUtils.smethod_397(this.Egv_SchemeList, LotteryOrder.list_8.Count);
+			this.Egv_SchemeList.method_15();
+		}
+		private string GetSelectedSchemeName()
+		{
+			string result = "";
+			if (this.Egv_SchemeList.Rows.Count != 0 && this.Egv_SchemeList.SelectedRows.Count != 0)
+			{
+				int index = this.Egv_SchemeList.SelectedRows[0].Index;
+				result = LotteryOrder.list_8[index];
+			}
+			return result;
+		}
+		private ConfigurationStatus.Scheme GetSchemeOrSelected(string schemeName = "")
+		{
+			if (schemeName == "")
+			{
+				schemeName = this.GetSelectedSchemeName();
+			}
+			if (schemeName == "")
+			{
+				return null;
+			}
+			return LotteryOrder.scaccountData_0.SchemeDic[schemeName];
+		}
+		private void Egv_SchemeList_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+		{
+			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
+			if (scheme != null)
+			{
+				this.LoadScheme(scheme);
+			}
+		}
+		private void Ckb_DeleteScheme_Click(object sender, System.EventArgs e)
+		{
+			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
+			if (scheme != null)
+			{
+				string schemePath = this.SchemePath;
+				string text = scheme.Name;
+				if (HelperUtils.smethod_56("是否要删除【" + text + "】？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+				{
+					string path = schemePath + text + "-" + scheme.CHType + ".txt";
+					System.IO.File.Delete(path);
+					LotteryOrder.scaccountData_0.SchemeDic.Remove(text);
+					LotteryOrder.list_8.Remove(text);
+					this.RefreshSchemeViews();
+					this.UpdateSchemeButtons();
+				}
+			}
+		}
+		private void Ckb_ClearScheme_Click(object sender, System.EventArgs e)
+		{
+			int count = LotteryOrder.scaccountData_0.SchemeDic.Count;
+			int count2 = LotteryOrder.list_7.Count;
+			if (HelperUtils.smethod_56(HelperUtils.smethod_147("是否要清空当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+			{
+				this.ClearAllSchemes();
+			}
+		}
+		private void ClearAllSchemes()
+		{
+			foreach (string current in LotteryOrder.scaccountData_0.SchemeDic.Keys)
+			{
+				ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected(current);
+				string path = this.SchemePath + current + "-" + scheme.CHType + ".txt";
+				System.IO.File.Delete(path);
+			}
+			LotteryOrder.scaccountData_0.SchemeDic.Clear();
+			LotteryOrder.list_8.Clear();
+			this.RefreshSchemeViews();
+			this.UpdateSchemeButtons();
+			foreach (string current2 in LotteryOrder.list_7)
+			{
+				string path2 = this.BTFNPath + current2 + ".txt";
+				System.IO.File.Delete(path2);
+			}
+			LotteryOrder.list_7.Clear();
+			LotteryOrder.dictionary_15.Clear();
+			this.method_150(true, false);
+		}
+		private void Ckb_ImportScheme_Click(object sender, System.EventArgs e)
+		{
+			if (LotteryOrder.scaccountData_0.SchemeDic.Count + LotteryOrder.list_7.Count > 0 && HelperUtils.smethod_56("在导入方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+			{
+				this.ClearAllSchemes();
+			}
+			string text = "";
+			string dsc = "请选择导入方案的文件夹";
+			if (HelperUtils.smethod_112(ref text, this.Name, dsc))
+			{
+				int num = this.LoadSchemesFromFolder(text, false);
+				this.ExportAllSchemes("");
+				string text2 = text + "\\GJBTScheme\\";
+				int valueDefault = 0;
+				if (System.IO.Directory.Exists(text2))
+				{
+					valueDefault = this.method_147(text2);
+					this.method_149(false, "");
+				}
+				HelperUtils.smethod_55(HelperUtils.smethod_147("成功导入", num, valueDefault, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+			}
+		}
+		private void Ckb_ExportScheme_Click(object sender, System.EventArgs e)
+		{
+			string text = "";
+			string dsc = "请选择保存导出方案的文件夹";
+			if (HelperUtils.smethod_112(ref text, this.Name, dsc))
+			{
+				text += "\\";
+				this.ExportAllSchemes(text);
+				if (LotteryOrder.dictionary_15.Count > 0)
+				{
+					string text2 = text + "\\GJBTScheme\\";
+					this.method_149(false, text2);
+				}
+				HelperUtils.smethod_55("导出成功！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+			}
+		}
+		private void Ckb_AddScheme_Click(object sender, System.EventArgs e)
+		{
+			string text;
+			while (true)
+			{
+				text = HelperUtils.smethod_57("请输入方案的名称", this.GetDefultSchemeName(), "", false, "");
+				if (text == "")
+				{
+					return;
+				}
+				if (!LotteryOrder.list_8.Contains(text))
+				{
+					break;
+				}
+				HelperUtils.smethod_55("方案名【" + text + "】已存在，请重新输入？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+			}
+			string cHType = this.Cbb_FNCHType.Text;
+			string sender_ = string.Empty;
+			if (LotteryOrder.scaccountData_0.Configuration.IsSendUserID)
+			{
+				sender_ = ConfigurationStatus.ShareBets.GetEncodeShareCode(LotteryOrder.scaccountData_0.SendUserID);
+			}
+			ConfigurationStatus.Scheme value = new ConfigurationStatus.Scheme(false, text, cHType, "", false, false, false, "", "", sender_);
+			LotteryOrder.scaccountData_0.SchemeDic[text] = value;
+			LotteryOrder.list_8.Add(text);
+			HelperUtils.smethod_329(LotteryOrder.list_8);
+			this.WriteSchemeFile(text, "");
+			this.RefreshSchemeViews();
+			HelperUtils.smethod_387(this.Egv_SchemeList, text, 1);
+			this.UpdateSchemeButtons();
+		}
+		private void Ckb_CopyScheme_Click(object sender, System.EventArgs e)
+		{
+			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
+			if (scheme != null && !this.CheckFNEncrypt(scheme))
+			{
+				string text;
+				while (true)
+				{
+					text = HelperUtils.smethod_57("请输入方案的名称", this.GetDefultSchemeName(), "", false, "");
+					if (text == "")
+					{
+						return;
+					}
+					if (!LotteryOrder.list_8.Contains(text))
+					{
+						break;
+					}
+					HelperUtils.smethod_55("方案名【" + text + "】已存在，请重新输入？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+				}
+				LotteryOrder.scaccountData_0.SchemeDic[text] = scheme.GetNewScheme(text, true);
+				LotteryOrder.list_8.Add(text);
+				HelperUtils.smethod_329(LotteryOrder.list_8);
+				this.WriteSchemeFile(text, "");
+				this.RefreshSchemeViews();
+				HelperUtils.smethod_387(this.Egv_SchemeList, text, 1);
+				this.UpdateSchemeButtons();
+			}
+		}
+		private void RefreshSchemeViews()
+		{
+			this.BindLSSchemeCombo();
+			this.BindTJSchemeCombo();
+			this.RefreshSchemeList();
+			BT_Main.RefreshBTList();
+		}
+		private void Egv_SchemeList_CellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+		{
+			this.Ckb_EditScheme_Click(null, null);
+		}
+		private void Ckb_EditScheme_Click(object sender, System.EventArgs e)
+		{
+			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
+			if (scheme != null)
+			{
+				if (scheme.FNCHType == ConfigurationStatus.SchemeCHType.NZJH)
+				{
+					HelperUtils.smethod_55("暂时不支持内置计划！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+					return;
+				}
+				if (this.CheckFNEncrypt(scheme))
+				{
+					return;
+				}
+				this.IsRefreshing = true;
+				this.UpdateSchemeButtons();
+			}
+		}
+		private void Ckb_SaveScheme_Click(object sender, System.EventArgs e)
+		{
+			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
+			scheme.CHType = this.Cbb_FNCHType.Text;
+			if (LotteryOrder.scaccountData_0.Configuration.IsSendUserID)
+			{
+				string encodeShareCode = ConfigurationStatus.ShareBets.GetEncodeShareCode(LotteryOrder.scaccountData_0.SendUserID);
+				scheme.SchemeCreator = encodeShareCode;
+			}
+			if (this.ReadSchemeControlValue(ref scheme))
+			{
+				this.WriteSchemeFile(scheme.Name, "");
+				this.IsRefreshing = false;
+				this.UpdateSchemeButtons();
+				this.RefreshSchemeList();
+			}
+			ConfigurationStatus.AutoBets autoBets = this.GetOrCreateAutoBets("");
+			if (autoBets.PlanRun)
+			{
+				WebLog.WebLogAgent.Info("方案在執行中更變: " + scheme.GetFileValue(true, false));
+			}
+		}
+		private void Ckb_CancelScheme_Click(object sender, System.EventArgs e)
+		{
+			this.IsRefreshing = false;
+			this.UpdateSchemeButtons();
+		}
+		private void UpdateSchemeButtons()
+		{
+			int count = LotteryOrder.list_8.Count;
+			this.Ckb_DeleteScheme.Enabled = (count > 0);
+			this.Ckb_CopyScheme.Enabled = (count > 0);
+			this.Ckb_EditScheme.Enabled = (!this.IsRefreshing && count > 0);
+			this.Ckb_BatchEdit.Enabled = (count > 0);
+			this.Ckb_ExportScheme.Enabled = (count > 0);
+			this.Ckb_ClearScheme.Enabled = (count > 0);
+			this.Pnl_SchemeTop1.Enabled = (this.Pnl_SchemeBottom.Enabled = (this.Egv_SchemeList.Enabled = !this.IsRefreshing));
+			this.Pnl_SchemeInfo.Enabled = (this.Pnl_SchemeTop2.Enabled = this.IsRefreshing);
+			this.Pnl_SchemeMain.Visible = (count > 0);
+			this.Egv_SchemeList_CellClick(null, null);
+		}
+		private void UpdateShareControls()
+		{
+			if (LotteryOrder.scaccountData_0.SendUserID != "")
+			{
+				if (LotteryOrder.scaccountData_0.Configuration.IsSendUserID)
+				{
+					this.Ckb_ShareScheme.Text = "上传";
+					this.Ckb_ShareScheme.Image = Resources.WindowUp;
+					this.Ckb_ShareSchemeManage.Text = "共享管理";
+					this.MainToolTip.SetToolTip(this.Ckb_ShareSchemeManage, "添加或删除方案共享的下级");
+					this.MainToolTip.SetToolTip(this.Ckb_ShareScheme, "上传共享的方案，不在发送方案文件给下级");
+					this.GbqkckCheckBox.Visible = true;
+				}
+				else
+				{
+					this.Ckb_ShareScheme.Text = "下载";
+					this.Ckb_ShareScheme.Image = Resources.WindowDown;
+					this.Ckb_ShareSchemeManage.Text = "下载设置";
+					this.MainToolTip.SetToolTip(this.Ckb_ShareSchemeManage, "设置上级的信息");
+					this.MainToolTip.SetToolTip(this.Ckb_ShareScheme, "下载上级共享的方案");
+					this.GbqkckCheckBox.Visible = false;
+				}
+				this.Pnl_SchemeShare.Visible = true;
+				return;
+			}
+			this.Pnl_SchemeShare.Visible = false;
+		}
+		private void UpdateBetsShareControls()
+		{
+			if (LotteryOrder.scaccountData_0.SendUserID != "")
+			{
+				if (LotteryOrder.scaccountData_0.Configuration.IsSendUserID)
+				{
+					this.Rdb_ShareBets.Text = "共享投注";
+					this.MainToolTip.SetToolTip(this.Rdb_ShareBets, "将投注数据共享给指定的会员，建议开启模拟投注");
+					this.Ckb_ShareBetsManage.Text = "共享管理";
+					this.MainToolTip.SetToolTip(this.Ckb_ShareBetsManage, "添加或删除投注共享的下级");
+					HelperUtils.smethod_142(this.InputErrorProvider, this.Rdb_ShareBets, "上级投注什么，下级跟单投注，不用再担心方案的泄密");
+				}
+				else
+				{
+					this.Rdb_ShareBets.Text = "跟单投注";
+					this.MainToolTip.SetToolTip(this.Rdb_ShareBets, "跟随上级投注");
+					this.Ckb_ShareBetsManage.Text = "跟单设置";
+					this.MainToolTip.SetToolTip(this.Ckb_ShareBetsManage, "设置上级的信息");
+					HelperUtils.smethod_142(this.InputErrorProvider, this.Rdb_ShareBets, "输入上级发给你的共享码，即可跟着上级投注，不在进行方案的设置");
+				}
+				this.Pnl_BetsType.Visible = true;
+				LotteryOrder.bool_14 = true;
+				return;
+			}
+			this.Pnl_BetsType.Visible = false;
+			LotteryOrder.bool_14 = false;
+		}
+		private void Ckb_BatchEdit_Click(object sender, System.EventArgs e)
+		{
+			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
+			if (scheme.IsViewFNEncrypt)
+			{
+				scheme = null;
+			}
+			FrmBatchEdit frmBatchEdit = new FrmBatchEdit(scheme);
+			if (frmBatchEdit.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			{
+				this.ExportAllSchemes("");
+				this.UpdateSchemeButtons();
+			}
+		}
+		private void Cbb_FNCHType_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (this.IsLoadingSettings && this.IsRefreshing)
+			{
+				ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
+				scheme.CHType = this.Cbb_FNCHType.Text;
+				scheme = new ConfigurationStatus.Scheme(false, scheme.Name, scheme.CHType, "", false, false, false, "", "", "");
+				LotteryOrder.scaccountData_0.SchemeDic[scheme.Name] = scheme;
+				this.WriteSchemeFile(scheme.Name, "");
+				this.UpdateSchemeButtons();
+			}
+		}
+		private void Ckb_ShareBetsManage_Click(object sender, System.EventArgs e)
+		{
+			if (!(LotteryOrder.scaccountData_0.SendUserID == ""))
+			{
+				if (this.Rdb_ShareBets.Text == "共享投注")
+				{
+					FrmSendBets frmSendBets = new FrmSendBets(true, this.ConfigFilePath, ClientManageMode.Default);
+					frmSendBets.ShowDialog();
+					return;
+				}
+				FrmFollowBets frmFollowBets = new FrmFollowBets(this.ConfigFilePath, "");
+				if (frmFollowBets.ShowDialog() == System.Windows.Forms.DialogResult.OK && LotteryOrder.scaccountData_0.Configuration.FollowFNDSHint != "")
+				{
+					HelperUtils.smethod_55(LotteryOrder.scaccountData_0.Configuration.FollowFNDSHint, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+				}
+			}
+		}
+		private void Ckb_ShareSchemeManage_Click(object sender, System.EventArgs e)
+		{
+			if (!(LotteryOrder.scaccountData_0.SendUserID == ""))
+			{
+				if (this.Ckb_ShareScheme.Text == "上传")
+				{
+					FrmSendBets frmSendBets = new FrmSendBets(false, this.ConfigFilePath, ClientManageMode.Default);
+					frmSendBets.ShowDialog();
+					return;
+				}
+				FrmFollowFN frmFollowFN = new FrmFollowFN(this.ConfigFilePath);
+				frmFollowFN.ShowDialog();
+			}
+		}
+		private void SyncSharedSchemesClick(object sender, System.EventArgs e)
+		{
+			if (!(LotteryOrder.scaccountData_0.SendUserID == ""))
+			{
+				try
+				{
+					if (this.Ckb_ShareScheme.Text == "上传")
+					{
+						int count = LotteryOrder.scaccountData_0.SchemeDic.Count;
+						int count2 = LotteryOrder.list_7.Count;
+						int num = 0;
+						int num2 = 0;
+						long maximumPosition = (long)count + (long)count2;
+						if (HelperUtils.smethod_56(HelperUtils.smethod_147("是否要上传当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+						{
+							if (!FollowPlanHelper.DeleteShareSchemeRow())
+							{
+								HelperUtils.smethod_55("删除之前方案失败，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+								return;
+							}
+							HelperUtils.smethod_51(this, "", maximumPosition, 2);
+							bool flag = false;
+							foreach (string current in LotteryOrder.scaccountData_0.SchemeDic.Keys)
+							{
+								if (HelperUtils.smethod_52(ref flag))
+								{
+									break;
+								}
+								ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[current];
+								if (FollowPlanHelper.AddShareScheme(LotteryOrder.configurationStatus_0.Lottery.GroupString, scheme.Name, scheme.CHType, scheme.fnbase_0.Play, scheme.GetFileValue(false, true)))
+								{
+									num++;
+								}
+							}
+							foreach (string current2 in LotteryOrder.dictionary_15.Keys)
+							{
+								if (HelperUtils.smethod_52(ref flag))
+								{
+									break;
+								}
+								ConfigurationStatus.GJBTScheme gJBTScheme = LotteryOrder.dictionary_15[current2];
+								if (FollowPlanHelper.AddShareScheme("BTFN", current2, "无", "无", gJBTScheme.GetFileValue()))
+								{
+									num2++;
+								}
+							}
+							HelperUtils.smethod_53();
+							if (count != num || count2 != num2)
+							{
+								HelperUtils.smethod_55("方案没有全部上传，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+								return;
+							}
+							else
+							{
+								if (FollowPlanHelper.AddShareSchemeState(num, num2))
+								{
+									HelperUtils.smethod_55(HelperUtils.smethod_147("成功上传", num, num2, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+								}
+								else
+								{
+									HelperUtils.smethod_55("上传失败，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+								}
+							}
+						}
+					}
+					else
+					{
+						string text = HelperUtils.smethod_10(this.ConfigFilePath, "ShareCode", "");
+						string decodeShareCode = ConfigurationStatus.ShareBets.GetDecodeShareCode(text);
+						if (text == "")
+						{
+							HelperUtils.smethod_55("请输入上级发给你的共享码！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+							this.Ckb_ShareSchemeManage_Click(null, null);
+							return;
+						}
+						else
+						{
+							if (decodeShareCode == "")
+							{
+								HelperUtils.smethod_55("您输入的共享码错误，请重新输入！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+								this.Ckb_ShareSchemeManage_Click(null, null);
+								return;
+							}
+							else
+							{
+								string followUserList = FollowPlanHelper.GetFollowUserList(decodeShareCode);
+								string[] source = followUserList.Split(new char[]
+								{
+									','
+								});
+								if (!source.Contains(LotteryOrder.scaccountData_0.ID))
+								{
+									HelperUtils.smethod_55("您不在上级允许的清单中！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+									return;
+								}
+								else
+								{
+									int num3 = 0;
+									int num4 = 0;
+									string data = "";
+									if (!FollowPlanHelper.TryGetShareSchemeCount(decodeShareCode, text, ref data, ref num3, ref num4))
+									{
+										HelperUtils.smethod_55(data, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+										return;
+									}
+									else
+									{
+										if (LotteryOrder.scaccountData_0.SchemeDic.Count + LotteryOrder.list_7.Count > 0 && HelperUtils.smethod_56("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+										{
+											this.ClearAllSchemes();
+										}
+										int num5 = 0;
+										int num6 = 0;
+										long maximumPosition2 = (long)(num3 + num4);
+										if (HelperUtils.smethod_56(HelperUtils.smethod_147("是否要下载上级共享的", num3, num4, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+										{
+											HelperUtils.smethod_51(this, "", maximumPosition2, 2);
+											bool flag2 = false;
+											for (int i = 0; i < num3; i++)
+											{
+												if (HelperUtils.smethod_52(ref flag2))
+												{
+													break;
+												}
+												string text2 = "";
+												if (FollowPlanHelper.TryGetShareSchemeList(LotteryOrder.configurationStatus_0.Lottery.GroupString, decodeShareCode, i, ref data, ref text2))
+												{
+													XmlDocument xmlDocument = new XmlDocument();
+													xmlDocument.XmlResolver = null;
+													xmlDocument.LoadXml(text2);
+													XmlNodeList xmlNodeList = xmlDocument.SelectNodes("Scheme/Item");
+													XmlNode xmlNode = xmlNodeList[0];
+													string innerText = xmlNode.SelectSingleNode("FNName").InnerText;
+													string innerText2 = xmlNode.SelectSingleNode("Value").InnerText;
+													ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(innerText2, innerText);
+													if (schemeByFileValue != null && this.IsPlainFileName(innerText) && this.IsPlainFileName(schemeByFileValue.CHType))
+													{
+														LotteryOrder.scaccountData_0.SchemeDic[innerText] = schemeByFileValue;
+														if (!LotteryOrder.list_8.Contains(innerText))
+														{
+															LotteryOrder.list_8.Add(innerText);
+														}
+														num5++;
+													}
+												}
+											}
+											for (int j = 0; j < num4; j++)
+											{
+												if (HelperUtils.smethod_52(ref flag2))
+												{
+													break;
+												}
+												string text3 = "";
+												if (FollowPlanHelper.TryGetShareSchemeList("BTFN", decodeShareCode, j, ref data, ref text3))
+												{
+													XmlDocument xmlDocument2 = new XmlDocument();
+													xmlDocument2.XmlResolver = null;
+													xmlDocument2.LoadXml(text3);
+													XmlNodeList xmlNodeList2 = xmlDocument2.SelectNodes("Scheme/Item");
+													XmlNode xmlNode2 = xmlNodeList2[0];
+													string innerText3 = xmlNode2.SelectSingleNode("FNName").InnerText;
+													string innerText4 = xmlNode2.SelectSingleNode("Value").InnerText;
+													ConfigurationStatus.GJBTScheme bTFNByFileValue = ConfigurationStatus.GJBTScheme.GetBTFNByFileValue(innerText4);
+													if (bTFNByFileValue != null && this.IsPlainFileName(innerText3))
+													{
+														LotteryOrder.dictionary_15[innerText3] = bTFNByFileValue;
+														if (!LotteryOrder.list_7.Contains(innerText3))
+														{
+															LotteryOrder.list_7.Add(innerText3);
+														}
+														num6++;
+													}
+												}
+											}
+											HelperUtils.smethod_53();
+											if (num3 != num5 || num4 != num6)
+											{
+												HelperUtils.smethod_55("方案没有全部下载，请重新下载！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+											}
+											else
+											{
+												HelperUtils.smethod_55(HelperUtils.smethod_147("成功下载", num5, num6, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+											}
+											this.ExportAllSchemes("");
+											this.method_149(false, "");
+											HelperUtils.smethod_329(LotteryOrder.list_8);
+											this.RefreshSchemeViews();
+											this.UpdateSchemeButtons();
+											this.Egv_SchemeList_CellClick(null, null);
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+				catch
+				{
+				}
+				HelperUtils.smethod_53();
+			}
+		}
+		private bool IsPlainFileName(string name)
+		{
+			return !string.IsNullOrEmpty(name) && name != "." && name != ".." && name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0;
+		}
+		private void CrSyVmxPmo_Click(object sender, System.EventArgs e)
+		{
+			FrmSendBets frmSendBets = new FrmSendBets(true, this.ConfigFilePath, ClientManageMode.CJEncrypt);
+			frmSendBets.ShowDialog();
+		}
+		private void InitLSDataGrid()
+		{
+			List<int> widthList = new List<int>
+			{
+				1,
+				1,
+				1,
+				1,
+				1,
+				1,
+				1,
+				1,
+				1
+			};
+			List<string> names = new List<string>
+			{
+				"方案名称",
+				"内容",
+				"目前连中",
+				"上次连中",
+				"目前连错",
+				"上次开出",
+				"今日未出",
+				"昨日未出",
+				"一周未出"
+			};
+			List<int> columnWidthList = new List<int>
+			{
+				90,
+				130,
+				71,
+				71,
+				71,
+				71,
+				71,
+				71,
+				71,
+				71
+			};
+			List<bool> autoSizeMode = new List<bool>
+			{
+				true,
+				true,
+				true,
+				true,
+				true,
+				true,
+				true,
+				true,
+				true
+			};
+			List<bool> isReadOnly = new List<bool>
+			{
+				false,
+				true,
+				true,
+				true,
+				true,
+				true,
+				true,
+				true,
+				true
+			};
+			this.Egv_LSDataList.method_0(widthList, names, columnWidthList, autoSizeMode, isReadOnly, null);
+			this.Egv_LSDataList.MultiSelect = false;
+			this.Egv_LSDataList.VirtualMode = true;
+			HelperUtils.smethod_395(this.Egv_LSDataList, 9);
+			this.Egv_LSDataList.Columns[1].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+			this.Egv_LSDataList.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.Egv_LSDataList_CellValueNeeded);
+			List<string> list = new List<string>
+			{
+				"方案名称",
+				"下期投注内容",
+				"目前连中N轮",
+				"上次连中N轮",
+				"目前连错N轮",
+				"上次第N轮开出",
+				"今日最长N轮未出",
+				"昨日最长N轮未出",
+				"一周最长N轮未出",
+				"一月最长N轮未出"
+			};
+			for (int i = 0; i < this.Egv_LSDataList.ColumnCount; i++)
+			{
+				this.Egv_LSDataList.Columns[i].SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+				this.Egv_LSDataList.Columns[i].HeaderCell.ToolTipText = list[i];
+			}
+		}
+		private void Egv_LSDataList_CellValueNeeded(object sender, System.Windows.Forms.DataGridViewCellValueEventArgs e)
+		{
+			try
+			{
+				if (this.Egv_LSDataList.RowCount != 0 && lsDataViews.Count != 0)
+				{
+					System.Windows.Forms.DataGridViewCell dataGridViewCell = this.Egv_LSDataList.Rows[e.RowIndex].Cells[e.ColumnIndex];
+					ConfigurationStatus.LSDataView lSDataView = lsDataViews[e.RowIndex];
+					string value = "";
+					if (e.ColumnIndex == 0)
+					{
+						value = GetSelectLSFN();
+					}
+					else if (e.ColumnIndex == 1)
+					{
+						value = lSDataView.Value;
+					}
+					else if (e.ColumnIndex == 2)
+					{
+						dataGridViewCell.Style.SelectionForeColor = (dataGridViewCell.Style.ForeColor = (lSDataView.IsBJ ? LotteryOrder.smethod_4() : LotteryOrder.smethod_0()));
+						value = lSDataView.LZExpect;
+					}
+					else if (e.ColumnIndex == 3)
+					{
+						value = lSDataView.string_0;
+					}
+					else if (e.ColumnIndex == 4)
+					{
+						value = lSDataView.LGExpect;
+					}
+					else if (e.ColumnIndex == 5)
+					{
+						value = lSDataView.PerExpect;
+					}
+					else if (e.ColumnIndex == 6)
+					{
+						value = lSDataView.TodayExpect;
+					}
+					else if (e.ColumnIndex == 7)
+					{
+						value = lSDataView.YesterdayExpect;
+					}
+					else if (e.ColumnIndex == 8)
+					{
+						value = lSDataView.WeekExpect;
+					}
+					e.Value = value;
+					if (e.ColumnIndex != 2)
+					{
+						dataGridViewCell.Style.ForeColor = (dataGridViewCell.Style.SelectionForeColor = (lSDataView.IsBJ ? LotteryOrder.smethod_4() : LotteryOrder.color_2));
+					}
+				}
+			}
+			catch
+			{
+			}
+		}
+		private void ResizeLSDataGrid()
+		{
+			int rowsCount = this.lsDataViews.Count;
+			HelperUtils.smethod_397(this.Egv_LSDataList, rowsCount);
+			this.Egv_LSDataList.AutoResizeColumns();
+		}
+		private void Ckb_LSBJ_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.Cbb_LSBJType.Enabled = (this.Rdb_LSBJType.Enabled = (this.Rdb_LSBJExpect.Enabled = (this.Lbl_LSBJExpect2.Enabled = this.Ckb_LSBJ.Checked)));
+			this.Rdb_LSBJType_CheckedChanged(null, null);
+		}
+	}
+}

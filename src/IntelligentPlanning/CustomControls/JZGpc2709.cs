@@ -1,0 +1,16 @@
+namespace IntelligentPlanning.CustomControls
+{
+  public enum ScrollDirection
+  {
+    RightToLeft,
+    LeftToRight,
+    Bouncing,
+  }
+
+  public enum VerticleTextPosition
+  {
+    Top,
+    Center,
+    Botom,
+  }
+}

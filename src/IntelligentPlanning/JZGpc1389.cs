@@ -1,0 +1,31 @@
+using System;
+using System.Net;
+using System.Net.Security;
+
+namespace IntelligentPlanning
+{
+  public enum ClientManageMode
+  {
+    Default,
+    CJEncrypt,
+  }
+
+  public enum PostDataType
+  {
+    String,
+    Byte,
+    FilePath,
+  }
+
+  public enum ResultCookieType
+  {
+    String,
+    CookieCollection,
+  }
+
+  public enum ResultType
+  {
+    String,
+    Byte,
+  }
+}

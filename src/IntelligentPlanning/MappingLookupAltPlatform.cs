@@ -1,0 +1,22 @@
+using IntelligentPlanning;
+
+namespace IntelligentPlanning
+{
+    public class MappingLookupAltPlatform : AppKeyPlatformBase
+    {
+        protected override string App_Key
+        {
+            get
+            {
+                return "YOUR_MAPPING_ALT_APP_KEY";
+            }
+        }
+
+        public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
+        {
+            string result;
+            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using IntelligentPlanning;
+
+namespace IntelligentPlanning
+{
+    public class NoPrizeApiPlatform : AccountBalancePlatformBase
+    {
+        protected override bool IsPrizeFromApi
+        {
+            get { return false; }
+        }
+
+        public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
+        {
+            string text;
+            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out text);
+            return text;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using IntelligentPlanning;
+
+namespace IntelligentPlanning
+{
+    public class PlainPlatform : LotteryBettingPlatform
+    {
+    }
+}

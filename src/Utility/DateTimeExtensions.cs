@@ -1,0 +1,17 @@
+using System;
+
+namespace Utility
+{
+    public static class DateTimeExtensions
+    {
+        public static ulong ToUnixTimeSeconds(this DateTime dateTime)
+        {
+            DateTime hktime = dateTime.ToUniversalTime();
+
+            DateTime unixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+            TimeSpan timeSpan = hktime - unixEpoch;
+            return (ulong)timeSpan.TotalSeconds;
+        }
+    }
+}

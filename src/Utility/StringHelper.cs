@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Utility
+{
+    public class StringHelper
+    {
+        public static string SortString(string input)
+        {
+            List<char> listch = input.ToList();
+            var orderedList = listch.Select(t => t.ToString()).OrderBy(t => t);
+            return string.Join("", orderedList.ToArray());
+        }
+    }
+}

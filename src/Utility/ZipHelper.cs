@@ -1,0 +1,98 @@
+using SevenZip.Compression.LZMA;
+using System;
+using System.IO;
+using System.Text;
+
+namespace Utility
+{
+    /// <summary>
+    /// Compresses a string with LZMA into uppercase hex and reverses it. Both methods share one
+    /// encoder and one decoder across all callers.
+    /// </summary>
+    public class ZipHelper
+    {
+        private static SevenZip.Compression.LZMA.Encoder _encoder = new SevenZip.Compression.LZMA.Encoder();
+        private static SevenZip.Compression.LZMA.Decoder _decoder = new SevenZip.Compression.LZMA.Decoder();
+
+        public static string Encoder(string str)
+        {
+            // Encoding.Default is the system ANSI code page, while Decoder reads UTF-8. Only text
+            // both encodings write identically, such as ASCII, comes back unchanged.
+            var buffer=Encoding.Default.GetBytes(str);
+            using (MemoryStream inStream = new MemoryStream(buffer))
+            {
+                using (MemoryStream outStream = new MemoryStream())
+                {
+                    // The layout is 5 property bytes, then the input length as 8 bytes in machine
+                    // byte order, then the compressed data. Decoder reads these in the same order.
+                    _encoder.WriteCoderProperties(outStream);
+                    outStream.Write(BitConverter.GetBytes(inStream.Length), 0, 8);
+                    _encoder.Code(inStream, outStream, inStream.Length, -1, null);
+
+                    str = byteToHexStr(outStream.ToArray());
+                }
+            }
+
+            return str;
+        }
+
+        public static string Decoder(string str)
+        {
+            byte[] buffer = hexStrToByteArray(str);
+            MemoryStream inStream = new MemoryStream(buffer);
+            MemoryStream outStream = new MemoryStream();
+            byte[] properties = new byte[5];
+            if (inStream.Read(properties, 0, 5) != 5)
+                throw (new Exception("input .lzma is too short"));
+            _decoder.SetDecoderProperties(properties);
+            long outSize = 0;
+
+            // Rebuilds the 8-byte length with the lowest byte first. For example, 0A 00 00 00 00
+            // 00 00 00 gives outSize 10.
+            for (int i = 0; i < 8; i++)
+            {
+                int v = inStream.ReadByte();
+                if (v < 0)
+                    throw (new Exception("Can't Read 1"));
+                outSize |= ((long)(byte)v) << (8 * i);
+            }
+
+            long compressedSize = inStream.Length - inStream.Position;
+            _decoder.Code(inStream, outStream, compressedSize, outSize, null);
+            str = Encoding.UTF8.GetString(outStream.ToArray());
+            outStream.Close();
+        
+            return str;
+        }
+
+
+
+        private static string byteToHexStr(byte[] bytes)
+        {
+            string returnStr = "";
+            if (bytes != null)
+            {
+                for (int i = 0; i < bytes.Length; i++)
+                {
+                    returnStr += bytes[i].ToString("X2");
+                }
+            }
+            return returnStr;
+        }
+
+        /// <summary>
+        /// Spaces are removed first. An odd length throws ArgumentException, and a non-hex pair
+        /// makes Convert.ToByte throw. For example, "0A FF" gives bytes 0x0A, 0xFF.
+        /// </summary>
+        private static byte[] hexStrToByteArray(string hexString)
+        {
+            hexString = hexString.Replace(" ", "");
+            if ((hexString.Length % 2) != 0)
+                throw new System.ArgumentException("十六进制字符串长度不对");
+            byte[] returnBytes = new byte[hexString.Length / 2];
+            for (int i = 0; i < returnBytes.Length; i++)
+                returnBytes[i] = Convert.ToByte(hexString.Substring(i * 2, 2).Trim(), 16);
+            return returnBytes;
+        }
+    }
+}
