@@ -24,3 +24,12 @@ namespace Models
         public IEnumerable<CgLotteryTableInfo> tables { get; set; }
     }
 }
+
+namespace Models
+{
+    public class CgLotteryTableInfo
+    {
+        public string table_id { get; set; }
+        public string updated_at { get; set; }
+    }
+}

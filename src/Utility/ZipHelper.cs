@@ -16,9 +16,7 @@ namespace Utility
 
         public static string Encoder(string str)
         {
-            // Encoding.Default is the system ANSI code page, while Decoder reads UTF-8. Only text
-            // both encodings write identically, such as ASCII, comes back unchanged.
-            var buffer=Encoding.Default.GetBytes(str);
+            var buffer=Encoding.UTF8.GetBytes(str);
             using (MemoryStream inStream = new MemoryStream(buffer))
             {
                 using (MemoryStream outStream = new MemoryStream())

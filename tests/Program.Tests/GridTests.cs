@@ -1,0 +1,52 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class GridTests
+    {
+        private static DataGridView GridWithRows(out HeaderCheckBoxColumn column)
+        {
+            DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+            column = new HeaderCheckBoxColumn(true, CheckState.Unchecked);
+            grid.Columns.Add(column);
+            grid.Columns.Add("Name", "名称");
+            for (int i = 0; i < 3; i++)
+                grid.Rows.Add(false, "方案" + i);
+            return grid;
+        }
+
+        [Fact]
+        public void HeaderCheckBoxTicksAndClearsEveryRow()
+        {
+            using (DataGridView grid = GridWithRows(out HeaderCheckBoxColumn column))
+            {
+                column.GetHeaderCell().CheckState = CheckState.Checked;
+                column.ApplyHeaderCheckToRows(column.GetHeaderCell(), null);
+                Assert.Equal(3, column.CountCheckedRows());
+                column.GetHeaderCell().CheckState = CheckState.Indeterminate;
+                column.ApplyHeaderCheckToRows(column.GetHeaderCell(), null);
+                Assert.Equal(0, column.CountCheckedRows());
+            }
+        }
+
+        [Fact]
+        public void RowTicksSetTheHeaderState()
+        {
+            using (DataGridView grid = GridWithRows(out HeaderCheckBoxColumn column))
+            {
+                grid.Rows[1].Cells[0].Value = true;
+                column.UpdateHeaderCheckState(grid.Rows[1].Cells[0], null);
+                Assert.Equal(CheckState.Indeterminate, column.GetHeaderCell().CheckState);
+                grid.Rows[0].Cells[0].Value = true;
+                grid.Rows[2].Cells[0].Value = true;
+                column.UpdateHeaderCheckState(grid.Rows[2].Cells[0], null);
+                Assert.Equal(CheckState.Checked, column.GetHeaderCell().CheckState);
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells[0].Value = false;
+                column.UpdateHeaderCheckState(grid.Rows[0].Cells[0], null);
+                Assert.Equal(CheckState.Unchecked, column.GetHeaderCell().CheckState);
+            }
+        }
+    }
+}
