@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using IntelligentPlanning;
 
 /// <summary>
 /// Gives buttons, labels and radio buttons a flat look. A control's Tag holds the resource name of

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Xml;
+using IntelligentPlanning;
 
 /// <summary>
 /// Static client for the plan-sharing service. Every call posts to ServiceBaseUrl (or a per-plan
@@ -27,8 +28,8 @@ internal class FollowPlanHelper
     string postData = string.Empty;
     string response = string.Empty;
     IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, string.Format(string.Format("{0}/getRandom", FollowPlanHelper.ServiceBaseUrl)), "GET", postData, FollowPlanHelper.RequestReferer, 5000);
-    // Any reply that StringHelper.smethod_182 rejects, including an empty one, becomes "0".
-    return StringHelper.smethod_182(response) ? response : "0";
+    // Any reply that HelperUtils.smethod_182 rejects, including an empty one, becomes "0".
+    return HelperUtils.smethod_182(response) ? response : "0";
   }
 
   public static bool UploadSharePlanList(IntelligentPlanning.ConfigurationStatus.AutoBets autoBets, List<IntelligentPlanning.ConfigurationStatus.SCPlan> planList, ref string errorMessage)
@@ -36,7 +37,7 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addSharePlanListCache", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -69,8 +70,8 @@ internal class FollowPlanHelper
         // The cache time is one lottery interval times 60 plus 60, e.g. GetInterval 5 gives 5 * 60
         // + 60 = 360.
         int pCacheTime = lottery.GetInterval * 60 + 60;
-        IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddSharePlanListRequest<string, string, string, string, string, string, string, int>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, StringHelper.smethod_95(list, "$"), userList, pCacheTime), sendUrl, AppState.int_5);
-        flag = StringHelper.smethod_178(response);
+        IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddSharePlanListRequest<string, string, string, string, string, string, string, int>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, HelperUtils.smethod_95(list, "$"), userList, pCacheTime), sendUrl, AppState.int_5);
+        flag = HelperUtils.smethod_178(response);
         // The service marks errors with this prefix. The message kept is the reply with every
         // occurrence of the prefix removed.
         if (response.Contains("【错误】-"))
@@ -101,12 +102,12 @@ internal class FollowPlanHelper
     try
     {
       string empty = string.Empty;
-      string userList = StringHelper.smethod_220(empty);
+      string userList = HelperUtils.smethod_220(empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addSharePlanState", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddSharePlanStateRequest<string, string, string, string, string, string, int, bool, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, IntelligentPlanning.ConfigurationStatus.ShareBets.GetEncodeShareCode(empty), AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, state, enabled, userList), sendUrl, AppState.int_5);
-      flag = StringHelper.smethod_178(response);
+      flag = HelperUtils.smethod_178(response);
       return flag;
     }
     catch
@@ -120,7 +121,7 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string response = string.Empty;
       if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.FollowBets)
@@ -166,10 +167,10 @@ internal class FollowPlanHelper
     bool flag1 = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string response = string.Empty;
-      string str = StringHelper.smethod_99(pIndexList, ",");
+      string str = HelperUtils.smethod_99(pIndexList, ",");
       if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.FollowBets)
       {
         string url = string.Format("{0}/getAllSharePlanListCache", FollowPlanHelper.ServiceBaseUrl);
@@ -247,7 +248,7 @@ internal class FollowPlanHelper
     string result = string.Empty;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getFollowUser", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -269,7 +270,7 @@ internal class FollowPlanHelper
     string result = string.Empty;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getFollowUser", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -288,12 +289,12 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/updateFollowUser", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new UpdateFollowUserRequest<string, string, string, string, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, followUsers, IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.int_5);
-      flag = StringHelper.smethod_178(response);
+      flag = HelperUtils.smethod_178(response);
       return flag;
     }
     catch
@@ -330,14 +331,14 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/updateCJEncrypt", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       // This request identifies the account by scaccountData_0.ID, while most other calls use
       // SendUserID.
       IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new UpdateCJEncryptRequest<string, string, string, string, string>(AppState.scaccountData_0.ID, AppState.scaccountData_0.AppName, IntelligentPlanning.AppInfo.Biaoshi, cjEncrypFollowList, userList), sendUrl, AppState.int_5);
-      flag = StringHelper.smethod_178(response);
+      flag = HelperUtils.smethod_178(response);
       return flag;
     }
     catch
@@ -351,12 +352,12 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addShareScheme", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddShareSchemeRequest<string, string, string, string, string, string, string, string, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, AppState.ptbase_0.PTID, value1, value2, value3, value4, value5, userList), sendUrl, AppState.int_5);
-      flag = StringHelper.smethod_178(response);
+      flag = HelperUtils.smethod_178(response);
       return flag;
     }
     catch
@@ -370,12 +371,12 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addShareSchemeState", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddShareSchemeStateRequest<string, string, string, string, string, int, int, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, IntelligentPlanning.ConfigurationStatus.ShareBets.GetEncodeShareCode(string.Empty), AppState.ptbase_0.PTID, AppState.configurationStatus_0.Lottery.GroupString, firstValue, secondValue, userList), sendUrl, AppState.int_5);
-      flag = StringHelper.smethod_178(response);
+      flag = HelperUtils.smethod_178(response);
       return flag;
     }
     catch
@@ -389,7 +390,7 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/delShareSchemeRow", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -409,7 +410,7 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getShareSchemeCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -456,7 +457,7 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getShareSchemeList", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -488,13 +489,13 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addFNPH", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       // Besides the FNPH fields, the request carries the platform's extra type and the user list.
       IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddFNPHRequest<string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string>(fnph.AppName, fnph.PTName, fnph.UserID, fnph.PTID, fnph.Password, fnph.LotteryName, fnph.LotteryID, fnph.LastExpect, fnph.FNCountRange, fnph.BetsMoneyRange, fnph.BetsGain, fnph.BetsMoney, fnph.string_0, fnph.string_1, fnph.MaxLZ, fnph.MaxLG, fnph.BetsCount, fnph.ZQL, AppState.ptbase_0.GetFNPHExtraType(), userList), sendUrl, AppState.int_5);
-      flag = StringHelper.smethod_178(response);
+      flag = HelperUtils.smethod_178(response);
       return flag;
     }
     catch
@@ -509,7 +510,7 @@ internal class FollowPlanHelper
     try
     {
       string pFNPHExtraType = AppState.ptbase_0.GetFNPHExtraType();
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getFNPHList", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -541,7 +542,7 @@ internal class FollowPlanHelper
     Dictionary<string, int> dictionary = new Dictionary<string, int>();
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getPTLoginCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -587,13 +588,13 @@ internal class FollowPlanHelper
       // The stamp is recorded before the request, so a failed report is not retried the same day
       // unless the stamps are cleared.
       IntelligentPlanning.AppInfo.LoginStamp.Add(str);
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/updatePTLoginCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       // This call uses a fixed timeout of 20000 instead of AppState.int_5.
       IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new UpdatePTLoginCountRequest<string, string>(IntelligentPlanning.AppInfo.Biaoshi, ptName), sendUrl, 20000);
-      flag = StringHelper.smethod_178(response);
+      flag = HelperUtils.smethod_178(response);
       return flag;
     }
     catch
@@ -607,7 +608,7 @@ internal class FollowPlanHelper
     Dictionary<string, int> dictionary = new Dictionary<string, int>();
     try
     {
-      string userList = StringHelper.smethod_220(string.Empty);
+      string userList = HelperUtils.smethod_220(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getLotteryLoginCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;

@@ -167,7 +167,7 @@ namespace Games {
                 list_2.Add(str3);
             }
 
-            str_1 = StringHelper.smethod_95(list_2, ",");
+            str_1 = HelperUtils.smethod_95(list_2, ",");
 
             return "[[" + str_1 + "]]";
         }

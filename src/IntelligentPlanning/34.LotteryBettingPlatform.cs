@@ -43,7 +43,7 @@ namespace IntelligentPlanning
 
                 HttpHelper.GetResponse1(ref pResponseText, GetAccountsMemUrl, "GET", string.Empty, refer, 10000, "UTF-8", true, "", false);
                 List<TalledexWallet> walletList = JsonConvert.DeserializeObject<List<TalledexWallet>>(pResponseText);
-                LotteryOrder.scaccountData_0.BankBalance = walletList.FirstOrDefault(t => t.code.Equals("100")).balance;
+                AppState.scaccountData_0.BankBalance = walletList.FirstOrDefault(t => t.code.Equals("100")).balance;
             }
             catch (Exception ex)
             {
@@ -55,12 +55,12 @@ namespace IntelligentPlanning
         {
             int rebate = 1000;
             int denominator = 2;
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 Prize = Games.CgHelper.GetCgPrize(GetBetsLotteryID(pType));
                 return Prize;
             }
-            var cacheKey = string.Format("{0}_{1}_{2}", LotteryOrder.scaccountData_0.PTID, pType, playName);
+            var cacheKey = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
             var result = string.Empty;
             try
             {
@@ -91,7 +91,7 @@ namespace IntelligentPlanning
                 var oddsRes = JsonConvert.DeserializeObject<List<TalledexOdds>>(content);
                 var currentGame = oddsRes.FirstOrDefault(t => t.id.Equals(param.gameId));
 
-                if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6 && playName.Contains("大小单双"))
+                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6 && playName.Contains("大小单双"))
                 {
                     if (currentGame.awards.TryGetValue("大", out var winInfo1))
                     {
@@ -118,7 +118,7 @@ namespace IntelligentPlanning
                 }
                 //龙虎
                 if (playName.Contains("龙虎"))
-                    if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+                    if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
                     {
                         if (currentGame.awards.TryGetValue("龙", out var winInfo1))
                         {
@@ -191,7 +191,7 @@ namespace IntelligentPlanning
             {
                 ErrorLogger.smethod_6(ex.ToString(), "");
             }
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown) return string.Empty;
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown) return string.Empty;
             PrizeStorage.Add(cacheKey, result);
             return result;
         }
@@ -258,10 +258,10 @@ namespace IntelligentPlanning
                 }
                 catch { }
 
-                if (LotteryOrder.configurationStatus_0.Lottery.Name.Contains("涨跌"))
+                if (AppState.configurationStatus_0.Lottery.Name.Contains("涨跌"))
                 {
                     ResponseText = string.Empty;
-                    HttpHelper.GetResponse1(ref ResponseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(LotteryOrder.configurationStatus_0.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
+                    HttpHelper.GetResponse1(ref ResponseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
                     FdCgLoginResponse cgRes = JsonConvert.DeserializeObject<FdCgLoginResponse>(ResponseText);
 
                     if (!string.IsNullOrEmpty(cgRes?.url))
@@ -278,8 +278,8 @@ namespace IntelligentPlanning
         }
         public override string ParseBetResponse(string pResponseText)
         {
-            if (pResponseText.Contains("{") && LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
-                return HelperUtils.smethod_195(HelperUtils.smethod_256(pResponseText, "\"message\":\"", "\"", 0));
+            if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                return HelperUtils.smethod_195(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
             else if ("投注成功".Equals(pResponseText)) return pResponseText;
             try
             {
@@ -313,8 +313,8 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
         {
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
-                return Games.CgHelper.Bet(GetBetsLotteryID(LotteryOrder.configurationStatus_0.Lottery.Type), Prize, planList, ref pHint);
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                return Games.CgHelper.Bet(GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type), Prize, planList, ref pHint);
             bool result = false;
             List<object> tingzhu = new List<object>();
             try
@@ -340,7 +340,7 @@ namespace IntelligentPlanning
                                     var betNumbers = current2.GetPTNumberList(numList[mu]); 
                                     current2.FNNumber(mu);
                                     string wz = GetRXWZString(current2.RXWZ);
-                                    if(LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
+                                    if(AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
                                     {
                                         if (current2.Play.StartsWith("龙虎"))
                                         {
@@ -376,7 +376,7 @@ namespace IntelligentPlanning
                     items = tingzhu,
                     password = BetPassword
                 };
-                HttpHelper.GetResponse1(ref responseContent, BetsUrl.Replace("#", current.CurrentExpect), "POST", JsonConvert.SerializeObject(request), lineReferer, LotteryOrder.int_5, "UTF-8", true, "", true);
+                HttpHelper.GetResponse1(ref responseContent, BetsUrl.Replace("#", current.CurrentExpect), "POST", JsonConvert.SerializeObject(request), lineReferer, AppState.int_5, "UTF-8", true, "", true);
                 var r1 = JsonConvert.DeserializeObject<TalledexBetResult>(responseContent);
                 if ("RequestValidationError".Equals(r1.type) && "888.007.422".Equals(r1.code))
                 {
@@ -396,7 +396,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string result = "";
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
             {
                 if (HelperUtils.smethod_258(playName))
                 {
@@ -449,7 +449,7 @@ namespace IntelligentPlanning
                     }
                 else
                 {
-                    int num = LotteryOrder.dictionary_1[playName[3].ToString()];
+                    int num = AppState.dictionary_1[playName[3].ToString()];
                     List<string> list2 = new List<string>();
                     for (int j = 0; j < 5; j++)
                     {
@@ -464,7 +464,7 @@ namespace IntelligentPlanning
                     result = result.Replace("*", "");
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (HelperUtils.smethod_259(playName))
                 {
@@ -475,7 +475,7 @@ namespace IntelligentPlanning
                     result = HelperUtils.smethod_95(pNumberList, " ");
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 if (HelperUtils.smethod_259(playName))
                 {
@@ -521,7 +521,7 @@ namespace IntelligentPlanning
                 }
 
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
             {
                 if (HelperUtils.smethod_259(playName))
                 {
@@ -596,13 +596,13 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             var lotteryId = string.Empty;
-            LotteryOrder.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryId);
+            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryId);
             return lotteryId;
         }
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string result = "";
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
             {
                 switch (playName)
                 {
@@ -915,7 +915,7 @@ namespace IntelligentPlanning
                 }
 
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -958,7 +958,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -1000,7 +1000,7 @@ namespace IntelligentPlanning
                 }
 
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
             {
                 if (playName.Contains("定位胆"))
                 {
@@ -1067,7 +1067,7 @@ namespace IntelligentPlanning
                     result = "160018";
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 result = "1";
             }

@@ -110,7 +110,7 @@ namespace IntelligentPlanning
                 if (HelperUtils.smethod_182(autoBets.string_2))
                 {
                     double ztMoney = autoBets.GetZTYLHTMoney;
-                    double curGain = autoBets.Gain(LotteryOrder.bool_19);
+                    double curGain = autoBets.Gain(AppState.bool_19);
                     bool reached = false;
                     if (curGain >= 0 && ztMoney >= 0)
                     {
@@ -188,7 +188,7 @@ namespace IntelligentPlanning
                     // Per-scheme gains are taken from the last plan's MN or normal dictionary.
                     // Child schemes are summed under their parent: children gaining 20 and -5 give
                     // the parent 15.
-                    Dictionary<string, double> fnGain = LotteryOrder.bool_19 ? autoBets.GetLastPlan.dictionary_1 : autoBets.GetLastPlan.dictionary_0;
+                    Dictionary<string, double> fnGain = AppState.bool_19 ? autoBets.GetLastPlan.dictionary_1 : autoBets.GetLastPlan.dictionary_0;
                     Dictionary<string, double> list = new Dictionary<string, double>();
                     foreach (string fnName in autoBets.BetsSchemeDic.Keys)
                     {
@@ -295,7 +295,7 @@ namespace IntelligentPlanning
                 }
                 if (autoBets.GBQKCKMoneyList.Count > 0)
                 {
-                    totalMoney = autoBets.Gain(LotteryOrder.bool_19);
+                    totalMoney = autoBets.Gain(AppState.bool_19);
                     foreach (double listMoney in autoBets.GBQKCKMoneyList)
                     {
                         double dqMoney = listMoney;
@@ -420,7 +420,7 @@ namespace IntelligentPlanning
                             // The method_0 result must match the MN flag: with bool_19 set, only
                             // plans where it is true add to double_0, otherwise only plans where
                             // it is false.
-                            if (LotteryOrder.bool_19)
+                            if (AppState.bool_19)
                             {
                                 if (plan.method_0("", true))
                                     autoBets.double_0 += gainSum;
@@ -541,7 +541,7 @@ namespace IntelligentPlanning
             Pnl_BetsInfoMNRight.Enabled = !Ckb_MNBets.Checked;
             // bool_19 picks the MN or normal gain figures throughout settling and the reset
             // checks, so the grid is redrawn to match.
-            LotteryOrder.bool_19 = Ckb_MNBets.Checked;
+            AppState.bool_19 = Ckb_MNBets.Checked;
             RefreshPlanGrid();
         }
 
@@ -578,22 +578,22 @@ namespace IntelligentPlanning
 
         private void Ckb_PlaySound_CheckedChanged(object sender, EventArgs e)
         {
-            LotteryOrder.bool_0 = Ckb_PlaySound.Checked;
+            AppState.bool_0 = Ckb_PlaySound.Checked;
         }
 
         private void Ckb_SaveLog_CheckedChanged(object sender, EventArgs e)
         {
-            LotteryOrder.bool_1 = Ckb_SaveLog.Checked;
+            AppState.bool_1 = Ckb_SaveLog.Checked;
         }
 
         private void Ckb_BQKJ_CheckedChanged(object sender, EventArgs e)
         {
-            LotteryOrder.bool_2 = Ckb_BQKJ.Checked;
+            AppState.bool_2 = Ckb_BQKJ.Checked;
         }
 
         private void Ckb_MultiDevice_CheckedChanged(object sender, EventArgs e)
         {
-            LotteryOrder.bool_3 = Ckb_MultiDevice.Checked;
+            AppState.bool_3 = Ckb_MultiDevice.Checked;
         }
 
         private void Rdb_ShareBets_CheckedChanged(object sender, EventArgs e)
@@ -662,8 +662,8 @@ namespace IntelligentPlanning
         {
             // Cleared first, so play types of a previous lottery do not remain. With no play node
             // it stays empty.
-            LotteryOrder.dictionary_14.Clear();
-            XmlNode xmlPlayNode = LotteryOrder.configurationStatus_0.Lottery.XmlPlayNode;
+            AppState.dictionary_14.Clear();
+            XmlNode xmlPlayNode = AppState.configurationStatus_0.Lottery.XmlPlayNode;
             if (xmlPlayNode == null)
                 return;
             foreach (XmlNode playNode in xmlPlayNode)
@@ -671,7 +671,7 @@ namespace IntelligentPlanning
                 string playType = HelperUtils.smethod_162(playNode, "Name", "");
                 // A play type is skipped only when smethod_260 holds for it and IsSkipRX is set
                 // together.
-                if (!(HelperUtils.smethod_260(playType) && LotteryOrder.ptbase_0.IsSkipRX))
+                if (!(HelperUtils.smethod_260(playType) && AppState.ptbase_0.IsSkipRX))
                 {
                     List<ConfigurationStatus.PlayBase> list = new List<ConfigurationStatus.PlayBase>();
                     foreach (XmlNode node in playNode.ChildNodes)
@@ -684,19 +684,19 @@ namespace IntelligentPlanning
                         list.Add(item);
                     }
                     // A repeated play type name replaces the earlier list.
-                    LotteryOrder.dictionary_14[playType] = list;
+                    AppState.dictionary_14[playType] = list;
                 }
             }
             // Only the PK10 group rebuilds dictionary_7. Other groups leave its content untouched.
-            switch (LotteryOrder.configurationStatus_0.Lottery.Group)
+            switch (AppState.configurationStatus_0.Lottery.Group)
             {
                 case ConfigurationStatus.LotteryGroup.GPSSC:
                 case ConfigurationStatus.LotteryGroup.GP11X5:
                     break;
                 case ConfigurationStatus.LotteryGroup.GPPK10:
-                    LotteryOrder.dictionary_7.Clear();
-                    LotteryOrder.dictionary_7["和值2"] = HelperUtils.smethod_75("3-19");
-                    LotteryOrder.dictionary_7["和值3"] = HelperUtils.smethod_75("6-27");
+                    AppState.dictionary_7.Clear();
+                    AppState.dictionary_7["和值2"] = HelperUtils.smethod_75("3-19");
+                    AppState.dictionary_7["和值3"] = HelperUtils.smethod_75("6-27");
                     break;
             }
         }

@@ -1,4 +1,4 @@
-using ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 using DevExpress.XtraEditors;
 using IntelligentPlanning.AutoBets_ProtraitModal_ListViewModal;
 using IntelligentPlanning.AutoBets_ProtraitModal_ListViewModal.ViewModal;
@@ -36,28 +36,28 @@ namespace IntelligentPlanning
 			string ptss;
 			if (File.Exists(text))
 			{
-				ptss = StringHelper.ReadFileText(text);
+				ptss = HelperUtils.ReadFileText(text);
 				// The cached file holds the downloaded text exactly as received, so it is
 				// decrypted with PtKey on every load.
-				ptss = StringHelper.Decrypt(ptss, AppInfo.PtKey);
+				ptss = HelperUtils.Decrypt(ptss, AppInfo.PtKey);
 				// An empty decrypt result means the cache is unusable. The file is replaced with a
 				// fresh download and that is decrypted instead.
 				if (string.IsNullOrEmpty(ptss))
 				{
 					File.Delete(text);
 					ptss = HttpHelper.GetWebData(AppState.GetPTLineUrl(""), "");
-					StringHelper.WriteFileText(text, ptss);
-					ptss = StringHelper.Decrypt(ptss, AppInfo.PtKey);
+					HelperUtils.WriteFileText(text, ptss);
+					ptss = HelperUtils.Decrypt(ptss, AppInfo.PtKey);
 				}
 			}
 			else
 			{
 				ptss = HttpHelper.GetWebData(AppState.GetPTLineUrl(""), "");
-				StringHelper.WriteFileText(text, ptss);
-				ptss = StringHelper.Decrypt(ptss, AppInfo.PtKey);
+				HelperUtils.WriteFileText(text, ptss);
+				ptss = HelperUtils.Decrypt(ptss, AppInfo.PtKey);
 			}
 			// Fills LineByName by ref and returns the platform names in file order.
-			List<string> ptBox = StringHelper.ParsePTLines(ref LineByName, ptss);
+			List<string> ptBox = HelperUtils.ParsePTLines(ref LineByName, ptss);
 			// StatusMessage still holds the previously selected platform here, so its settings are
 			// saved before the selection changes.
 			if (StatusMessage != "")
@@ -66,7 +66,7 @@ namespace IntelligentPlanning
 			}
 			if (ptName == "")
 			{
-				if (AppState.AccountData.Configuration.PTLoginCountSort)
+				if (AppState.scaccountData_0.Configuration.PTLoginCountSort)
 				{
 					if (AppState.PTLoginCounts.Count == 0)
 					{
@@ -83,7 +83,7 @@ namespace IntelligentPlanning
 							}
 							// Uses <=, so a count equal to HidePTLoginCount is hidden. A platform
 							// missing from the counts is treated as 0.
-							if (AppState.PTLoginCounts[name] <= AppState.AccountData.Configuration.HidePTLoginCount)
+							if (AppState.PTLoginCounts[name] <= AppState.scaccountData_0.Configuration.HidePTLoginCount)
 							{
 								ptBox.RemoveAt(num);
 							}
@@ -91,8 +91,8 @@ namespace IntelligentPlanning
 					}
 					SortLoginPtsByCount(ptBox);
 				}
-				StringHelper.SetComboItems(Cbb_LoginPT, ptBox);
-				ptName = StringHelper.ReadConfigValue(ConfigFilePath, "PTNameValue", "");
+				HelperUtils.smethod_386(Cbb_LoginPT, ptBox);
+				ptName = HelperUtils.smethod_10(ConfigFilePath, "PTNameValue", "");
 				// A pending share code overrides the saved platform once, then is cleared so later
 				// reloads use the saved value.
 				if (ShareCodeText != "")
@@ -106,7 +106,7 @@ namespace IntelligentPlanning
 				{
 					ptName = Cbb_LoginPT?.Items[0]?.ToString();
 				}
-				StringHelper.SelectComboText(Cbb_LoginPT, ptName);
+				HelperUtils.smethod_385(Cbb_LoginPT, ptName);
 				StatusMessage = ptName;
 			}
 			else
@@ -119,9 +119,9 @@ namespace IntelligentPlanning
 		    Cbb_Lottery.Items.Clear();
 			List<string> openList = new List<string>(); 
 
-			if (AppState.AccountData.Configuration.LotteryList!=null && AppState.AccountData.Configuration.LotteryList.Count()>0)
+			if (AppState.scaccountData_0.Configuration.LotteryList!=null && AppState.scaccountData_0.Configuration.LotteryList.Count()>0)
 			{
-				openList = AppState.AccountData.Configuration.LotteryList;
+				openList = AppState.scaccountData_0.Configuration.LotteryList;
 			}
 
 			// The JSON round-trip gives the combo box its own copy, unaffected by the removals
@@ -135,9 +135,9 @@ namespace IntelligentPlanning
 			});
 			ApplyCurrentPt();
 			// When an ID is stored for this platform, the ID box is filled and locked.
-			if (AppState.AccountData.Dictionary_0.ContainsKey(AppState.CurrentPT.PTID))
+			if (AppState.scaccountData_0.Dictionary_0.ContainsKey(AppState.ptbase_0.PTID))
 			{
-				string text2 = AppState.AccountData.Dictionary_0[AppState.CurrentPT.PTID];
+				string text2 = AppState.scaccountData_0.Dictionary_0[AppState.ptbase_0.PTID];
 				Txt_ID.Text = text2;
 				Txt_ID.ReadOnly = true;
 				Lbl_IDHint.Visible = true;
@@ -149,32 +149,32 @@ namespace IntelligentPlanning
 			}
 			// This platform takes a token instead of a member password, and gets the paste and
 			// clear buttons.
-			if (AppState.CurrentPT == AppState.SundPT)
+			if (AppState.ptbase_0 == AppState.SundPT)
 			{
 				PasswordLabel.Text = "挂机令牌：";
 				string text3 = "先去平台申请挂机令牌，以后就可以直接使用挂机";
-				StringHelper.SetErrorHint(InputErrorProvider, PasswordLabel, text3);
+				HelperUtils.smethod_142(InputErrorProvider, PasswordLabel, text3);
 				Ckb_PWClear.Visible = (Ckb_PWPaste.Visible = true);
 			}
 			else
 			{
 				PasswordLabel.Text = "会员密码：";
-				StringHelper.SetErrorHint(InputErrorProvider, PasswordLabel, "");
+				HelperUtils.smethod_142(InputErrorProvider, PasswordLabel, "");
 				Ckb_PWClear.Visible = (Ckb_PWPaste.Visible = false);
 			}
-			Ckb_CombinaBets.Visible = AppState.CurrentPT.IsCombinaBets;
-			if (AppState.AccountData.Configuration.SkipLotteryNameList.Count > 0)
+			Ckb_CombinaBets.Visible = AppState.ptbase_0.IsCombinaBets;
+			if (AppState.scaccountData_0.Configuration.SkipLotteryNameList.Count > 0)
 			{
-				foreach (string skiplottery in AppState.AccountData.Configuration.SkipLotteryNameList)
+				foreach (string skiplottery in AppState.scaccountData_0.Configuration.SkipLotteryNameList)
 				{
 					openList.Remove(skiplottery);
 				}
 			}
 			// ConfigStatus and PlanPathList are built after the skip list is removed, so skipped
 			// lotteries stay in the combo box but not here.
-			AppState.ConfigStatus = new ConfigurationStatus(openList);
-			PlanPathList = StringHelper.CloneList(openList);
-			if (AppState.AccountData.Configuration.LotteryLoginCountSort)
+			AppState.configurationStatus_0 = new ConfigurationStatus(openList);
+			PlanPathList = HelperUtils.CloneList(openList);
+			if (AppState.scaccountData_0.Configuration.LotteryLoginCountSort)
 			{
 				if (AppState.LotteryLoginCounts.Count == 0)
 				{
@@ -227,8 +227,8 @@ namespace IntelligentPlanning
 				// Every entry, including the last, ends with CRLF before encryption.
 				stringBuilder.Append("\r\n");
 			}
-			string str4 = StringHelper.Encrypt(stringBuilder.ToString(), AppInfo.PtKey);
-			StringHelper.WriteFileText(text, str4);
+			string str4 = HelperUtils.Encrypt(stringBuilder.ToString(), AppInfo.PtKey);
+			HelperUtils.WriteFileText(text, str4);
 		}
 
 		
@@ -240,7 +240,7 @@ namespace IntelligentPlanning
 		
 		private void RefreshPTLines(bool askUser)
 		{
-			if (!askUser || StringHelper.ShowConfirm("是否要更新所有平台的线路？", true, MessageBoxIcon.Asterisk, ""))
+			if (!askUser || HelperUtils.smethod_56("是否要更新所有平台的线路？", true, MessageBoxIcon.Asterisk, ""))
 			{
 				bool wasLoading = IsLoadingSettings;
 				// Cleared for the duration of the refresh and restored to its earlier value
@@ -263,11 +263,11 @@ namespace IntelligentPlanning
 				// default selection.
 				ReloadLoginData(StatusMessage);
 				// Restores the lottery chosen before the reload.
-				StringHelper.SelectComboText(Cbb_Lottery, text);
+				HelperUtils.smethod_385(Cbb_Lottery, text);
 				ReloadLotterySettings();
 				if (askUser)
 				{
-					StringHelper.ShowMessage("平台线路更新成功！", true, MessageBoxIcon.Asterisk, "");
+					HelperUtils.smethod_55("平台线路更新成功！", true, MessageBoxIcon.Asterisk, "");
 				}
 				IsLoadingSettings = wasLoading;
 			}
@@ -279,18 +279,18 @@ namespace IntelligentPlanning
 			string text;
 			while (true)
 			{
-				text = StringHelper.ShowInputBox("请输入添加平台线路", "http://", "", false, "");
+				text = HelperUtils.smethod_57("请输入添加平台线路", "http://", "", false, "");
 				if (text == "")
 				{
 					return;
 				}
 				Uri uri = new Uri(text);
 				text = uri.Scheme + "://" + uri.Host;
-				if (!AppState.CurrentPT.LineList.Contains(text))
+				if (!AppState.ptbase_0.LineList.Contains(text))
 				{
 					break;
 				}
-				StringHelper.ShowMessage("线路【" + text + "】已存在，请重新输入！", true, MessageBoxIcon.Asterisk, "");
+				HelperUtils.smethod_55("线路【" + text + "】已存在，请重新输入！", true, MessageBoxIcon.Asterisk, "");
 			}
 			string key = Cbb_LoginPT.Text;
 			PTLine pTLine = LineByName[key];
@@ -301,9 +301,9 @@ namespace IntelligentPlanning
 			AppStatus.NewLines.Add(text);
 			Invoke((ThreadStart)delegate
 			{
-				StringHelper.WriteFileText("PTLine/newlines.txt", JsonConvert.SerializeObject(AppStatus.NewLines));
+				HelperUtils.WriteFileText("PTLine/newlines.txt", JsonConvert.SerializeObject(AppStatus.NewLines));
 			});
-			AppState.CurrentPT.LineList.Insert(0, text);
+			AppState.ptbase_0.LineList.Insert(0, text);
 			SetLineGridRowCount();
 			SavePTLines();
 		}
@@ -312,13 +312,13 @@ namespace IntelligentPlanning
 		private void Ckb_DeleteLine_Click(object sender, EventArgs e)
 		{
 			int? lineSelectIndex = getLineSelectIndex();
-			if (lineSelectIndex.HasValue && StringHelper.ShowConfirm("是否要删除当前选中服务器？", true, MessageBoxIcon.Asterisk, ""))
+			if (lineSelectIndex.HasValue && HelperUtils.smethod_56("是否要删除当前选中服务器？", true, MessageBoxIcon.Asterisk, ""))
 			{
 				string key = Cbb_LoginPT.Text;
 				PTLine pTLine = LineByName[key];
 				string text = pTLine.LineList.ElementAt(lineSelectIndex.GetValueOrDefault());
 				pTLine.LineList.Remove(text);
-				AppState.CurrentPT.LineList.Remove(text);
+				AppState.ptbase_0.LineList.Remove(text);
 				SetLineGridRowCount();
 				SavePTLines();
 				// Only user-added lines are tracked in NewLines and its file; other lines are just
@@ -328,7 +328,7 @@ namespace IntelligentPlanning
 					AppStatus.NewLines.Remove(text);
 					Invoke((ThreadStart)delegate
 					{
-						StringHelper.WriteFileText("PTLine/newlines.txt", JsonConvert.SerializeObject(AppStatus.NewLines));
+						HelperUtils.WriteFileText("PTLine/newlines.txt", JsonConvert.SerializeObject(AppStatus.NewLines));
 					});
 				}
 			}
@@ -386,7 +386,7 @@ namespace IntelligentPlanning
 			egv_ExecutionHistory.StyleGridView(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
 			egv_ExecutionHistory.MultiSelect = false;
 			egv_ExecutionHistory.VirtualMode = true;
-			StringHelper.SetGridFontSize(egv_ExecutionHistory, 9);
+			HelperUtils.smethod_395(egv_ExecutionHistory, 9);
 			egv_ExecutionHistory.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			egv_ExecutionHistory.CellValueNeeded += egv_ExecutionHistory_CellValueNeeded;
 			for (int i = 0; i < egv_ExecutionHistory.ColumnCount; i++)
@@ -422,7 +422,7 @@ namespace IntelligentPlanning
 			Egv_PTLineList.StyleGridView(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
 			Egv_PTLineList.MultiSelect = false;
 			Egv_PTLineList.VirtualMode = true;
-			StringHelper.SetGridFontSize(Egv_PTLineList, 9);
+			HelperUtils.smethod_395(Egv_PTLineList, 9);
 			Egv_PTLineList.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			Egv_PTLineList.CellValueNeeded += Egv_PTLineList_CellValueNeeded;
 			for (int index = 0; index < Egv_PTLineList.ColumnCount; index++)
@@ -440,13 +440,13 @@ namespace IntelligentPlanning
 				// A name missing from LineByName throws here, before CurrentPT is touched. The
 				// exception is only written to the console.
 				PTLine pTLine = LineByName[StatusMessage];
-				AppState.CurrentPT.PTID = pTLine.ID;
-				AppState.CurrentPT.PTName = pTLine.Name;
-				AppState.CurrentPT.LineList.Clear();
+				AppState.ptbase_0.PTID = pTLine.ID;
+				AppState.ptbase_0.PTName = pTLine.Name;
+				AppState.ptbase_0.LineList.Clear();
 				// Old speed results are discarded so a new test set starts empty.
-				AppState.CurrentPT.SpeedLineDic.Clear();
+				AppState.ptbase_0.SpeedLineDic.Clear();
 				List<string> lineList = pTLine.LineList;
-				AppState.CurrentPT.LineList = PTBase.GetSkipUrlList(lineList, AppState.CurrentPT);
+				AppState.ptbase_0.LineList = PTBase.GetSkipUrlList(lineList, AppState.ptbase_0);
 				SetLineGridRowCount();
 				StartSpeedTests();
 			}
@@ -459,14 +459,14 @@ namespace IntelligentPlanning
 		
 		private void StartSpeedTests()
 		{
-			if (!AppState.AccountData.Configuration.IsSpeedLine)
+			if (!AppState.scaccountData_0.Configuration.IsSpeedLine)
 			{
 				return;
 			}
 			// Previous test threads are stopped before new ones are registered under the same URL
 			// keys.
 			StopSpeedThreads();
-			foreach (string url in AppState.CurrentPT.LineList)
+			foreach (string url in AppState.ptbase_0.LineList)
 			{
 				ParameterizedThreadStart threadStart = MeasureLineSpeed;
 				Thread thread = new Thread(threadStart);
@@ -484,7 +484,7 @@ namespace IntelligentPlanning
 				string text = state.ToString();
 				DateTime now = DateTime.Now;
 				int speedTime = -1;
-				if (AppState.CurrentPT.SpeedLineMain(text))
+				if (AppState.ptbase_0.SpeedLineMain(text))
 				{
 					DateTime now2 = DateTime.Now;
 					speedTime = (int)(now2 - now).TotalMilliseconds;
@@ -499,16 +499,16 @@ namespace IntelligentPlanning
 				{
 					return;
 				}
-				AppState.CurrentPT.SpeedLineDic[text] = speedTime;
+				AppState.ptbase_0.SpeedLineDic[text] = speedTime;
 				// Only the thread whose result completes the dictionary sorts and notifies the UI.
 				// Until every line has reported, the grid order stays unchanged.
-				if (AppState.CurrentPT.SpeedLineDic.Count != AppState.CurrentPT.LineList.Count)
+				if (AppState.ptbase_0.SpeedLineDic.Count != AppState.ptbase_0.LineList.Count)
 				{
 					return;
 				}
 				// Lines containing FirstPriorityLineKeyword go first. The rest go in ascending
 				// measured milliseconds. Pairs with an empty or unmeasured line compare as equal.
-				AppState.CurrentPT.LineList.Sort(delegate(string left, string right)
+				AppState.ptbase_0.LineList.Sort(delegate(string left, string right)
 				{
 					if (!string.IsNullOrEmpty(left) && !string.IsNullOrEmpty(AppInfo.FirstPriorityLineKeyword) && left.Contains(AppInfo.FirstPriorityLineKeyword))
 					{
@@ -518,12 +518,12 @@ namespace IntelligentPlanning
 					{
 						return 0;
 					}
-					if (!AppState.CurrentPT.SpeedLineDic.ContainsKey(left) || !AppState.CurrentPT.SpeedLineDic.ContainsKey(right))
+					if (!AppState.ptbase_0.SpeedLineDic.ContainsKey(left) || !AppState.ptbase_0.SpeedLineDic.ContainsKey(right))
 					{
 						return 0;
 					}
-					int num = AppState.CurrentPT.SpeedLineDic[left];
-					int num2 = AppState.CurrentPT.SpeedLineDic[right];
+					int num = AppState.ptbase_0.SpeedLineDic[left];
+					int num2 = AppState.ptbase_0.SpeedLineDic[right];
 					return num - num2;
 				});
 				// The sort runs on a worker thread, so the follow-up is marshalled to the UI
@@ -588,7 +588,7 @@ namespace IntelligentPlanning
 		
 		private void Egv_PTLineList_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
 		{
-			if (Egv_PTLineList.RowCount == 0 || AppState.CurrentPT.LineList.Count == 0)
+			if (Egv_PTLineList.RowCount == 0 || AppState.ptbase_0.LineList.Count == 0)
 			{
 				return;
 			}
@@ -596,8 +596,8 @@ namespace IntelligentPlanning
 			string text = "";
 			if (e.ColumnIndex == 0)
 			{
-				text = AppState.CurrentPT.LineList[e.RowIndex];
-				text = AppState.CurrentPT.GetLineString(text);
+				text = AppState.ptbase_0.LineList[e.RowIndex];
+				text = AppState.ptbase_0.GetLineString(text);
 				// Only user-added lines show their address; the others appear as "线路" plus the row
 				// number.
 				if (!AppStatus.NewLines.Contains(text))
@@ -608,25 +608,25 @@ namespace IntelligentPlanning
 			else if (e.ColumnIndex == 1)
 			{
 				// The line currently used for login shows its login state instead of a speed.
-				if (AppState.CurrentPT.LoginUrl == AppState.CurrentPT.LineList[e.RowIndex])
+				if (AppState.ptbase_0.LoginUrl == AppState.ptbase_0.LineList[e.RowIndex])
 				{
-					text = (AppState.CurrentPT.IsLoginRun ? "登录中..." : "使用");
-					Color color2 = (AppState.CurrentPT.IsLoginRun ? AppState.GetActiveColor() : AppState.GetDefaultColor());
+					text = (AppState.ptbase_0.IsLoginRun ? "登录中..." : "使用");
+					Color color2 = (AppState.ptbase_0.IsLoginRun ? AppState.smethod_4() : AppState.GetDefaultColor());
 					obj.Style.ForeColor = color2;
 					obj.Style.SelectionForeColor = color2;
 				}
 				else
 				{
-					string key = AppState.CurrentPT.LineList[e.RowIndex];
-					if (AppState.CurrentPT.SpeedLineDic.ContainsKey(key))
+					string key = AppState.ptbase_0.LineList[e.RowIndex];
+					if (AppState.ptbase_0.SpeedLineDic.ContainsKey(key))
 					{
-						int num = AppState.CurrentPT.SpeedLineDic[key];
+						int num = AppState.ptbase_0.SpeedLineDic[key];
 						text = $"{num}ms";
 						Color color = AppState.GetDefaultColor();
 						if (num == AppState.MaxSpeedTime)
 						{
 							text = "延迟";
-							color = AppState.GetActiveColor();
+							color = AppState.smethod_4();
 						}
 						else if (num >= 1000)
 						{
@@ -648,7 +648,7 @@ namespace IntelligentPlanning
 		
 		private void SetLineGridRowCount()
 		{
-			StringHelper.EstimateDrawCellValue(Egv_PTLineList, AppState.CurrentPT.LineList.Count);
+			HelperUtils.EstimateDrawCellValue(Egv_PTLineList, AppState.ptbase_0.LineList.Count);
 		}
 
 		private void SortLoginPtsByCount(List<string> ptNames)
@@ -658,27 +658,27 @@ namespace IntelligentPlanning
 				ptNames.Sort(delegate(string left, string right)
 				{
 					int num = (AppState.PTLoginCounts.ContainsKey(left) ? AppState.PTLoginCounts[left] : 0);
-					if (AppState.AccountData.Configuration.XYPTNameList.Contains(left))
+					if (AppState.scaccountData_0.Configuration.XYPTNameList.Contains(left))
 					{
 						// Ranks names above any login count: CXGLMNameList entries get
 						// int.MaxValue minus their index, and XYPTNameList entries sit below them,
 						// shifted down by the CXGLM count. With 2 CXGLM names, CXGLM[0]=Max,
 						// CXGLM[1]=Max-1, XY[0]=Max-2. A name in both lists takes the XY rank
 						// because that branch is checked first.
-						num = int.MaxValue - AppState.AccountData.Configuration.XYPTNameList.IndexOf(left) - AppState.AccountData.Configuration.CXGLMNameList.Count;
+						num = int.MaxValue - AppState.scaccountData_0.Configuration.XYPTNameList.IndexOf(left) - AppState.scaccountData_0.Configuration.CXGLMNameList.Count;
 					}
-					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(left))
+					else if (AppState.scaccountData_0.Configuration.CXGLMNameList.Contains(left))
 					{
-						num = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(left);
+						num = int.MaxValue - AppState.scaccountData_0.Configuration.CXGLMNameList.IndexOf(left);
 					}
 					int num2 = (AppState.PTLoginCounts.ContainsKey(right) ? AppState.PTLoginCounts[right] : 0);
-					if (AppState.AccountData.Configuration.XYPTNameList.Contains(right))
+					if (AppState.scaccountData_0.Configuration.XYPTNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.AccountData.Configuration.XYPTNameList.IndexOf(right) - AppState.AccountData.Configuration.CXGLMNameList.Count;
+						num2 = int.MaxValue - AppState.scaccountData_0.Configuration.XYPTNameList.IndexOf(right) - AppState.scaccountData_0.Configuration.CXGLMNameList.Count;
 					}
-					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(right))
+					else if (AppState.scaccountData_0.Configuration.CXGLMNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(right);
+						num2 = int.MaxValue - AppState.scaccountData_0.Configuration.CXGLMNameList.IndexOf(right);
 					}
 					// Sorts by descending weight. This relies on counts being non-negative: Max
 					// minus a negative count would wrap in unchecked int arithmetic.
@@ -697,24 +697,24 @@ namespace IntelligentPlanning
 				pLotteryList.Sort(delegate(string left, string right)
 				{
 					int num = (pExtendCountDic.ContainsKey(left) ? pExtendCountDic[left] : 0);
-					if (AppState.AccountData.Configuration.XYLotteryNameList.Contains(left))
+					if (AppState.scaccountData_0.Configuration.XYLotteryNameList.Contains(left))
 					{
 						// Same weighting as the platform sort, using XYLotteryNameList in place of
 						// XYPTNameList.
-						num = int.MaxValue - AppState.AccountData.Configuration.XYLotteryNameList.IndexOf(left) - AppState.AccountData.Configuration.CXGLMNameList.Count;
+						num = int.MaxValue - AppState.scaccountData_0.Configuration.XYLotteryNameList.IndexOf(left) - AppState.scaccountData_0.Configuration.CXGLMNameList.Count;
 					}
-					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(left))
+					else if (AppState.scaccountData_0.Configuration.CXGLMNameList.Contains(left))
 					{
-						num = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(left);
+						num = int.MaxValue - AppState.scaccountData_0.Configuration.CXGLMNameList.IndexOf(left);
 					}
 					int num2 = (pExtendCountDic.ContainsKey(right) ? pExtendCountDic[right] : 0);
-					if (AppState.AccountData.Configuration.XYLotteryNameList.Contains(right))
+					if (AppState.scaccountData_0.Configuration.XYLotteryNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.AccountData.Configuration.XYLotteryNameList.IndexOf(right) - AppState.AccountData.Configuration.CXGLMNameList.Count;
+						num2 = int.MaxValue - AppState.scaccountData_0.Configuration.XYLotteryNameList.IndexOf(right) - AppState.scaccountData_0.Configuration.CXGLMNameList.Count;
 					}
-					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(right))
+					else if (AppState.scaccountData_0.Configuration.CXGLMNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(right);
+						num2 = int.MaxValue - AppState.scaccountData_0.Configuration.CXGLMNameList.IndexOf(right);
 					}
 					return num2 - num;
 				});
@@ -826,7 +826,7 @@ namespace IntelligentPlanning
 			Egv_PlanList.MultiSelect = true;
 			Egv_PlanList.VirtualMode = true;
 			Egv_PlanList.ScrollBars = ScrollBars.Both;
-			StringHelper.SetGridFontSize(Egv_PlanList, 11);
+			HelperUtils.smethod_395(Egv_PlanList, 11);
 			Egv_PlanList.RowsDefaultCellStyle.ForeColor = AppState.normalFore;
 			Egv_PlanList.Columns[13].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			Egv_PlanList.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
@@ -841,12 +841,12 @@ namespace IntelligentPlanning
 
 		private bool isPlanEncrypt()
 		{
-			if (AppState.AccountData.CJEncryptFollowDic?.Count() > 0)
+			if (AppState.scaccountData_0.CJEncryptFollowDic?.Count() > 0)
 			{
-				string sharecode = StringHelper.ReadConfigValue(ConfigFilePath, "ShareCode", "");
+				string sharecode = HelperUtils.smethod_10(ConfigFilePath, "ShareCode", "");
 				// Content is shown only when the saved share code's entry contains SendUserID.
 				// This is a substring match on a string value. Every other case masks it.
-				if (AppState.AccountData.CJEncryptFollowDic.TryGetValue(sharecode, out var value) && !string.IsNullOrEmpty(value) && value.Contains(AppState.AccountData.SendUserID))
+				if (AppState.scaccountData_0.CJEncryptFollowDic.TryGetValue(sharecode, out var value) && !string.IsNullOrEmpty(value) && value.Contains(AppState.scaccountData_0.SendUserID))
 				{
 					return false;
 				}
@@ -948,7 +948,7 @@ namespace IntelligentPlanning
 						// Rounded to 3 places. Only a positive gain uses the active color; zero
 						// and losses use the loss color.
 						text = decimal.Round(sCPlan.GetSingleFNGain, 3).ToString("0.000");
-						Color color = ((sCPlan.GetSingleFNGain > 0m) ? AppState.GetActiveColor() : AppState.GetLossColor());
+						Color color = ((sCPlan.GetSingleFNGain > 0m) ? AppState.smethod_4() : AppState.smethod_0());
 						dataGridViewCell.Style.ForeColor = color;
 						dataGridViewCell.Style.SelectionForeColor = color;
 					}
@@ -970,7 +970,7 @@ namespace IntelligentPlanning
 						{
 							// Unencrypted detail plays show a prompt; the full numbers open from
 							// the button in this column.
-							text = ((StringHelper.IsDetailPlay(sCPlan.ViewPlay) && !sCPlan.IsViewFNEncrypt) ? "详细请点击" : sCPlan.ViewFNNumberString);
+							text = ((HelperUtils.IsDetailPlay(sCPlan.ViewPlay) && !sCPlan.IsViewFNEncrypt) ? "详细请点击" : sCPlan.ViewFNNumberString);
 						}
 					}
 					else if (e.ColumnIndex == 14)
@@ -1046,7 +1046,7 @@ namespace IntelligentPlanning
 			// Each expect is recorded so it triggers the sorted redraw only once.
 			if (Egv_PlanList.RowCount != count || (getOpenDataFirstExpectString != "" && !expectsSorted.ContainsKey(getOpenDataFirstExpectString)))
 			{
-				StringHelper.EstimateDrawCellValue(Egv_PlanList, count, Ckb_BetsSort.Checked);
+				HelperUtils.EstimateDrawCellValue(Egv_PlanList, count, Ckb_BetsSort.Checked);
 				if (getOpenDataFirstExpectString != "")
 				{
 					expectsSorted[getOpenDataFirstExpectString] = getOpenDataFirstExpectString;
@@ -1054,7 +1054,7 @@ namespace IntelligentPlanning
 			}
 			else
 			{
-				StringHelper.EstimateDrawCellValue(Egv_PlanList, count);
+				HelperUtils.EstimateDrawCellValue(Egv_PlanList, count);
 			}
 		}
 	}

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using IntelligentPlanning.ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 
 namespace IntelligentPlanning
 {
@@ -57,9 +57,9 @@ namespace IntelligentPlanning
             }
 
             List<Color> lstColor = new List<Color>();
-            lstColor.Add(LotteryOrder.color_13);
-            lstColor.Add(LotteryOrder.color_14);
-            lstColor.Add(LotteryOrder.color_15);
+            lstColor.Add(AppState.color_13);
+            lstColor.Add(AppState.color_14);
+            lstColor.Add(AppState.color_15);
             List<Color> lstColor2 = lstColor;
             int ColorIndex = 0;
             // Colours cycle from the last draw backwards. For draws A,B,C,D: D gets color_13, C

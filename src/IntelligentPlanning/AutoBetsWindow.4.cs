@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 
 namespace IntelligentPlanning
 {

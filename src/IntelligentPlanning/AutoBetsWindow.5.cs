@@ -1,5 +1,5 @@
 using IntelligentPlanning.CustomControls;
-using ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 using System;
 using System.Collections.Generic;
 using System.Media;
@@ -34,15 +34,15 @@ namespace IntelligentPlanning
                     method_53(autoBets_);
                     method_54(autoBets_);
                     RefreshPlanGrid();
-                    Lbl_BetsGainPlanValue.Text = StringHelper.smethod_254(autoBets_.Gain(false), true);
-                    Lbl_MNBetsGainPlanValue.Text = StringHelper.smethod_254(autoBets_.Gain(true), true);
-                    Lbl_BetsMoneyPlanValue.Text = StringHelper.smethod_254(autoBets_.Money(false), true);
-                    Lbl_MNBetsMoneyPlanValue.Text = StringHelper.smethod_254(autoBets_.Money(true), true);
+                    Lbl_BetsGainPlanValue.Text = HelperUtils.smethod_254(autoBets_.Gain(false), true);
+                    Lbl_MNBetsGainPlanValue.Text = HelperUtils.smethod_254(autoBets_.Gain(true), true);
+                    Lbl_BetsMoneyPlanValue.Text = HelperUtils.smethod_254(autoBets_.Money(false), true);
+                    Lbl_MNBetsMoneyPlanValue.Text = HelperUtils.smethod_254(autoBets_.Money(true), true);
                     Lbl_ZTYLHTValue.Text = autoBets_.int_0.ToString();
-                    Lbl_ZTYLHTGainValue.Text = StringHelper.smethod_254(autoBets_.NextZTYLHTGain, true);
+                    Lbl_ZTYLHTGainValue.Text = HelperUtils.smethod_254(autoBets_.NextZTYLHTGain, true);
                     Lbl_ZTCJHTValue.Text = autoBets_.int_1.ToString();
                     Lbl_GBQKCKValue.Text = autoBets_.int_4.ToString();
-                    Lbl_GBQKCKGainValue.Text = StringHelper.smethod_254(autoBets_.GBQKCKGainSave, true);
+                    Lbl_GBQKCKGainValue.Text = HelperUtils.smethod_254(autoBets_.GBQKCKGainSave, true);
                     Lbl_FNZJHTValue.Text = autoBets_.int_2.ToString();
                     Lbl_DFNYLHTValue.Text = autoBets_.DFNYLHTCount.ToString();
                     Lbl_DQYLHTValue.Text = autoBets_.int_6.ToString();
@@ -92,9 +92,9 @@ namespace IntelligentPlanning
 							autoBets.IsSleepTime = false;
 						}
 						autoBets.Expect = NextExpect;
-						if (!AppState.bool_20 && !string.IsNullOrEmpty(StringHelper.NextExpect))
+						if (!AppState.bool_20 && !string.IsNullOrEmpty(HelperUtils.NextExpect))
 						{
-							autoBets.Expect = StringHelper.NextExpect;
+							autoBets.Expect = HelperUtils.NextExpect;
 						}
 						string text = autoBets.Expect;
 						// Draw ids are compared as strings. "120" sorts before "121" only when
@@ -134,7 +134,7 @@ namespace IntelligentPlanning
 								PendingPlanKeys.Add(getKey);
 								if (autoBets.IsBetsTime && autoBets.ErrorState != "无")
 								{
-									StringHelper.smethod_168("投注失败");
+									HelperUtils.smethod_168("投注失败");
 								}
 							}
 							// bool_0 comes from Ckb_SBStopBets, so a failed bet also stops betting
@@ -163,7 +163,7 @@ namespace IntelligentPlanning
 							PendingPlanKeys.Remove(getKey2);
 							if (autoBets.BetsNumber > 0)
 							{
-								StringHelper.smethod_168("投注成功");
+								HelperUtils.smethod_168("投注成功");
 							}
 						}
 						// When bool_20 is set, mnyz_0 steps one draw per pass with only a 20 ms
@@ -292,17 +292,17 @@ namespace IntelligentPlanning
                 autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.SendBets;
                 if (AppState.scaccountData_0.Configuration.bool_5)
                 {
-                    autoBets_0.ShareBetsInfo.JoinFNPH = StringHelper.smethod_8(this.ConfigFilePath, "JoinFNPH", "False");
+                    autoBets_0.ShareBetsInfo.JoinFNPH = HelperUtils.smethod_8(this.ConfigFilePath, "JoinFNPH", "False");
                 }
             }
             else
             {
                 // FollowSelect defaults to True, so following by share code is the fallback when
                 // the config file has no such key.
-                if (StringHelper.smethod_8(this.ConfigFilePath, "FollowSelect", "True"))
+                if (HelperUtils.smethod_8(this.ConfigFilePath, "FollowSelect", "True"))
                 {
                     autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.FollowBets;
-                    autoBets_0.ShareBetsInfo.ShareCode = StringHelper.smethod_10(this.ConfigFilePath, "ShareCode", "");
+                    autoBets_0.ShareBetsInfo.ShareCode = HelperUtils.smethod_10(this.ConfigFilePath, "ShareCode", "");
                     if (autoBets_0.ShareBetsInfo.ShareCode == "")
                     {
                         autoBets_0.ErrorState = "请输入上级发给你的共享码！";
@@ -314,13 +314,13 @@ namespace IntelligentPlanning
                         return false;
                     }
                 }
-                else if (StringHelper.smethod_8(this.ConfigFilePath, "FNPHSelect", "False"))
+                else if (HelperUtils.smethod_8(this.ConfigFilePath, "FNPHSelect", "False"))
                 {
                     autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.const_3;
-                    autoBets_0.ShareBetsInfo.FNPHKey = StringHelper.smethod_10(this.ConfigFilePath, "FollowFNPHKey", "");
-                    if (StringHelper.smethod_8(this.ConfigFilePath, "MaxBetsMoneySelect", "False"))
+                    autoBets_0.ShareBetsInfo.FNPHKey = HelperUtils.smethod_10(this.ConfigFilePath, "FollowFNPHKey", "");
+                    if (HelperUtils.smethod_8(this.ConfigFilePath, "MaxBetsMoneySelect", "False"))
                     {
-                        autoBets_0.ShareBetsInfo.MaxBetsMoney = StringHelper.smethod_10(this.ConfigFilePath, "MaxBetsMoneyValue", "");
+                        autoBets_0.ShareBetsInfo.MaxBetsMoney = HelperUtils.smethod_10(this.ConfigFilePath, "MaxBetsMoneyValue", "");
                     }
                     else
                     {
@@ -349,7 +349,7 @@ namespace IntelligentPlanning
                         autoBets_0.ErrorState = text;
                         return false;
                     }
-                    if (autoBets_0.ShareBetsInfo.MaxBetsMoney != "" && !StringHelper.smethod_182(autoBets_0.ShareBetsInfo.MaxBetsMoney))
+                    if (autoBets_0.ShareBetsInfo.MaxBetsMoney != "" && !HelperUtils.smethod_182(autoBets_0.ShareBetsInfo.MaxBetsMoney))
                     {
                         autoBets_0.ErrorState = "输入的投注金额上限错误，请重新输入！";
                         return false;
@@ -358,10 +358,10 @@ namespace IntelligentPlanning
                 else
                 {
                     autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.const_4;
-                    autoBets_0.ShareBetsInfo.FNDSKey = StringHelper.smethod_10(this.ConfigFilePath, "FollowFNDSKey", "");
-                    if (StringHelper.smethod_8(this.ConfigFilePath, "FNDSMaxBetsMoneySelect", "False"))
+                    autoBets_0.ShareBetsInfo.FNDSKey = HelperUtils.smethod_10(this.ConfigFilePath, "FollowFNDSKey", "");
+                    if (HelperUtils.smethod_8(this.ConfigFilePath, "FNDSMaxBetsMoneySelect", "False"))
                     {
-                        autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = StringHelper.smethod_10(this.ConfigFilePath, "FNDSMaxBetsMoneyValue", "");
+                        autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = HelperUtils.smethod_10(this.ConfigFilePath, "FNDSMaxBetsMoneyValue", "");
                     }
                     else
                     {
@@ -381,7 +381,7 @@ namespace IntelligentPlanning
                         autoBets_0.ErrorState = text2;
                         return false;
                     }
-                    if (autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney != "" && !StringHelper.smethod_182(autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney))
+                    if (autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney != "" && !HelperUtils.smethod_182(autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney))
                     {
                         autoBets_0.ErrorState = "输入的投注金额上限错误，请重新输入！";
                         return false;
@@ -417,7 +417,7 @@ namespace IntelligentPlanning
 					// when the draw following the newest opened one is not the draw about to be
 					// bet.
 					bool expectChanged = autoBets_0.GetLastPlan.CurrentExpect != GetOpenDataFirstExpectString;
-					bool flag = StringHelper.smethod_285(GetOpenDataFirstExpectString, "") != autoBets_0.Expect;
+					bool flag = HelperUtils.smethod_285(GetOpenDataFirstExpectString, "") != autoBets_0.Expect;
 					if (expectChanged || flag)
 					{
 						autoBets_0.IsDQ = true;
@@ -492,7 +492,7 @@ namespace IntelligentPlanning
 				{
 					// Any exception while splitting the ";"-separated list stops the whole apply
 					// with a setting-specific message.
-					autoBets_0.SLTTMoneyList = StringHelper.CoWiqOocMs(Txt_SLTT.Text, ";");
+					autoBets_0.SLTTMoneyList = HelperUtils.CoWiqOocMs(Txt_SLTT.Text, ";");
 				}
 				catch
 				{
@@ -509,7 +509,7 @@ namespace IntelligentPlanning
 			{
 				try
 				{
-					autoBets_0.GBQKCKMoneyList = StringHelper.CoWiqOocMs(Txt_GBQKCK.Text, ";");
+					autoBets_0.GBQKCKMoneyList = HelperUtils.CoWiqOocMs(Txt_GBQKCK.Text, ";");
 				}
 				catch
 				{
@@ -526,7 +526,7 @@ namespace IntelligentPlanning
 			{
 				try
 				{
-					autoBets_0.DQYLHTMoneyList = StringHelper.CoWiqOocMs(Txt_DQYLHT.Text, ";");
+					autoBets_0.DQYLHTMoneyList = HelperUtils.CoWiqOocMs(Txt_DQYLHT.Text, ";");
 				}
 				catch
 				{

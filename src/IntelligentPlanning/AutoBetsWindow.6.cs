@@ -257,7 +257,7 @@ namespace IntelligentPlanning
                                     // MNBetsGainSave 50 and gain -160 give a threshold of 150, so
                                     // 160 >= 150 switches, and 160 becomes the new baseline.
                                     double threshold = Convert.ToDouble(moneyText) + bZScheme.MNBetsGainSave;
-                                    threshold = StringHelper.smethod_253(threshold);
+                                    threshold = HelperUtils.smethod_253(threshold);
                                     gain = Math.Abs(gain);
                                     if (gain >= threshold)
                                     {
@@ -281,7 +281,7 @@ namespace IntelligentPlanning
                                     // The positive gain that triggered the switch is kept as the
                                     // baseline.
                                     double threshold = Convert.ToDouble(moneyText) + bZScheme.MNBetsGainSave;
-                                    threshold = StringHelper.smethod_253(threshold);
+                                    threshold = HelperUtils.smethod_253(threshold);
                                     if (gain >= threshold)
                                     {
                                         newPlan.IsMNBets = false;
@@ -308,7 +308,7 @@ namespace IntelligentPlanning
                                 if (moneyText != "")
                                 {
                                     double threshold = Convert.ToDouble(moneyText) + bZScheme.ZSBetsGainSave;
-                                    threshold = StringHelper.smethod_253(threshold);
+                                    threshold = HelperUtils.smethod_253(threshold);
                                     // The loss is compared as a positive amount, so the threshold
                                     // is always a magnitude.
                                     gain = Math.Abs(gain);
@@ -331,7 +331,7 @@ namespace IntelligentPlanning
                                 if (moneyText != "")
                                 {
                                     double threshold = Convert.ToDouble(moneyText) + bZScheme.ZSBetsGainSave;
-                                    threshold = StringHelper.smethod_253(threshold);
+                                    threshold = HelperUtils.smethod_253(threshold);
                                     if (gain >= threshold)
                                     {
                                         newPlan.IsMNBets = true;
@@ -431,7 +431,7 @@ namespace IntelligentPlanning
                                 newPlan.NumberList = numberList;
                                 // The bet count comes from the platform form of the numbers, not
                                 // from the raw list.
-                                newPlan.Number = StringHelper.GetBetsCodeCount(newPlan.GetPTNumberList(null), newPlan.Play, newPlan.RXWZ);
+                                newPlan.Number = HelperUtils.GetBetsCodeCount(newPlan.GetPTNumberList(null), newPlan.Play, newPlan.RXWZ);
                                 autoBets.BetsNumber += newPlan.Number;
                                 if (!method_102(autoBets, newPlan, bZScheme))
                                 {
@@ -611,7 +611,7 @@ namespace IntelligentPlanning
                     continue;
                 }
                 ConfigurationStatus.AutoBets autoBets = new ConfigurationStatus.AutoBets(fileNameWithoutExtension);
-                List<string> lines = StringHelper.smethod_41(fileInfo.FullName);
+                List<string> lines = HelperUtils.smethod_41(fileInfo.FullName);
                 foreach (string line in lines)
                 {
                     try
@@ -620,7 +620,7 @@ namespace IntelligentPlanning
                         // silently dropped.
                         if (!(line == ""))
                         {
-                            string data = StringHelper.smethod_209(line, AppState.scaccountData_0.Configuration.FNEncryptKey);
+                            string data = HelperUtils.smethod_209(line, AppState.scaccountData_0.Configuration.FNEncryptKey);
                             ConfigurationStatus.SCPlan plan = new ConfigurationStatus.SCPlan();
                             plan.LoadPlanListData = data;
                             // A plan whose LotteryName is not set after loading is left out of the
@@ -646,7 +646,7 @@ namespace IntelligentPlanning
         private void SaveBetsPlans(bool saveAll = false)
         {
             string path = BetsPlanListPath;
-            StringHelper.smethod_129(path);
+            HelperUtils.smethod_129(path);
             foreach (string name in autoBetsByName.Keys)
             {
                 ConfigurationStatus.AutoBets autoBets = autoBetsByName[name];
@@ -660,10 +660,10 @@ namespace IntelligentPlanning
                     foreach (ConfigurationStatus.SCPlan plan in autoBets.PlanList)
                     {
                         string line = plan.LoadPlanListData;
-                        line = StringHelper.smethod_208(line, AppState.scaccountData_0.Configuration.FNEncryptKey);
+                        line = HelperUtils.smethod_208(line, AppState.scaccountData_0.Configuration.FNEncryptKey);
                         lines.Add(line);
                     }
-                    StringHelper.smethod_47(filePath, lines);
+                    HelperUtils.smethod_47(filePath, lines);
                 }
             }
         }

@@ -25,10 +25,10 @@ namespace IntelligentPlanning
 		{
 			try
 			{
-				if (this.Egv_SchemeList.RowCount != 0 && LotteryOrder.list_8.Count != 0)
+				if (this.Egv_SchemeList.RowCount != 0 && AppState.list_8.Count != 0)
 				{
-					string text = LotteryOrder.list_8[e.RowIndex];
-					ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[text];
+					string text = AppState.list_8[e.RowIndex];
+					ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[text];
 					System.Windows.Forms.DataGridViewCell dataGridViewCell = this.Egv_SchemeList.Rows[e.RowIndex].Cells[e.ColumnIndex];
 					if (e.ColumnIndex == 0)
 					{
@@ -57,10 +57,10 @@ namespace IntelligentPlanning
 		{
 			try
 			{
-				if (this.Egv_SchemeList.RowCount != 0 && LotteryOrder.list_8.Count != 0 && e.ColumnIndex == 0)
+				if (this.Egv_SchemeList.RowCount != 0 && AppState.list_8.Count != 0 && e.ColumnIndex == 0)
 				{
-					string text = LotteryOrder.list_8[e.RowIndex];
-					ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[text];
+					string text = AppState.list_8[e.RowIndex];
+					ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[text];
 					bool selected = scheme.Selected = System.Convert.ToBoolean(e.Value);
 					if (scheme.Selected)
 					{
@@ -85,8 +85,8 @@ namespace IntelligentPlanning
 				HelperUtils.smethod_129(folderPath);
 				string sPath = this.SchemeOldPath;
 				HelperUtils.smethod_143(sPath, folderPath);
-				LotteryOrder.scaccountData_0.SchemeDic.Clear();
-				LotteryOrder.list_8.Clear();
+				AppState.scaccountData_0.SchemeDic.Clear();
+				AppState.list_8.Clear();
 			}
 			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(folderPath);
 			System.IO.FileInfo[] files = directoryInfo.GetFiles("*.txt");
@@ -100,14 +100,14 @@ namespace IntelligentPlanning
 					{
 						'-'
 					})[0];
-					string eValue = HelperUtils.smethod_40(fileInfo.FullName);
+					string eValue = HelperUtils.ReadFileText(fileInfo.FullName);
 					ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(eValue, text);
 					if (schemeByFileValue != null)
 					{
-						LotteryOrder.scaccountData_0.SchemeDic[text] = schemeByFileValue;
-						if (!LotteryOrder.list_8.Contains(text))
+						AppState.scaccountData_0.SchemeDic[text] = schemeByFileValue;
+						if (!AppState.list_8.Contains(text))
 						{
-							LotteryOrder.list_8.Add(text);
+							AppState.list_8.Add(text);
 						}
 						num++;
 					}
@@ -116,19 +116,19 @@ namespace IntelligentPlanning
 				{
 				}
 			}
-			if (!LotteryOrder.bool_12 && LotteryOrder.scaccountData_0.SchemeDic.Count == 0)
+			if (!AppState.bool_12 && AppState.scaccountData_0.SchemeDic.Count == 0)
 			{
 				for (int j = 1; j <= this.StringList.Count; j++)
 				{
 					string text2 = string.Format("方案{0}", j);
 					string text3 = this.StringList[j - 1];
 					ConfigurationStatus.Scheme scheme = new ConfigurationStatus.Scheme(false, text2, text3, "", false, false, false, "", "", "");
-					LotteryOrder.scaccountData_0.SchemeDic[text2] = scheme;
-					LotteryOrder.list_8.Add(text2);
+					AppState.scaccountData_0.SchemeDic[text2] = scheme;
+					AppState.list_8.Add(text2);
 				}
 				this.ExportAllSchemes("");
 			}
-			HelperUtils.smethod_329(LotteryOrder.list_8);
+			HelperUtils.smethod_329(AppState.list_8);
 			this.RefreshSchemeViews();
 			this.UpdateSchemeButtons();
 			this.UpdateBetsShareControls();
@@ -142,7 +142,7 @@ namespace IntelligentPlanning
 			{
 				path = this.SchemePath;
 			}
-			foreach (string key in LotteryOrder.scaccountData_0.SchemeDic.Keys)
+			foreach (string key in AppState.scaccountData_0.SchemeDic.Keys)
 			{
 				this.exportScheme(key, path);
 			}
@@ -153,7 +153,7 @@ namespace IntelligentPlanning
 			{
 				path = this.SchemePath;
 			}
-			ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[schemeName];
+			ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[schemeName];
 			string fileValue = scheme.GetFileValue(true, false);
 			string path2 = path + schemeName + "-" + scheme.CHType + ".txt";
 			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(path);
@@ -164,7 +164,7 @@ namespace IntelligentPlanning
 				System.IO.FileInfo fileInfo = array[i];
 				fileInfo.Delete();
 			}
-			HelperUtils.smethod_49(path2, fileValue);
+			HelperUtils.WriteFileText(path2, fileValue);
 		}
 		private void WriteSchemeFile(string schemeName, string folderPath = "")
 		{
@@ -174,7 +174,7 @@ namespace IntelligentPlanning
 				{
 					folderPath = this.SchemePath;
 				}
-				ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[schemeName];
+				ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[schemeName];
 				string fileValue = scheme.GetFileValue(false, false);
 				string path = folderPath + schemeName + "-" + scheme.CHType + ".txt";
 				System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(folderPath);
@@ -185,7 +185,7 @@ namespace IntelligentPlanning
 					System.IO.FileInfo fileInfo = array[i];
 					fileInfo.Delete();
 				}
-				HelperUtils.smethod_49(path, fileValue);
+				HelperUtils.WriteFileText(path, fileValue);
 			}
 			catch (System.Exception ex)
 			{
@@ -194,7 +194,7 @@ namespace IntelligentPlanning
 		}
 		private void RefreshSchemeList()
 		{
-			HelperUtils.smethod_397(this.Egv_SchemeList, LotteryOrder.list_8.Count);
+			HelperUtils.smethod_397(this.Egv_SchemeList, AppState.list_8.Count);
 			this.Egv_SchemeList.method_15();
 		}
 		private string GetSelectedSchemeName()
@@ -203,7 +203,7 @@ namespace IntelligentPlanning
 			if (this.Egv_SchemeList.Rows.Count != 0 && this.Egv_SchemeList.SelectedRows.Count != 0)
 			{
 				int index = this.Egv_SchemeList.SelectedRows[0].Index;
-				result = LotteryOrder.list_8[index];
+				result = AppState.list_8[index];
 			}
 			return result;
 		}
@@ -217,7 +217,7 @@ namespace IntelligentPlanning
 			{
 				return null;
 			}
-			return LotteryOrder.scaccountData_0.SchemeDic[schemeName];
+			return AppState.scaccountData_0.SchemeDic[schemeName];
 		}
 		private void Egv_SchemeList_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
@@ -238,8 +238,8 @@ namespace IntelligentPlanning
 				{
 					string path = schemePath + text + "-" + scheme.CHType + ".txt";
 					System.IO.File.Delete(path);
-					LotteryOrder.scaccountData_0.SchemeDic.Remove(text);
-					LotteryOrder.list_8.Remove(text);
+					AppState.scaccountData_0.SchemeDic.Remove(text);
+					AppState.list_8.Remove(text);
 					this.RefreshSchemeViews();
 					this.UpdateSchemeButtons();
 				}
@@ -247,8 +247,8 @@ namespace IntelligentPlanning
 		}
 		private void Ckb_ClearScheme_Click(object sender, System.EventArgs e)
 		{
-			int count = LotteryOrder.scaccountData_0.SchemeDic.Count;
-			int count2 = LotteryOrder.list_7.Count;
+			int count = AppState.scaccountData_0.SchemeDic.Count;
+			int count2 = AppState.list_7.Count;
 			if (HelperUtils.smethod_56(HelperUtils.smethod_147("是否要清空当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 			{
 				this.ClearAllSchemes();
@@ -256,28 +256,28 @@ namespace IntelligentPlanning
 		}
 		private void ClearAllSchemes()
 		{
-			foreach (string current in LotteryOrder.scaccountData_0.SchemeDic.Keys)
+			foreach (string current in AppState.scaccountData_0.SchemeDic.Keys)
 			{
 				ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected(current);
 				string path = this.SchemePath + current + "-" + scheme.CHType + ".txt";
 				System.IO.File.Delete(path);
 			}
-			LotteryOrder.scaccountData_0.SchemeDic.Clear();
-			LotteryOrder.list_8.Clear();
+			AppState.scaccountData_0.SchemeDic.Clear();
+			AppState.list_8.Clear();
 			this.RefreshSchemeViews();
 			this.UpdateSchemeButtons();
-			foreach (string current2 in LotteryOrder.list_7)
+			foreach (string current2 in AppState.list_7)
 			{
 				string path2 = this.BTFNPath + current2 + ".txt";
 				System.IO.File.Delete(path2);
 			}
-			LotteryOrder.list_7.Clear();
-			LotteryOrder.dictionary_15.Clear();
+			AppState.list_7.Clear();
+			AppState.dictionary_15.Clear();
 			this.method_150(true, false);
 		}
 		private void Ckb_ImportScheme_Click(object sender, System.EventArgs e)
 		{
-			if (LotteryOrder.scaccountData_0.SchemeDic.Count + LotteryOrder.list_7.Count > 0 && HelperUtils.smethod_56("在导入方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+			if (AppState.scaccountData_0.SchemeDic.Count + AppState.list_7.Count > 0 && HelperUtils.smethod_56("在导入方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 			{
 				this.ClearAllSchemes();
 			}
@@ -305,7 +305,7 @@ namespace IntelligentPlanning
 			{
 				text += "\\";
 				this.ExportAllSchemes(text);
-				if (LotteryOrder.dictionary_15.Count > 0)
+				if (AppState.dictionary_15.Count > 0)
 				{
 					string text2 = text + "\\GJBTScheme\\";
 					this.method_149(false, text2);
@@ -323,7 +323,7 @@ namespace IntelligentPlanning
 				{
 					return;
 				}
-				if (!LotteryOrder.list_8.Contains(text))
+				if (!AppState.list_8.Contains(text))
 				{
 					break;
 				}
@@ -331,14 +331,14 @@ namespace IntelligentPlanning
 			}
 			string cHType = this.Cbb_FNCHType.Text;
 			string sender_ = string.Empty;
-			if (LotteryOrder.scaccountData_0.Configuration.IsSendUserID)
+			if (AppState.scaccountData_0.Configuration.IsSendUserID)
 			{
-				sender_ = ConfigurationStatus.ShareBets.GetEncodeShareCode(LotteryOrder.scaccountData_0.SendUserID);
+				sender_ = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.scaccountData_0.SendUserID);
 			}
 			ConfigurationStatus.Scheme value = new ConfigurationStatus.Scheme(false, text, cHType, "", false, false, false, "", "", sender_);
-			LotteryOrder.scaccountData_0.SchemeDic[text] = value;
-			LotteryOrder.list_8.Add(text);
-			HelperUtils.smethod_329(LotteryOrder.list_8);
+			AppState.scaccountData_0.SchemeDic[text] = value;
+			AppState.list_8.Add(text);
+			HelperUtils.smethod_329(AppState.list_8);
 			this.WriteSchemeFile(text, "");
 			this.RefreshSchemeViews();
 			HelperUtils.smethod_387(this.Egv_SchemeList, text, 1);
@@ -357,15 +357,15 @@ namespace IntelligentPlanning
 					{
 						return;
 					}
-					if (!LotteryOrder.list_8.Contains(text))
+					if (!AppState.list_8.Contains(text))
 					{
 						break;
 					}
 					HelperUtils.smethod_55("方案名【" + text + "】已存在，请重新输入？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 				}
-				LotteryOrder.scaccountData_0.SchemeDic[text] = scheme.GetNewScheme(text, true);
-				LotteryOrder.list_8.Add(text);
-				HelperUtils.smethod_329(LotteryOrder.list_8);
+				AppState.scaccountData_0.SchemeDic[text] = scheme.GetNewScheme(text, true);
+				AppState.list_8.Add(text);
+				HelperUtils.smethod_329(AppState.list_8);
 				this.WriteSchemeFile(text, "");
 				this.RefreshSchemeViews();
 				HelperUtils.smethod_387(this.Egv_SchemeList, text, 1);
@@ -405,9 +405,9 @@ namespace IntelligentPlanning
 		{
 			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
 			scheme.CHType = this.Cbb_FNCHType.Text;
-			if (LotteryOrder.scaccountData_0.Configuration.IsSendUserID)
+			if (AppState.scaccountData_0.Configuration.IsSendUserID)
 			{
-				string encodeShareCode = ConfigurationStatus.ShareBets.GetEncodeShareCode(LotteryOrder.scaccountData_0.SendUserID);
+				string encodeShareCode = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.scaccountData_0.SendUserID);
 				scheme.SchemeCreator = encodeShareCode;
 			}
 			if (this.ReadSchemeControlValue(ref scheme))
@@ -430,7 +430,7 @@ namespace IntelligentPlanning
 		}
 		private void UpdateSchemeButtons()
 		{
-			int count = LotteryOrder.list_8.Count;
+			int count = AppState.list_8.Count;
 			this.Ckb_DeleteScheme.Enabled = (count > 0);
 			this.Ckb_CopyScheme.Enabled = (count > 0);
 			this.Ckb_EditScheme.Enabled = (!this.IsRefreshing && count > 0);
@@ -444,9 +444,9 @@ namespace IntelligentPlanning
 		}
 		private void UpdateShareControls()
 		{
-			if (LotteryOrder.scaccountData_0.SendUserID != "")
+			if (AppState.scaccountData_0.SendUserID != "")
 			{
-				if (LotteryOrder.scaccountData_0.Configuration.IsSendUserID)
+				if (AppState.scaccountData_0.Configuration.IsSendUserID)
 				{
 					this.Ckb_ShareScheme.Text = "上传";
 					this.Ckb_ShareScheme.Image = Resources.WindowUp;
@@ -471,9 +471,9 @@ namespace IntelligentPlanning
 		}
 		private void UpdateBetsShareControls()
 		{
-			if (LotteryOrder.scaccountData_0.SendUserID != "")
+			if (AppState.scaccountData_0.SendUserID != "")
 			{
-				if (LotteryOrder.scaccountData_0.Configuration.IsSendUserID)
+				if (AppState.scaccountData_0.Configuration.IsSendUserID)
 				{
 					this.Rdb_ShareBets.Text = "共享投注";
 					this.MainToolTip.SetToolTip(this.Rdb_ShareBets, "将投注数据共享给指定的会员，建议开启模拟投注");
@@ -490,11 +490,11 @@ namespace IntelligentPlanning
 					HelperUtils.smethod_142(this.InputErrorProvider, this.Rdb_ShareBets, "输入上级发给你的共享码，即可跟着上级投注，不在进行方案的设置");
 				}
 				this.Pnl_BetsType.Visible = true;
-				LotteryOrder.bool_14 = true;
+				AppState.bool_14 = true;
 				return;
 			}
 			this.Pnl_BetsType.Visible = false;
-			LotteryOrder.bool_14 = false;
+			AppState.bool_14 = false;
 		}
 		private void Ckb_BatchEdit_Click(object sender, System.EventArgs e)
 		{
@@ -517,14 +517,14 @@ namespace IntelligentPlanning
 				ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
 				scheme.CHType = this.Cbb_FNCHType.Text;
 				scheme = new ConfigurationStatus.Scheme(false, scheme.Name, scheme.CHType, "", false, false, false, "", "", "");
-				LotteryOrder.scaccountData_0.SchemeDic[scheme.Name] = scheme;
+				AppState.scaccountData_0.SchemeDic[scheme.Name] = scheme;
 				this.WriteSchemeFile(scheme.Name, "");
 				this.UpdateSchemeButtons();
 			}
 		}
 		private void Ckb_ShareBetsManage_Click(object sender, System.EventArgs e)
 		{
-			if (!(LotteryOrder.scaccountData_0.SendUserID == ""))
+			if (!(AppState.scaccountData_0.SendUserID == ""))
 			{
 				if (this.Rdb_ShareBets.Text == "共享投注")
 				{
@@ -533,15 +533,15 @@ namespace IntelligentPlanning
 					return;
 				}
 				FrmFollowBets frmFollowBets = new FrmFollowBets(this.ConfigFilePath, "");
-				if (frmFollowBets.ShowDialog() == System.Windows.Forms.DialogResult.OK && LotteryOrder.scaccountData_0.Configuration.FollowFNDSHint != "")
+				if (frmFollowBets.ShowDialog() == System.Windows.Forms.DialogResult.OK && AppState.scaccountData_0.Configuration.FollowFNDSHint != "")
 				{
-					HelperUtils.smethod_55(LotteryOrder.scaccountData_0.Configuration.FollowFNDSHint, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+					HelperUtils.smethod_55(AppState.scaccountData_0.Configuration.FollowFNDSHint, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 				}
 			}
 		}
 		private void Ckb_ShareSchemeManage_Click(object sender, System.EventArgs e)
 		{
-			if (!(LotteryOrder.scaccountData_0.SendUserID == ""))
+			if (!(AppState.scaccountData_0.SendUserID == ""))
 			{
 				if (this.Ckb_ShareScheme.Text == "上传")
 				{
@@ -555,14 +555,14 @@ namespace IntelligentPlanning
 		}
 		private void SyncSharedSchemesClick(object sender, System.EventArgs e)
 		{
-			if (!(LotteryOrder.scaccountData_0.SendUserID == ""))
+			if (!(AppState.scaccountData_0.SendUserID == ""))
 			{
 				try
 				{
 					if (this.Ckb_ShareScheme.Text == "上传")
 					{
-						int count = LotteryOrder.scaccountData_0.SchemeDic.Count;
-						int count2 = LotteryOrder.list_7.Count;
+						int count = AppState.scaccountData_0.SchemeDic.Count;
+						int count2 = AppState.list_7.Count;
 						int num = 0;
 						int num2 = 0;
 						long maximumPosition = (long)count + (long)count2;
@@ -575,25 +575,25 @@ namespace IntelligentPlanning
 							}
 							HelperUtils.smethod_51(this, "", maximumPosition, 2);
 							bool flag = false;
-							foreach (string current in LotteryOrder.scaccountData_0.SchemeDic.Keys)
+							foreach (string current in AppState.scaccountData_0.SchemeDic.Keys)
 							{
 								if (HelperUtils.smethod_52(ref flag))
 								{
 									break;
 								}
-								ConfigurationStatus.Scheme scheme = LotteryOrder.scaccountData_0.SchemeDic[current];
-								if (FollowPlanHelper.AddShareScheme(LotteryOrder.configurationStatus_0.Lottery.GroupString, scheme.Name, scheme.CHType, scheme.fnbase_0.Play, scheme.GetFileValue(false, true)))
+								ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[current];
+								if (FollowPlanHelper.AddShareScheme(AppState.configurationStatus_0.Lottery.GroupString, scheme.Name, scheme.CHType, scheme.fnbase_0.Play, scheme.GetFileValue(false, true)))
 								{
 									num++;
 								}
 							}
-							foreach (string current2 in LotteryOrder.dictionary_15.Keys)
+							foreach (string current2 in AppState.dictionary_15.Keys)
 							{
 								if (HelperUtils.smethod_52(ref flag))
 								{
 									break;
 								}
-								ConfigurationStatus.GJBTScheme gJBTScheme = LotteryOrder.dictionary_15[current2];
+								ConfigurationStatus.GJBTScheme gJBTScheme = AppState.dictionary_15[current2];
 								if (FollowPlanHelper.AddShareScheme("BTFN", current2, "无", "无", gJBTScheme.GetFileValue()))
 								{
 									num2++;
@@ -643,7 +643,7 @@ namespace IntelligentPlanning
 								{
 									','
 								});
-								if (!source.Contains(LotteryOrder.scaccountData_0.ID))
+								if (!source.Contains(AppState.scaccountData_0.ID))
 								{
 									HelperUtils.smethod_55("您不在上级允许的清单中！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 									return;
@@ -660,7 +660,7 @@ namespace IntelligentPlanning
 									}
 									else
 									{
-										if (LotteryOrder.scaccountData_0.SchemeDic.Count + LotteryOrder.list_7.Count > 0 && HelperUtils.smethod_56("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+										if (AppState.scaccountData_0.SchemeDic.Count + AppState.list_7.Count > 0 && HelperUtils.smethod_56("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 										{
 											this.ClearAllSchemes();
 										}
@@ -678,7 +678,7 @@ namespace IntelligentPlanning
 													break;
 												}
 												string text2 = "";
-												if (FollowPlanHelper.TryGetShareSchemeList(LotteryOrder.configurationStatus_0.Lottery.GroupString, decodeShareCode, i, ref data, ref text2))
+												if (FollowPlanHelper.TryGetShareSchemeList(AppState.configurationStatus_0.Lottery.GroupString, decodeShareCode, i, ref data, ref text2))
 												{
 													XmlDocument xmlDocument = new XmlDocument();
 													xmlDocument.XmlResolver = null;
@@ -690,10 +690,10 @@ namespace IntelligentPlanning
 													ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(innerText2, innerText);
 													if (schemeByFileValue != null && this.IsPlainFileName(innerText) && this.IsPlainFileName(schemeByFileValue.CHType))
 													{
-														LotteryOrder.scaccountData_0.SchemeDic[innerText] = schemeByFileValue;
-														if (!LotteryOrder.list_8.Contains(innerText))
+														AppState.scaccountData_0.SchemeDic[innerText] = schemeByFileValue;
+														if (!AppState.list_8.Contains(innerText))
 														{
-															LotteryOrder.list_8.Add(innerText);
+															AppState.list_8.Add(innerText);
 														}
 														num5++;
 													}
@@ -718,10 +718,10 @@ namespace IntelligentPlanning
 													ConfigurationStatus.GJBTScheme bTFNByFileValue = ConfigurationStatus.GJBTScheme.GetBTFNByFileValue(innerText4);
 													if (bTFNByFileValue != null && this.IsPlainFileName(innerText3))
 													{
-														LotteryOrder.dictionary_15[innerText3] = bTFNByFileValue;
-														if (!LotteryOrder.list_7.Contains(innerText3))
+														AppState.dictionary_15[innerText3] = bTFNByFileValue;
+														if (!AppState.list_7.Contains(innerText3))
 														{
-															LotteryOrder.list_7.Add(innerText3);
+															AppState.list_7.Add(innerText3);
 														}
 														num6++;
 													}
@@ -738,7 +738,7 @@ namespace IntelligentPlanning
 											}
 											this.ExportAllSchemes("");
 											this.method_149(false, "");
-											HelperUtils.smethod_329(LotteryOrder.list_8);
+											HelperUtils.smethod_329(AppState.list_8);
 											this.RefreshSchemeViews();
 											this.UpdateSchemeButtons();
 											this.Egv_SchemeList_CellClick(null, null);
@@ -871,7 +871,7 @@ namespace IntelligentPlanning
 					}
 					else if (e.ColumnIndex == 2)
 					{
-						dataGridViewCell.Style.SelectionForeColor = (dataGridViewCell.Style.ForeColor = (lSDataView.IsBJ ? LotteryOrder.smethod_4() : LotteryOrder.smethod_0()));
+						dataGridViewCell.Style.SelectionForeColor = (dataGridViewCell.Style.ForeColor = (lSDataView.IsBJ ? AppState.smethod_4() : AppState.smethod_0()));
 						value = lSDataView.LZExpect;
 					}
 					else if (e.ColumnIndex == 3)
@@ -901,7 +901,7 @@ namespace IntelligentPlanning
 					e.Value = value;
 					if (e.ColumnIndex != 2)
 					{
-						dataGridViewCell.Style.ForeColor = (dataGridViewCell.Style.SelectionForeColor = (lSDataView.IsBJ ? LotteryOrder.smethod_4() : LotteryOrder.color_2));
+						dataGridViewCell.Style.ForeColor = (dataGridViewCell.Style.SelectionForeColor = (lSDataView.IsBJ ? AppState.smethod_4() : AppState.color_2));
 					}
 				}
 			}

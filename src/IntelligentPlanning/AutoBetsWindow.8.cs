@@ -19,7 +19,7 @@ namespace IntelligentPlanning
             Nm_LSBJExpect.Enabled = Rdb_LSBJExpect.Checked && Rdb_LSBJExpect.Enabled;
         }
 
-        private void BindLSSchemeCombo() { StringHelper.smethod_386(Cbb_LSFN, AppState.list_8); }
+        private void BindLSSchemeCombo() { HelperUtils.smethod_386(Cbb_LSFN, AppState.list_8); }
         
         private void Cbb_LSFN_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -52,7 +52,7 @@ namespace IntelligentPlanning
                 // A combination scheme cannot be replayed by this calculation.
                 if (lsdata.SchemeInfo.Boolean_0)
                 {
-                    StringHelper.smethod_55("【" + selectLSFN + "】属于组合方案类型，无法计算！", true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.smethod_55("【" + selectLSFN + "】属于组合方案类型，无法计算！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 lsdata.RefreshControl = true;
@@ -176,16 +176,16 @@ namespace IntelligentPlanning
                                         ConfigurationStatus.BetsCode betsCode = betsDic[zuKey];
                                         //计算他会不会赢 ,处理类型
                                         ConfigurationStatus.FBType fbType = betsScheme.FBInfo;
-                                        List<List<int>> sumList = StringHelper.smethod_293(betsScheme.PlayType, betsScheme.PlayName, betsScheme.RXWZ, betsCode.CodeList);
+                                        List<List<int>> sumList = HelperUtils.smethod_293(betsScheme.PlayType, betsScheme.PlayName, betsScheme.RXWZ, betsCode.CodeList);
                                         string viewOpenCode = "";
                                         string strState;
-                                        int winCount = StringHelper.VerificationCode(betsScheme.Play, sumList, codeList, betsCode.CodeList, ref viewOpenCode, out strState);
+                                        int winCount = HelperUtils.VerificationCode(betsScheme.Play, sumList, codeList, betsCode.CodeList, ref viewOpenCode, out strState);
                                         // A cancelled bet leaves the miss count and round index
                                         // untouched. An entry with the current miss count is still
                                         // recorded below.
                                         if ("撤".Equals(strState)) betsCode.IsCancel = true; else
                                         {
-                                            betsCode.IsWin = StringHelper.smethod_297(winCount, betsScheme.Play, (scheme.fnbase_0).RXZJList);
+                                            betsCode.IsWin = HelperUtils.smethod_297(winCount, betsScheme.Play, (scheme.fnbase_0).RXZJList);
                                             if (betsCode.IsWin)
                                             {
 
@@ -252,7 +252,7 @@ namespace IntelligentPlanning
                     if (nextBetsDic.ContainsKey(key))
                     {
                         ConfigurationStatus.BetsCode betsCode = nextBetsDic[key];
-                        lsdataView.Value = StringHelper.smethod_276(betsCode.CodeList, scheme.fnbase_0.Play);
+                        lsdataView.Value = HelperUtils.smethod_276(betsCode.CodeList, scheme.fnbase_0.Play);
                     }
                     if (expectCountDic.ContainsKey(key))
                     {
@@ -513,7 +513,7 @@ namespace IntelligentPlanning
             Egv_TJDataList1.method_0(styleList, headerList, widthList, flagList1, flagList2, null);
             Egv_TJDataList1.MultiSelect = false;
             Egv_TJDataList1.VirtualMode = true;
-            StringHelper.smethod_395(Egv_TJDataList1, 9);
+            HelperUtils.smethod_395(Egv_TJDataList1, 9);
             // The last column, 炸人凶手, fills the remaining width and is left-aligned.
             Egv_TJDataList1.Columns[Egv_TJDataList1.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Egv_TJDataList1.Columns[Egv_TJDataList1.Columns.Count - 1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -532,9 +532,9 @@ namespace IntelligentPlanning
                 DataGridViewCell cell = Egv_TJDataList1.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 ConfigurationStatus.TJDataView1 view = list_9[e.RowIndex];
                 string strValue = "";
-                if (e.ColumnIndex == 0) strValue = view.Date;else if (e.ColumnIndex == 1) strValue = view.BetsCount.ToString();else if (e.ColumnIndex == 2) strValue = view.YesCount.ToString();else if (e.ColumnIndex == 3) strValue = view.NoCount.ToString();else if (e.ColumnIndex == 4) strValue = StringHelper.smethod_254(view.MaxYL, true);else if (e.ColumnIndex == 5) strValue =StringHelper.smethod_254(view.MaxKS, true);else if (e.ColumnIndex == 6) strValue = StringHelper.smethod_254(view.XZMoney, true);else if (e.ColumnIndex == 7)
+                if (e.ColumnIndex == 0) strValue = view.Date;else if (e.ColumnIndex == 1) strValue = view.BetsCount.ToString();else if (e.ColumnIndex == 2) strValue = view.YesCount.ToString();else if (e.ColumnIndex == 3) strValue = view.NoCount.ToString();else if (e.ColumnIndex == 4) strValue = HelperUtils.smethod_254(view.MaxYL, true);else if (e.ColumnIndex == 5) strValue =HelperUtils.smethod_254(view.MaxKS, true);else if (e.ColumnIndex == 6) strValue = HelperUtils.smethod_254(view.XZMoney, true);else if (e.ColumnIndex == 7)
                 {
-                    strValue = StringHelper.smethod_254(view.Gain, true);
+                    strValue = HelperUtils.smethod_254(view.Gain, true);
                     DataGridViewCellStyle stlye = cell.Style;
                     // Same colouring as the gain columns of the second grid.
                     Color color = cell.Style.ForeColor = Convert.ToDouble(strValue) > 0 ? AppState.smethod_4() : AppState.smethod_0();
@@ -585,15 +585,15 @@ namespace IntelligentPlanning
                 flagList1.Add(true);
                 flagList2.Add(true);
             }
-            headerList = StringHelper.smethod_69(headerList, planHeaders);
-            headerList = StringHelper.smethod_69(headerList, gainHeaders);
-            widthList = StringHelper.smethod_69(widthList, planWidths);
-            widthList = StringHelper.smethod_69(widthList, gainWidths);
+            headerList = HelperUtils.smethod_69(headerList, planHeaders);
+            headerList = HelperUtils.smethod_69(headerList, gainHeaders);
+            widthList = HelperUtils.smethod_69(widthList, planWidths);
+            widthList = HelperUtils.smethod_69(widthList, gainWidths);
             Egv_TJDataList2.method_0(styleList, headerList, widthList, flagList1, flagList2, null);
             Egv_TJDataList2.SelectionMode = DataGridViewSelectionMode.CellSelect;
             Egv_TJDataList2.MultiSelect = true;
             Egv_TJDataList2.VirtualMode = true;
-            StringHelper.smethod_395(Egv_TJDataList2, 9);
+            HelperUtils.smethod_395(Egv_TJDataList2, 9);
             Egv_TJDataList2.RowTemplate.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             Egv_TJDataList2.CellValueNeeded += new DataGridViewCellValueEventHandler(Egv_TJDataList2_CellValueNeeded);
             for (int i = 0; i < Egv_TJDataList2.ColumnCount; i++) Egv_TJDataList2.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -619,9 +619,9 @@ namespace IntelligentPlanning
                 {
                     // The gain columns are told apart by header text rather than by index.
                     string header = Egv_TJDataList2.Columns[e.ColumnIndex].HeaderText;
-                    if (header.Contains("当期")) strValue = StringHelper.smethod_254(view.Gain1, true);
-                    else if (header.Contains("当日")) strValue = StringHelper.smethod_254(view.Gain2, true);
-                    else if (header.Contains("累计")) strValue = StringHelper.smethod_254(view.Gain3, true);
+                    if (header.Contains("当期")) strValue = HelperUtils.smethod_254(view.Gain1, true);
+                    else if (header.Contains("当日")) strValue = HelperUtils.smethod_254(view.Gain2, true);
+                    else if (header.Contains("累计")) strValue = HelperUtils.smethod_254(view.Gain3, true);
                     // 颜色
                     DataGridViewCellStyle style = cell.Style;
                     // Positive values use the smethod_4 colour, while zero and negative values use
@@ -703,7 +703,7 @@ namespace IntelligentPlanning
             return result;
         }
 
-        private void BindTJSchemeCombo() { StringHelper.smethod_386(Cbb_TJFN, AppState.list_8); }
+        private void BindTJSchemeCombo() { HelperUtils.smethod_386(Cbb_TJFN, AppState.list_8); }
 
         private void Cbb_TJFN_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -732,13 +732,13 @@ namespace IntelligentPlanning
             string key = Nm_TJFindXS.Value.ToString();
             if (!selectedView.ZRDic.ContainsKey(key))
             {
-                StringHelper.smethod_55("没有找到符合的凶手！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.smethod_55("没有找到符合的凶手！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             // The third '|'-separated field is a row range. range[0] is the first row selected and
             // range[1] is an exclusive end, so 12 and 15 select rows 12 to 14 in the plan columns
             // 8 to 14.
-            List<int> range = StringHelper.smethod_88(selectedView.ZRDic[key].Split(new char[] { '|' })[2], "-");
+            List<int> range = HelperUtils.smethod_88(selectedView.ZRDic[key].Split(new char[] { '|' })[2], "-");
             List<int> columns = new List<int>() { 8, 9, 10, 11, 12, 13, 14 };
             for (int i = range[0]; i < range[1]; i++)
             {
@@ -792,7 +792,7 @@ namespace IntelligentPlanning
                 //验证
                 if (selectFN == "")
                 {
-                    StringHelper.smethod_55("请选择一个方案进行统计！", true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.smethod_55("请选择一个方案进行统计！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 ShowTJPlayValue();
@@ -802,14 +802,14 @@ namespace IntelligentPlanning
                 tjdata.FNName = selectFN;
                 if (Txt_TJPrize.Text == "")
                 {
-                    StringHelper.smethod_55("请输入一个奖金！" , true,MessageBoxIcon.Asterisk, "");
+                    HelperUtils.smethod_55("请输入一个奖金！" , true,MessageBoxIcon.Asterisk, "");
                     Txt_TJPrize.Focus();
                     return;
                 }
                 ConfigurationStatus.Scheme scheme = GetSchemeOrSelected(selectFN);
                 if (scheme.Boolean_0)
                 {
-                    StringHelper.smethod_55("【" + selectFN + "】属于组合方案类型，无法统计！", true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.smethod_55("【" + selectFN + "】属于组合方案类型，无法统计！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 // A non-numeric prize throws here, and the empty catch ends the click without

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 using Models;
 
 namespace IntelligentPlanning
@@ -271,8 +271,8 @@ namespace IntelligentPlanning
             /// </summary>
             internal int CompareByExpectCount(string lottery1, string lottery2)
             {
-                int pre1 = LotteryOrder.dictionary_11.ContainsKey(lottery1) ? LotteryOrder.dictionary_11[lottery1] : 0;
-                int pre2 = LotteryOrder.dictionary_11.ContainsKey(lottery2) ? LotteryOrder.dictionary_11[lottery2] : 0;
+                int pre1 = AppState.dictionary_11.ContainsKey(lottery1) ? AppState.dictionary_11[lottery1] : 0;
+                int pre2 = AppState.dictionary_11.ContainsKey(lottery2) ? AppState.dictionary_11[lottery2] : 0;
 
                 if (pre1 == pre2)
                 {

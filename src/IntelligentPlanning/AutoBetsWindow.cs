@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using ConfigurationStatus = BaseAPI.DataInterface.ConfigurationStatus;
 using IntelligentPlanning.CustomControls;
 
 namespace IntelligentPlanning
@@ -438,7 +437,7 @@ namespace IntelligentPlanning
         public static string BTFNPath { get { return HelperUtils.smethod_58() + @"\GJBTScheme\"; } }
 
         /// <summary>
-        /// Returns the upcoming issue number. When LotteryOrder.bool_20 is set it comes from
+        /// Returns the upcoming issue number. When AppState.bool_20 is set it comes from
         /// mnyz_0; otherwise it is read back from the label text.
         /// </summary>
         public string NextExpect
@@ -446,9 +445,9 @@ namespace IntelligentPlanning
             get
             {
                 string s = "";
-                if (LotteryOrder.bool_20)
+                if (AppState.bool_20)
                 {
-                    s = LotteryOrder.mnyz_0.CurrentExpect;
+                    s = AppState.mnyz_0.CurrentExpect;
                 }
                 else
                 {
@@ -494,15 +493,15 @@ namespace IntelligentPlanning
 
                 // The index from GetOpenDataFirstExpectIndex can run past the list, so it is
                 // checked against Count before the list is read.
-                if (LotteryOrder.list_0.Count <= getOpenDataFirstExpectIndex)
+                if (AppState.list_0.Count <= getOpenDataFirstExpectIndex)
                     return null;
 
-                return LotteryOrder.list_0[getOpenDataFirstExpectIndex];
+                return AppState.list_0[getOpenDataFirstExpectIndex];
             }
         }
 
         /// <summary>
-        /// Index into LotteryOrder.list_0 used as the first draw. It is 0 by default.
+        /// Index into AppState.list_0 used as the first draw. It is 0 by default.
         /// </summary>
         public int GetOpenDataFirstExpectIndex
         {
@@ -511,8 +510,8 @@ namespace IntelligentPlanning
                 var index = 0;
                 // mnyz_0.CurrentIndex is used only when bool_20 is set and mnyz_0 exists. A value
                 // of -1 counts as unset and falls back to 0.
-                if (LotteryOrder.bool_20 && LotteryOrder.mnyz_0 != null  && LotteryOrder.mnyz_0.CurrentIndex != -1)
-                    index = LotteryOrder.mnyz_0.CurrentIndex;
+                if (AppState.bool_20 && AppState.mnyz_0 != null  && AppState.mnyz_0.CurrentIndex != -1)
+                    index = AppState.mnyz_0.CurrentIndex;
                 return index;
             }
         }
@@ -527,7 +526,7 @@ namespace IntelligentPlanning
         {
             get
             {
-                return HelperUtils.smethod_58() + @"\BetsPlanList\" + LotteryOrder.ptbase_0.PTID + @"\" + LotteryOrder.configurationStatus_0.Lottery.ID + @"\" + LotteryOrder.scaccountData_0.ID + @"\";
+                return HelperUtils.smethod_58() + @"\BetsPlanList\" + AppState.ptbase_0.PTID + @"\" + AppState.configurationStatus_0.Lottery.ID + @"\" + AppState.scaccountData_0.ID + @"\";
             }
 
         }
@@ -553,7 +552,7 @@ namespace IntelligentPlanning
         {
             get
             {
-                return HelperUtils.smethod_58() + @"\Scheme\" + LotteryOrder.configurationStatus_0.Lottery.GroupString + @"\";
+                return HelperUtils.smethod_58() + @"\Scheme\" + AppState.configurationStatus_0.Lottery.GroupString + @"\";
             }
         }
 

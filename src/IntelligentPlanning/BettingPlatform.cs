@@ -1,5 +1,4 @@
 using Games;
-using LottoCollector;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,7 @@ namespace IntelligentPlanning
 		{
 			get
 			{
-				return AppState.AccountData.Configuration.EncryptKey;
+				return AppState.scaccountData_0.Configuration.EncryptKey;
 			}
 		}
 
@@ -110,9 +109,9 @@ namespace IntelligentPlanning
 		public override string ParseResponseMessage(string pResponseText)
 		{
 			string text = "";
-			if (pResponseText.Contains("{") && AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
-				return StringHelper.UnescapeMessage(StringHelper.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
+				return HelperUtils.smethod_195(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
 			}
 			if (CheckReturn(pResponseText, false))
 			{
@@ -120,10 +119,10 @@ namespace IntelligentPlanning
 			}
 			else
 			{
-				text = StringHelper.GetBetween(pResponseText, "\"ErrorMessage\":\"", "\"", 0);
+				text = HelperUtils.GetBetween(pResponseText, "\"ErrorMessage\":\"", "\"", 0);
 				if (text == "")
 				{
-					text = StringHelper.GetBetween(pResponseText, "\"ErrorMessageCode\":", ",", 0);
+					text = HelperUtils.GetBetween(pResponseText, "\"ErrorMessageCode\":", ",", 0);
 				}
 			}
 			return text;
@@ -131,21 +130,21 @@ namespace IntelligentPlanning
 
 		public override string GetPTLotteryName(ConfigurationStatus.LotteryType pType)
 		{
-			return StringHelper.GetLotteryName(pType);
+			return HelperUtils.GetLotteryName(pType);
 		}
 
 		public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
 		{
-			if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				base.Prize = CgHelper.GetCgPrize(GetBetsLotteryID(pType));
 				return base.Prize;
 			}
-			string key = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
+			string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
 			try
 			{
 				string prize;
-				if (AppState.CurrentConfig.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown && PrizeStorage.TryGetValue(key, out prize))
+				if (AppState.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown && PrizeStorage.TryGetValue(key, out prize))
 				{
 					if (prize.Contains(":"))
 					{
@@ -161,16 +160,16 @@ namespace IntelligentPlanning
 				HttpHelper.GetResponse(ref text, pURL, "POST", pPostdata, pReferer, 10000, "UTF-8", true, false, "");
 				if (text != "")
 				{
-					base.Rebate = StringHelper.GetBetween(text, "\"UserReturnPoint\":", ",", 0);
+					base.Rebate = HelperUtils.GetBetween(text, "\"UserReturnPoint\":", ",", 0);
 					double num = System.Convert.ToDouble(base.Rebate);
 					string value = "1800";
-					if (AppState.AccountData.Configuration.BasePrize != "")
+					if (AppState.scaccountData_0.Configuration.BasePrize != "")
 					{
-						value = AppState.AccountData.Configuration.BasePrize;
+						value = AppState.scaccountData_0.Configuration.BasePrize;
 					}
-					if (AppState.AccountData.Configuration.MaxRebateDic.ContainsKey(AppState.CurrentPlatform.PTID))
+					if (AppState.scaccountData_0.Configuration.MaxRebateDic.ContainsKey(AppState.ptbase_0.PTID))
 					{
-						value = AppState.AccountData.Configuration.MaxRebateDic[AppState.CurrentPlatform.PTID];
+						value = AppState.scaccountData_0.Configuration.MaxRebateDic[AppState.ptbase_0.PTID];
 					}
 					string betsLotteryID = this.GetBetsLotteryID(pType);
 					string pURL2 = string.Format("{0}/api/Bet/GameInfo/{1}", GetLine(), betsLotteryID);
@@ -223,7 +222,7 @@ namespace IntelligentPlanning
 		private bool GetMixPrize(ConfigurationStatus.LotteryType pType, string playName, string prize, out string mixPrize)
 		{
 			mixPrize = string.Empty;
-			if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
 			{
 				if (playName.Contains("龙虎") && !playName.Contains("新"))
 				{
@@ -254,7 +253,7 @@ namespace IntelligentPlanning
 				string pPostdata = "";
 				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", pPostdata, indexLine, 10000, "UTF-8", true, false, "");
 				string text = s;
-				AppState.AccountData.BankBalance = System.Convert.ToDouble(text);
+				AppState.scaccountData_0.BankBalance = System.Convert.ToDouble(text);
 			}
 			catch
 			{
@@ -272,12 +271,12 @@ namespace IntelligentPlanning
 			{
 				return false;
 			}
-			if (AppState.CurrentConfig.Lottery.Name.Contains("涨跌"))
+			if (AppState.configurationStatus_0.Lottery.Name.Contains("涨跌"))
 			{
 				string text = string.Empty;
 				DdCgLoginRequest ddCgLoginRequest = new DdCgLoginRequest
 				{
-					gameCode = GetCgGameId(AppState.CurrentConfig.Lottery.Type),
+					gameCode = GetCgGameId(AppState.configurationStatus_0.Lottery.Type),
 					gameType = "68"
 				};
 				string data = JsonConvert.SerializeObject(ddCgLoginRequest);
@@ -333,13 +332,13 @@ namespace IntelligentPlanning
 				string text = this.GetLine() + "/api/Token/Login";
 				string text2 = "";
 				string key = this.GetKey(text, Key);
-				string text3 = StringHelper.ComputeHash(pID.ToLower() + pW + key);
+				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + key);
 				string pPostdata = string.Format("(\"LoginId\":\"{0}\",\"Password\":\"{1}\",\"AuthCode\":\"" + text3 + "\")", pID, pW);
 				pPostdata = this.ReplacePostdataChar(pPostdata);
 				HttpHelper.GetResponse1(ref text2, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
 				if (!(result = text2.Contains("\"Result\":0")))
 				{
-					pHint = StringHelper.GetBetween(text2, "\"Result\":", "}", 0);
+					pHint = HelperUtils.GetBetween(text2, "\"Result\":", "}", 0);
 					if (pHint == "6")
 					{
 						pHint = "账号或者密码错误";
@@ -348,7 +347,7 @@ namespace IntelligentPlanning
 				else
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
-					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", StringHelper.GetBetween(text2, "\"access_token\":\"", "\"", 0));
+					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(text2, "\"access_token\":\"", "\"", 0));
 				}
 			}
 			catch (Exception ex)
@@ -374,7 +373,7 @@ namespace IntelligentPlanning
 				if (pResultHTML.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
-					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", StringHelper.GetBetween(pResultHTML, "\"access_token\":\"", "\"", 0));
+					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(pResultHTML, "\"access_token\":\"", "\"", 0));
 					ExpireTime = DateTime.Now.AddSeconds(2599.0);
 				}
 			}
@@ -408,12 +407,12 @@ namespace IntelligentPlanning
 			string pReferer = this.GetIndexLine();
 			string url = string.Format("{0}/Home/VR?id={1}", GetLine(),GetBetsLotteryID(pType));
 			string text = "";
-			HttpHelper.GetResponse(ref text, url, "GET", string.Empty, pReferer, AppState.RequestTimeout, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, url, "GET", string.Empty, pReferer, AppState.int_5, "UTF-8", true, false, "");
 			bool result;
 			if (result = text.Contains("url="))
 			{
-				pVRData = StringHelper.GetBetween(text, "url=", "\"", 0);
-				VRUrl = StringHelper.GetBetween(text, "url=", "/Account", 0);
+				pVRData = HelperUtils.GetBetween(text, "url=", "\"", 0);
+				VRUrl = HelperUtils.GetBetween(text, "url=", "/Account", 0);
 			}
 			return result;
 		}
@@ -422,15 +421,15 @@ namespace IntelligentPlanning
 		{
 			string pReferer = "";
 			string text = "";
-			HttpHelper.GetResponse(ref text, pVRData, "GET", string.Empty, pReferer, AppState.RequestTimeout, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, pVRData, "GET", string.Empty, pReferer, AppState.int_5, "UTF-8", true, false, "");
 			return text.Contains("VR GAMING");
 		}
 
 		public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
 		{
-			if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
-				return CgHelper.Bet(GetBetsLotteryID(AppState.CurrentConfig.Lottery.Type), base.Prize, planList, ref pHint);
+				return CgHelper.Bet(GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type), base.Prize, planList, ref pHint);
 			}
 			List<object> list = new List<object>();
 			try
@@ -447,13 +446,13 @@ namespace IntelligentPlanning
 					{
 						continue;
 					}
-					Dictionary<string, Dictionary<string, List<string>>> numberGroups = plan.NumberDictionary;
+					Dictionary<string, Dictionary<string, List<string>>> numberGroups = plan.Dictionary_0;
 					foreach (string key in numberGroups.Keys)
 					{
 						Dictionary<string, List<string>> dictionary = numberGroups[key];
 						foreach (string key2 in dictionary.Keys)
 						{
-							if (!plan.CheckSkipBet(key2, true))
+							if (!plan.method_0(key2, true))
 							{
 								List<string> pTNumberList = plan.GetPTNumberList(dictionary[key2]);
 								BetItem2<string, string, bool, string, double, int, int> value = new BetItem2<string, string, bool, string, double, int, int>(GetPlayMethodID(plan.Type, plan.Play), GetNumberList1(pTNumberList, plan.Play), false, GetRXWZString(plan.RXWZ), plan.Money, Convert.ToInt32(plan.AutoTimes(key2, true)), 0);
@@ -470,22 +469,22 @@ namespace IntelligentPlanning
 					pHint = "投注成功";
 					return true;
 				}
-				HttpHelper.GetResponse1(ref pResultHTML, VerPTLine(), "POST", "", this.GetLotteryLine(pType, true), AppState.RequestTimeout, "UTF-8", true, "", false);
-				string pUserGUID = StringHelper.GetBetween(pResultHTML, "uid\":\"", "\"", 0);
+				HttpHelper.GetResponse1(ref pResultHTML, VerPTLine(), "POST", "", this.GetLotteryLine(pType, true), AppState.int_5, "UTF-8", true, "", false);
+				string pUserGUID = HelperUtils.GetBetween(pResultHTML, "uid\":\"", "\"", 0);
 				BetSubmission<string, string, bool, string, string, string, List<object>> data = new BetSubmission<string, string, bool, string, string, string, List<object>>(pLotteryId, item, false, Guid.NewGuid().ToString(), pUserGUID, "0", list);
-				HttpHelper.GetResponse1(ref pResultHTML, pURL, "POST", JsonConvert.SerializeObject(data), pURL, AppState.BetTimeout, "UTF-8", true, "", true);
+				HttpHelper.GetResponse1(ref pResultHTML, pURL, "POST", JsonConvert.SerializeObject(data), pURL, AppState.int_7, "UTF-8", true, "", true);
 				bool flag3 = CheckReturn(pResultHTML, true);
 				pHint = GetReturn(pResultHTML);
 				if (!flag3 && CheckBreakConnect(pResultHTML))
 				{
-					AppState.CurrentPlatform.NeedsRelogin = true;
+					AppState.ptbase_0.NeedsRelogin = true;
 				}
 				return flag3;
 			}
 			catch (Exception ex)
 			{
 				WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(list) + " " + ex.StackTrace);
-				ErrorLogger.LogError(ex.ToString(), "");
+				ErrorLogger.smethod_6(ex.ToString(), "");
 				return false;
 			}
 		}
@@ -499,9 +498,9 @@ namespace IntelligentPlanning
 		public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
 		{
 			string result = "";
-			if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
 			{
-				if (StringHelper.IsCompoundPlay(playName))
+				if (HelperUtils.smethod_258(playName))
 				{
 					List<string> list = new List<string>();
 					for (int i = 0; i < pNumberList.Count; i++)
@@ -509,12 +508,12 @@ namespace IntelligentPlanning
 						string item = pNumberList[i];
 						list.Add(item);
 					}
-					result = StringHelper.JoinList(list, ",");
+					result = HelperUtils.smethod_95(list, ",");
 					result = result.Replace("*", "");
 				}
 				else if (playName.Contains("不定位") || playName.Contains("一帆风顺") || playName.Contains("好事成双"))
 				{
-					result = StringHelper.ConcatList(pNumberList);
+					result = HelperUtils.rbriGeXpnX(pNumberList);
 				}
 				else if (playName.EndsWith("组选6") || playName.EndsWith("组选24") || playName.EndsWith("组选120"))
 				{
@@ -531,55 +530,55 @@ namespace IntelligentPlanning
 				}
 				else if (!playName.Contains("定位胆"))
 				{
-					result = ((!StringHelper.IsSpecialPlay(playName)) ? (StringHelper.IsGroupPlay(playName) ? (playName.Contains("复式") ? StringHelper.ConcatList(pNumberList) : StringHelper.JoinList(pNumberList, ",")) : StringHelper.JoinList(pNumberList, ",")) : StringHelper.JoinList(pNumberList, ","));
+					result = ((!HelperUtils.smethod_266(playName)) ? (HelperUtils.smethod_273(playName) ? (playName.Contains("复式") ? HelperUtils.rbriGeXpnX(pNumberList) : HelperUtils.smethod_95(pNumberList, ",")) : HelperUtils.smethod_95(pNumberList, ",")) : HelperUtils.smethod_95(pNumberList, ","));
 				}
 				else
 				{
-					int value = AppState.PositionIndexMap[playName[3].ToString()];
+					int value = AppState.dictionary_1[playName[3].ToString()];
 					List<string> list2 = new List<string>();
 					for (int j = 0; j < 5; j++)
 					{
 						string text = "*";
 						if (j == value)
 						{
-							text = StringHelper.ConcatList(pNumberList);
+							text = HelperUtils.rbriGeXpnX(pNumberList);
 						}
 						list2.Add(text);
 					}
-					result = StringHelper.JoinList(list2, ",");
+					result = HelperUtils.smethod_95(list2, ",");
 					result = result.Replace("*", "");
 				}
 			}
-			else if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
 			{
-				if (StringHelper.IsSinglePlay(playName))
+				if (HelperUtils.smethod_259(playName))
 				{
-					result = StringHelper.JoinList(pNumberList, ",");
+					result = HelperUtils.smethod_95(pNumberList, ",");
 				}
-				else if (StringHelper.IsCompoundPlay(playName))
+				else if (HelperUtils.smethod_258(playName))
 				{
-					result = StringHelper.JoinList(pNumberList, " ");
+					result = HelperUtils.smethod_95(pNumberList, " ");
 				}
 			}
-			else if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
 			{
-				if (StringHelper.IsSinglePlay(playName))
+				if (HelperUtils.smethod_259(playName))
 				{
-					result = StringHelper.JoinList(pNumberList, ",");
+					result = HelperUtils.smethod_95(pNumberList, ",");
 				}
-				else if (StringHelper.IsCompoundPlay(playName))
+				else if (HelperUtils.smethod_258(playName))
 				{
-					result = StringHelper.JoinList(pNumberList, ",");
+					result = HelperUtils.smethod_95(pNumberList, ",");
 					result = result.Replace("*", "");
 				}
-				else if (StringHelper.IsSumPlay(playName))
+				else if (HelperUtils.smethod_257(playName))
 				{
-					result = StringHelper.JoinList(pNumberList, ",");
+					result = HelperUtils.smethod_95(pNumberList, ",");
 				}
 				else
 				{
 					int num = -1;
-					num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (StringHelper.GetRankNumber(playName) - 1)));
+					num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.smethod_298(playName) - 1)));
 					List<string> list3 = new List<string>();
 					int num2 = (playName == "猜冠军猜冠军") ? 1 : 10;
 					for (int k = 0; k < num2; k++)
@@ -587,23 +586,23 @@ namespace IntelligentPlanning
 						string text2 = "*";
 						if (k == num)
 						{
-							text2 = StringHelper.JoinList(pNumberList, " ");
+							text2 = HelperUtils.smethod_95(pNumberList, " ");
 						}
 						list3.Add(text2);
 					}
-					result = StringHelper.JoinList(list3, ",");
+					result = HelperUtils.smethod_95(list3, ",");
 					result = result.Replace("*", "");
 				}
 			}
-			else if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
 			{
-				if (StringHelper.IsSinglePlay(playName))
+				if (HelperUtils.smethod_259(playName))
 				{
-					result = StringHelper.JoinList(pNumberList, ",");
+					result = HelperUtils.smethod_95(pNumberList, ",");
 				}
 				else if (playName.Contains("复式") || playName.Equals("定位胆定位胆"))
 				{
-					result = StringHelper.JoinList(pNumberList, ",");
+					result = HelperUtils.smethod_95(pNumberList, ",");
 					result = result.Replace("*", "");
 				}
 				else if (playName.Contains("龙虎"))
@@ -640,7 +639,7 @@ namespace IntelligentPlanning
 				else
 				{
 					int num3 = -1;
-					num3 = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (StringHelper.GetRankNumber(playName) - 1)));
+					num3 = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.smethod_298(playName) - 1)));
 					List<string> list4 = new List<string>();
 					int num4 = (playName == "猜冠军猜冠军") ? 1 : 6;
 					for (int l = 0; l < num4; l++)
@@ -648,11 +647,11 @@ namespace IntelligentPlanning
 						string text3 = "*";
 						if (l == num3)
 						{
-							text3 = StringHelper.JoinList(pNumberList, " ");
+							text3 = HelperUtils.smethod_95(pNumberList, " ");
 						}
 						list4.Add(text3);
 					}
-					result = StringHelper.JoinList(list4, ",");
+					result = HelperUtils.smethod_95(list4, ",");
 					result = result.Replace("*", "");
 				}
 			}
@@ -669,7 +668,7 @@ namespace IntelligentPlanning
 				{
 					list.Add(pRXWZ[i] + 1);
 				}
-				result = StringHelper.JoinIntList(list, ",");
+				result = HelperUtils.smethod_99(list, ",");
 			}
 			return result;
 		}
@@ -677,7 +676,7 @@ namespace IntelligentPlanning
 		public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
 		{
 			string result = "";
-			if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
 			{
 				switch (playName)
 				{
@@ -1058,7 +1057,7 @@ namespace IntelligentPlanning
 					break;
 				}
 			}
-			else if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
 			{
 				switch (playName)
 				{
@@ -1100,7 +1099,7 @@ namespace IntelligentPlanning
 					break;
 				}
 			}
-			else if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
 			{
 				switch (playName)
 				{
@@ -1145,11 +1144,11 @@ namespace IntelligentPlanning
 					break;
 				}
 			}
-			else if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				result = "1";
 			}
-			else if (AppState.CurrentConfig.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
 			{
 				if (playName.Contains("定位胆"))
 				{
@@ -1210,7 +1209,7 @@ namespace IntelligentPlanning
 		public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
 		{
 			string result = string.Empty;
-			AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
+			AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
 			return result;
 		}
 

@@ -1,4 +1,4 @@
-using ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using IntelligentPlanning.CustomControls;
@@ -72,7 +72,7 @@ namespace IntelligentPlanning
             this.seriesTitles = new List<string>() { this.cMoneyString, this.cGainString, this.cTotalGainString, this.cFNCountString };
             this.seriesMembers = new List<string>() { this.cMoney, this.cGain, this.cTotalGain, this.cFNCount };
             this.seriesColorIndexes = new List<int>() { 2, 1, 0, 3 };
-            StringHelper.smethod_386(this.Cbb_Series, this.seriesTitles);
+            HelperUtils.smethod_386(this.Cbb_Series, this.seriesTitles);
             this.ControlList = new List<Control>() { this, this.Ckb_AutoRefresh };
             this.SpecialControlList = new List<Control>() { this.Cbb_Series };
             this.CheckBoxList = new List<CheckBox>() { this.Ckb_RefreshFilte, this.Ckb_Top };
@@ -441,7 +441,7 @@ namespace IntelligentPlanning
             this.toolTipController.ShowBeak = true;
             this.toolTipController.AutoPopDelay = 60000;
             this.toolTipController.SetToolTip(this.Ckb_Top, "隐藏");
-            StringHelper.smethod_142(this.Err_Hint, this.Ckb_AutoRefresh, "开奖后统计数据和趋势图同步更新。");
+            HelperUtils.smethod_142(this.Err_Hint, this.Ckb_AutoRefresh, "开奖后统计数据和趋势图同步更新。");
             this.Cbb_FilteExpect1.SetSearchMode();
             this.Cbb_FilteExpect2.SetSearchMode();
         }
@@ -505,7 +505,7 @@ namespace IntelligentPlanning
             List<string> pObjectList1 = new List<string>();
             List<string> pObjectList2 = new List<string>();
             this.expectPositionMap.Clear();
-            List<string> list = StringHelper.smethod_187<QSGain>(AppState.dictionary_13);
+            List<string> list = HelperUtils.smethod_187<QSGain>(AppState.dictionary_13);
             for (int index = 0; index < list.Count; ++index)
             {
                 string pString = list[index];
@@ -526,8 +526,8 @@ namespace IntelligentPlanning
                 return;
             pObjectList1.Reverse();
             pObjectList2.Insert(0, "最新一期");
-            StringHelper.smethod_386(this.Cbb_FilteExpect1, pObjectList1);
-            StringHelper.smethod_386(this.Cbb_FilteExpect2, pObjectList2);
+            HelperUtils.smethod_386(this.Cbb_FilteExpect1, pObjectList1);
+            HelperUtils.smethod_386(this.Cbb_FilteExpect2, pObjectList2);
         }
 
         private void Ckb_RefreshFilte_Click(object sender, EventArgs e)
@@ -614,8 +614,8 @@ namespace IntelligentPlanning
                 else if (num1 > num2)
                     num1 = num2;
             }
-            this.Lbl_MaxValue.Text = StringHelper.smethod_254(a, true);
-            this.Lbl_MinValue.Text = StringHelper.smethod_254(num1, true);
+            this.Lbl_MaxValue.Text = HelperUtils.smethod_254(a, true);
+            this.Lbl_MinValue.Text = HelperUtils.smethod_254(num1, true);
         }
 
         private void InitDataTable()
@@ -633,7 +633,7 @@ namespace IntelligentPlanning
             this.chartTable.Clear();
             this.expectIndexMap.Clear();
             int num = 1;
-            List<string> list = StringHelper.smethod_187<QSGain>(AppState.dictionary_13);
+            List<string> list = HelperUtils.smethod_187<QSGain>(AppState.dictionary_13);
             string lower = this.Cbb_FilteExpect1.Text;
             string upper = this.Cbb_FilteExpect2.Text;
             // With no periods, the table and map stay cleared.
@@ -654,7 +654,7 @@ namespace IntelligentPlanning
                 {
                     this.expectIndexMap[num] = key;
                     QSGain gain = AppState.dictionary_13[key];
-                    this.chartTable.Rows.Add(num, StringHelper.smethod_254(gain.Money, true), StringHelper.smethod_254(gain.Gain, true), StringHelper.smethod_254(gain.TotalMoney, true), StringHelper.smethod_254(gain.TotalGain, true), gain.FNCount);
+                    this.chartTable.Rows.Add(num, HelperUtils.smethod_254(gain.Money, true), HelperUtils.smethod_254(gain.Gain, true), HelperUtils.smethod_254(gain.TotalMoney, true), HelperUtils.smethod_254(gain.TotalGain, true), gain.FNCount);
                     ++num;
                 }
             }
@@ -677,7 +677,7 @@ namespace IntelligentPlanning
                 // The point argument is the period number, so it indexes expectIndexMap directly
                 // and selects grid row number - 1.
                 int pIndex = Convert.ToInt32(chartHitInfo.SeriesPoint.Argument);
-                StringHelper.smethod_400(this.Egv_QSGainList, pIndex - 1);
+                HelperUtils.smethod_400(this.Egv_QSGainList, pIndex - 1);
                 string expectIndex = this.expectIndexMap[pIndex];
                 QSGain gain = AppState.dictionary_13[expectIndex];
                 // Cumulative gain is labelled as "up to" the period, while other series are
@@ -713,7 +713,7 @@ namespace IntelligentPlanning
             this.Egv_QSGainList.MultiSelect = false;
             // Rows are served by position from expectIndexMap, so column sorting is turned off
             // below.
-            StringHelper.smethod_395(this.Egv_QSGainList, 9);
+            HelperUtils.smethod_395(this.Egv_QSGainList, 9);
             this.Egv_QSGainList.CellValueNeeded += new DataGridViewCellValueEventHandler(this.Egv_QSGainList_CellValueNeeded);
             for (int index = 0; index < this.Egv_QSGainList.ColumnCount; ++index)
                 this.Egv_QSGainList.Columns[index].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -732,20 +732,20 @@ namespace IntelligentPlanning
             if (e.ColumnIndex == 0)
                 str = index;
             else if (e.ColumnIndex == 1)
-                str = StringHelper.smethod_254(gain.Money, true);
+                str = HelperUtils.smethod_254(gain.Money, true);
             else if (e.ColumnIndex == 2)
             {
-                str = StringHelper.smethod_254(gain.Gain, true);
+                str = HelperUtils.smethod_254(gain.Gain, true);
                 // A zero gain takes the same colour as a loss. The selection colour is set to
                 // match so the colour stays when the row is selected.
                 Color color = cell.Style.ForeColor = gain.Gain > 0.0 ? AppState.smethod_4() : AppState.smethod_0();
                 cell.Style.SelectionForeColor = color;
             }
             else if (e.ColumnIndex == 3)
-                str = StringHelper.smethod_254(gain.TotalMoney, true);
+                str = HelperUtils.smethod_254(gain.TotalMoney, true);
             else if (e.ColumnIndex == 4)
             {
-                str = StringHelper.smethod_254(gain.TotalGain, true);
+                str = HelperUtils.smethod_254(gain.TotalGain, true);
                 Color color = cell.Style.ForeColor = gain.TotalGain > 0.0 ? AppState.smethod_4() : AppState.smethod_0();
                 cell.Style.SelectionForeColor = color;
             }
@@ -758,7 +758,7 @@ namespace IntelligentPlanning
         {
             int count = this.expectIndexMap.Count;
             // The period count sets the number of virtual rows.
-            StringHelper.smethod_397(this.Egv_QSGainList, count);
+            HelperUtils.smethod_397(this.Egv_QSGainList, count);
             this.Lbl_ExpectCountValue.Text = string.Format("{0}期", count);
         }
     }

@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using System.Net;
 using WebLog;
-using IntelligentPlanning.Games;
+using Games;
 
 namespace IntelligentPlanning
 {
@@ -24,16 +24,16 @@ namespace IntelligentPlanning
         /// <returns></returns>
         public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
         {
-            if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 this.Prize = CgHelper.GetCgPrize(GetBetsLotteryID(pType));
                 return this.Prize;
             }
-            string key = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
+            string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
             try
             {
                 string storedPrize;
-                if (AppState.ConfigStatus.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown
+                if (AppState.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown
                     && PrizeStorage.TryGetValue(key, out storedPrize))
                 {
                     return storedPrize;
@@ -48,23 +48,23 @@ namespace IntelligentPlanning
                     AllAward all = JsonConvert.DeserializeObject<AllAward>(responseText);
                     {
                         int CategoryID = 0;
-                        if (AppState.ConfigStatus.Lottery.Name.Contains("币安"))
+                        if (AppState.configurationStatus_0.Lottery.Name.Contains("币安"))
                         {
                             CategoryID = 85;
                         }
-                        else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+                        else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                         {
                             CategoryID = 1;
                         }
-                        else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+                        else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                         {
                             CategoryID = 2;
                         }
-                        else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+                        else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
                         {
                             CategoryID = 4;
                         }
-                        else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                        else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                         {
                             CategoryID = 5;
                         }
@@ -89,7 +89,7 @@ namespace IntelligentPlanning
                                     PrizeStorage.Add(key, Prize);
                                     return this.Prize;
                                 }
-                                if (AppInfo.GetMixPrizeMethodList(AppState.ConfigStatus.Lottery.Group).Exists(t => playName.Contains(t)))
+                                if (AppInfo.GetMixPrizeMethodList(AppState.configurationStatus_0.Lottery.Group).Exists(t => playName.Contains(t)))
                                 {
                                     string p;
                                     if (GetMixPrize(pType, playName, betType.Awards, out p))
@@ -115,7 +115,7 @@ namespace IntelligentPlanning
         private bool GetMixPrize(ConfigurationStatus.LotteryType pType, string playName, Dictionary<string, NewGdAward> prize, out string mixPrize)
         {
             mixPrize = string.Empty;
-            if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (playName.Contains("龙虎") && !playName.Contains("新"))
                 {
@@ -212,7 +212,7 @@ namespace IntelligentPlanning
         // 获取平台返回到的信息
         public override string ParseBetMessage(string pResponseText)
         {
-            if (pResponseText.Contains("{") && AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 return pResponseText.GetMidString("\"message\":\"", "\"").Utf8String();
             }
@@ -236,7 +236,7 @@ namespace IntelligentPlanning
                 string postData = "";
                 HttpHelper.GetResponse(ref responseText, line, "POST", postData, refererLine);
                 string text = responseText;
-                AppState.AccountData.BankBalance = Convert.ToDouble(text);
+                AppState.scaccountData_0.BankBalance = Convert.ToDouble(text);
             }
             catch
             {
@@ -299,9 +299,9 @@ namespace IntelligentPlanning
                     HttpHelper.BetsTokenValue = string.Format("Bearer {0}", responseText.GetMidString("\"access_token\":\"", "\""));
                     this.ExpireTime = DateTime.Now.AddSeconds(2599);
                     this.RefreshToken = responseText.GetMidString("\"refresh_token\":\"", "\"");
-                    if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                    if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
                     {
-                        string postDataCg = "gameCode=" + GetCgGameId(AppState.ConfigStatus.Lottery.Type) + "&gameType=59";
+                        string postDataCg = "gameCode=" + GetCgGameId(AppState.configurationStatus_0.Lottery.Type) + "&gameType=59";
                         responseText = string.Empty;
                         HttpHelper.GetResponse(ref responseText, GetLine() + "/ExternalGame/CreateOrLogin", "POST", postDataCg, refererLine);
                         var cgResponse = JsonConvert.DeserializeObject<CgLoginResponse>(responseText);
@@ -415,9 +415,9 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
         {
-            if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
-                return CgHelper.Bet(GetBetsLotteryID(AppState.ConfigStatus.Lottery.Type), this.Prize, planList, ref pHint);
+                return CgHelper.Bet(GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type), this.Prize, planList, ref pHint);
             }
             else
             {
@@ -436,13 +436,13 @@ namespace IntelligentPlanning
                         {
                             continue;
                         }
-                        var dic1 = plan.NumberDictionary;
+                        var dic1 = plan.Dictionary_0;
                         foreach (string key1 in dic1.Keys)
                         {
                             var dic2 = dic1[key1];
                             foreach (string key2 in dic2.Keys)
                             {
-                                if (plan.IsNumberExcluded(key2, true))
+                                if (plan.method_0(key2, true))
                                 {
                                     continue;
                                 }
@@ -485,7 +485,7 @@ namespace IntelligentPlanning
                     {
                         if (CheckBreakConnect(responseText))
                         {
-                            AppState.Platform.IsDisconnected = true;
+                            AppState.ptbase_0.IsDisconnected = true;
                         }
                     }
                     return result;
@@ -493,7 +493,7 @@ namespace IntelligentPlanning
                 catch (Exception ex)
                 {
                     WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(plays) + " " + ex.StackTrace);
-                    ErrorLogger.WriteError(ex.ToString(), "");
+                    ErrorLogger.smethod_6(ex.ToString(), "");
                     return false;
                 }
             }
@@ -502,7 +502,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string numberString = "";
-            if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (playName.Contains("组选24") || playName.Contains("组选120"))
                 {
@@ -563,7 +563,7 @@ namespace IntelligentPlanning
                 else
                 {
                     //定位胆
-                    int bitIndex = AppState.PositionIndexMap[playName[3].ToString()];
+                    int bitIndex = AppState.dictionary_1[playName[3].ToString()];
                     List<string> tempList = new List<string>();
                     for (int i = 0; i < 5; i++)
                     {
@@ -578,7 +578,7 @@ namespace IntelligentPlanning
                     numberString = numberString.Replace("*", "");
                 }
             }
-            else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (playName.IsSinglePlay())
                 {
@@ -589,7 +589,7 @@ namespace IntelligentPlanning
                     numberString = string.Join(" ", pNumberList.ToArray());
                 }
             }
-            else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 if (playName.IsSinglePlay())
                 {
@@ -653,7 +653,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string ruleIDString = "";
-            if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -938,7 +938,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -980,7 +980,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -1022,7 +1022,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppState.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 ruleIDString = "1";
             }
@@ -1031,7 +1031,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string lotteryIDString = string.Empty;
-            if (AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryIDString))
+            if (AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryIDString))
             {
                 return lotteryIDString;
             }

@@ -1,5 +1,4 @@
-using Common;
-using ConfigurationStatus;
+using static IntelligentPlanning.ConfigurationStatus;
 using Models;
 using Models.TMYL3;
 using Newtonsoft.Json;
@@ -43,13 +42,13 @@ namespace IntelligentPlanning
                     {
                         continue;
                     }
-                    var infor = plan.NumbersList;
+                    var infor = plan.Dictionary_0;
                     foreach (var key1 in infor.Keys)
                     {
                         var numberDic = infor[key1];
                         foreach (var key2 in numberDic.Keys)
                         {
-                            if (plan.IsPlayNameValid(key2, true))
+                            if (plan.method_0(key2, true))
                             {
                                 continue;
                             }
@@ -109,7 +108,7 @@ namespace IntelligentPlanning
                     is_share = false,
                     share_rate = 0
                 };
-                HttpHelper.GetResponse1(ref strJson, url, "POST", JsonConvert.SerializeObject(postData), url, LotteryOrder.int_7, "UTF-8", true, "", true);
+                HttpHelper.GetResponse1(ref strJson, url, "POST", JsonConvert.SerializeObject(postData), url, AppState.int_7, "UTF-8", true, "", true);
                 result = CheckReturn(strJson, true);
                 if (!result)
                 {
@@ -154,7 +153,7 @@ namespace IntelligentPlanning
                 var out1 = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3BalanceData>>(balanceResp);
                 if (out1.status == 0)
                 {
-                    LotteryOrder.scaccountData_0.BankBalance = Convert.ToDouble(out1.data.balance);
+                    AppState.scaccountData_0.BankBalance = Convert.ToDouble(out1.data.balance);
                 }
 
             }
@@ -170,7 +169,7 @@ namespace IntelligentPlanning
         }
 
         public override string GetPrize(LotteryType pType, string playName) {
-            string key = string.Format("{0}_{1}_{2}", LotteryOrder.scaccountData_0.PTID, pType, playName);
+            string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
             try
             {
                 string val = null;
@@ -227,7 +226,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(LotteryType pType)
         {
             string tmpStr3;
-            LotteryOrder.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out tmpStr3);
+            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out tmpStr3);
             return tmpStr3;
         }
 
@@ -256,7 +255,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             var numberList = "";
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == AccountType.Reg)
+            if (AppState.configurationStatus_0.Lottery.Group == AccountType.Reg)
             {
                 if (playName.Contains("大小单双"))
                 {
@@ -298,7 +297,7 @@ namespace IntelligentPlanning
         {
             var betLink = "";
 
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == AccountType.Reg)
+            if (AppState.configurationStatus_0.Lottery.Group == AccountType.Reg)
             {
                 switch (playName)
                 {

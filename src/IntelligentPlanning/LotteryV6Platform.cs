@@ -60,15 +60,15 @@ namespace IntelligentPlanning
         public override string GetIndexCode(LotteryType pType)
         {
             var indexCode = $"lottery_log";
-            if (LotteryOrder.configurationStatus_0.Lottery.Name.Contains("以太坊极速彩") || LotteryOrder.configurationStatus_0.Lottery.Name.Contains("以太极速赛车"))
+            if (AppState.configurationStatus_0.Lottery.Name.Contains("以太坊极速彩") || AppState.configurationStatus_0.Lottery.Name.Contains("以太极速赛车"))
             {
                 indexCode = $"eth_block_log";
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Name.Contains("以太"))
+            else if (AppState.configurationStatus_0.Lottery.Name.Contains("以太"))
             {
                 indexCode = $"eth_lottery_log";
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Name.Contains("币安"))
+            else if (AppState.configurationStatus_0.Lottery.Name.Contains("币安"))
             {
                 indexCode = $"bsc_lottery_log";
             }
@@ -101,8 +101,8 @@ namespace IntelligentPlanning
                     break;
                 default:
                 {
-                    var openInterval = LotteryOrder.configurationStatus_0.Lottery.OpenInterval;
-                    if (LotteryOrder.configurationStatus_0.Lottery.Name.Contains("波场"))
+                    var openInterval = AppState.configurationStatus_0.Lottery.OpenInterval;
+                    if (AppState.configurationStatus_0.Lottery.Name.Contains("波场"))
                     {
                         if (openInterval == 0.5)
                         {
@@ -121,8 +121,8 @@ namespace IntelligentPlanning
                             indexCode += $"503";
                         }
                     }
-                    else if (LotteryOrder.configurationStatus_0.Lottery.Name.Contains("以太") ||
-                             LotteryOrder.configurationStatus_0.Lottery.Name.Contains("币安"))
+                    else if (AppState.configurationStatus_0.Lottery.Name.Contains("以太") ||
+                             AppState.configurationStatus_0.Lottery.Name.Contains("币安"))
                     {
                         if (openInterval == 3)
                         {
@@ -311,7 +311,7 @@ namespace IntelligentPlanning
                         break;
                 }
 
-                LotteryOrder.scaccountData_0.BankBalance = (double)balance;
+                AppState.scaccountData_0.BankBalance = (double)balance;
             }
             catch
             {
@@ -322,7 +322,7 @@ namespace IntelligentPlanning
         {
             try
             {
-                var key = $"{LotteryOrder.scaccountData_0.PTID}_{pType}_{playName}";
+                var key = $"{AppState.scaccountData_0.PTID}_{pType}_{playName}";
                 if (PrizeStorage.TryGetValue(key, out var prize))
                 {
                     return prize;
@@ -419,7 +419,7 @@ namespace IntelligentPlanning
         private string GetMixPrize(LotteryType pType, string playName, string prize)
         {
             var s = string.Empty;
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC && playName.Contains("龙虎") &&
+            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC && playName.Contains("龙虎") &&
                 !playName.Contains("新"))
             {
                 var array = prize.Split(':');
@@ -491,7 +491,7 @@ namespace IntelligentPlanning
                                     var costMoney = openBettingRatio * (decimal)numberCount2 * unitMoney;
                                     var soloCount = 0;
                                     
-                                    var key = $"{LotteryOrder.scaccountData_0.PTID}_{p.Type}_{p.Play}";
+                                    var key = $"{AppState.scaccountData_0.PTID}_{p.Type}_{p.Play}";
                                     SoloDic.TryGetValue(key, out soloCount);
                                     var isSolo = false;
                                     if (soloCount > 0)
@@ -501,7 +501,7 @@ namespace IntelligentPlanning
                                     }
 
                                     var content = GetNumberList1(numberList, p.Play);
-                                    if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC &&
+                                    if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC &&
                                         p.Play.Contains("任") && !p.Play.Contains("直选复式"))
                                     {
                                         content = GetRXWZString(p.RXWZ) + "|" + content;
@@ -559,7 +559,7 @@ namespace IntelligentPlanning
                 var unsed = "";
                 completeHar =
                     HttpHelper.GetResponse1(ref unsed, betsLine, "POST", V6Helper.EncodeData(betInput.ToJson()),
-                        betsLine, LotteryOrder.int_7, "UTF-8", true, "", true);
+                        betsLine, AppState.int_7, "UTF-8", true, "", true);
                 V6BetResult result = null;
                 try
                 {
@@ -571,7 +571,7 @@ namespace IntelligentPlanning
 
                 if (completeHar == HttpStatusCode.Unauthorized)
                 {
-                    AgainLoginMain(LotteryOrder.configurationStatus_0.Lottery.Type, unsed, 10, false);
+                    AgainLoginMain(AppState.configurationStatus_0.Lottery.Type, unsed, 10, false);
                     return false;
                 }
 
@@ -581,7 +581,7 @@ namespace IntelligentPlanning
                     if (result != null)
                         message = result.message;
                     pHint = message;
-                    WebLogAgent.Error("投注报错: " + LotteryOrder.ptbase_0.Expect + " " + unsed);
+                    WebLogAgent.Error("投注报错: " + AppState.ptbase_0.Expect + " " + unsed);
                     return false;
                 }
 
@@ -605,7 +605,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             var value = "";
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC)
             {
                 if (HelperUtils.smethod_258(playName))
                 {
@@ -648,7 +648,7 @@ namespace IntelligentPlanning
                     value = string.Join(",", pNumberList.ToArray());
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP11X5)
             {
                 if (HelperUtils.smethod_259(playName))
                 {
@@ -660,7 +660,7 @@ namespace IntelligentPlanning
                     value = string.Join(",", pNumberList.ToArray());
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GPPK10)
+            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPPK10)
             {
                 if (HelperUtils.smethod_259(playName))
                 {
@@ -678,7 +678,7 @@ namespace IntelligentPlanning
                     value = string.Join(",", c.ToArray());
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GP3D)
+            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP3D)
             {
                 value = string.Join(",", pNumberList.ToArray());
             }
@@ -689,7 +689,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             var text = "";
-            if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC)
             {
                 switch (playName)
                 {
@@ -979,7 +979,7 @@ namespace IntelligentPlanning
                     text = "13";
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -1024,7 +1024,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GPPK10)
+            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -1059,7 +1059,7 @@ namespace IntelligentPlanning
                     text = "201";
                 }
             }
-            else if (LotteryOrder.configurationStatus_0.Lottery.Group == LotteryGroup.GP3D)
+            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP3D)
             {
                 switch (playName)
                 {
@@ -1089,7 +1089,7 @@ namespace IntelligentPlanning
 
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
-            var lotteryName = LotteryOrder.configurationStatus_0.Lottery.Name;
+            var lotteryName = AppState.configurationStatus_0.Lottery.Name;
 
             if (!LotteryNameMapping.TryGetValue(lotteryName, out var s))
             {
@@ -1099,7 +1099,7 @@ namespace IntelligentPlanning
             else if (V6LotteryMapping != null)
                 return V6LotteryMapping[s];
 
-            LotteryOrder.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out var text);
+            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out var text);
             return text;
         }
     }

@@ -1,4 +1,4 @@
-using IntelligentPlanning.Games;
+using Games;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -95,7 +95,7 @@ namespace IntelligentPlanning
 				HttpHelper.GetResponse(ref b, text2, "POST", pBodyData, indexLine, 10000, "UTF-8", true, false, "");
 				if (b != "")
 				{
-					this.Rebate = StringHelper.smethod_256(b, "\"UserReturnPoint\":", ",", 0);
+					this.Rebate = HelperUtils.GetBetween(b, "\"UserReturnPoint\":", ",", 0);
 					double num = Convert.ToDouble(this.Rebate);
 					string text3 = "1800";
 					if (AppState.scaccountData_0.Configuration.BasePrize != "")
@@ -205,7 +205,7 @@ namespace IntelligentPlanning
 		{
 			if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
-				return StringHelper.smethod_195(StringHelper.smethod_256(pResponseText, "\"message\":\"", "\"", 0));
+				return HelperUtils.smethod_195(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
 			}
 			string text = "";
 			if (this.CheckReturn(pResponseText, false))
@@ -214,10 +214,10 @@ namespace IntelligentPlanning
 			}
 			else
 			{
-				text = StringHelper.smethod_256(pResponseText, "\"ErrorMessage\":\"", "\"", 0);
+				text = HelperUtils.GetBetween(pResponseText, "\"ErrorMessage\":\"", "\"", 0);
 				if (text == "")
 				{
-					text = StringHelper.smethod_256(pResponseText, "\"ErrorMessageCode\":", ",", 0);
+					text = HelperUtils.GetBetween(pResponseText, "\"ErrorMessageCode\":", ",", 0);
 				}
 			}
 			return text;
@@ -225,7 +225,7 @@ namespace IntelligentPlanning
 
 		public override string GetPTLotteryName(ConfigurationStatus.LotteryType pType)
 		{
-			return StringHelper.smethod_300(pType);
+			return HelperUtils.GetLotteryName(pType);
 		}
 
 		public override void GetAccountsMem(ConfigurationStatus.LotteryType pType, ConfigurationStatus.SCAccountData pInfo)
@@ -282,7 +282,7 @@ namespace IntelligentPlanning
 				{
 					text2 = "YOUR_DEMO_AUTH_SALT";
 				}
-				string text3 = StringHelper.smethod_222(pID.ToLower() + pW + text2);
+				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + text2);
 				StringBuilder stringBuilder = new StringBuilder();
 				stringBuilder.Append("{");
 				stringBuilder.Append("\"LoginId\":\"" + pID + "\",");
@@ -294,7 +294,7 @@ namespace IntelligentPlanning
 				flag = responseResult.Contains("\"Result\":0");
 				if (!flag)
 				{
-					pHint = StringHelper.smethod_256(responseResult, "\"Result\":", "}", 0);
+					pHint = HelperUtils.GetBetween(responseResult, "\"Result\":", "}", 0);
 					if (pHint == "6")
 					{
 						pHint = "账号或者密码错误";
@@ -303,7 +303,7 @@ namespace IntelligentPlanning
 				else
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
-					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", StringHelper.smethod_256(responseResult, "\"access_token\":\"", "\"", 0));
+					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(responseResult, "\"access_token\":\"", "\"", 0));
 					if (AppState.configurationStatus_0.Lottery.Name.Contains("涨跌"))
 					{
 						responseResult = string.Empty;
@@ -348,7 +348,7 @@ namespace IntelligentPlanning
 				if (responseResult.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
-					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", StringHelper.smethod_256(responseResult, "\"access_token\":\"", "\"", 0));
+					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(responseResult, "\"access_token\":\"", "\"", 0));
 					this.ExpireTime = DateTime.Now.AddSeconds(2599.0);
 				}
 			}
@@ -386,8 +386,8 @@ namespace IntelligentPlanning
 			bool result;
 			if (result = s.Contains("url="))
 			{
-				pVRData = StringHelper.smethod_256(s, "url=", "\"", 0);
-				this.VRUrl = StringHelper.smethod_256(s, "url=", "/Account", 0);
+				pVRData = HelperUtils.GetBetween(s, "url=", "\"", 0);
+				this.VRUrl = HelperUtils.GetBetween(s, "url=", "/Account", 0);
 			}
 			return result;
 		}
@@ -496,7 +496,7 @@ namespace IntelligentPlanning
                     text = pNumberList.FirstOrDefault<string>();
                     text = text.Replace("-", ",");
                 }
-                else if (StringHelper.smethod_258(playName))
+                else if (HelperUtils.smethod_258(playName))
                 {
                     List<string> list = new List<string>();
                     for (int i = 0; i < pNumberList.Count; i++)
@@ -504,7 +504,7 @@ namespace IntelligentPlanning
                         string item = pNumberList[i];
                         list.Add(item);
                     }
-                    text = StringHelper.smethod_95(list, ",");
+                    text = HelperUtils.smethod_95(list, ",");
                     text = text.Replace("*", "");
                 }
                 else if (playName.Contains("定位胆"))
@@ -516,58 +516,58 @@ namespace IntelligentPlanning
                         string item2 = "*";
                         if (j == value)
                         {
-                            item2 = StringHelper.rbriGeXpnX(pNumberList);
+                            item2 = HelperUtils.rbriGeXpnX(pNumberList);
                         }
                         list2.Add(item2);
                     }
-                    text = StringHelper.smethod_95(list2, ",");
+                    text = HelperUtils.smethod_95(list2, ",");
                     text = text.Replace("*", "");
                 }
-                else if (!StringHelper.smethod_266(playName))
+                else if (!HelperUtils.smethod_266(playName))
                 {
-                    if (!StringHelper.smethod_273(playName))
+                    if (!HelperUtils.smethod_273(playName))
                     {
-                        text = StringHelper.smethod_95(pNumberList, ",");
+                        text = HelperUtils.smethod_95(pNumberList, ",");
                     }
                     else if (playName.Contains("复式"))
                     {
-                        text = StringHelper.rbriGeXpnX(pNumberList);
+                        text = HelperUtils.rbriGeXpnX(pNumberList);
                     }
                     else
                     {
-                        text = StringHelper.smethod_95(pNumberList, ",");
+                        text = HelperUtils.smethod_95(pNumberList, ",");
                     }
                 }
                 else
                 {
-                    text = StringHelper.smethod_95(pNumberList, ",");
+                    text = HelperUtils.smethod_95(pNumberList, ",");
                 }
             }
             else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
-                if (StringHelper.smethod_259(playName))
+                if (HelperUtils.smethod_259(playName))
                 {
-                    text = StringHelper.smethod_95(pNumberList, ",");
+                    text = HelperUtils.smethod_95(pNumberList, ",");
                 }
-                else if (StringHelper.smethod_258(playName))
+                else if (HelperUtils.smethod_258(playName))
                 {
-                    text = StringHelper.smethod_95(pNumberList, " ");
+                    text = HelperUtils.smethod_95(pNumberList, " ");
                 }
             }
             else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
-                if (StringHelper.smethod_259(playName))
+                if (HelperUtils.smethod_259(playName))
                 {
-                    text = StringHelper.smethod_95(pNumberList, ",");
+                    text = HelperUtils.smethod_95(pNumberList, ",");
                 }
-                else if (StringHelper.smethod_258(playName))
+                else if (HelperUtils.smethod_258(playName))
                 {
-                    text = StringHelper.smethod_95(pNumberList, ",");
+                    text = HelperUtils.smethod_95(pNumberList, ",");
                     text = text.Replace("*", "");
                 }
-                else if (StringHelper.smethod_257(playName))
+                else if (HelperUtils.smethod_257(playName))
                 {
-                    text = StringHelper.smethod_95(pNumberList, ",");
+                    text = HelperUtils.smethod_95(pNumberList, ",");
                 }
                 else
                 {
@@ -582,7 +582,7 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        num = StringHelper.smethod_298(playName) - 1;
+                        num = HelperUtils.smethod_298(playName) - 1;
                     }
                     List<string> list3 = new List<string>();
                     int num2 = (playName == "猜冠军猜冠军") ? 1 : 10;
@@ -591,11 +591,11 @@ namespace IntelligentPlanning
                         string item3 = "*";
                         if (k == num)
                         {
-                            item3 = StringHelper.smethod_95(pNumberList, " ");
+                            item3 = HelperUtils.smethod_95(pNumberList, " ");
                         }
                         list3.Add(item3);
                     }
-                    text = StringHelper.smethod_95(list3, ",");
+                    text = HelperUtils.smethod_95(list3, ",");
                     text = text.Replace("*", "");
                 }
             }
@@ -612,7 +612,7 @@ namespace IntelligentPlanning
 				{
 					list.Add(pRXWZ[i] + 1);
 				}
-				result = StringHelper.smethod_99(list, ",");
+				result = HelperUtils.smethod_99(list, ",");
 			}
 			return result;
 		}

@@ -81,8 +81,8 @@ namespace IntelligentPlanning
         {
             string sMessage = "";
             if (CheckReturn(pResponseText, false)) return "投注成功";
-            sMessage = HelperUtils.GetMiddleString(pResponseText, "\"message\":\"", "\"");
-            if (sMessage == "") sMessage = HelperUtils.GetMiddleString(pResponseText, "\"ErrorMessage\":\"", "\"");
+            sMessage = HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"");
+            if (sMessage == "") sMessage = HelperUtils.GetBetween(pResponseText, "\"ErrorMessage\":\"", "\"");
             return sMessage.Replace("<br />", "").Replace("<br/>", "");
         }
 
@@ -110,7 +110,7 @@ namespace IntelligentPlanning
         {
             try
             {
-                string sKey = string.Format("{0}_{1}_{2}", LotteryOrder.AccountData.PTID, pType, playName);
+                string sKey = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
                 if (PrizeStorage.TryGetValue(sKey, out string sPrize)) return sPrize;
                 string sLine = GetLine() + "/api/openapi/getBonus";
                 string sReferer = GetLotteryLine(pType);
@@ -119,7 +119,7 @@ namespace IntelligentPlanning
                 HttpHelper.GetResponse1(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
                 if (sResponse.Contains("奖金或赔率"))
                 {
-                    string sPrizeValue = HelperUtils.GetMiddleString(sResponse, "\"data\":", ",");
+                    string sPrizeValue = HelperUtils.GetBetween(sResponse, "\"data\":", ",");
                     PrizeStorage.Add(sKey, sPrizeValue);
                     return sPrizeValue;
                 }
@@ -140,7 +140,7 @@ namespace IntelligentPlanning
                     string sRequest = string.Format("(\"data\":\"{0}\")", UserID).Replace("(", "{").Replace(")", "}");
                     HttpHelper.GetResponse1(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
 
-                    LotteryOrder.AccountData.BankBalance = Convert.ToDouble(HelperUtils.GetMiddleString(sResponse, "\"data\":", ","));
+                    AppState.scaccountData_0.BankBalance = Convert.ToDouble(HelperUtils.GetBetween(sResponse, "\"data\":", ","));
                 }
             }
             catch { }
@@ -176,7 +176,7 @@ namespace IntelligentPlanning
             }
             else
             {
-                pHint = HelperUtils.GetMiddleString(sResponse, "\"message\":\"", "\"");
+                pHint = HelperUtils.GetBetween(sResponse, "\"message\":\"", "\"");
                 if (pHint.Contains("不正确的数据") || pHint.Contains("值不能为 null") || pHint.Contains("Unexpected character encountered while parsing value"))
                     pHint = result;
                 return false;
@@ -217,7 +217,7 @@ namespace IntelligentPlanning
             HttpHelper.GetResponse1(ref sResponse, sUrl, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
             bool isReturn = sResponse.Contains(@"data=");
             if (isReturn)
-                pVRData = HelperUtils.GetMiddleString(sResponse, "data=", "\"");
+                pVRData = HelperUtils.GetBetween(sResponse, "data=", "\"");
             return isReturn;
         }
 
@@ -235,7 +235,7 @@ namespace IntelligentPlanning
             HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, 10000, "UTF-8", true, false, "");
             bool isReturn = sResponse.Contains(@"竞速娱乐 VR") || sResponse == "";
             if (isReturn)
-                Token = HelperUtils.GetMiddleString(sResponse, "value=\"", "\"", sResponse.IndexOf("__RequestVerificationToken"));
+                Token = HelperUtils.GetBetween(sResponse, "value=\"", "\"", sResponse.IndexOf("__RequestVerificationToken"));
             return isReturn;
         }
 
@@ -280,7 +280,7 @@ namespace IntelligentPlanning
 
                         foreach (string number in dicList.Keys)
                         {
-                            if (scplan.Beted(number, true)) continue;
+                            if (scplan.method_0(number, true)) continue;
                             List<string> numberList = scplan.GetPTNumberList(dicList[number]);
 
                             int nPO = scplan.FNNumber(number);
@@ -325,18 +325,18 @@ namespace IntelligentPlanning
                 };
 
                 string requestStr = Newtonsoft.Json.JsonConvert.SerializeObject(request);
-                HttpHelper.GetResponse1(ref sResponse, sURL, "POST", requestStr, sReferer, LotteryOrder.BetTimeOut, "UTF-8", true, "", true);
+                HttpHelper.GetResponse1(ref sResponse, sURL, "POST", requestStr, sReferer, AppState.int_7, "UTF-8", true, "", true);
                 if (isSuccess = CheckReturn(sResponse, true))
                 {
-                    string sMoney = HelperUtils.GetMiddleString(sResponse, "\"data\":", ",");
-                    LotteryOrder.AccountData.BankBalance = Convert.ToDouble(sMoney);
+                    string sMoney = HelperUtils.GetBetween(sResponse, "\"data\":", ",");
+                    AppState.scaccountData_0.BankBalance = Convert.ToDouble(sMoney);
                 }
                 pHint = GetReturn(sResponse);
             }
             catch (Exception e)
             {
                 WebLog.WebLogAgent.Error("投注报错:" + Newtonsoft.Json.JsonConvert.SerializeObject(content) + " " + e.StackTrace);
-                ErrorLogger.WriteError(e.ToString(), "");
+                ErrorLogger.smethod_6(e.ToString(), "");
             }
 
             return isSuccess;
@@ -353,9 +353,9 @@ namespace IntelligentPlanning
 
             if (CheckLotteryIsVR(pType))
             {
-                if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
                 {
-                    if (HelperUtils.SpecificPlayName(playName))//三星
+                    if (HelperUtils.smethod_258(playName))//三星
                     {
                         List<string> numList = new List<string>();
                         for (int i = 0; i < pNumberList.Count; i++)
@@ -363,53 +363,53 @@ namespace IntelligentPlanning
                             string val = pNumberList[i];
                             numList.Add(val);
                         }
-                        numbers = HelperUtils.FormatWithDelimiter(numList, ",");
+                        numbers = HelperUtils.smethod_95(numList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                     else if (!playName.Contains("定位胆"))
                     {
                         if (HelperUtils.SpecificPlayName2(playName) && playName.Contains("复式")) //两星
-                            numbers = HelperUtils.callbackFunction(pNumberList);
+                            numbers = HelperUtils.rbriGeXpnX(pNumberList);
                         else
                         {
-                            numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                            numbers = HelperUtils.smethod_95(pNumberList, ",");
                         }
                     }
                     else
                     {
-                        int nPS = LotteryOrder.PositionIndexMap[playName[3].ToString()];
+                        int nPS = AppState.dictionary_1[playName[3].ToString()];
                         List<string> numList = new List<string>();
                         for (int i = 0; i < 5; i++)
                         {
                             string nV = "*";
                             if (i == nPS)
-                                nV = HelperUtils.callbackFunction(pNumberList);
+                                nV = HelperUtils.rbriGeXpnX(pNumberList);
                             numList.Add(nV);
                         }
-                        numbers = HelperUtils.FormatWithDelimiter(numList, ",");
+                        numbers = HelperUtils.smethod_95(numList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                 }
-                else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                 {
-                    if (HelperUtils.SpecificPlayName1(playName))
+                    if (HelperUtils.smethod_259(playName))
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                        numbers = HelperUtils.smethod_95(pNumberList, ",");
                     }
-                    else if (HelperUtils.SpecificPlayName(playName))
+                    else if (HelperUtils.smethod_258(playName))
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, " ");
+                        numbers = HelperUtils.smethod_95(pNumberList, " ");
                     }
                 }
-                else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                 {
-                    if (HelperUtils.SpecificPlayName1(playName))
+                    if (HelperUtils.smethod_259(playName))
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                        numbers = HelperUtils.smethod_95(pNumberList, ",");
                     }
-                    else if (HelperUtils.SpecificPlayName(playName))
+                    else if (HelperUtils.smethod_258(playName))
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                        numbers = HelperUtils.smethod_95(pNumberList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                     else
@@ -420,7 +420,7 @@ namespace IntelligentPlanning
                         else if (playName.Contains("亚军"))
                             num = 1;
                         else
-                            num = (HelperUtils.IntDateString(playName) - 1);
+                            num = (HelperUtils.smethod_298(playName) - 1);
                         List<string> numList = new List<string>();
                         int k = 10;
                         if (playName == "猜冠军猜冠军")
@@ -429,21 +429,21 @@ namespace IntelligentPlanning
                         {
                             string nV = "*";
                             if (i == num)
-                                nV = HelperUtils.FormatWithDelimiter(pNumberList, " ");
+                                nV = HelperUtils.smethod_95(pNumberList, " ");
                             numList.Add(nV);
                         }
-                        numbers = HelperUtils.FormatWithDelimiter(numList, ",");
+                        numbers = HelperUtils.smethod_95(numList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                 }
             }
             else
             {
-                if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
                 {
-                    if (HelperUtils.SpecificPlayName(playName))//三星
+                    if (HelperUtils.smethod_258(playName))//三星
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                        numbers = HelperUtils.smethod_95(pNumberList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                     else if (playName.Contains("一帆风顺") || playName.Contains("好事成双"))
@@ -459,51 +459,51 @@ namespace IntelligentPlanning
                     {
 
                         if (HelperUtils.SpecificPlayName2(playName)) //前二
-                            numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                            numbers = HelperUtils.smethod_95(pNumberList, ",");
                         else if (playName.Contains("复式"))
                         {
-                            numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                            numbers = HelperUtils.smethod_95(pNumberList, ",");
                         }
                         else
                         {
-                            numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                            numbers = HelperUtils.smethod_95(pNumberList, ",");
                         }
                     }
                     else
                     {
-                        int nPS = LotteryOrder.PositionIndexMap[playName[3].ToString()];
+                        int nPS = AppState.dictionary_1[playName[3].ToString()];
                         List<string> numList = new List<string>();
                         for (int i = 0; i < 5; i++)
                         {
                             string nV = "*";
                             if (i == nPS)
-                                nV = HelperUtils.callbackFunction(pNumberList);
+                                nV = HelperUtils.rbriGeXpnX(pNumberList);
                             numList.Add(nV);
                         }
-                        numbers = HelperUtils.FormatWithDelimiter(numList, ",");
+                        numbers = HelperUtils.smethod_95(numList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                 }
-                else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                 {
-                    if (HelperUtils.SpecificPlayName(playName))
+                    if (HelperUtils.smethod_258(playName))
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                        numbers = HelperUtils.smethod_95(pNumberList, ",");
                     }
-                    else if (HelperUtils.SpecificPlayName1(playName))
+                    else if (HelperUtils.smethod_259(playName))
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                        numbers = HelperUtils.smethod_95(pNumberList, ",");
                     }
                 }
-                else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                 {
-                    if (HelperUtils.SpecificPlayName1(playName))
+                    if (HelperUtils.smethod_259(playName))
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                        numbers = HelperUtils.smethod_95(pNumberList, ",");
                     }
-                    else if (HelperUtils.SpecificPlayName(playName))
+                    else if (HelperUtils.smethod_258(playName))
                     {
-                        numbers = HelperUtils.FormatWithDelimiter(pNumberList, ",");
+                        numbers = HelperUtils.smethod_95(pNumberList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                     else
@@ -514,7 +514,7 @@ namespace IntelligentPlanning
                         else if (playName.Contains("亚军"))
                             num = 1;
                         else
-                            num = HelperUtils.IntDateString(playName) - 1;
+                            num = HelperUtils.smethod_298(playName) - 1;
                         List<string> numList = new List<string>();
                         int k = 10;
                         if (playName == "猜冠军猜冠军")
@@ -523,10 +523,10 @@ namespace IntelligentPlanning
                         {
                             string nV = "*";
                             if (i == num)
-                                nV = HelperUtils.FormatWithDelimiter(pNumberList, " ");
+                                nV = HelperUtils.smethod_95(pNumberList, " ");
                             numList.Add(nV);
                         }
-                        numbers = HelperUtils.FormatWithDelimiter(numList, ",");
+                        numbers = HelperUtils.smethod_95(numList, ",");
                         numbers = numbers.Replace("*", "");
                         if (playName == "猜冠军猜冠军")
                             numbers = numbers.Replace(" ", ",");
@@ -547,7 +547,7 @@ namespace IntelligentPlanning
                     List<int> numlList = new List<int>();
                     for (int i = 0; i < pRXWZ.Count; i++)
                         numlList.Add(pRXWZ[i] + 1);
-                    lineStr = HelperUtils.JoinIntsWithDelimiter(numlList, ",");
+                    lineStr = HelperUtils.smethod_99(numlList, ",");
                 }
             }
             else
@@ -557,10 +557,10 @@ namespace IntelligentPlanning
                     List<string> numlList = new List<string>();
                     for (int i = 0; i < pRXWZ.Count; i++)
                     {
-                        string sw = LotteryOrder.PositionNameMap[pRXWZ[i]];
+                        string sw = AppState.PositionNameMap[pRXWZ[i]];
                         numlList.Add(sw);
                     }
-                    lineStr = HelperUtils.FormatWithDelimiter(numlList, ",");
+                    lineStr = HelperUtils.smethod_95(numlList, ",");
                 }
             }
             return lineStr;
@@ -573,7 +573,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string methodID = "";
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
             {
                 switch (playName)
                 {
@@ -663,7 +663,7 @@ namespace IntelligentPlanning
                         #endregion
                 }
             }
-            else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -683,7 +683,7 @@ namespace IntelligentPlanning
                         #endregion
                 }
             }
-            else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -715,7 +715,7 @@ namespace IntelligentPlanning
         public override string GetPlayString(string playName)
         {
             string playNames = "";
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
             {
                 switch (playName)
                 {
@@ -763,7 +763,7 @@ namespace IntelligentPlanning
                     #endregion
                 }
             }
-            else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -783,7 +783,7 @@ namespace IntelligentPlanning
                         #endregion
                 }
             }
-            else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -815,7 +815,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string sTypeID = string.Empty;
-            if (LotteryOrder.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out sTypeID))
+            if (AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out sTypeID))
             {
                 return sTypeID;
             }
@@ -953,7 +953,7 @@ namespace IntelligentPlanning
         /// <returns></returns>
         public override string GetBetsExpect(string pExpect, string string_0 = "")
         {
-            string type = LotteryOrder.ConfigStatus.Lottery.ID;
+            string type = AppState.configurationStatus_0.Lottery.ID;
 
             string expect = HelperUtils.ToMatchExpect(pExpect, type);
             if (type == "XJSSC" || type == "SD11X5" || type == "GD11X5" || type == "JX11X5" || type == "JS11X5" || type == "SH11X5")
@@ -965,7 +965,7 @@ namespace IntelligentPlanning
                 expect = expect.Replace("-", "");
             }
 
-            return GetAppExpect(LotteryOrder.ConfigStatus.Lottery.Type, expect, true);
+            return GetAppExpect(AppState.configurationStatus_0.Lottery.Type, expect, true);
         }
 
         public override string GetAppExpect(ConfigurationStatus.LotteryType pType, string pExpect, bool pIsBets = false)

@@ -31,14 +31,14 @@ namespace IntelligentPlanning
                 {
                     if (!pl.IsMNBets)
                     {
-                        var keyList = pl.NumberDictionary;
+                        var keyList = pl.Dictionary_0;
                         foreach (string s2 in keyList.Keys)
                         {
                             #region 生成数据
                             var oneStapList = keyList[s2];
                             foreach (var s3 in oneStapList.Keys)
                             {
-                                if (!pl.IsSkipped(s3, true))
+                                if (!pl.method_0(s3, true))
                                 {
                                     string betstring = string.Empty;
                                     List<string> mList = oneStapList[s3];
@@ -93,7 +93,7 @@ namespace IntelligentPlanning
                     betslip = string.Join(";", betsSlip.ToArray())
                 };
                 HttpHelper.GetResponse1(ref str2, str, "POST", Newtonsoft.Json.JsonConvert.SerializeObject(betsCode),
-                                      str, LotteryOrder.RequestTimeout, "UTF-8", true, "", true);
+                                      str, AppState.int_5, "UTF-8", true, "", true);
                 returnValue = this.CheckReturn(str2, true);
 
                 if (returnValue)
@@ -108,7 +108,7 @@ namespace IntelligentPlanning
             catch (Exception expection)
             {
                 WebLogAgent.Error("投注报错:" + Newtonsoft.Json.JsonConvert.SerializeObject(betsSlip) + " " + expection.StackTrace);
-                ErrorLogger.CatchException(expection.ToString(), "");
+                ErrorLogger.smethod_6(expection.ToString(), "");
                 return returnValue;
             }
             return returnValue;
@@ -152,7 +152,7 @@ namespace IntelligentPlanning
                 var t = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylBalance>(responseText);
                 if (t.value != null)
                 {
-                    LotteryOrder.AccountData.BankBalance = Convert.ToDouble(t.value.sumBalance);
+                    AppState.scaccountData_0.BankBalance = Convert.ToDouble(t.value.sumBalance);
                 }
             }
             catch
@@ -174,7 +174,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string betsLotteryID;
-            LotteryOrder.AccountData.Configuration.
+            AppState.scaccountData_0.Configuration.
                 LotteryPlatformMapping.TryGetValue(pType.ToString(), out betsLotteryID);
             return betsLotteryID;
         }
@@ -240,7 +240,7 @@ namespace IntelligentPlanning
                 from t in pNumberList
                 select (!dictionary.TryGetValue(t, out var t1) ? t : t1)).ToList<string>();
             string str = "";
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
             {
                 if (playName.Contains("任") && playName.Contains("直选单式"))
                 {
@@ -368,20 +368,20 @@ namespace IntelligentPlanning
                     str = this.GetRXWZString(pRXWZ) + "@" + str;
                 }
             }
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
-                if (HelperUtils.IsPK10DirectPlay(playName))
+                if (HelperUtils.smethod_259(playName))
                 {
-                    str = HelperUtils.Join(pNumberList, ",");
+                    str = HelperUtils.smethod_95(pNumberList, ",");
                 }
-                else if (HelperUtils.IsPK10CompoundPlay(playName))
+                else if (HelperUtils.smethod_258(playName))
                 {
-                    str = HelperUtils.Join(pNumberList, ",");
+                    str = HelperUtils.smethod_95(pNumberList, ",");
                     str = str.Replace("*", "");
                 }
-                else if (HelperUtils.IsPK10SumPlay(playName))
+                else if (HelperUtils.smethod_257(playName))
                 {
-                    str = HelperUtils.Join(pNumberList, ",");
+                    str = HelperUtils.smethod_95(pNumberList, ",");
                 }
                 else
                 {
@@ -397,7 +397,7 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        index = HelperUtils.ParseInt(playName) - 1;
+                        index = HelperUtils.smethod_298(playName) - 1;
                     }
 
                     List<string> list = new List<string>();
@@ -407,16 +407,16 @@ namespace IntelligentPlanning
                         string s = "*";
                         if (i == index)
                         {
-                            s = HelperUtils.Join(pNumberList, " ");
+                            s = HelperUtils.smethod_95(pNumberList, " ");
                         }
                         list.Add(s);
                     }
-                    str = HelperUtils.Join(list, ",");
+                    str = HelperUtils.smethod_95(list, ",");
                     str = str.Replace("*", "");
                 }
             }
 
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (playName.Contains("定位胆"))
                 {
@@ -433,7 +433,7 @@ namespace IntelligentPlanning
                     str = str.Replace(" ", "_");
                 }
             }
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 if (playName.Contains("三不同号") || playName.Contains("二不同号标准"))
                 {
@@ -441,7 +441,7 @@ namespace IntelligentPlanning
                 }
                 else
                 {
-                    str = HelperUtils.Join(pNumberList, ",");
+                    str = HelperUtils.smethod_95(pNumberList, ",");
                 }
             }
             return str;
@@ -450,7 +450,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string playMethod = "";
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
             {
                 switch (playName)
                 {
@@ -734,7 +734,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -773,7 +773,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -804,7 +804,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 switch (playName)
                 {
@@ -860,15 +860,15 @@ namespace IntelligentPlanning
                                    string.Empty, this.GetLine(), 10000, "UTF-8", true, "");
             var ex = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylGameInfo>(responseText);
             string groupId = "SSC_1";
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 groupId = "PK10_1";
             }
-            else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 groupId = "K3_1";
             }
-            else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 groupId = "11X5_1";
             }
@@ -878,7 +878,7 @@ namespace IntelligentPlanning
 
         public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
         {
-            string key = string.Format("{0}_{1}_{2}", LotteryOrder.AccountData.PTID, pType, playName);
+            string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
             string bonusString = "";
             try
             {
@@ -899,19 +899,19 @@ namespace IntelligentPlanning
 
                 var info = Newtonsoft.Json.JsonConvert.DeserializeObject<List<TmylSeries>>(responseText2);
                 decimal Currentser = decimal.One;
-                if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                 {
                     Currentser = decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("PK10")).maxBetSeries);
                 }
-                else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
                 {
                     Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("K3")).maxBetSeries);
                 }
-                else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                 {
                     Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("11X5")).maxBetSeries);
                 }
-                else if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
+                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
                 {
                     Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("SSC")).maxBetSeries);
                 }
@@ -1013,7 +1013,7 @@ namespace IntelligentPlanning
                 check = "2";
             }
 
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5 && plan.Play.Contains("单式")
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5 && plan.Play.Contains("单式")
                 && plan.Play.Contains("任选"))
             {
                 check = "2";
@@ -1032,7 +1032,7 @@ namespace IntelligentPlanning
         private string GetDig(string playName)
         {
             string playMethod = "";
-            if (LotteryOrder.ConfigStatus.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (playName.Contains("定位胆第一位"))
                 {

@@ -74,7 +74,7 @@ namespace Utility
         public static void Start(string line)
         {
             AppState.ptbase_0.Expect = string.Empty;
-            StringHelper.NextExpect = string.Empty;
+            HelperUtils.NextExpect = string.Empty;
             // Only an open old socket is closed before the field is replaced; a socket in any
             // other state is simply dropped.
             if (Socket != null)
@@ -639,7 +639,7 @@ namespace Utility
                                     // Both holders of the current expect move to the following
                                     // period before the open code is delivered.
                                     AppState.ptbase_0.Expect = expect;
-                                    StringHelper.NextExpect = AppState.ptbase_0.Expect;
+                                    HelperUtils.NextExpect = AppState.ptbase_0.Expect;
                                     AppState.ThreadHolder.class14_0.SetOpenCode(codeDoc_item);
 
                                     break;
@@ -672,7 +672,7 @@ namespace Utility
                         try
                         {
                             // 寫入當前的狀態到文件
-                            StringHelper.smethod_49("v6.txt", JsonConvert.SerializeObject(expectDic));
+                            HelperUtils.WriteFileText("v6.txt", JsonConvert.SerializeObject(expectDic));
                             break;  // 寫入成功，退出循環
                         }
                         catch (Exception er)

@@ -67,7 +67,7 @@ namespace IntelligentPlanning.CustomControls
             {
                 string cbbType = Cbb_PlayType.Text;
                 string cbbName = Cbb_PlayName.Text;
-                return StringHelper.smethod_289(cbbType, cbbName);
+                return HelperUtils.smethod_289(cbbType, cbbName);
             }
         }
         public FNZGCHLine()
@@ -83,16 +83,16 @@ namespace IntelligentPlanning.CustomControls
             if (!isLoaded)
             {
                 LabelList = new List<Label>() { Lbl_Name, Lbl_NumberValue };
-                StringHelper.smethod_382(LabelList);
+                HelperUtils.smethod_382(LabelList);
                 moreControls = new List<Control>() { Pnl_More };
                 Ckb_More.ForeColor = AppState.duTmTxKopf();
                 Lbl_MoreHint.ForeColor = AppState.smethod_4();
-                StringHelper.smethod_142(errorProvider, Ckb_BetsJK, "当方案历史中挂情况满足设定条件时开始投注（0表示挂，1表示中），例如设置000就表示连挂3期后开始投注。");
+                HelperUtils.smethod_142(errorProvider, Ckb_BetsJK, "当方案历史中挂情况满足设定条件时开始投注（0表示挂，1表示中），例如设置000就表示连挂3期后开始投注。");
 
                 positionCheckBoxes = new List<CheckBox> { Ckb_WZ1, Ckb_WZ2, Ckb_WZ3, Ckb_WZ4, Ckb_WZ5 };
                 List<CheckBox> list = new List<CheckBox>() { Ckb_EditJK,Ckb_BTCount, Ckb_BTFN, Ckb_More, Ckb_RefreshBets };
-                StringHelper.smethod_375(list);
-                StringHelper.smethod_413(Cbb_Unit, Cbb_Mode);
+                HelperUtils.smethod_375(list);
+                HelperUtils.smethod_413(Cbb_Unit, Cbb_Mode);
                 // The simulated and real switch-over options are shown or hidden together by a
                 // single configuration flag.
                 Ckb_MN4.Visible = Lbl_MNBets.Visible = Txt_MN4.Visible = Ckb_MN3.Visible = Txt_MN3.Visible = Ckb_MN2.Visible = Txt_MN2.Visible = Ckb_MN1.Visible = Txt_MN1.Visible = !AppState.scaccountData_0.Configuration.IsHideMNBets;
@@ -109,8 +109,8 @@ namespace IntelligentPlanning.CustomControls
             regPath = pRegScenarionConfigPath + "\\" + this.Name;
             regControlList1 = new List<Control>();
             regControlList2 = new List<Control>();
-            StringHelper.smethod_1(regControlList1, regPath);
-            StringHelper.smethod_3(regControlList2, regPath);
+            HelperUtils.smethod_1(regControlList1, regPath);
+            HelperUtils.smethod_3(regControlList2, regPath);
             // Registry restore can leave a combo unselected. Index 0 is forced so the enum casts
             // in GetControlValue never see -1.
             if (Cbb_Mode.SelectedIndex == -1)
@@ -121,8 +121,8 @@ namespace IntelligentPlanning.CustomControls
 
         public void SaveControlInfoByReg()
         {
-            StringHelper.smethod_0(regControlList1, regPath);
-            StringHelper.smethod_2(regControlList2, regPath);
+            HelperUtils.smethod_0(regControlList1, regPath);
+            HelperUtils.smethod_2(regControlList2, regPath);
         }
         #endregion
 
@@ -165,15 +165,15 @@ namespace IntelligentPlanning.CustomControls
         private void Cbb_PlayType_SelectedIndexChanged(object sender, EventArgs e)
         {
             string type = Cbb_PlayType.Text;
-            List<string> list = StringHelper.smethod_288(type);
+            List<string> list = HelperUtils.smethod_288(type);
             // Walks backwards so RemoveAt does not shift unvisited entries. At least one name must
             // remain, or SelectedIndex = 0 throws.
             for (int i = list.Count - 1; i >= 0; i--)
                 if (list[i].Contains("定位胆"))
                     list.RemoveAt(i);
-            StringHelper.smethod_386(Cbb_PlayName, list);
+            HelperUtils.smethod_386(Cbb_PlayName, list);
             Cbb_PlayName.SelectedIndex = 0;
-            Lbl_RXZJ.Visible = Txt_RXZJ.Visible = StringHelper.smethod_260(type);
+            Lbl_RXZJ.Visible = Txt_RXZJ.Visible = HelperUtils.smethod_260(type);
             if (AppState.ptbase_0.IsSupportTenThousand(AppState.configurationStatus_0.Lottery.Type, Cbb_PlayType.Text + Cbb_PlayName.Text))
                 Ckb_WZ1.Enabled = true;
             else { Ckb_WZ1.Checked = false; Ckb_WZ1.Enabled = false; }
@@ -181,8 +181,8 @@ namespace IntelligentPlanning.CustomControls
 
         private void Cbb_PlayName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Ckb_WZ5.Visible = Ckb_WZ4.Visible = Ckb_WZ3.Visible = Ckb_WZ2.Visible = Ckb_WZ1.Visible = StringHelper.smethod_261(Play);
-            if (StringHelper.smethod_261(Play))
+            Ckb_WZ5.Visible = Ckb_WZ4.Visible = Ckb_WZ3.Visible = Ckb_WZ2.Visible = Ckb_WZ1.Visible = HelperUtils.smethod_261(Play);
+            if (HelperUtils.smethod_261(Play))
             {
                 // Checks the last IndexList.Count boxes counting back from 个. Example: a count of
                 // 3 checks WZ5, WZ4 and WZ3 (个, 十, 百) for i = 4, 3, 2.
@@ -257,13 +257,13 @@ namespace IntelligentPlanning.CustomControls
             // selection has something to match.
             List<string> list = new List<string>();
             list.Add("定位胆");
-            StringHelper.smethod_386(Cbb_PlayType, list);
-            StringHelper.smethod_386(Cbb_BTFN, AppState.list_7);
+            HelperUtils.smethod_386(Cbb_PlayType, list);
+            HelperUtils.smethod_386(Cbb_BTFN, AppState.list_7);
 
             // pInfo must be an FNZGCH, or this cast throws.
             ConfigurationStatus.FNZGCH tInfo = (ConfigurationStatus.FNZGCH)pInfo;
-            StringHelper.smethod_385(Cbb_PlayType, pInfo.PlayType);
-            StringHelper.smethod_385(Cbb_PlayName, pInfo.PlayName);
+            HelperUtils.smethod_385(Cbb_PlayType, pInfo.PlayType);
+            HelperUtils.smethod_385(Cbb_PlayName, pInfo.PlayName);
             // Enum values are used directly as combo indices, so each enum's order must match its
             // combo's item order (Unit: 圆, 角, 分, 厘 = 0..3).
             Cbb_Unit.SelectedIndex = (int)pInfo.Unit;
@@ -279,8 +279,8 @@ namespace IntelligentPlanning.CustomControls
             Rdb_CodeType2.Checked = !pInfo.IsBetsZJ;
             Rdb_BTPlan.Checked = pInfo.BTType == ConfigurationStatus.SCTimesType.Plan;
             Rdb_BTFN.Checked = pInfo.BTType == ConfigurationStatus.SCTimesType.FN;
-            Txt_BTPlan.Text = StringHelper.smethod_95(pInfo.list_0, ",");
-            StringHelper.smethod_385(Cbb_BTFN, pInfo.BTFNName);
+            Txt_BTPlan.Text = HelperUtils.smethod_95(pInfo.list_0, ",");
+            HelperUtils.smethod_385(Cbb_BTFN, pInfo.BTFNName);
             isMoreVisible = pInfo.VisibleMore;
             Cbb_BetType.SelectedIndex = Convert.ToInt32(tInfo.zgchType);
             Txt_ZgNum.Text = tInfo.ZGCount;
@@ -335,7 +335,7 @@ namespace IntelligentPlanning.CustomControls
                 Txt_BetsJK.Focus();
                 return null;
             }
-            if (!StringHelper.smethod_107(tInfo.string_3, "01"))
+            if (!HelperUtils.smethod_107(tInfo.string_3, "01"))
             {
                 pError = "监控形态只能输入0或1！";
                 Txt_BetsJK.Focus();
@@ -346,7 +346,7 @@ namespace IntelligentPlanning.CustomControls
             tInfo.RXWZList = GetPositionList();
             // This check sets pError but does not return null, so the caller receives both a value
             // and a message.
-            if (StringHelper.smethod_261(Play) && tInfo.RXWZList.Count < PlayInfo.IndexList.Count)
+            if (HelperUtils.smethod_261(Play) && tInfo.RXWZList.Count < PlayInfo.IndexList.Count)
                 pError = string.Format("【{0}】至少要选择{1}个位置！", Play, PlayInfo.IndexList.Count);
             tInfo.Mode = GetSchemeMode();
             // Pattern monitoring is accepted only with the 每期换号 rule, index 0 of Cbb_Mode.
@@ -361,7 +361,7 @@ namespace IntelligentPlanning.CustomControls
             tInfo.BTType = GetTimesType();
             // Full-width commas are normalised so that either comma style separates the
             // multipliers.
-            tInfo.list_0 = StringHelper.smethod_86(Txt_BTPlan.Text.Replace("，", ","), ",", -1);
+            tInfo.list_0 = HelperUtils.smethod_86(Txt_BTPlan.Text.Replace("，", ","), ",", -1);
             if (Rdb_BTPlan.Checked && tInfo.list_0.Count == 0)
             {
                 pError = "至少要输入一个直线倍投！";
@@ -369,7 +369,7 @@ namespace IntelligentPlanning.CustomControls
                 return null;
             }
             foreach (string item in tInfo.list_0)
-                if (!StringHelper.smethod_281(item, ref pError))
+                if (!HelperUtils.smethod_281(item, ref pError))
                 {
                     Txt_BTPlan.SelectAll();
                     Txt_BTPlan.Focus();
@@ -479,9 +479,9 @@ namespace IntelligentPlanning.CustomControls
                     if ((Cbb_BetType.SelectedIndex) == 1)
                         info.BetCode = this.Txt_BetCode.Text;
                     else
-                        this.Txt_BetCode.Text = StringHelper.smethod_276(dataList, info.Play);
+                        this.Txt_BetCode.Text = HelperUtils.smethod_276(dataList, info.Play);
 
-                    Lbl_NumberValue.Text = string.Format("{0} 注", StringHelper.GetBetsCodeCount(dataList, info.Play, null));
+                    Lbl_NumberValue.Text = string.Format("{0} 注", HelperUtils.GetBetsCodeCount(dataList, info.Play, null));
                 }
             }
             catch (Exception ex)
@@ -644,7 +644,7 @@ namespace IntelligentPlanning.CustomControls
         /// <param name="pValueList"></param>
         private void SetPositionList(List<int> pValueList)
         {
-            if (StringHelper.smethod_261(Play))
+            if (HelperUtils.smethod_261(Play))
             {
                 for (int i = 0; i < positionCheckBoxes.Count; i++)
                     positionCheckBoxes[i].Checked = pValueList.Contains(AppState.dictionary_1[positionCheckBoxes[i].Text]);
@@ -655,7 +655,7 @@ namespace IntelligentPlanning.CustomControls
         /// </summary>
         private List<int> GetPositionList()
         {
-            if (!StringHelper.smethod_261(Play))
+            if (!HelperUtils.smethod_261(Play))
                 return null;
             List<int> list = new List<int>();
             for (int i = 0; i < positionCheckBoxes.Count; i++)
