@@ -61,8 +61,7 @@ internal class FollowPlanHelper
           }
           catch
           {
-            list.RemoveAt(list.Count - 1);
-            --num;
+            ++num;
             break;
           }
         }
@@ -547,6 +546,7 @@ internal class FollowPlanHelper
       string url = string.Format("{0}/getPTLoginCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       GetPTLoginCountRequest<string, string> request = new GetPTLoginCountRequest<string, string>(AppState.scaccountData_0.AppName, userList);
+      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
       if (response == "" || response == "-1")
         return dictionary;
       XmlDocument xmlDocument = new XmlDocument();
@@ -613,6 +613,7 @@ internal class FollowPlanHelper
       string url = string.Format("{0}/getLotteryLoginCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       GetLotteryLoginCountRequest<string, string, string> request = new GetLotteryLoginCountRequest<string, string, string>(ptName, AppState.scaccountData_0.AppName, userList);
+      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
       if (response == "" || response == "-1")
         return dictionary;
       XmlDocument xmlDocument = new XmlDocument();

@@ -340,7 +340,7 @@ namespace IntelligentPlanning
                                     var betNumbers = current2.GetPTNumberList(numList[mu]); 
                                     current2.FNNumber(mu);
                                     string wz = GetRXWZString(current2.RXWZ);
-                                    if(AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
+                                    if(AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                                     {
                                         if (current2.Play.StartsWith("龙虎"))
                                         {
@@ -396,7 +396,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string result = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (HelperUtils.smethod_258(playName))
                 {
@@ -602,7 +602,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string result = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.FC3D)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {

@@ -72,7 +72,7 @@ namespace IntelligentPlanning
                                     System.Collections.Generic.List<string> pTNumberList = sc.GetPTNumberList(dictionary[text2]);
                                     int value = Convert.ToInt32(sc.AutoTimes(text2, true));
                                     int betsCodeCount = HelperUtils.GetBetsCodeCount(sc.GetPTNumberList(dictionary[text2]), sc.Play, sc.RXWZ);
-                                    decimal money1 = Math.Round(sc.Money, 9);
+                                    decimal money1 = Math.Round((decimal)sc.Money, 9);
                                     if (AppStatus.BalanceType.Equals("15"))
                                     {
                                         if (AppStatus.SettleCurrencyType.Equals("1"))

@@ -690,7 +690,7 @@ namespace IntelligentPlanning
             // Only the PK10 group rebuilds dictionary_7. Other groups leave its content untouched.
             switch (AppState.configurationStatus_0.Lottery.Group)
             {
-                case ConfigurationStatus.LotteryGroup.GPSSC:
+                case ConfigurationStatus.LotteryGroup.SSC:
                 case ConfigurationStatus.LotteryGroup.GP11X5:
                     break;
                 case ConfigurationStatus.LotteryGroup.GPPK10:

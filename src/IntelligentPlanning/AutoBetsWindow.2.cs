@@ -1,15 +1,6 @@
 using static IntelligentPlanning.ConfigurationStatus;
-using DevExpress.XtraEditors;
-using IntelligentPlanning.AutoBets_ProtraitModal_ListViewModal;
-using IntelligentPlanning.AutoBets_ProtraitModal_ListViewModal.ViewModal;
 using IntelligentPlanning.CustomControls;
-using IntelligentPlanning.CustomDel;
-using IntelligentPlanning.CustomForm;
-using IntelligentPlanning.LotteryPlugins;
-using IntelligentPlanning.Modal;
-using IntelligentPlanning.Models;
-using IntelligentPlanning.Service;
-using MdiTabControl;
+using Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -171,7 +162,7 @@ namespace IntelligentPlanning
 				}
 			}
 			// ConfigStatus and PlanPathList are built after the skip list is removed, so skipped
-			// lotteries stay in the combo box but not here.
+			// lotteries are left out; LoadLotteryOptions refills the combo box from PlanPathList.
 			AppState.configurationStatus_0 = new ConfigurationStatus(openList);
 			PlanPathList = HelperUtils.CloneList(openList);
 			if (AppState.scaccountData_0.Configuration.LotteryLoginCountSort)
@@ -383,7 +374,7 @@ namespace IntelligentPlanning
 				true,
 				true
 			};
-			egv_ExecutionHistory.StyleGridView(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			egv_ExecutionHistory.method_0(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
 			egv_ExecutionHistory.MultiSelect = false;
 			egv_ExecutionHistory.VirtualMode = true;
 			HelperUtils.smethod_395(egv_ExecutionHistory, 9);
@@ -419,7 +410,7 @@ namespace IntelligentPlanning
 			list5.Add(true);
 			list5.Add(true);
 			List<bool> userRules = list5;
-			Egv_PTLineList.StyleGridView(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			Egv_PTLineList.method_0(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
 			Egv_PTLineList.MultiSelect = false;
 			Egv_PTLineList.VirtualMode = true;
 			HelperUtils.smethod_395(Egv_PTLineList, 9);
@@ -440,6 +431,7 @@ namespace IntelligentPlanning
 				// A name missing from LineByName throws here, before CurrentPT is touched. The
 				// exception is only written to the console.
 				PTLine pTLine = LineByName[StatusMessage];
+				AppState.ptbase_0 = PTBase.CreatePlatform(pTLine);
 				AppState.ptbase_0.PTID = pTLine.ID;
 				AppState.ptbase_0.PTName = pTLine.Name;
 				AppState.ptbase_0.LineList.Clear();
@@ -548,9 +540,9 @@ namespace IntelligentPlanning
 			foreach (string key in AppState.SpeedThreadDic.Keys)
 			{
 				Thread thread = AppState.SpeedThreadDic[key];
-				// Keeps aborting until the thread reports Stopped. Join blocks the caller until
+				// Keeps aborting until the thread has ended. Join blocks the caller until
 				// each test thread ends.
-				while (thread.ThreadState != System.Threading.ThreadState.Stopped)
+				while (thread.IsAlive)
 				{
 					thread.Abort();
 					thread.Join();
@@ -648,7 +640,7 @@ namespace IntelligentPlanning
 		
 		private void SetLineGridRowCount()
 		{
-			HelperUtils.EstimateDrawCellValue(Egv_PTLineList, AppState.ptbase_0.LineList.Count);
+			HelperUtils.smethod_397(Egv_PTLineList, AppState.ptbase_0.LineList.Count);
 		}
 
 		private void SortLoginPtsByCount(List<string> ptNames)
@@ -822,7 +814,7 @@ namespace IntelligentPlanning
 			list5.Add(true);
 			list5.Add(true);
 			List<bool> userRules = list5;
-			Egv_PlanList.StyleGridView(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			Egv_PlanList.method_0(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
 			Egv_PlanList.MultiSelect = true;
 			Egv_PlanList.VirtualMode = true;
 			Egv_PlanList.ScrollBars = ScrollBars.Both;
@@ -1046,7 +1038,7 @@ namespace IntelligentPlanning
 			// Each expect is recorded so it triggers the sorted redraw only once.
 			if (Egv_PlanList.RowCount != count || (getOpenDataFirstExpectString != "" && !expectsSorted.ContainsKey(getOpenDataFirstExpectString)))
 			{
-				HelperUtils.EstimateDrawCellValue(Egv_PlanList, count, Ckb_BetsSort.Checked);
+				HelperUtils.smethod_397(Egv_PlanList, count, Ckb_BetsSort.Checked);
 				if (getOpenDataFirstExpectString != "")
 				{
 					expectsSorted[getOpenDataFirstExpectString] = getOpenDataFirstExpectString;
@@ -1054,7 +1046,7 @@ namespace IntelligentPlanning
 			}
 			else
 			{
-				HelperUtils.EstimateDrawCellValue(Egv_PlanList, count);
+				HelperUtils.smethod_397(Egv_PlanList, count);
 			}
 		}
 	}

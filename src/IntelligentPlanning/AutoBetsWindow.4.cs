@@ -702,7 +702,7 @@ namespace IntelligentPlanning
 			// UnitIndex is one more than the numeric value of Unit.
 			scTimesCount.UnitIndex = Convert.ToInt32(scTimesCount.Unit) + 1;
 			scTimesCount.BTType = betsScheme.SchemeInfo.fnbase_0.BTType;
-			bool isList = scTimesCount.BTType == SCTimesType.LB;
+			bool isList = scTimesCount.BTType == SCTimesType.Plan;
 			if (isList)
 			{
 				List<double> list = this.ParseTimesList(betsScheme.List_0, betsScheme, ref errorText);
@@ -992,10 +992,10 @@ namespace IntelligentPlanning
 			if (exists)
 			{
 				Thread thread = AppState.ThreadHolder.dictionary_0[name];
-				// Aborts and joins until the thread reports Stopped; Join blocks the calling
+				// Aborts and joins until the thread has ended; Join blocks the calling
 				// thread meanwhile. The entry stays in the holder and is overwritten by the next
 				// start.
-				while (thread.ThreadState != ThreadState.Stopped)
+				while (thread.IsAlive)
 				{
 					thread.Abort();
 					thread.Join();

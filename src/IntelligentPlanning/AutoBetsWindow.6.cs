@@ -524,7 +524,7 @@ namespace IntelligentPlanning
                 // deduplicated by its text.
                 if (betPlans.Count <= 0 || !AppState.ptbase_0.BetsMain(betPlans, ref autoBets.PTState))
                 {
-                    string failMessage = "第" + expect + "期投注失败(" + AppState.ptbase_0.vmethod_3(autoBets.PTState) + ")";
+                    string failMessage = "第" + expect + "期投注失败(" + AppState.ptbase_0.ParseBetResponse(autoBets.PTState) + ")";
                     if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ErrorMessage, history => history.Message), failMessage))
                     {
                         AppStatus.AddErrorMessage(new ExecutionHistory

@@ -1,12 +1,9 @@
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using IntelligentPlanning.Entity;
-using IntelligentPlanning.Model;
 using IntelligentPlanning.Properties;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ValvaVio;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -268,7 +265,7 @@ namespace IntelligentPlanning
 			this.UpdateSchemeButtons();
 			foreach (string current2 in AppState.list_7)
 			{
-				string path2 = this.BTFNPath + current2 + ".txt";
+				string path2 = AutoBetsWindow.BTFNPath + current2 + ".txt";
 				System.IO.File.Delete(path2);
 			}
 			AppState.list_7.Clear();

@@ -80,7 +80,7 @@ namespace IntelligentPlanning
                     if (save)
                     {
                         //保存
-                        method_160();
+                        SaveShowTaps();
                     }
                     // Visibility was set just above, so only the titles and sizes need refreshing.
                     RefreshTabTitles(false);

@@ -515,7 +515,7 @@ namespace IntelligentPlanning
             HelperUtils.SetForegroundWindow(this.Handle);
         }
         //跳转到智能投注
-        public void SelectBTScheme(string pValue)
+        public void method_39(string pValue)
         {
             ConfigurationStatus.Scheme scheme = GetSchemeOrSelected("");
             // Does nothing when no scheme is found.

@@ -106,7 +106,7 @@ namespace IntelligentPlanning
 			return pHint.Contains("登录");
 		}
 
-		public override string ParseResponseMessage(string pResponseText)
+		public override string ParseBetResponse(string pResponseText)
 		{
 			string text = "";
 			if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)

@@ -210,7 +210,7 @@ namespace IntelligentPlanning
             return pHint.Contains("登录");
         }
         // 获取平台返回到的信息
-        public override string ParseBetMessage(string pResponseText)
+        public override string ParseBetResponse(string pResponseText)
         {
             if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
@@ -485,7 +485,7 @@ namespace IntelligentPlanning
                     {
                         if (CheckBreakConnect(responseText))
                         {
-                            AppState.ptbase_0.IsDisconnected = true;
+                            AppState.ptbase_0.NeedsRelogin = true;
                         }
                     }
                     return result;

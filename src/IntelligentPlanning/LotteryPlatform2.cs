@@ -255,7 +255,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             var numberList = "";
-            if (AppState.configurationStatus_0.Lottery.Group == AccountType.Reg)
+            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC)
             {
                 if (playName.Contains("大小单双"))
                 {
@@ -297,7 +297,7 @@ namespace IntelligentPlanning
         {
             var betLink = "";
 
-            if (AppState.configurationStatus_0.Lottery.Group == AccountType.Reg)
+            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -689,7 +689,7 @@ namespace IntelligentPlanning
             return pRXWZ.Select(t => mapping[t]).ToList();
         }
 
-        public override string ExtractResponseMessage(string pResponseText)
+        public override string ParseBetResponse(string pResponseText)
         {
             try
             {

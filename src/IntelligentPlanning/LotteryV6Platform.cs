@@ -329,7 +329,6 @@ namespace IntelligentPlanning
                 }
 
                 string rsg = string.Empty;
-                var lotteryName = GetBetsLotteryID(pType);
                 var url = GetLine() + "/api/games/new_lott?limit=299&page=1";
                 var completeHar = HttpHelper.GetResponse1(ref rsg, url, "GET", string.Empty, GetIndexLine(),
                     10 * 1000, "UTF-8", true, "", false);
@@ -338,7 +337,7 @@ namespace IntelligentPlanning
 
                 if (V6LotteryMapping == null)
                     V6LotteryMapping = lotteryResult.data.ToDictionary(t => t.name, l => l.id);
-
+                var lotteryName = GetBetsLotteryID(pType);
 
                 var lottery = lotteryResult.data.FirstOrDefault(t => t.id.Equals(lotteryName));
 
@@ -419,7 +418,7 @@ namespace IntelligentPlanning
         private string GetMixPrize(LotteryType pType, string playName, string prize)
         {
             var s = string.Empty;
-            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC && playName.Contains("龙虎") &&
+            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC && playName.Contains("龙虎") &&
                 !playName.Contains("新"))
             {
                 var array = prize.Split(':');
@@ -442,7 +441,7 @@ namespace IntelligentPlanning
             return string.Join("", pRXWZ.Select(t => mapping[t]).ToArray());
         }
 
-        public override string ParseResponseText(string pResponseText)
+        public override string ParseBetResponse(string pResponseText)
         {
             return pResponseText;
         }
@@ -501,7 +500,7 @@ namespace IntelligentPlanning
                                     }
 
                                     var content = GetNumberList1(numberList, p.Play);
-                                    if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC &&
+                                    if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC &&
                                         p.Play.Contains("任") && !p.Play.Contains("直选复式"))
                                     {
                                         content = GetRXWZString(p.RXWZ) + "|" + content;
@@ -605,7 +604,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             var value = "";
-            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC)
             {
                 if (HelperUtils.smethod_258(playName))
                 {
@@ -689,7 +688,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             var text = "";
-            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC)
             {
                 switch (playName)
                 {

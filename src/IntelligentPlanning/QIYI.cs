@@ -201,7 +201,7 @@ namespace IntelligentPlanning
 			return pHint.Contains("登录");
 		}
 
-		public override string GetBetErrorMessage(string pResponseText)
+		public override string ParseBetResponse(string pResponseText)
 		{
 			if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
@@ -464,7 +464,7 @@ namespace IntelligentPlanning
 				pHint = this.GetReturn(a);
 				if (!result && this.CheckBreakConnect(a))
 				{
-					AppState.ptbase_0.bool_0 = true;
+					AppState.ptbase_0.NeedsRelogin = true;
 				}
 				return result;
 			}

@@ -77,7 +77,7 @@ namespace IntelligentPlanning
             return pHint.Contains("立即登录");
         }
 
-        public override string GetErrorMessage(string pResponseText)
+        public override string ParseBetResponse(string pResponseText)
         {
             string sMessage = "";
             if (CheckReturn(pResponseText, false)) return "投注成功";
@@ -353,7 +353,7 @@ namespace IntelligentPlanning
 
             if (CheckLotteryIsVR(pType))
             {
-                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                 {
                     if (HelperUtils.smethod_258(playName))//三星
                     {
@@ -368,7 +368,7 @@ namespace IntelligentPlanning
                     }
                     else if (!playName.Contains("定位胆"))
                     {
-                        if (HelperUtils.SpecificPlayName2(playName) && playName.Contains("复式")) //两星
+                        if (HelperUtils.smethod_273(playName) && playName.Contains("复式")) //两星
                             numbers = HelperUtils.rbriGeXpnX(pNumberList);
                         else
                         {
@@ -439,7 +439,7 @@ namespace IntelligentPlanning
             }
             else
             {
-                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                 {
                     if (HelperUtils.smethod_258(playName))//三星
                     {
@@ -458,7 +458,7 @@ namespace IntelligentPlanning
                     else if (!playName.Contains("定位胆"))
                     {
 
-                        if (HelperUtils.SpecificPlayName2(playName)) //前二
+                        if (HelperUtils.smethod_273(playName)) //前二
                             numbers = HelperUtils.smethod_95(pNumberList, ",");
                         else if (playName.Contains("复式"))
                         {
@@ -573,7 +573,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string methodID = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -715,7 +715,7 @@ namespace IntelligentPlanning
         public override string GetPlayString(string playName)
         {
             string playNames = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {

@@ -240,7 +240,7 @@ namespace IntelligentPlanning
                 from t in pNumberList
                 select (!dictionary.TryGetValue(t, out var t1) ? t : t1)).ToList<string>();
             string str = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (playName.Contains("任") && playName.Contains("直选单式"))
                 {
@@ -450,7 +450,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string playMethod = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
+            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -911,7 +911,7 @@ namespace IntelligentPlanning
                 {
                     Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("11X5")).maxBetSeries);
                 }
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.CQSSC)
+                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                 {
                     Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("SSC")).maxBetSeries);
                 }
@@ -964,7 +964,7 @@ namespace IntelligentPlanning
             return bonusString;
         }
 
-        public override string GetResponseHint(string pResponseText)
+        public override string ParseBetResponse(string pResponseText)
         {
             if (pResponseText.Contains("投注成功"))
             {
@@ -1114,7 +1114,7 @@ namespace IntelligentPlanning
                 if (!returnValue)
                 {
                     hint = HelperUtils.GetBetween(responseText, "\"errorCode\":", "}", 0);
-                    if (hint == "not.exists.user")
+                    if (hint.Trim('"') == "not.exists.user")
                     {
                         hint = "账号或者密码错误";
                     }

@@ -1,6 +1,9 @@
 using System.Windows.Forms;
 using Xunit;
 
+// The tests share the program's static state (AppState, HttpHelper's headers), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Program.Tests
 {
     public class GridTests

@@ -1,0 +1,598 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace IntelligentPlanning
+{
+    public partial class AutoBetsWindow : Form
+    {
+        #region 高级倍投
+
+        private void InitBTFNGrid()
+        {
+            Egv_BTFNMain.method_0(new List<int> { 1 }, new List<string> { "倍投方案" }, new List<int> { 200 }, new List<bool> { true }, new List<bool> { true }, null);
+            Egv_BTFNMain.VirtualMode = true;
+            HelperUtils.smethod_395(Egv_BTFNMain, 9);
+            Egv_BTFNMain.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            Egv_BTFNMain.CellValueNeeded += Egv_BTFNMain_CellValueNeeded;
+            Egv_BTFNMain.SelectionChanged += Egv_BTFNMain_SelectionChanged;
+            Egv_BTFNTimesList.method_0(new List<int> { 1, 1, 1, 1, 1, 1 }, new List<string> { "局数", "倍数", "中后跳转", "挂后跳转", "盈利跳转", "亏损跳转" }, new List<int> { 60, 90, 90, 90, 110, 110 }, new List<bool> { true, true, true, true, true, true }, new List<bool> { true, true, true, true, true, true }, null);
+            Egv_BTFNTimesList.VirtualMode = true;
+            HelperUtils.smethod_395(Egv_BTFNTimesList, 9);
+            Egv_BTFNTimesList.CellValueNeeded += Egv_BTFNTimesList_CellValueNeeded;
+            foreach (DataGridViewColumn column in Egv_BTFNMain.Columns.Cast<DataGridViewColumn>().Concat(Egv_BTFNTimesList.Columns.Cast<DataGridViewColumn>()))
+            {
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+
+        private void Egv_BTFNMain_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex < AppState.list_7.Count)
+            {
+                e.Value = AppState.list_7[e.RowIndex];
+            }
+        }
+
+        private void Egv_BTFNTimesList_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
+            if (gJBTScheme == null || e.RowIndex >= gJBTScheme.TimesSchemeList.Count)
+            {
+                return;
+            }
+            ConfigurationStatus.TimesScheme timesScheme = gJBTScheme.TimesSchemeList[e.RowIndex];
+            switch (e.ColumnIndex)
+            {
+                case 0:
+                    e.Value = timesScheme.ID;
+                    break;
+                case 1:
+                    e.Value = timesScheme.Times;
+                    break;
+                case 2:
+                    e.Value = timesScheme.YesAfter;
+                    break;
+                case 3:
+                    e.Value = timesScheme.NoAfter;
+                    break;
+                case 4:
+                    e.Value = timesScheme.IsYLTZ ? timesScheme.YLAfter : "";
+                    break;
+                case 5:
+                    e.Value = timesScheme.IsKSTZ ? timesScheme.KSAfter : "";
+                    break;
+            }
+        }
+
+        private void Egv_BTFNMain_SelectionChanged(object sender, EventArgs e)
+        {
+            method_150(false, false);
+        }
+
+        private string GetSelectedBTFNName()
+        {
+            if (Egv_BTFNMain.SelectedRows.Count == 0 || Egv_BTFNMain.SelectedRows[0].Index >= AppState.list_7.Count)
+            {
+                return "";
+            }
+            return AppState.list_7[Egv_BTFNMain.SelectedRows[0].Index];
+        }
+
+        private ConfigurationStatus.GJBTScheme GetSelectedBTFN()
+        {
+            string text = GetSelectedBTFNName();
+            return AppState.dictionary_15.ContainsKey(text) ? AppState.dictionary_15[text] : null;
+        }
+
+        private int GetSelectedTimesIndex()
+        {
+            return (Egv_BTFNTimesList.SelectedRows.Count == 0) ? -1 : Egv_BTFNTimesList.SelectedRows[0].Index;
+        }
+
+        /// <summary> 读取文件夹中的高级倍投，返回个数 </summary>
+        private int method_147(string pPath)
+        {
+            int num = 0;
+            foreach (FileInfo fileInfo in new DirectoryInfo(pPath).GetFiles("*.txt"))
+            {
+                string text = Path.GetFileNameWithoutExtension(fileInfo.Name);
+                ConfigurationStatus.GJBTScheme gJBTScheme = ConfigurationStatus.GJBTScheme.GetBTFNByFileValue(HelperUtils.ReadFileText(fileInfo.FullName));
+                if (gJBTScheme != null)
+                {
+                    AppState.dictionary_15[text] = gJBTScheme;
+                    if (!AppState.list_7.Contains(text))
+                    {
+                        AppState.list_7.Add(text);
+                    }
+                    num++;
+                }
+            }
+            HelperUtils.smethod_329(AppState.list_7);
+            method_150(true, false);
+            return num;
+        }
+
+        /// <summary> 高级倍投写入文件夹（空为 GJBTScheme 文件夹） </summary>
+        private void method_149(bool pShowHint, string pPath = "")
+        {
+            if (pPath == "")
+            {
+                pPath = BTFNPath;
+            }
+            HelperUtils.smethod_129(pPath);
+            foreach (string text in AppState.list_7)
+            {
+                if (AppState.dictionary_15.ContainsKey(text))
+                {
+                    HelperUtils.WriteFileText(pPath + text + ".txt", AppState.dictionary_15[text].GetFileValue());
+                }
+            }
+            if (pShowHint)
+            {
+                HelperUtils.smethod_55("保存成功！", true, MessageBoxIcon.Asterisk, "");
+            }
+        }
+
+        /// <summary> 刷新高级倍投列表（pRefreshList）和所选方案的局数，pSelectLast 时选中最后一个方案 </summary>
+        private void method_150(bool pRefreshList, bool pSelectLast)
+        {
+            if (pRefreshList)
+            {
+                HelperUtils.smethod_397(Egv_BTFNMain, AppState.list_7.Count);
+                if (pSelectLast)
+                {
+                    HelperUtils.smethod_400(Egv_BTFNMain, AppState.list_7.Count - 1);
+                }
+                // The scheme editors list the advanced multiplier schemes.
+                if (!IsRefreshing && IsLoadingSettings)
+                {
+                    Egv_SchemeList_CellClick(null, null);
+                }
+            }
+            ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
+            HelperUtils.smethod_397(Egv_BTFNTimesList, (gJBTScheme == null) ? 0 : gJBTScheme.TimesSchemeList.Count);
+            Pnl_TimesBottom.Enabled = gJBTScheme != null;
+        }
+
+        private void method_155(List<ConfigurationStatus.TimesScheme> pList)
+        {
+            pList.Sort((left, right) => left.ID.CompareTo(right.ID));
+        }
+
+        /// <summary> 切换到高级倍投并选中方案 </summary>
+        public void QHBTFN(string pName)
+        {
+            SetTabSelected(Tap_BTFN.Tag.ToString(), true, true);
+            HelperUtils.smethod_403(Tab_Main, Tap_BTFN.Text);
+            method_150(true, false);
+            int index = AppState.list_7.IndexOf(pName);
+            if (index >= 0)
+            {
+                HelperUtils.smethod_400(Egv_BTFNMain, index);
+            }
+            method_150(false, false);
+        }
+
+        private void Ckb_AddBTFN_Click(object sender, EventArgs e)
+        {
+            string text;
+            while (true)
+            {
+                int i = AppState.list_7.Count + 1;
+                while (AppState.list_7.Contains("倍投" + i))
+                {
+                    i++;
+                }
+                text = HelperUtils.smethod_57("请输入倍投方案的名称", "倍投" + i, "", false, "");
+                if (text == "")
+                {
+                    return;
+                }
+                if (!AppState.list_7.Contains(text) && IsPlainFileName(text))
+                {
+                    break;
+                }
+                HelperUtils.smethod_55("倍投方案【" + text + "】已存在或名称不正确，请重新输入！", true, MessageBoxIcon.Asterisk, "");
+            }
+            ConfigurationStatus.GJBTScheme gJBTScheme = new ConfigurationStatus.GJBTScheme();
+            gJBTScheme.TimesSchemeList.Add(new ConfigurationStatus.TimesScheme { ID = 1, Times = 1.0, YesAfter = 1, NoAfter = 1 });
+            AppState.dictionary_15[text] = gJBTScheme;
+            AppState.list_7.Add(text);
+            method_149(false, "");
+            method_150(true, true);
+        }
+
+        private void Ckb_DeleteBTFN_Click(object sender, EventArgs e)
+        {
+            string text = GetSelectedBTFNName();
+            if (text == "" || !HelperUtils.smethod_56("是否要删除【" + text + "】？", true, MessageBoxIcon.Asterisk, ""))
+            {
+                return;
+            }
+            File.Delete(BTFNPath + text + ".txt");
+            AppState.dictionary_15.Remove(text);
+            AppState.list_7.Remove(text);
+            method_150(true, false);
+        }
+
+        /// <summary> 输入一局："倍数,中后跳转局数,挂后跳转局数" </summary>
+        private bool InputTimesScheme(ConfigurationStatus.TimesScheme pTimes, string pDefault)
+        {
+            string text = HelperUtils.smethod_57("请输入第" + pTimes.ID + "局的 倍数,中后跳转局数,挂后跳转局数", pDefault, "", false, "");
+            if (text == "")
+            {
+                return false;
+            }
+            string[] array = text.Split(new char[] { ',', '，' });
+            double times;
+            int yesAfter;
+            int noAfter;
+            if (array.Length != 3 || !double.TryParse(array[0].Trim(), out times) || times <= 0.0 || !int.TryParse(array[1].Trim(), out yesAfter) || yesAfter < 1 || !int.TryParse(array[2].Trim(), out noAfter) || noAfter < 1)
+            {
+                HelperUtils.smethod_55("输入格式不正确！", true, MessageBoxIcon.Asterisk, "");
+                return false;
+            }
+            pTimes.Times = times;
+            pTimes.YesAfter = yesAfter;
+            pTimes.NoAfter = noAfter;
+            return true;
+        }
+
+        private void Ckb_AddTimes_Click(object sender, EventArgs e)
+        {
+            ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
+            if (gJBTScheme == null)
+            {
+                return;
+            }
+            List<ConfigurationStatus.TimesScheme> list = gJBTScheme.TimesSchemeList;
+            ConfigurationStatus.TimesScheme timesScheme = new ConfigurationStatus.TimesScheme { ID = list.Count + 1 };
+            double times = (list.Count == 0) ? 1.0 : (list[list.Count - 1].Times * 2.0);
+            if (InputTimesScheme(timesScheme, string.Format("{0},1,1", times)))
+            {
+                list.Add(timesScheme);
+                method_150(false, false);
+                HelperUtils.smethod_400(Egv_BTFNTimesList, list.Count - 1);
+            }
+        }
+
+        private void Ckb_EditTimes_Click(object sender, EventArgs e)
+        {
+            ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
+            int index = GetSelectedTimesIndex();
+            if (gJBTScheme == null || index < 0 || index >= gJBTScheme.TimesSchemeList.Count)
+            {
+                return;
+            }
+            ConfigurationStatus.TimesScheme timesScheme = gJBTScheme.TimesSchemeList[index];
+            if (InputTimesScheme(timesScheme, string.Format("{0},{1},{2}", timesScheme.Times, timesScheme.YesAfter, timesScheme.NoAfter)))
+            {
+                Egv_BTFNTimesList.Invalidate();
+            }
+        }
+
+        private void Ckb_DeleteTimes_Click(object sender, EventArgs e)
+        {
+            ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
+            int index = GetSelectedTimesIndex();
+            if (gJBTScheme == null || index < 0 || index >= gJBTScheme.TimesSchemeList.Count)
+            {
+                return;
+            }
+            List<ConfigurationStatus.TimesScheme> list = gJBTScheme.TimesSchemeList;
+            list.RemoveAt(index);
+            // The rounds stay numbered 1..n.
+            for (int i = 0; i < list.Count; i++)
+            {
+                list[i].ID = i + 1;
+            }
+            method_150(false, false);
+        }
+
+        private void Ckb_ClearTimes_Click(object sender, EventArgs e)
+        {
+            ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
+            if (gJBTScheme != null && HelperUtils.smethod_56("是否要清空【" + GetSelectedBTFNName() + "】的全部局数？", true, MessageBoxIcon.Asterisk, ""))
+            {
+                gJBTScheme.TimesSchemeList.Clear();
+                method_150(false, false);
+            }
+        }
+
+        private void Ckb_SaveTimes_Click(object sender, EventArgs e)
+        {
+            ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
+            if (gJBTScheme == null)
+            {
+                return;
+            }
+            if (gJBTScheme.TimesSchemeList.Count == 0)
+            {
+                HelperUtils.smethod_55("请先添加局数！", true, MessageBoxIcon.Asterisk, "");
+                return;
+            }
+            method_155(gJBTScheme.TimesSchemeList);
+            method_149(true, "");
+        }
+
+        /// <summary> 批量修改倍数：乘以或加上一个数，可跳过第一局 </summary>
+        private void Ckb_BTFNEdit_Click(object sender, EventArgs e)
+        {
+            ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
+            if (gJBTScheme == null)
+            {
+                return;
+            }
+            double value = Convert.ToDouble(Nm_BTFNEdit.Value);
+            foreach (ConfigurationStatus.TimesScheme timesScheme in gJBTScheme.TimesSchemeList)
+            {
+                if (Ckb_BTFNEditSkip.Checked && timesScheme.ID == 1)
+                {
+                    continue;
+                }
+                timesScheme.Times = (Cbb_BTFNEdit.SelectedIndex == 1) ? (timesScheme.Times + value) : (timesScheme.Times * value);
+            }
+            Egv_BTFNTimesList.Invalidate();
+        }
+
+        #endregion
+
+        #region 选项卡
+
+        /// <summary> 读取选项卡的显示设置（ShowTapData），没有设置的选项卡显示 </summary>
+        private void method_159()
+        {
+            Dictionary<string, ConfigurationStatus.ShowTap> dictionary = new Dictionary<string, ConfigurationStatus.ShowTap>();
+            foreach (string item in HelperUtils.smethod_10(ConfigFilePath, "ShowTapData", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                try
+                {
+                    ConfigurationStatus.ShowTap showTap = new ConfigurationStatus.ShowTap(item);
+                    dictionary[showTap.Name] = showTap;
+                }
+                catch
+                {
+                }
+            }
+            ShowTaps = new List<ConfigurationStatus.ShowTap>();
+            for (int i = 0; i < AllTabPages.Count; i++)
+            {
+                string text = AllTabPages[i].Tag.ToString();
+                ShowTaps.Add(dictionary.ContainsKey(text) ? dictionary[text] : new ConfigurationStatus.ShowTap(text, i, true));
+            }
+            HelperUtils.smethod_397(Egv_ShowTapList, ShowTaps.Count);
+            Egv_ShowTapList.method_15();
+        }
+
+        private void InitShowTapGrid()
+        {
+            Egv_ShowTapList.method_0(new List<int> { 0, 1 }, new List<string> { "选项卡" }, new List<int> { 24, 200 }, new List<bool> { false, true }, new List<bool> { true, true }, null);
+            Egv_ShowTapList.VirtualMode = true;
+            HelperUtils.smethod_395(Egv_ShowTapList, 9);
+            Egv_ShowTapList.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            Egv_ShowTapList.CellValueNeeded += Egv_ShowTapList_CellValueNeeded;
+            Egv_ShowTapList.CellValuePushed += Egv_ShowTapList_CellValuePushed;
+            for (int i = 0; i < Egv_ShowTapList.ColumnCount; i++)
+            {
+                Egv_ShowTapList.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+
+        private void Egv_ShowTapList_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex >= ShowTaps.Count)
+            {
+                return;
+            }
+            ConfigurationStatus.ShowTap showTap = ShowTaps[e.RowIndex];
+            e.Value = (e.ColumnIndex == 0) ? (object)showTap.Selected : showTap.Name;
+        }
+
+        private void Egv_ShowTapList_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            // The settings page stays, so hidden pages can be shown again.
+            if (e.RowIndex < ShowTaps.Count && e.ColumnIndex == 0 && ShowTaps[e.RowIndex].Name != Tap_Setting.Tag.ToString())
+            {
+                SetTabSelected(ShowTaps[e.RowIndex].Name, Convert.ToBoolean(e.Value), true);
+            }
+        }
+
+        #endregion
+
+        #region 加载中、统计
+
+        private void method_28(object sender, EventArgs e)
+        {
+            if (runProgress != null)
+            {
+                runProgress.Close();
+            }
+        }
+
+        private void Ckb_TJStop_Click(object sender, EventArgs e)
+        {
+            Thread thread = AppState.ThreadHolder.thread_7;
+            if (thread != null && thread.IsAlive)
+            {
+                thread.Abort();
+                ResetTJRefreshState();
+            }
+        }
+
+        private void ResetTJRefreshState()
+        {
+            HelperUtils.smethod_397(Egv_TJDataList1, list_9.Count);
+            HelperUtils.smethod_397(Egv_TJDataList2, list_10.Count);
+            Egv_TJDataList1.AutoResizeColumns();
+            Btn_TJRefresh.Enabled = true;
+            Pnl_TJRight3.Visible = false;
+        }
+
+        /// <summary>
+        /// 自动统计：在日期（和时段）范围内从旧到新逐期回放方案，按统计的奖金结算，
+        /// 得出每期（list_10）和每天（list_9）的投注、盈亏和炸（最后一轮挂）的记录。
+        /// </summary>
+        private void CalculateTJResults(object state)
+        {
+            ConfigurationStatus.TJData tjData = state as ConfigurationStatus.TJData;
+            List<ConfigurationStatus.TJDataView1> dayList = new List<ConfigurationStatus.TJDataView1>();
+            List<ConfigurationStatus.TJDataView2> expectList = new List<ConfigurationStatus.TJDataView2>();
+            string error = "";
+            try
+            {
+                ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[tjData.FNName];
+                ConfigurationStatus.FNBase fnBase = scheme.fnbase_0;
+                ConfigurationStatus.BetsScheme betsScheme = new ConfigurationStatus.BetsScheme();
+                betsScheme.SchemeInfo = scheme;
+                if (fnBase.CheckCount(betsScheme, ref error) && PrepareMultiplier(betsScheme, ref error) && ValidateTimesJumps(betsScheme, ref error))
+                {
+                    ConfigurationStatus.AutoBets autoBets = new ConfigurationStatus.AutoBets("自动统计");
+                    autoBets.BetsSchemeDic[scheme.Name] = betsScheme;
+                    ConfigurationStatus.SCTimesCount times = betsScheme.Times;
+                    List<ConfigurationStatus.OpenData> openList = AppState.list_0;
+                    TimeSpan beginTime = tjData.TimeSelect ? DateTime.Parse(tjData.StartTime).TimeOfDay : TimeSpan.Zero;
+                    TimeSpan endTime = tjData.TimeSelect ? DateTime.Parse(tjData.EndTime).TimeOfDay : TimeSpan.FromDays(1.0);
+                    ConfigurationStatus.TJDataView1 day = null;
+                    double dayGain = 0.0;
+                    double totalGain = 0.0;
+                    int loseCount = 0;
+                    int cycleBegin = -1;
+                    // list_0 is newest first, so the replay walks it backwards.
+                    for (int index = openList.Count - 2; index >= 0; index--)
+                    {
+                        ConfigurationStatus.OpenData openData = openList[index];
+                        TimeSpan time = openData.Time.TimeOfDay;
+                        if (openData.Time.Date < tjData.StartDate || openData.Time.Date > tjData.EndDate || time < beginTime || time > endTime)
+                        {
+                            continue;
+                        }
+                        string date = openData.Time.ToString("yyyy-MM-dd");
+                        if (day == null || day.Date != date)
+                        {
+                            day = new ConfigurationStatus.TJDataView1 { Date = date };
+                            dayList.Add(day);
+                            dayGain = 0.0;
+                            loseCount = 0;
+                            if (tjData.IsReset)
+                            {
+                                autoBets.DefaultTimes(true);
+                                cycleBegin = -1;
+                            }
+                        }
+                        ConfigurationStatus.TJDataView2 view = new ConfigurationStatus.TJDataView2 { Date = date, Time = openData.Time.ToString("HH:mm:ss"), Expect = openData.Expect, CodeList = openData.CodeList };
+                        Dictionary<string, ConfigurationStatus.BetsCode> codeDic = fnBase.CountNumber(betsScheme, openList, index + 1);
+                        if (!fnBase.IsBetsZJ)
+                        {
+                            RebuildCodeLists(ref codeDic, fnBase);
+                        }
+                        ConfigurationStatus.FNBase.AddFNBTIndex(codeDic, betsScheme.FNBTIndexDic);
+                        ConfigurationStatus.SCPlan plan = new ConfigurationStatus.SCPlan();
+                        plan.SchemeInfo = betsScheme;
+                        plan.FNName = scheme.Name;
+                        plan.LotteryID = tjData.LotteryID;
+                        plan.LotteryName = tjData.LotteryName;
+                        plan.PlayType = betsScheme.PlayType;
+                        plan.PlayName = betsScheme.PlayName;
+                        plan.RXWZ = betsScheme.RXWZ;
+                        plan.RXZJ = betsScheme.RXZJ;
+                        plan.BeginExpect = plan.EndExpect = openData.Expect;
+                        plan.Unit = times.UnitIndex;
+                        plan.UnitType = times.Unit;
+                        plan.TimesType = times.BTType;
+                        plan.TimesDic = times.GetBetsTimesList;
+                        plan.FBDic = times.FBList;
+                        plan.BTFNName = times.FNName;
+                        // The prize is that of a 2-yuan bet, so the bets are priced at 2 yuan.
+                        plan.Mode = tjData.Prize / Math.Pow(10.0, plan.Unit - 1);
+                        plan.Money = 2.0 / Math.Pow(10.0, plan.Unit - 1);
+                        betsScheme.dictionary_1 = codeDic;
+                        betsScheme.dictionary_2 = betsScheme.ConvertFNBetsCode(autoBets, plan, betsScheme, codeDic);
+                        plan.NumberList = betsScheme.GetPTNumberList;
+                        if (plan.NumberList.Count > 0)
+                        {
+                            int row = expectList.Count;
+                            ConfigurationStatus.SCPlan lastPlan = autoBets.GetLastPlan;
+                            plan.Number = HelperUtils.GetBetsCodeCount(plan.NumberList, plan.Play, plan.RXWZ);
+                            HelperUtils.smethod_295(betsScheme, plan, openData.CodeList);
+                            plan.Code = openData.Code;
+                            plan.TotalMoney = plan.FNAutoTotalMoney;
+                            if (lastPlan != null)
+                            {
+                                plan.FNGainString = lastPlan.FNGainString;
+                                plan.FNMoneyString = lastPlan.FNMoneyString;
+                            }
+                            double gain;
+                            plan.dictionary_0.TryGetValue(scheme.Name, out gain);
+                            plan.dictionary_0[scheme.Name] = gain + plan.Gain;
+                            double money;
+                            plan.dictionary_2.TryGetValue(scheme.Name, out money);
+                            plan.dictionary_2[scheme.Name] = money + plan.TotalMoney;
+                            autoBets.PlanList.Add(plan);
+                            autoBets.CountAutoTimes(plan);
+                            view.ValueDic["0"] = plan;
+                            if (cycleBegin == -1)
+                            {
+                                cycleBegin = row;
+                            }
+                            day.BetsCount++;
+                            day.XZMoney += plan.TotalMoney;
+                            dayGain += plan.Gain;
+                            totalGain += plan.Gain;
+                            day.Gain = dayGain;
+                            day.MaxYL = Math.Max(day.MaxYL, dayGain);
+                            day.MaxKS = Math.Min(day.MaxKS, dayGain);
+                            if (plan.IsWin)
+                            {
+                                day.YesCount++;
+                                loseCount = 0;
+                                cycleBegin = -1;
+                            }
+                            else if (!plan.IsCancel)
+                            {
+                                day.NoCount++;
+                                loseCount++;
+                                day.MaxLC = Math.Max(day.MaxLC, loseCount);
+                            }
+                            // A burst: the last round lost. The rows of its run are kept for the search.
+                            if (plan.TJBZCountString != "")
+                            {
+                                day.ZRCount++;
+                                day.ZRValue += ((day.ZRValue == "") ? "" : ",") + openData.Expect;
+                                day.ZRDic[day.ZRCount.ToString()] = string.Format("{0}|{1}|{2}-{3}", openData.Expect, HelperUtils.smethod_254(plan.Gain, true), cycleBegin, row + 1);
+                                cycleBegin = -1;
+                            }
+                            view.Gain1 = plan.Gain;
+                        }
+                        view.Gain2 = dayGain;
+                        view.Gain3 = totalGain;
+                        expectList.Add(view);
+                    }
+                }
+            }
+            catch (ThreadAbortException)
+            {
+                throw;
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.smethod_5(ex, "");
+            }
+            Invoke((MethodInvoker)delegate
+            {
+                list_9 = dayList;
+                list_10 = expectList;
+                ResetTJRefreshState();
+                if (error != "")
+                {
+                    HelperUtils.smethod_55(error, true, MessageBoxIcon.Asterisk, "");
+                }
+            });
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace IntelligentPlanning
+{
+    public class LTYL : LotteryPlatform2
+    {
+    }
+}

@@ -1,0 +1,230 @@
+// Stand-in for the maker's plan-sharing service: keeps what is uploaded in memory and returns it
+// in the reply shapes the program parses. A reply meaning success is "True"; an error reply is
+// "【错误】-" followed by the message.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Xml.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace VendorServer
+{
+    public class ShareService
+    {
+        public const string Ok = "True";
+
+        public const string ErrorPrefix = "【错误】-";
+
+        private class PlanCache
+        {
+            public List<string> Values = new List<string>();
+            public DateTime Expires;
+            public int StateCount;
+            public bool IsBetsYes;
+        }
+
+        private readonly object sync = new object();
+
+        private readonly Random random = new Random();
+
+        // ShareUser|LotteryID|Expect
+        private readonly Dictionary<string, PlanCache> plans = new Dictionary<string, PlanCache>();
+
+        private readonly Dictionary<string, string> followUsers = new Dictionary<string, string>();
+
+        private readonly Dictionary<string, string> cjEncrypt = new Dictionary<string, string>();
+
+        // user|scheme type (lottery group or "BTFN")
+        private readonly Dictionary<string, List<JObject>> schemes = new Dictionary<string, List<JObject>>();
+
+        // user|lottery group
+        private readonly Dictionary<string, JObject> schemeStates = new Dictionary<string, JObject>();
+
+        private readonly List<JObject> fnph = new List<JObject>();
+
+        private readonly Dictionary<string, int> ptLogins = new Dictionary<string, int>();
+
+        public string Handle(string endpoint, string body)
+        {
+            JObject r = string.IsNullOrWhiteSpace(body) || !body.TrimStart().StartsWith("{") ? new JObject() : JObject.Parse(body);
+            lock (sync)
+            {
+                switch (endpoint)
+                {
+                    case "getRandom":
+                        return random.Next(100000, 1000000).ToString();
+                    case "addSharePlanListCache":
+                        return AddPlans(r);
+                    case "addSharePlanState":
+                        {
+                            PlanCache cache = GetPlans(PlanKey(r, "SendUserID"), true);
+                            cache.StateCount = (int?)r["PlanCount"] ?? 0;
+                            cache.IsBetsYes = (bool?)r["IsBetsYes"] ?? false;
+                            return Ok;
+                        }
+                    case "getSharePlanCache":
+                    case "getFNPHSharePlan":
+                        {
+                            PlanCache cache = GetPlans(PlanKey(r, "ShareUser"), false);
+                            return cache == null ? "0-False" : string.Format("{0}-{1}", cache.Values.Count, cache.IsBetsYes);
+                        }
+                    case "getAllSharePlanListCache":
+                    case "getAllFNPHSharePlanList":
+                        return GetPlanList(r);
+                    case "getFollowUser":
+                        return Lookup(followUsers, F(r, "UserID"));
+                    case "updateFollowUser":
+                        followUsers[F(r, "SendUserID")] = (string)r["FollowUsers"] ?? "";
+                        return Ok;
+                    case "getCJEncrypt":
+                        return Lookup(cjEncrypt, F(r, "UserID"));
+                    case "updateCJEncrypt":
+                        cjEncrypt[F(r, "UserID")] = (string)r["CJEncryptFollowList"] ?? "";
+                        return Ok;
+                    case "addShareScheme":
+                        return AddScheme(r);
+                    case "addShareSchemeState":
+                        schemeStates[F(r, "SendUserID") + "|" + F(r, "GroupString")] = r;
+                        return Ok;
+                    case "delShareSchemeRow":
+                        {
+                            string user = F(r, "SendUserID");
+                            schemes.Remove(user + "|" + F(r, "GroupString"));
+                            schemes.Remove(user + "|BTFN");
+                            schemeStates.Remove(user + "|" + F(r, "GroupString"));
+                            return Ok;
+                        }
+                    case "getShareSchemeCount":
+                        {
+                            string user = F(r, "ShareUser"), group = F(r, "GroupString");
+                            int groupCount = Schemes(user, group).Count, btfnCount = Schemes(user, "BTFN").Count;
+                            if (groupCount + btfnCount == 0)
+                            {
+                                return ErrorPrefix + "上级没有共享方案！";
+                            }
+                            return string.Format("{0}-{1};BTFN-{2}", group, groupCount, btfnCount);
+                        }
+                    case "getShareSchemeList":
+                        {
+                            List<JObject> list = Schemes(F(r, "ShareUser"), F(r, "SchemeType"));
+                            int index = (int?)r["Index"] ?? -1;
+                            if (index < 0 || index >= list.Count)
+                            {
+                                return ErrorPrefix + "共享方案不存在！";
+                            }
+                            JObject s = list[index];
+                            return new XElement("Scheme", new XElement("Item",
+                                new XElement("FNName", (string)s["FNName"]), new XElement("CHType", (string)s["CHType"]),
+                                new XElement("Play", (string)s["Play"]), new XElement("Value", (string)s["Value"]))).ToString(SaveOptions.DisableFormatting);
+                        }
+                    case "addFNPH":
+                        fnph.RemoveAll(t => F(t, "UserID") == F(r, "UserID") && F(t, "PTName") == F(r, "PTName") && F(t, "LotteryID") == F(r, "LotteryID"));
+                        fnph.Add(r);
+                        return Ok;
+                    case "getFNPHList":
+                        return new XElement("FNPH", fnph.Where(t => F(t, "LotteryID") == F(r, "LotteryID")).Select(t =>
+                            new XElement("Item", t.Properties().Where(p => p.Name != "Password" && p.Name != "UserList").Select(p => new XElement(p.Name, (string)p.Value))))).ToString(SaveOptions.DisableFormatting);
+                    case "getPTLoginCount":
+                        return new XElement("PTLoginCount", ptLogins.Select(t =>
+                            new XElement("Item", new XElement("PTName", t.Key), new XElement("LoginCount", t.Value)))).ToString(SaveOptions.DisableFormatting);
+                    case "updatePTLoginCount":
+                        {
+                            string pt = F(r, "PTName");
+                            ptLogins[pt] = (ptLogins.ContainsKey(pt) ? ptLogins[pt] : 0) + 1;
+                            return Ok;
+                        }
+                    case "getLotteryLoginCount":
+                        // Counted from the ranking uploads: the users seen on each lottery of the platform.
+                        return new XElement("LotteryLoginCount", fnph.Where(t => F(t, "PTName") == F(r, "PTName")).GroupBy(t => F(t, "LotteryName")).Select(g =>
+                            new XElement("Item", new XElement("Lottery", g.Key), new XElement("LoginCount", g.Select(t => F(t, "UserID")).Distinct().Count())))).ToString(SaveOptions.DisableFormatting);
+                    default:
+                        return ErrorPrefix + "未知的请求：" + endpoint;
+                }
+            }
+        }
+
+        private string AddPlans(JObject r)
+        {
+            PlanCache cache = GetPlans(PlanKey(r, "SendUserID"), true);
+            // Each plan is "FNCHType=..#FNPlay=..#Value=<plan data>", the plans joined with '$'.
+            foreach (string entry in ((string)r["PlanList"] ?? "").Split(new[] { '$' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int index = entry.IndexOf("#Value=");
+                cache.Values.Add(index < 0 ? entry : entry.Substring(index + "#Value=".Length));
+            }
+            cache.Expires = DateTime.Now.AddSeconds((int?)r["CacheTime"] ?? 360);
+            return Ok;
+        }
+
+        private string GetPlanList(JObject r)
+        {
+            PlanCache cache = GetPlans(PlanKey(r, "ShareUser"), false);
+            List<XElement> items = new List<XElement>();
+            foreach (string text in F(r, "IndexList").Split(','))
+            {
+                int index;
+                if (cache != null && int.TryParse(text, out index) && index >= 0 && index < cache.Values.Count)
+                {
+                    items.Add(new XElement("Item", new XElement("Index", index), new XElement("Value", cache.Values[index])));
+                }
+            }
+            if (items.Count == 0)
+            {
+                return ErrorPrefix + "共享计划不存在！";
+            }
+            return new XElement("Plan", items).ToString(SaveOptions.DisableFormatting);
+        }
+
+        private string AddScheme(JObject r)
+        {
+            string key = F(r, "SendUserID") + "|" + F(r, "SchemeType");
+            if (!schemes.ContainsKey(key))
+            {
+                schemes[key] = new List<JObject>();
+            }
+            schemes[key].RemoveAll(t => (string)t["FNName"] == (string)r["FNName"]);
+            schemes[key].Add(r);
+            return Ok;
+        }
+
+        private List<JObject> Schemes(string user, string type)
+        {
+            List<JObject> list;
+            return schemes.TryGetValue(user + "|" + type, out list) ? list : new List<JObject>();
+        }
+
+        private PlanCache GetPlans(string key, bool create)
+        {
+            PlanCache cache;
+            if (plans.TryGetValue(key, out cache) && cache.Expires < DateTime.Now)
+            {
+                plans.Remove(key);
+                cache = null;
+            }
+            if (cache == null && create)
+            {
+                cache = new PlanCache { Expires = DateTime.Now.AddMinutes(10) };
+                plans[key] = cache;
+            }
+            return cache;
+        }
+
+        private static string PlanKey(JObject r, string userField)
+        {
+            return F(r, userField) + "|" + F(r, "LotteryID") + "|" + F(r, "Expect");
+        }
+
+        private static string Lookup(Dictionary<string, string> dic, string key)
+        {
+            string value;
+            return dic.TryGetValue(key, out value) ? value : "";
+        }
+
+        // Identity fields; the rank requests send them URL-encoded.
+        private static string F(JObject r, string name)
+        {
+            return HttpUtility.UrlDecode((string)r[name] ?? "");
+        }
+    }
+}

@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using IntelligentPlanning;
+using PlatformServer;
+using Xunit;
+using static IntelligentPlanning.ConfigurationStatus;
+
+namespace Program.Tests
+{
+    /// <summary> The platform stand-in, started once for the platform tests on free ports. </summary>
+    public sealed class PlatformServerFixture : IDisposable
+    {
+        public PlatformServerFixture()
+        {
+            Random random = new Random();
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    Service = new PlatformService();
+                    Service.Start(random.Next(20000, 60000));
+                    return;
+                }
+                catch when (i < 20)
+                {
+                }
+            }
+        }
+
+        public PlatformService Service { get; }
+
+        public void Dispose()
+        {
+            Service.Stop();
+        }
+    }
+
+    [Collection("AppState")]
+    public class PlatformTests : IClassFixture<PlatformServerFixture>
+    {
+        private const string Expect = "20240105-001";
+
+        private readonly PlatformService server;
+
+        public PlatformTests(PlatformServerFixture fixture)
+        {
+            server = fixture.Service;
+        }
+
+        private static void UseLottery(string id, params string[] mapping)
+        {
+            AppState.configurationStatus_0 = new ConfigurationStatus(new List<string> { id });
+            Dictionary<string, string> dictionary = AppState.scaccountData_0.Configuration.LotteryPlatformMapping;
+            dictionary.Clear();
+            for (int i = 0; i + 1 < mapping.Length; i += 2)
+            {
+                dictionary[mapping[i]] = mapping[i + 1];
+            }
+        }
+
+        /// <summary> The platform of the line list entry, made current the way ApplyCurrentPt does. </summary>
+        private PTBase Open(string id, PlatformFamily family)
+        {
+            PTLine line = new PTLine { ID = id, Name = family + "演示" };
+            line.LineList.Add(server.GetLine(family));
+            PTBase pt = PTBase.CreatePlatform(line);
+            AppState.ptbase_0 = pt;
+            pt.PTID = line.ID;
+            pt.PTName = line.Name;
+            pt.LineList = PTBase.GetSkipUrlList(line.LineList, pt);
+            return pt;
+        }
+
+        /// <summary> A one-draw plan as the window builds it from a scheme: one group "0", 1 yuan a bet, times 2. </summary>
+        private static SCPlan Plan(string playType, string playName, params string[] numbers)
+        {
+            LotteryConfig lottery = AppState.configurationStatus_0.Lottery;
+            SCPlan plan = new SCPlan
+            {
+                FNName = "方案一",
+                LotteryName = lottery.Name,
+                LotteryID = lottery.ID,
+                PlayType = playType,
+                PlayName = playName,
+                Unit = 1,
+                UnitType = SCUnitType.Feng,
+                Money = 1.0,
+                Cycle = 1,
+                CurrentCycle = 1,
+                TimesDic = new Dictionary<string, List<double>> { { "0", new List<double> { 2.0 } } }
+            };
+            plan.BeginExpect = plan.EndExpect = Expect;
+            plan.State = plan.WaitLottery;
+            plan.NumberList = numbers.ToList();
+            plan.Number = HelperUtils.GetBetsCodeCount(plan.GetPTNumberList(null), plan.Play, plan.RXWZ);
+            return plan;
+        }
+
+        [Theory]
+        [InlineData("BettingPlatform", PlatformFamily.DD, "CQSSC", "11", "5", "12,34,5")]
+        [InlineData("QIYI", PlatformFamily.QIYI, "CQSSC", "11", "5", "12,34,5")]
+        [InlineData("KeyLookupPlatformBase", PlatformFamily.GD, "CQSSC", "11", "5", "12,34,5")]
+        [InlineData("LotteryBettingPlatform", PlatformFamily.Fd, "CQSSC", "11", "49", "12,34,5")]
+        [InlineData("LotteryPlatform2", PlatformFamily.TMYL3, "CQSSC", "11", "ssc_q3_zhixuan_fushi", "1&2|3&4|5")]
+        [InlineData("LotteryV6Platform", PlatformFamily.V6, "V6HASHFFC", "2", "1", "12,34,5")]
+        [InlineData("TimiylPlatform", PlatformFamily.TMYL, "CQSSC", "11", "40", "12_34_5")]
+        [InlineData("SUND", PlatformFamily.SUND, "CQSSC", "11", "49", "12,34,5")]
+        [InlineData("BankBalancePlatform", PlatformFamily.AccountBalance, "CQSSC", "11", "27", "12,34,5")]
+        [InlineData("FixedIdPlatform", PlatformFamily.AppKey, "TXFFC", "190", "49", "12,34,5")]
+        public void PlatformLogsInReadsTheBalanceAndPlacesTheBet(string id, PlatformFamily family, string lottery, string lotteryId, string playId, string numbers)
+        {
+            UseLottery(lottery, "CQSSC", "11");
+            // The currency the window's box selects; V6 names it in every bet.
+            AppStatus.BalanceType = family == PlatformFamily.V6 ? "0" : "";
+            PTBase pt = Open(id, family);
+            AppState.scaccountData_0.BankBalance = 0.0;
+            string hint = "";
+            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            Assert.True(pt.PTLoginStatus);
+            Assert.Equal(10000.0, AppState.scaccountData_0.BankBalance);
+
+            // 前三直选复式 12|34|5: 4 bets of 1 yuan, times 2.
+            SCPlan plan = Plan("前三", "直选复式", "12", "34", "5");
+            Assert.NotEqual("", pt.GetPrize(plan.Type, plan.Play));
+            Assert.Equal(playId, pt.GetPlayMethodID(plan.Type, plan.Play));
+            Assert.True(pt.BetsMain(new List<SCPlan> { plan }, ref hint), hint);
+
+            BetRecord bet = server.GetBook(family).Bets.Last();
+            Assert.Equal(AccountBook.DemoUser, bet.User);
+            Assert.Equal(lotteryId, bet.LotteryId);
+            Assert.Equal(playId, bet.PlayId);
+            Assert.Equal(numbers, bet.Numbers);
+            Assert.Equal(2, bet.Multiple);
+            Assert.Equal(8m, bet.Stake);
+            pt.GetAccountsMem(plan.Type, AppState.scaccountData_0);
+            Assert.Equal(9992.0, AppState.scaccountData_0.BankBalance);
+        }
+
+        [Theory]
+        [InlineData("BettingPlatform", PlatformFamily.DD, "账号或者密码错误")]
+        [InlineData("QIYI", PlatformFamily.QIYI, "账号或者密码错误")]
+        [InlineData("KeyLookupPlatformBase", PlatformFamily.GD, "帐号密码输入错误")]
+        [InlineData("LotteryBettingPlatform", PlatformFamily.Fd, "用户名或密码错误")]
+        [InlineData("LotteryPlatform2", PlatformFamily.TMYL3, "登入失败 (账号或密码错误)")]
+        [InlineData("LotteryV6Platform", PlatformFamily.V6, "账号或密码错误")]
+        [InlineData("TimiylPlatform", PlatformFamily.TMYL, "账号或者密码错误")]
+        [InlineData("SUND", PlatformFamily.SUND, "挂机令牌不正确！")]
+        [InlineData("BankBalancePlatform", PlatformFamily.AccountBalance, "账号或密码错误")]
+        [InlineData("FixedIdPlatform", PlatformFamily.AppKey, "账号或密码错误")]
+        public void WrongPasswordIsRefusedWithTheFamilysHint(string id, PlatformFamily family, string expected)
+        {
+            UseLottery("CQSSC");
+            PTBase pt = Open(id, family);
+            string hint = "";
+            Assert.False(pt.LoginMain(AccountBook.DemoUser, "654321", ref hint));
+            Assert.False(pt.PTLoginStatus);
+            Assert.Equal(expected, hint);
+        }
+
+        [Fact]
+        public void LotteryIdComesFromTheMappingBeforeTheClassTable()
+        {
+            UseLottery("CQSSC");
+            Assert.True(string.IsNullOrEmpty(new BettingPlatform().GetBetsLotteryID(LotteryType.CQSSC)));
+            Assert.Equal("1", new SUND().GetBetsLotteryID(LotteryType.CQSSC));
+            Assert.Equal("1", new KeyLookupPlatformBase().GetBetsLotteryID(LotteryType.CQSSC));
+            Assert.Equal("190", new FixedIdPlatform().GetBetsLotteryID(LotteryType.TXFFC));
+            Assert.True(string.IsNullOrEmpty(new MappingLookupPlatform().GetBetsLotteryID(LotteryType.TXFFC)));
+
+            UseLottery("CQSSC", "CQSSC", "11", "TXFFC", "500");
+            Assert.Equal("11", new BettingPlatform().GetBetsLotteryID(LotteryType.CQSSC));
+            Assert.Equal("11", new SUND().GetBetsLotteryID(LotteryType.CQSSC));
+            Assert.Equal("11", new KeyLookupPlatformBase().GetBetsLotteryID(LotteryType.CQSSC));
+            Assert.Equal("500", new FixedIdPlatform().GetBetsLotteryID(LotteryType.TXFFC));
+            Assert.Equal("500", new MappingLookupPlatform().GetBetsLotteryID(LotteryType.TXFFC));
+        }
+
+        [Fact]
+        public void BetNumbersTakeEachFamilysForm()
+        {
+            UseLottery("CQSSC");
+            // Per class: 前三直选复式 12|34|5, 定位胆千位 1 2, 前三直选单式 123 456.
+            Dictionary<PTBase, string[]> expected = new Dictionary<PTBase, string[]>
+            {
+                { new BettingPlatform(), new[] { "12,34,5", ",12,,,", "123,456" } },
+                { new QIYI(), new[] { "12,34,5", ",12,,,", "123,456" } },
+                { new KeyLookupPlatformBase(), new[] { "12,34,5", ",12,,,", "123,456" } },
+                { new LotteryBettingPlatform(), new[] { "12,34,5", ",12,,,", "123,456" } },
+                { new LotteryPlatform2(), new[] { "1&2|3&4|5", "1&2", "123,456" } },
+                { new LotteryV6Platform(), new[] { "12,34,5", ",12,,,", "123,456" } },
+                { new TimiylPlatform(), new[] { "12_34_5", "12", "1_2_3,4_5_6" } },
+                { new BankBalancePlatform(), new[] { "12,34,5", "2|1,2", "123,456" } }
+            };
+            SCPlan[] plans = { Plan("前三", "直选复式", "12", "34", "5"), Plan("定位胆", "千位", "1", "2"), Plan("前三", "直选单式", "123", "456") };
+            foreach (KeyValuePair<PTBase, string[]> item in expected)
+            {
+                for (int i = 0; i < plans.Length; i++)
+                {
+                    Assert.Equal(item.Value[i], item.Key.GetNumberList1(plans[i].GetPTNumberList(null), plans[i].Play, plans[i].RXWZ));
+                }
+            }
+            SUND sund = new SUND();
+            Assert.Equal(new[] { "12,34,5", ",12,,,", "123,456" }, plans.Select(t => sund.GetNumberList(t.Type, t.GetPTNumberList(null), t.Play)).ToArray());
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using IntelligentPlanning;
+using PlatformServer;
+using VendorServer;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The window, as Launcher builds it, against the vendor stand-in (platform lines, draws) and the
+    // platform stand-in (login), both on the ports the shipped settings and line list name.
+    [Collection("AppState")]
+    public class WindowTests : IDisposable
+    {
+        private readonly VendorService vendor = new VendorService();
+
+        private readonly PlatformService platform = new PlatformService();
+
+        private readonly AutoBetsWindow window;
+
+        public WindowTests()
+        {
+            Start(() => vendor.Start(VendorService.DefaultPort));
+            Start(() => platform.Start(PlatformService.DefaultBasePort));
+            AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩", "重庆时时彩" };
+            // A fresh draw thread, as a new program has.
+            AppState.ThreadHolder.class14_0 = new Class14();
+            window = new AutoBetsWindow(new string[0]);
+            Launcher.MainForm = window;
+            window.Show();
+            Assert.True(WaitFor(() => AppState.list_0.Count > 0, 20000), "no draws from the feed");
+        }
+
+        public void Dispose()
+        {
+            Get<CheckBox>("Ckb_CloseMin").Checked = false;
+            window.Close();
+            window.Dispose();
+            vendor.Stop();
+            platform.Stop();
+        }
+
+        // Another test may already hold the port; its server answers the same way.
+        private static void Start(Action start)
+        {
+            try
+            {
+                start();
+            }
+            catch (HttpListenerException)
+            {
+            }
+            catch (SocketException)
+            {
+            }
+        }
+
+        private T Get<T>(string name)
+        {
+            return (T)typeof(AutoBetsWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+        }
+
+        private static bool WaitFor(Func<bool> done, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void LoadsTabsPlatformsAndLotteries()
+        {
+            TabControl tabs = Get<TabControl>("Tab_Main");
+            Assert.Equal(14, tabs.TabPages.Count);
+            Assert.Equal("1-自动投注", tabs.TabPages[0].Text);
+            ComboBox platforms = Get<ComboBox>("Cbb_LoginPT");
+            Dictionary<string, PTLine> lines = new Dictionary<string, PTLine>();
+            List<string> names = HelperUtils.ParsePTLines(ref lines, HelperUtils.Decrypt(PTLineList.Build(null), AppInfo.PtKey));
+            Assert.Equal(names.OrderBy(t => t), platforms.Items.Cast<object>().Select(t => t.ToString()).OrderBy(t => t));
+            Assert.Equal(platforms.Text, AppState.ptbase_0.PTName);
+            Assert.Equal(new[] { "腾讯分分彩", "重庆时时彩" }, Get<ComboBox>("Cbb_Lottery").Items.Cast<object>().Select(t => t.ToString()));
+            Assert.Equal(Get<ComboBox>("Cbb_Lottery").Text, AppState.configurationStatus_0.Lottery.Name);
+
+            // Choosing the other lottery refetches its draws.
+            Get<ComboBox>("Cbb_Lottery").SelectedIndex = 1;
+            Assert.Equal("CQSSC", AppState.configurationStatus_0.Lottery.ID);
+            Assert.True(WaitFor(() => AppState.list_0.Count > 0 && DrawMaker.GetLatest("CQSSC", 1, DateTime.Now).StartsWith(AppState.list_0[0].Expect + "\t"), 20000));
+        }
+
+        [Fact]
+        public void NewDrawFromTheFeedReachesTheDrawList()
+        {
+            string newest = AppState.list_0[0].Expect;
+            string next = HelperUtils.smethod_285(newest, "TXFFC");
+            Thread feed = new Thread(() => AppState.ThreadHolder.class14_0.SetOpenCode(next + "\t1,2,3,4,5"));
+            feed.Start();
+            Assert.True(WaitFor(() => AppState.list_0[0].Expect == next, 10000));
+            Assert.Equal(newest, AppState.list_0[1].Expect);
+            Assert.Equal("1,2,3,4,5", AppState.list_0[0].Code);
+        }
+
+        [Fact]
+        public void LogsInThroughTheLoginButton()
+        {
+            HelperUtils.smethod_385(Get<ComboBox>("Cbb_LoginPT"), "DD演示1");
+            Assert.Equal("DD演示1", AppState.ptbase_0.PTName);
+            TextBox id = Get<TextBox>("Txt_ID");
+            TextBox pw = Get<TextBox>("Txt_PW");
+            Label hint = Get<Label>("Lbl_LoginHint");
+            CheckBox login = Get<CheckBox>("Ckb_Login");
+
+            // A refusal shows the platform's message and leaves the window logged out.
+            id.Text = AccountBook.DemoUser;
+            pw.Text = "wrong";
+            Click(login);
+            Assert.True(WaitFor(() => login.Enabled && hint.Text != "登录中...", 20000));
+            Assert.False(AppState.ptbase_0.PTLoginStatus);
+            Assert.NotEqual("", hint.Text);
+            Assert.NotEqual("登录成功", hint.Text);
+
+            pw.Text = AccountBook.DemoPassword;
+            Click(login);
+            Assert.True(WaitFor(() => login.Enabled && hint.Text != "登录中...", 20000));
+            Assert.Equal("登录成功", hint.Text);
+            Assert.True(AppState.ptbase_0.PTLoginStatus);
+            Assert.Equal(AccountBook.DemoUser, Get<Label>("Lbl_IDValue").Text);
+            Assert.Equal(HelperUtils.smethod_254((double)AccountBook.DemoBalance, true), Get<Label>("Lbl_BankBalanceValue").Text);
+            // The draws are shown once logged in, and the ID and password are kept per platform.
+            Assert.Equal(Math.Min(120, AppState.list_0.Count), Get<DataGridView>("Egv_DataList").RowCount);
+            Assert.Equal(AccountBook.DemoPassword, HelperUtils.smethod_10(window.ConfigFilePath, "DD演示1Txt_PW", ""));
+        }
+    }
+}
