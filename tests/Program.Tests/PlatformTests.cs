@@ -48,6 +48,27 @@ namespace Program.Tests
             server = fixture.Service;
         }
 
+        [Fact]
+        public void PrizeComesFromTheBaseRateForPlainAndMixedPlays()
+        {
+            UseLottery("CQSSC");
+            PTBase pt = new PTBase { Prize = "1950" };
+            Assert.Equal("1950", pt.GetPrize(LotteryType.CQSSC, "前三直选复式"));
+            Assert.Equal("195", pt.GetPrize(LotteryType.CQSSC, "前二直选复式"));
+            Assert.Equal("19.5", pt.GetPrize(LotteryType.CQSSC, "定位胆万位"));
+            Assert.Equal("", new PTBase { Prize = "" }.GetPrize(LotteryType.CQSSC, "前三直选复式"));
+
+            // The DD family turns the base rate into the odds of each side of a mixed play.
+            PTBase dd = Open("BettingPlatform", PlatformFamily.DD);
+            string hint = "";
+            Assert.True(dd.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            string[] dragonTiger = dd.GetPrize(LotteryType.CQSSC, "龙虎万千").Split(':');
+            Assert.Equal(3, dragonTiger.Length);
+            Assert.Equal(dragonTiger[0], dragonTiger[1]);
+            Assert.True(decimal.Parse(dragonTiger[2]) > decimal.Parse(dragonTiger[0]));
+            Assert.Equal(2, dd.GetPrize(LotteryType.CQSSC, "前三混合组选").Split(':').Length);
+        }
+
         private static void UseLottery(string id, params string[] mapping)
         {
             AppState.configurationStatus_0 = new ConfigurationStatus(new List<string> { id });
