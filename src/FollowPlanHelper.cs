@@ -129,10 +129,10 @@ internal class FollowPlanHelper
         GetSharePlanCacheRequest<string, string, string, string, string, string, string, string> request = new GetSharePlanCacheRequest<string, string, string, string, string, string, string, string>(autoBets.ShareBetsInfo.ShareUser, AppState.scaccountData_0.AppName, autoBets.ShareBetsInfo.ShareCode, AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, AppState.scaccountData_0.SendUserID, userList);
         IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
       }
-      else if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.RankBetsDaBao || autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.RankBetsServer)
+      else if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_3 || autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_4)
       {
         string baseUrl = FollowPlanHelper.ServiceBaseUrl;
-        if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.RankBetsServer)
+        if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_4)
           baseUrl = autoBets.ShareBetsInfo.FNDSServerSqlUrl;
         string url = string.Format("{0}/getFNPHSharePlan", baseUrl);
         IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new GetFNPHSharePlanRequest(), sendUrl, AppState.int_5);
@@ -176,10 +176,10 @@ internal class FollowPlanHelper
         GetAllSharePlanListRequest<string, string, string, string, string, string, string> request = new GetAllSharePlanListRequest<string, string, string, string, string, string, string>(autoBets.ShareBetsInfo.ShareUser, AppState.scaccountData_0.AppName, str, AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, userList);
         IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
       }
-      else if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.RankBetsDaBao || autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.RankBetsServer)
+      else if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_3 || autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_4)
       {
         string baseUrl = FollowPlanHelper.ServiceBaseUrl;
-        if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.RankBetsServer)
+        if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_4)
           baseUrl = autoBets.ShareBetsInfo.FNDSServerSqlUrl;
         // The rank endpoints take URL-encoded ShareBetsInfo fields instead of the follow user and
         // app name.

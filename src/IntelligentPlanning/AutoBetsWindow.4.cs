@@ -948,6 +948,11 @@ namespace IntelligentPlanning
 						}
 					}
 				}
+				// A refused start leaves the settings as they were.
+				if (this.Btn_Bets.Enabled)
+				{
+					this.Ckb_MNBets.Enabled = this.gb_currency.Enabled = this.Cbb_BalanceType.Enabled = true;
+				}
 			}
 			else
 			{
@@ -964,6 +969,8 @@ namespace IntelligentPlanning
 					WebLog.WebLogAgent.Info(string.Format("停止自動投注 (MN: {0})", this.Ckb_MNBets.Checked));
 					this.Cbb_BalanceType.Enabled = true;
 					this.StopAutoBets(autoBets);
+					// After a verification the draws are followed live again.
+					AppState.bool_20 = false;
 					this.SaveBetsPlans(true);
 					this.RefreshBetsView(true);
 				}

@@ -82,6 +82,11 @@ namespace IntelligentPlanning
 					if (autoBets.StartBets)
 					{
 						AppState.ptbase_0.DoRefreshToken();
+						// A bet refused for a lost session logs in again before the next try.
+						if (AppState.ptbase_0.NeedsRelogin)
+						{
+							AppState.ptbase_0.AgainLoginMain(AppState.configurationStatus_0.Lottery.Type, "", 10, false);
+						}
 						autoBets.BetsTime = Convert.ToInt32(Nm_BetsTime.Value);
 						// BetsTime is in seconds, so 30 waits 30000 ms. The -1 check matters
 						// because 1000 * -1 would make Thread.Sleep throw. The wait runs only once
@@ -108,17 +113,21 @@ namespace IntelligentPlanning
 						{
 							autoBets.DefaultOption(false);
 							// The delegate runs on the UI thread through Invoke. Bets are placed
-							// only when it returns true.
+							// only when it returns true and no stop rule is reached.
 							if (Convert.ToBoolean(Invoke(AppState.betsMainDelegate_0, new object[]
 							{
 								autoBets
-							})))
+							})) && !autoBets.IsOutLoop)
 							{
 								PlaceAutoBets(autoBets);
 							}
 						}
 						if (autoBets.IsOutLoop)
 						{
+							// A stop rule ends the run as the stop button does; the window aborts
+							// this thread.
+							autoBets.PlanRun = true;
+							Invoke(AppState.autoBetsMainDelegate_0, new object[] { false });
 							break;
 						}
 						if (!autoBets.IsBetsYes)
@@ -541,6 +550,11 @@ namespace IntelligentPlanning
 			autoBets_0.YKZS = BetsYKZS.AppGain;
 			bool flag2 = true;
 			DateTime now = DateTime.Now;
+			// Before the begin time nothing is bet; the pass is retried until it comes.
+			if (Ckb_BetsBeginTime.Checked && now < DateTime.Parse(Dtp_BetsBeginTime.Value.ToShortTimeString()))
+			{
+				flag2 = false;
+			}
 			if (autoBets_0.EndTime != "")
 			{
 				// Parsing a time-only string gives today's date, so the stop works within the same

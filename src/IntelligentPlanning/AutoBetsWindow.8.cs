@@ -740,6 +740,8 @@ namespace IntelligentPlanning
             // 8 to 14.
             List<int> range = HelperUtils.smethod_88(selectedView.ZRDic[key].Split(new char[] { '|' })[2], "-");
             List<int> columns = new List<int>() { 8, 9, 10, 11, 12, 13, 14 };
+            // Mono scrolls to the current cell only; it is set before the cells are selected.
+            Egv_TJDataList2.CurrentCell = Egv_TJDataList2.Rows[range[0]].Cells[columns[0]];
             for (int i = range[0]; i < range[1]; i++)
             {
                 foreach (int column in columns) Egv_TJDataList2.Rows[i].Cells[column].Selected = true;

@@ -78,6 +78,8 @@ namespace IntelligentPlanning
             // Captured before any page is hidden.
             AllTabPages = Tab_Main.TabPages.Cast<TabPage>().ToList();
             StringList = new List<string> { Cbb_FNCHType.Items[0].ToString() };
+            // A new scheme takes the pick method shown; the first one until a scheme is shown.
+            Cbb_FNCHType.SelectedIndex = 0;
             PlanPathList = new List<string>();
             AppState.betsMainDelegate_0 = ApplyBetsSettings;
             AppState.autoBetsMainDelegate_0 = ToggleAutoBets;
@@ -307,6 +309,10 @@ namespace IntelligentPlanning
             AppState.scaccountData_0.ID = id;
             AppState.scaccountData_0.PW = pw;
             AppState.scaccountData_0.PTID = pt.PTID;
+            // The share service knows the user by the login ID; sharing is offered once logged in.
+            AppState.scaccountData_0.SendUserID = id;
+            UpdateShareControls();
+            UpdateBetsShareControls();
             Lbl_LoginHint.ForeColor = AppState.smethod_4();
             Lbl_LoginHint.Text = "登录成功";
             AppStatus.AddErrorMessage(new ExecutionHistory { Type = AppStatus.ProcessLogText, Message = "登录【" + pt.PTName + "】成功" });

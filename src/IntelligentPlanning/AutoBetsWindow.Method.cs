@@ -338,6 +338,10 @@ namespace IntelligentPlanning
                     TV_Main.Tgv_TrendList_CellMouseClick(null, null);
                     RefreshBetsView(true);
                     RefreshQSGain(true);
+                    if (Ckb_LSAutoRefresh.Checked)
+                    {
+                        Btn_LSRefresh_Click(null, null);
+                    }
                 }
             }
             catch (Exception ex)
@@ -525,6 +529,26 @@ namespace IntelligentPlanning
                 SetTabSelected(this.Tap_BTCount.Tag.ToString(), true, true);
                 HelperUtils.smethod_403(this.Tab_Main, this.Tap_BTCount.Text);
                 BT_Main.SetSelectBTFN(value, pValue);
+            }
+        }
+        //倍投计算的倍投填回方案，保存方案后生效
+        public void SetSchemeBTPlan(string pFNName, string pValue)
+        {
+            if (!IsRefreshing)
+            {
+                HelperUtils.smethod_387(this.Egv_SchemeList, pFNName, 1);
+                if (GetSelectedSchemeName() != pFNName)
+                {
+                    return;
+                }
+                Ckb_EditScheme_Click(null, null);
+            }
+            ConfigurationStatus.Scheme scheme = GetSchemeOrSelected("");
+            if (IsRefreshing && scheme != null)
+            {
+                SetTabSelected(this.Tap_Scheme.Tag.ToString(), true, true);
+                HelperUtils.smethod_403(this.Tab_Main, this.Tap_Scheme.Text);
+                ApplyBTPlanValue(scheme, pValue);
             }
         }
         //跳转到自动投注

@@ -432,6 +432,23 @@ namespace IntelligentPlanning
             Pnl_TJRight3.Visible = false;
         }
 
+        /// <summary> 点击上表的日期，下表转到当天的第一期 </summary>
+        private void Egv_TJDataList1_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            int index = (e.RowIndex < 0 || e.RowIndex >= list_9.Count) ? -1 : list_10.FindIndex(t => t.Date == list_9[e.RowIndex].Date);
+            if (index >= 0 && index < Egv_TJDataList2.RowCount)
+            {
+                Egv_TJDataList2.CurrentCell = Egv_TJDataList2.Rows[index].Cells[0];
+                Egv_TJDataList2.FirstDisplayedScrollingRowIndex = index;
+            }
+        }
+
+        private void Ckb_AutoSizeTJ_Click(object sender, EventArgs e)
+        {
+            Egv_TJDataList1.AutoResizeColumns();
+            Egv_TJDataList2.AutoResizeColumns();
+        }
+
         /// <summary>
         /// 自动统计：在日期（和时段）范围内从旧到新逐期回放方案，按统计的奖金结算，
         /// 得出每期（list_10）和每天（list_9）的投注、盈亏和炸（最后一轮挂）的记录。

@@ -13,10 +13,22 @@ namespace IntelligentPlanning
 
         public void method_1()
         {
-            if (dataGridView_0 != null)
+            DataGridView grid = dataGridView_0;
+            if (grid == null || grid.IsDisposed)
             {
-                HelperUtils.smethod_397(dataGridView_0, AppStatus.ErrorMessage.Count());
+                return;
             }
+            // From a worker thread the rows are counted on the window's thread.
+            Form form = grid.FindForm();
+            if (form != null && form.InvokeRequired)
+            {
+                if (form.IsHandleCreated)
+                {
+                    form.BeginInvoke((MethodInvoker)method_1);
+                }
+                return;
+            }
+            HelperUtils.smethod_397(grid, AppStatus.ErrorMessage.Count());
         }
     }
 }

@@ -88,9 +88,7 @@ namespace IntelligentPlanning
             SendBets,
             FollowBets,
             const_3,
-            const_4,
-            RankBetsDaBao,
-            RankBetsServer
+            const_4
         }
 
         public enum BDWStates

@@ -176,13 +176,9 @@ namespace IntelligentPlanning
                 LotteryName = pAutoBets.LotteryName;
                 LotteryID = pAutoBets.LotteryID;
                 LastExpect = pAutoBets.Expect;
-                // The ranges are the smallest and largest per-draw totals, e.g. "2-5".
-                List<FNPHRange> list = pAutoBets.dictionary_0.Values.ToList();
-                if (list.Count > 0)
-                {
-                    FNCountRange = list.Min(t => t.FNCount) + "-" + list.Max(t => t.FNCount);
-                    BetsMoneyRange = Math.Round(list.Min(t => t.BetsMoney), 3) + "-" + Math.Round(list.Max(t => t.BetsMoney), 3);
-                }
+                // The ranges of the per-draw totals the run keeps, e.g. "2-5".
+                FNCountRange = pAutoBets.FNCountRange;
+                BetsMoneyRange = pAutoBets.BetsMoneyRange;
                 BetsGain = Math.Round(pAutoBets.Gain(false), 3).ToString();
                 BetsMoney = Math.Round(pAutoBets.Money(false), 3).ToString();
                 string_0 = pAutoBets.string_0;

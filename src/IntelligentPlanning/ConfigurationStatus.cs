@@ -277,6 +277,9 @@ namespace IntelligentPlanning
                         case IsHideMNBetsString:
                             IsHideMNBets = Convert.ToBoolean(pDic[k]);
                             break;
+                        case "IsSendUserID":
+                            IsSendUserID = Convert.ToBoolean(pDic[k]);
+                            break;
                         case IsHideFNPHIDString:
                             IsHideFNPHID = Convert.ToBoolean(pDic[k]);
                             break;

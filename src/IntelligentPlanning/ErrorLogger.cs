@@ -27,6 +27,13 @@ namespace IntelligentPlanning
                 Type = "错误",
                 Message = (pHint == "" ? "" : pHint + "：") + ex.Message
             });
+            try
+            {
+                AppState.class23_0.method_1();
+            }
+            catch
+            {
+            }
         }
 
         /// <summary> 记录错误文字 </summary>

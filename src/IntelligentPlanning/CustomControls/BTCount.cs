@@ -22,6 +22,7 @@ namespace IntelligentPlanning.CustomControls
         private Label Lbl_Prize;
         private NumTextBox Txt_Prize;
         private Button Btn_Count;
+        private Button Btn_Apply;
         private CustomGrid Egv_BTList;
         private List<Control> regControlList;
         private string regPath = "";
@@ -53,6 +54,7 @@ namespace IntelligentPlanning.CustomControls
             Lbl_Prize = new Label();
             Txt_Prize = new NumTextBox();
             Btn_Count = new Button();
+            Btn_Apply = new Button();
             Egv_BTList = new CustomGrid();
             SuspendLayout();
             Lbl_FN.AutoSize = true;
@@ -103,7 +105,12 @@ namespace IntelligentPlanning.CustomControls
             Btn_Count.Size = new Size(80, 27);
             Btn_Count.Text = "计算";
             Btn_Count.Click += new EventHandler(Btn_Count_Click);
-            Pnl_Top.Controls.AddRange(new Control[] { Lbl_FN, Cbb_FN, Lbl_BTPlan, Txt_BTPlan, Lbl_BetsCount, Txt_BetsCount, Lbl_Money, Txt_Money, Lbl_Prize, Txt_Prize, Btn_Count });
+            Btn_Apply.Location = new Point(530, 36);
+            Btn_Apply.Name = "Btn_Apply";
+            Btn_Apply.Size = new Size(90, 27);
+            Btn_Apply.Text = "填回方案";
+            Btn_Apply.Click += new EventHandler(Btn_Apply_Click);
+            Pnl_Top.Controls.AddRange(new Control[] { Lbl_FN, Cbb_FN, Lbl_BTPlan, Txt_BTPlan, Lbl_BetsCount, Txt_BetsCount, Lbl_Money, Txt_Money, Lbl_Prize, Txt_Prize, Btn_Count, Btn_Apply });
             Pnl_Top.Dock = DockStyle.Top;
             Pnl_Top.Name = "Pnl_Top";
             Pnl_Top.Size = new Size(700, 70);
@@ -154,6 +161,15 @@ namespace IntelligentPlanning.CustomControls
         private void Btn_Count_Click(object sender, EventArgs e)
         {
             CountBTPlan(true);
+        }
+
+        /// <summary>
+        /// 倍投填回所选的方案
+        /// </summary>
+        private void Btn_Apply_Click(object sender, EventArgs e)
+        {
+            if (CountBTPlan(true))
+                ((AutoBetsWindow)Launcher.MainForm).SetSchemeBTPlan(Cbb_FN.Text, Txt_BTPlan.Text);
         }
 
         /// <summary>

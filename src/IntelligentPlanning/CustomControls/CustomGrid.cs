@@ -187,6 +187,18 @@ namespace IntelligentPlanning.CustomControls
             Invalidate();
         }
 
+        // Mono raises CellClick before it selects the clicked row, and the click handlers read
+        // SelectedRows; the row is selected first, as .NET has it by then.
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            if (SelectionMode == DataGridViewSelectionMode.FullRowSelect && ModifierKeys == Keys.None && e.RowIndex >= 0 && e.RowIndex < RowCount && !Rows[e.RowIndex].Selected)
+            {
+                ClearSelection();
+                Rows[e.RowIndex].Selected = true;
+            }
+            base.OnCellClick(e);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -405,6 +405,13 @@ namespace IntelligentPlanning.CustomControls
             tInfo.KSStopSelect = Ckb_KSStopBets.Checked;
             tInfo.string_6 = Txt_YLStopBets.Text;
             tInfo.string_7 = Txt_KSStopBets.Text;
+            // The play and the method's own settings are checked as the other editors check theirs.
+            string error = tInfo.CheckValue();
+            if (error != "")
+            {
+                pError = error;
+                return null;
+            }
             return tInfo;
         }
         /// <summary>
