@@ -33,6 +33,7 @@ namespace Program.Tests
 
         public BettingJobTests(PlatformServerFixture fixture)
         {
+            WindowTests.FreshSettings();
             platform = fixture.Service;
             try
             {

@@ -29,6 +29,7 @@ namespace Program.Tests
 
         public SchemeJobTests()
         {
+            WindowTests.FreshSettings();
             Start(() => vendor.Start(VendorService.DefaultPort));
             Start(() => platform.Start(PlatformService.DefaultBasePort));
             AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩" };

@@ -33,6 +33,7 @@ namespace Program.Tests
 
         public StatisticsJobTests()
         {
+            WindowTests.FreshSettings();
             Start(() => vendor.Start(VendorService.DefaultPort));
             Start(() => platform.Start(PlatformService.DefaultBasePort));
             AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩", "币安一分赛车" };

@@ -24,8 +24,16 @@ namespace Program.Tests
 
         private readonly AutoBetsWindow window;
 
+        /// <summary> Window settings of the tests' own, cleared, so no earlier run's choices are restored. </summary>
+        internal static void FreshSettings()
+        {
+            AppState.AppCnName = "ProgramTests";
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"software\GARVERIA\CXGGJ\DlgConfig\ProgramTests", false);
+        }
+
         public WindowTests()
         {
+            FreshSettings();
             Start(() => vendor.Start(VendorService.DefaultPort));
             Start(() => platform.Start(PlatformService.DefaultBasePort));
             AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩", "重庆时时彩" };
