@@ -19,7 +19,7 @@ namespace Program.Tests
     // the platform stand-in (on free ports) taking the bets, a 定位胆 scheme of five numbers on
     // 万位 with the multipliers 1,2,4, and the draws pushed through the draw fetcher.
     [Collection("AppState")]
-    public class BettingJobTests : IClassFixture<PlatformServerFixture>, IDisposable
+    public class BettingJobTests : WindowTestBase, IClassFixture<PlatformServerFixture>, IDisposable
     {
         private const string SchemeName = "万位五码";
 
@@ -29,11 +29,9 @@ namespace Program.Tests
 
         private readonly string schemeFile = HelperUtils.smethod_58() + "\\Scheme\\SSC\\" + SchemeName + "-定码轮换.txt";
 
-        private AutoBetsWindow window;
-
         public BettingJobTests(PlatformServerFixture fixture)
         {
-            WindowTests.FreshSettings();
+            FreshSettings();
             platform = fixture.Service;
             try
             {
@@ -101,34 +99,9 @@ namespace Program.Tests
             window = null;
         }
 
-        private T Get<T>(string name)
-        {
-            return (T)typeof(AutoBetsWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-        }
-
         private AutoBets Bets
         {
             get { return (AutoBets)typeof(AutoBetsWindow).GetMethod("GetOrCreateAutoBets", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { "" }); }
-        }
-
-        private static bool WaitFor(Func<bool> done, int milliseconds = 15000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         /// <summary> Runs act and answers the dialog it opens with answer; returns the message box text or the dialog's title. </summary>

@@ -19,17 +19,15 @@ namespace Program.Tests
     // editors and files, batch edit, import and export, the multiplier plan and sharing. The dialogs
     // the window opens are answered as a user would.
     [Collection("AppState")]
-    public class SchemeJobTests : IDisposable
+    public class SchemeJobTests : WindowTestBase, IDisposable
     {
         private readonly VendorService vendor = new VendorService();
 
         private readonly PlatformService platform = new PlatformService();
 
-        private AutoBetsWindow window;
-
         public SchemeJobTests()
         {
-            WindowTests.FreshSettings();
+            FreshSettings();
             Start(() => vendor.Start(VendorService.DefaultPort));
             Start(() => platform.Start(PlatformService.DefaultBasePort));
             AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩" };
@@ -78,30 +76,6 @@ namespace Program.Tests
             window.Dispose();
         }
 
-        private static void Start(Action start)
-        {
-            try
-            {
-                start();
-            }
-            catch (HttpListenerException)
-            {
-            }
-            catch (SocketException)
-            {
-            }
-        }
-
-        private T Get<T>(string name)
-        {
-            return (T)typeof(AutoBetsWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-        }
-
-        private object Call(string name, params object[] args)
-        {
-            return typeof(AutoBetsWindow).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
-        }
-
         private void Handle(string name, params Action<Form>[] answers)
         {
             Answer(() => Call(name, null, EventArgs.Empty), answers);
@@ -110,26 +84,6 @@ namespace Program.Tests
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        private static bool WaitFor(Func<bool> done, int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
         }
 
         /// <summary>

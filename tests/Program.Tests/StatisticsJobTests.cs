@@ -17,7 +17,7 @@ namespace Program.Tests
     // Launcher builds it, against the stand-ins. The draw thread is stopped once the first draws
     // arrive, and the tests feed their own draws through the window's RefreshData.
     [Collection("AppState")]
-    public class StatisticsJobTests : IDisposable
+    public class StatisticsJobTests : WindowTestBase, IDisposable
     {
         private const string SchemeName = "统计方案";
 
@@ -29,11 +29,9 @@ namespace Program.Tests
 
         private readonly PlatformService platform = new PlatformService();
 
-        private AutoBetsWindow window;
-
         public StatisticsJobTests()
         {
-            WindowTests.FreshSettings();
+            FreshSettings();
             Start(() => vendor.Start(VendorService.DefaultPort));
             Start(() => platform.Start(PlatformService.DefaultBasePort));
             AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩", "币安一分赛车" };
@@ -72,50 +70,6 @@ namespace Program.Tests
             Get<CheckBox>("Ckb_CloseMin").Checked = false;
             window.Close();
             window.Dispose();
-        }
-
-        private static void Start(Action start)
-        {
-            try
-            {
-                start();
-            }
-            catch (HttpListenerException)
-            {
-            }
-            catch (SocketException)
-            {
-            }
-        }
-
-        private T Get<T>(string name)
-        {
-            return (T)typeof(AutoBetsWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-        }
-
-        private object Call(string name, params object[] args)
-        {
-            return typeof(AutoBetsWindow).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
-        }
-
-        private static bool WaitFor(Func<bool> done, int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         /// <summary> Today's draws, one a minute from 00:01, the first digits given, oldest first. </summary>

@@ -16,20 +16,11 @@ namespace Program.Tests
     // The window, as Launcher builds it, against the vendor stand-in (platform lines, draws) and the
     // platform stand-in (login), both on the ports the shipped settings and line list name.
     [Collection("AppState")]
-    public class WindowTests : IDisposable
+    public class WindowTests : WindowTestBase, IDisposable
     {
         private readonly VendorService vendor = new VendorService();
 
         private readonly PlatformService platform = new PlatformService();
-
-        private readonly AutoBetsWindow window;
-
-        /// <summary> Window settings of the tests' own, cleared, so no earlier run's choices are restored. </summary>
-        internal static void FreshSettings()
-        {
-            AppState.AppCnName = "ProgramTests";
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"software\GARVERIA\CXGGJ\DlgConfig\ProgramTests", false);
-        }
 
         public WindowTests()
         {
@@ -52,46 +43,6 @@ namespace Program.Tests
             window.Dispose();
             vendor.Stop();
             platform.Stop();
-        }
-
-        // Another test may already hold the port; its server answers the same way.
-        private static void Start(Action start)
-        {
-            try
-            {
-                start();
-            }
-            catch (HttpListenerException)
-            {
-            }
-            catch (SocketException)
-            {
-            }
-        }
-
-        private T Get<T>(string name)
-        {
-            return (T)typeof(AutoBetsWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-        }
-
-        private static bool WaitFor(Func<bool> done, int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!done())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -136,8 +87,10 @@ namespace Program.Tests
             Label hint = Get<Label>("Lbl_LoginHint");
             CheckBox login = Get<CheckBox>("Ckb_Login");
 
-            // A refusal shows the platform's message and leaves the window logged out.
-            id.Text = AccountBook.DemoUser;
+            // A refusal shows the platform's message and leaves the window logged out. A new account
+            // name opens with the demo balance, whatever bets were placed before on the stand-in.
+            string user = "window" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            id.Text = user;
             pw.Text = "wrong";
             Click(login);
             Assert.True(WaitFor(() => login.Enabled && hint.Text != "登录中...", 20000));
@@ -150,7 +103,7 @@ namespace Program.Tests
             Assert.True(WaitFor(() => login.Enabled && hint.Text != "登录中...", 20000));
             Assert.Equal("登录成功", hint.Text);
             Assert.True(AppState.ptbase_0.PTLoginStatus);
-            Assert.Equal(AccountBook.DemoUser, Get<Label>("Lbl_IDValue").Text);
+            Assert.Equal(user, Get<Label>("Lbl_IDValue").Text);
             Assert.Equal(HelperUtils.smethod_254((double)AccountBook.DemoBalance, true), Get<Label>("Lbl_BankBalanceValue").Text);
             // The draws are shown once logged in, and the ID and password are kept per platform.
             Assert.Equal(Math.Min(120, AppState.list_0.Count), Get<DataGridView>("Egv_DataList").RowCount);
