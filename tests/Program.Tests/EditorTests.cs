@@ -39,10 +39,10 @@ namespace Program.Tests
                 case FNSJCHLine e: return e.GetControlValue(ref error);
                 case FNYLCHLine e: return e.GetControlValue(ref error);
                 case FNZJCHLine e: return e.GetControlValue(ref error);
+                case FNCJKMTMLine e: return e.GetControlValue(ref error);
                 case FNKMTMLine e: return e.GetControlValue(ref error);
                 case FNGDQMLine e: return e.GetControlValue(ref error);
                 case FNLHKMTMLine e: return e.GetControlValue(ref error);
-                case FNCJKMTMLine e: return e.GetControlValue(ref error);
                 case FNZHFNLTLine e: return e.GetControlValue(ref error);
                 case FNZHFNCHLine e: return e.GetControlValue(ref error);
             }

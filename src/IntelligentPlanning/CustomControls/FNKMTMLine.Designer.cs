@@ -63,7 +63,7 @@ namespace IntelligentPlanning.CustomControls
 
         private System.Windows.Forms.Label Lbl_KMWZ;
         private System.Windows.Forms.ComboBox Cbb_KMWZ;
-        private System.Windows.Forms.Label Lbl_KMTMList;
+        protected System.Windows.Forms.Label Lbl_KMTMList;
         private System.Windows.Forms.TextBox Txt_KMTMList;
     }
 }
