@@ -8,7 +8,7 @@ namespace IntelligentPlanning.CustomControls
     /// <summary>
     /// 倍投计算：按倍投计划、注数、单注金额和单注奖金算出每一轮的投入和盈利
     /// </summary>
-    public class BTCount : UserControl
+    public class BTCount : RegUserControl
     {
         private Panel Pnl_Top;
         private Label Lbl_FN;
@@ -24,8 +24,6 @@ namespace IntelligentPlanning.CustomControls
         private Button Btn_Count;
         private Button Btn_Apply;
         private CustomGrid Egv_BTList;
-        private List<Control> regControlList;
-        private string regPath = "";
 
         public BTCount()
         {
@@ -123,18 +121,6 @@ namespace IntelligentPlanning.CustomControls
             Name = "BTCount";
             Size = new Size(700, 400);
             ResumeLayout(false);
-        }
-
-        public void SetControlInfoByReg(string pRegPath)
-        {
-            regPath = pRegPath + "\\" + Name;
-            HelperUtils.smethod_1(regControlList, regPath);
-        }
-
-        public void SaveControlInfoByReg()
-        {
-            if (regPath != "")
-                HelperUtils.smethod_0(regControlList, regPath);
         }
 
         /// <summary>

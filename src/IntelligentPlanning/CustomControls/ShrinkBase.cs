@@ -9,7 +9,7 @@ namespace IntelligentPlanning.CustomControls
     /// <summary>
     /// 缩水：按每位的可选号码、和值、跨度和重号条件，列出全部符合的号码
     /// </summary>
-    public class ShrinkBase : UserControl
+    public class ShrinkBase : RegUserControl
     {
         private readonly int digitCount;
         private readonly List<NumTextBox> positionBoxes = new List<NumTextBox>();
@@ -19,8 +19,6 @@ namespace IntelligentPlanning.CustomControls
         private Button Btn_Shrink;
         private Label Lbl_CountValue;
         private TextBox Txt_Result;
-        private List<Control> regControlList;
-        private string regPath = "";
 
         protected ShrinkBase(int pDigitCount, string[] pPositionNames)
         {
@@ -61,18 +59,6 @@ namespace IntelligentPlanning.CustomControls
             Controls.Add(Txt_Result);
             Controls.Add(top);
             regControlList = new List<Control>(positionBoxes) { Txt_Sum, Txt_Span, Ckb_Repeat };
-        }
-
-        public void SetControlInfoByReg(string pRegPath)
-        {
-            regPath = pRegPath + "\\" + Name;
-            HelperUtils.smethod_1(regControlList, regPath);
-        }
-
-        public void SaveControlInfoByReg()
-        {
-            if (regPath != "")
-                HelperUtils.smethod_0(regControlList, regPath);
         }
 
         private static List<int> GetIntList(string pText)
