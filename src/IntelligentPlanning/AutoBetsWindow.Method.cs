@@ -334,6 +334,7 @@ namespace IntelligentPlanning
                         method_31(GetOpenDataFirstExpect);
                     }
                     ProcessAutoBets();
+                    SaveBetsPlans();
                     LoadBetsTime();
                     TV_Main.Tgv_TrendList_CellMouseClick(null, null);
                     RefreshBetsView(true);

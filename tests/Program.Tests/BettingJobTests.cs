@@ -220,6 +220,8 @@ namespace Program.Tests
             SCPlan second = WaitPlan(Next(first));
             Draw('9');
             Assert.Equal(-5.0, second.Gain, 3);
+            // The records of a running bet are written at each draw, not only on stop.
+            Assert.Equal(2, File.ReadAllLines(window.BetsPlanListPath + "自动投注.txt").Count(t => t.Trim('\uFEFF') != ""));
             WaitPlan(Next(second.CurrentExpect));
             Assert.Equal(10m, platform.GetBook(PlatformFamily.DD).Bets.Last().Stake);
             Assert.Equal("-0.25", Get<Label>("Lbl_BetsGainPlanValue").Text);
