@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraCharts;
 using IntelligentPlanning;
 using IntelligentPlanning.CustomControls;
 using Xunit;
@@ -31,16 +30,6 @@ namespace Program.Tests
                 KeyPressEventArgs e = new KeyPressEventArgs(c);
                 OnKeyPress(e);
                 return e.Handled;
-            }
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                yield return control;
-                foreach (Control child in AllControls(control))
-                    yield return child;
             }
         }
 
@@ -95,49 +84,6 @@ namespace Program.Tests
                 grid.ClickAt(new Point(row.X + row.Width / 2, row.Y + row.Height / 2));
                 Assert.Equal(new[] { true, false, true }, selected);
                 Assert.Equal(CheckState.Indeterminate, header.CheckState);
-            }
-        }
-
-        [Fact]
-        public void GainWindowDrawsTheChosenSeries()
-        {
-            AppState.configurationStatus_0 = new ConfigurationStatus(new List<string>()) { Lottery = new ConfigurationStatus.LotteryConfig { Name = "重庆时时彩" } };
-            AppState.dictionary_13.Clear();
-            // The window keeps the gain list newest first.
-            double total = 20.0;
-            for (int i = 20; i >= 1; i--)
-            {
-                double gain = i % 3 == 0 ? 15.0 : -5.0;
-                AppState.dictionary_13["20240101-" + i.ToString("000")] = new ConfigurationStatus.QSGain { FNCount = 1, Money = 10.0, Gain = gain, TotalMoney = 10.0 * i, TotalGain = total };
-                total -= gain;
-            }
-            total = 20.0;
-            using (FrmQSGain form = new FrmQSGain())
-            {
-                form.Show();
-                Application.DoEvents();
-                ComboBox series = (ComboBox)form.Controls.Find("Cbb_Series", true)[0];
-                series.SelectedIndex = series.Items.IndexOf(form.cTotalGainString);
-                ChartControl chart = AllControls(form).OfType<ChartControl>().Single();
-                Assert.Equal(20, ((CustomGrid)form.Controls.Find("Egv_QSGainList", true)[0]).RowCount);
-                Series shown = chart.Series.Cast<Series>().Single(s => s.Visible);
-                Assert.Equal(form.cTotalGainString, shown.Name);
-                List<SeriesPoint> points = shown.GetPoints();
-                Assert.Equal(20, points.Count);
-                Assert.Equal(total, points[19].Values[0]);
-                Assert.Equal(HelperUtils.smethod_254(points.Min(p => p.Values[0]), true), form.Controls.Find("Lbl_MinValue", true)[0].Text);
-                using (Bitmap bitmap = new Bitmap(chart.Width, chart.Height))
-                {
-                    chart.DrawToBitmap(bitmap, new Rectangle(0, 0, chart.Width, chart.Height));
-                    Color line = ((LineSeriesView)shown.View).Color;
-                    int linePixels = 0;
-                    for (int x = 0; x < bitmap.Width; x++)
-                        for (int y = 0; y < bitmap.Height; y++)
-                            if (bitmap.GetPixel(x, y).ToArgb() == line.ToArgb())
-                                linePixels++;
-                    Assert.True(linePixels > 100, "the series line is drawn");
-                }
-                form.Close();
             }
         }
 

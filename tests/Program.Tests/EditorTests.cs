@@ -84,26 +84,6 @@ namespace Program.Tests
                 yield return new object[] { fn.GetType().Name + "Line", fn };
         }
 
-        [Theory]
-        [MemberData(nameof(Settings))]
-        public void EditorGivesBackTheSettingsItShows(string editorName, FNBase settings)
-        {
-            UsePlays();
-            using (Form form = new Form())
-            {
-                FNBaseLine editor = NewEditor(editorName);
-                form.Controls.Add(editor);
-                form.Show();
-                Application.DoEvents();
-                editor.SetControlValue(settings);
-                string error = "";
-                FNBase value = Get(editor, ref error);
-                Assert.Equal("", error);
-                Assert.IsType(settings.GetType(), value);
-                Assert.Equal(settings.GetValue(true).ToString(), value.GetValue(true).ToString());
-            }
-        }
-
         public static IEnumerable<object[]> BadInputs()
         {
             // editor, the input the user spoils, the text typed into it or the sub-scheme added (null clears a

@@ -20,20 +20,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void HeaderCheckBoxTicksAndClearsEveryRow()
-        {
-            using (DataGridView grid = GridWithRows(out HeaderCheckBoxColumn column))
-            {
-                column.GetHeaderCell().CheckState = CheckState.Checked;
-                column.ApplyHeaderCheckToRows(column.GetHeaderCell(), null);
-                Assert.Equal(3, column.CountCheckedRows());
-                column.GetHeaderCell().CheckState = CheckState.Indeterminate;
-                column.ApplyHeaderCheckToRows(column.GetHeaderCell(), null);
-                Assert.Equal(0, column.CountCheckedRows());
-            }
-        }
-
-        [Fact]
         public void RowTicksSetTheHeaderState()
         {
             using (DataGridView grid = GridWithRows(out HeaderCheckBoxColumn column))

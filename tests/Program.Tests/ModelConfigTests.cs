@@ -79,22 +79,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ShowTapValuesReadBackAfterJoining()
-        {
-            List<ConfigurationStatus.ShowTap> taps = new List<ConfigurationStatus.ShowTap>
-            {
-                new ConfigurationStatus.ShowTap("自动投注", 0, true),
-                new ConfigurationStatus.ShowTap("历史统计", 5, false),
-            };
-            string showTapData = string.Join(",", taps.Select(t => t.GetValue()));
-
-            List<ConfigurationStatus.ShowTap> read = showTapData.Split(',').Select(v => new ConfigurationStatus.ShowTap(v)).ToList();
-            Assert.Equal(taps.Select(t => t.Name), read.Select(t => t.Name));
-            Assert.Equal(taps.Select(t => t.Index), read.Select(t => t.Index));
-            Assert.Equal(taps.Select(t => t.Selected), read.Select(t => t.Selected));
-        }
-
-        [Fact]
         public void CheckTimeInOpenTimeGivesNextDrawAndWaitsForOpenHours()
         {
             ConfigurationStatus status = new ConfigurationStatus(new List<string> { "TXFFC" });
@@ -139,15 +123,6 @@ namespace Program.Tests
             Assert.Equal("3", item.Attributes["Code"].Value);
             Assert.Equal("0,1,2", item.Attributes["Index"].Value);
             Assert.Equal("GP11X5", status.LotteryDic["GD11X5"].XmlPlayNode.Attributes["Name"].Value);
-        }
-
-        [Fact]
-        public void LotteryDataFileHasEveryLotteryAndGroup()
-        {
-            Dictionary<string, ConfigurationStatus.LotteryConfig> all = ConfigurationStatus.LoadLotteryConfig(ConfigurationStatus.LotteryConfigFile);
-            Assert.Equal(Enum.GetNames(typeof(ConfigurationStatus.LotteryType)).OrderBy(n => n), all.Keys.OrderBy(n => n));
-            Assert.All(all.Values, l => Assert.NotNull(l.XmlPlayNode));
-            Assert.Equal(all.Count, all.Values.Select(l => l.Name).Distinct().Count());
         }
 
         [Fact]

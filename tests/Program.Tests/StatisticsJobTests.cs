@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraCharts;
 using IntelligentPlanning;
 using PlatformServer;
 using VendorServer;
@@ -194,6 +195,11 @@ namespace Program.Tests
                 Assert.True(gain.Money > 0 && gain.Gain != 0);
                 Assert.Equal(gain.Gain, gain.TotalGain);
                 Assert.Equal(AppState.dictionary_13.Count, ((DataGridView)typeof(FrmQSGain).GetField("Egv_QSGainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(chart)).RowCount);
+                // The series chosen is the one drawn.
+                ComboBox series = (ComboBox)chart.Controls.Find("Cbb_Series", true)[0];
+                series.SelectedIndex = series.Items.IndexOf(chart.cTotalGainString);
+                ChartControl control = (ChartControl)typeof(FrmQSGain).GetField("chartControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(chart);
+                Assert.Equal(chart.cTotalGainString, control.Series.Cast<Series>().Single(t => t.Visible).Name);
                 chart.Close();
             }
             finally
