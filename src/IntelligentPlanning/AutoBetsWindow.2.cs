@@ -342,6 +342,16 @@ namespace IntelligentPlanning
 		}
 
 		
+		private void Egv_PTLineList_CellClick(object sender, DataGridViewCellEventArgs e)
+		{
+			if (GetSelectedLineText() != "")
+			{
+				AppState.ptbase_0.LoginUrl = AppState.ptbase_0.LineList[getLineSelectIndex().GetValueOrDefault()];
+				RefreshLineGrid();
+			}
+		}
+
+		
 		private void executionHistory_init()
 		{
 			List<int> widths = new List<int>

@@ -64,5 +64,12 @@ namespace Program.Tests
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
+
+        /// <summary> Selects the row and raises the grid's cell click, as a click on it does. </summary>
+        protected static void ClickRow(DataGridView grid, int row)
+        {
+            HelperUtils.smethod_400(grid, row);
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
+        }
     }
 }

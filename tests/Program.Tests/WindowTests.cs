@@ -22,6 +22,9 @@ namespace Program.Tests
 
         private readonly PlatformService platform = new PlatformService();
 
+        // Nothing listens there, so it never answers.
+        private const string DeadLine = "http://127.0.0.1:1";
+
         public WindowTests()
         {
             FreshSettings();
@@ -87,6 +90,15 @@ namespace Program.Tests
             Label hint = Get<Label>("Lbl_LoginHint");
             CheckBox login = Get<CheckBox>("Ckb_Login");
 
+            // A line added in front of the stand-in's, as 添加 does. Clicking a row makes it the line
+            // the platform uses and the 状态 column shows it in use; the logins below keep the second.
+            AppState.ptbase_0.LineList.Insert(0, DeadLine);
+            DataGridView lines = Get<DataGridView>("Egv_PTLineList");
+            ClickRow(lines, 0);
+            Assert.Equal(DeadLine, AppState.ptbase_0.LoginUrl);
+            ClickRow(lines, 1);
+            Assert.Equal("使用", lines.Rows[1].Cells[1].Value);
+
             // A refusal shows the platform's message and leaves the window logged out. A new account
             // name opens with the demo balance, whatever bets were placed before on the stand-in.
             string user = "window" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -108,6 +120,7 @@ namespace Program.Tests
             // The draws are shown once logged in, and the ID and password are kept per platform.
             Assert.Equal(Math.Min(120, AppState.list_0.Count), Get<DataGridView>("Egv_DataList").RowCount);
             Assert.Equal(AccountBook.DemoPassword, HelperUtils.smethod_10(window.ConfigFilePath, "DD演示1Txt_PW", ""));
+            Assert.Equal(AppState.ptbase_0.LineList[1], AppState.ptbase_0.LoginUrl);
         }
     }
 }
