@@ -122,5 +122,26 @@ namespace Program.Tests
             Assert.Equal(AccountBook.DemoPassword, HelperUtils.smethod_10(window.ConfigFilePath, "DD演示1Txt_PW", ""));
             Assert.Equal(AppState.ptbase_0.LineList[1], AppState.ptbase_0.LoginUrl);
         }
+
+        [Fact]
+        public void SpeedTestShowsTheDelayOfEachLine()
+        {
+            // The shipped settings turn the test on when a platform is chosen. The lines are sorted by
+            // delay; one that does not answer gets the maximum, shown as 延迟.
+            Assert.True(AppState.scaccountData_0.Configuration.IsSpeedLine);
+            ComboBox platforms = Get<ComboBox>("Cbb_LoginPT");
+            string name = platforms.Items.Cast<object>().Select(t => t.ToString()).First(t => t != platforms.Text);
+            // The window reads the platform's lines from the saved list, so one is saved in front.
+            Get<Dictionary<string, PTLine>>("LineByName")[name].LineList.Insert(0, DeadLine);
+            Call("SavePTLines");
+            HelperUtils.smethod_385(platforms, name);
+            List<string> lines = Get<Dictionary<string, PTLine>>("LineByName")[name].LineList;
+            lines.Remove(DeadLine);
+            DataGridView grid = Get<DataGridView>("Egv_PTLineList");
+            Assert.True(WaitFor(() => AppState.ptbase_0.LineList.Last() == DeadLine && "延迟".Equals(grid.Rows[1].Cells[1].Value)));
+            Assert.Equal(AppState.MaxSpeedTime, AppState.ptbase_0.SpeedLineDic[DeadLine]);
+            Assert.InRange(AppState.ptbase_0.SpeedLineDic[lines[0]], 0, AppState.MaxSpeedTime - 1);
+            Assert.Equal(AppState.ptbase_0.SpeedLineDic[lines[0]] + "ms", grid.Rows[0].Cells[1].Value);
+        }
     }
 }
