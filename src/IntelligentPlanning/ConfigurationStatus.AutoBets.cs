@@ -46,6 +46,7 @@ namespace IntelligentPlanning
             public string string_2 = "";
             public string string_3 = "";
             public string string_4 = "";
+            private string expect = "";
 
             // 每天停投：当天 MTTZ 时间以后投注的期号
             private string mttzDate = "";
@@ -65,7 +66,8 @@ namespace IntelligentPlanning
             public string Name { get; private set; }
             public string LotteryID { get; set; } = "";
             public string LotteryName { get; set; } = "";
-            public string Expect { get; set; } = "";
+            // 跟单：上级是否已共享完按期算，换期重新询问
+            public string Expect { get { return expect; } set { if (value != expect) ShareBetsInfo.FollowYes = false; expect = value; } }
             public string EndTime { get; set; } = "";
             public string MTTZTimeString { get; set; } = "";
             public string TZFNName { get; set; } = "";

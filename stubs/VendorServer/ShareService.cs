@@ -22,6 +22,8 @@ namespace VendorServer
             public DateTime Expires;
             public int StateCount;
             public bool IsBetsYes;
+            // A sharer's plans are numbered on across draws, as the follower's list holds them.
+            public int Start;
         }
 
         private readonly object sync = new object();
@@ -30,6 +32,9 @@ namespace VendorServer
 
         // ShareUser|LotteryID|Expect
         private readonly Dictionary<string, PlanCache> plans = new Dictionary<string, PlanCache>();
+
+        // ShareUser|LotteryID: the plans shared over all draws
+        private readonly Dictionary<string, int> planCounts = new Dictionary<string, int>();
 
         private readonly Dictionary<string, string> followUsers = new Dictionary<string, string>();
 
@@ -67,7 +72,7 @@ namespace VendorServer
                     case "getFNPHSharePlan":
                         {
                             PlanCache cache = GetPlans(PlanKey(r, "ShareUser"), false);
-                            return cache == null ? "0-False" : string.Format("{0}-{1}", cache.Values.Count, cache.IsBetsYes);
+                            return cache == null ? "0-False" : string.Format("{0}-{1}", cache.Start + cache.Values.Count, cache.IsBetsYes);
                         }
                     case "getAllSharePlanListCache":
                     case "getAllFNPHSharePlanList":
@@ -153,6 +158,7 @@ namespace VendorServer
                 int index = entry.IndexOf("#Value=");
                 cache.Values.Add(index < 0 ? entry : entry.Substring(index + "#Value=".Length));
             }
+            planCounts[UserLottery(PlanKey(r, "SendUserID"))] = cache.Start + cache.Values.Count;
             cache.Expires = DateTime.Now.AddSeconds((int?)r["CacheTime"] ?? 360);
             return Ok;
         }
@@ -164,9 +170,9 @@ namespace VendorServer
             foreach (string text in F(r, "IndexList").Split(','))
             {
                 int index;
-                if (cache != null && int.TryParse(text, out index) && index >= 0 && index < cache.Values.Count)
+                if (cache != null && int.TryParse(text, out index) && index >= cache.Start && index < cache.Start + cache.Values.Count)
                 {
-                    items.Add(new XElement("Item", new XElement("Index", index), new XElement("Value", cache.Values[index])));
+                    items.Add(new XElement("Item", new XElement("Index", index), new XElement("Value", cache.Values[index - cache.Start])));
                 }
             }
             if (items.Count == 0)
@@ -204,7 +210,9 @@ namespace VendorServer
             }
             if (cache == null && create)
             {
-                cache = new PlanCache { Expires = DateTime.Now.AddMinutes(10) };
+                int start;
+                planCounts.TryGetValue(UserLottery(key), out start);
+                cache = new PlanCache { Expires = DateTime.Now.AddMinutes(10), Start = start };
                 plans[key] = cache;
             }
             return cache;
@@ -213,6 +221,11 @@ namespace VendorServer
         private static string PlanKey(JObject r, string userField)
         {
             return F(r, userField) + "|" + F(r, "LotteryID") + "|" + F(r, "Expect");
+        }
+
+        private static string UserLottery(string planKey)
+        {
+            return planKey.Substring(0, planKey.LastIndexOf('|'));
         }
 
         private static string Lookup(Dictionary<string, string> dic, string key)

@@ -348,9 +348,14 @@ namespace Program.Tests
             Assert.Equal("共享投注管理", Answer(() => Click(Get<CheckBox>("Ckb_ShareBetsManage")), f => { code = Field<TextBox>(f, "Txt_ShareCode").Text; return DialogResult.Cancel; }));
             Assert.Equal(ShareBets.GetEncodeShareCode(sharer), code);
             string first = Start();
-            WaitPlan(first);
+            SCPlan shared = WaitPlan(first);
             Assert.True(WaitFor(() => Get<Label>("Lbl_ShareBetsHint").Text == "已共享【1】个计划"), Get<Label>("Lbl_ShareBetsHint").Text);
             Stop();
+            // The plan of its next draw, shared ahead as its window would share it.
+            string second = Next(first), error = "";
+            SCPlan plan = new SCPlan { SharePlanListData = shared.SharePlanListData };
+            plan.BeginExpect = plan.EndExpect = second;
+            Assert.True(FollowPlanHelper.UploadSharePlanList(new AutoBets { LotteryID = Bets.LotteryID, Expect = second }, new List<SCPlan> { plan }, ref error), error);
 
             // Another account follows by the share code and bets the shared plan of the same draw.
             AppState.scaccountData_0.Configuration.IsSendUserID = false;
@@ -368,6 +373,11 @@ namespace Program.Tests
             Assert.Equal("follower", bet.User);
             Assert.Equal(first, bet.Expect);
             Assert.Equal("已跟单【1】个计划", Get<Label>("Lbl_ShareBetsHint").Text);
+            // It follows the next draw too.
+            Draw('1');
+            WaitPlan(second);
+            Assert.Equal(second, platform.GetBook(PlatformFamily.DD).Bets.Last().Expect);
+            Assert.Equal("已跟单【2】个计划", Get<Label>("Lbl_ShareBetsHint").Text);
             Stop();
         }
 
