@@ -69,14 +69,22 @@ namespace VendorServer
                             return Ok;
                         }
                     case "getSharePlanCache":
-                    case "getFNPHSharePlan":
                         {
                             PlanCache cache = GetPlans(PlanKey(r, "ShareUser"), false);
                             return cache == null ? "0-False" : string.Format("{0}-{1}", cache.Start + cache.Values.Count, cache.IsBetsYes);
                         }
+                    case "getFNPHSharePlan":
+                        // The request names no user and no draw: the most plans a ranked user has
+                        // shared, and never done, so the follower asks again till its user's come.
+                        return string.Format("{0}-False", fnph.Select(t => F(t, "UserID") + "|" + F(t, "LotteryID")).Where(planCounts.ContainsKey).Select(t => planCounts[t]).DefaultIfEmpty(0).Max());
                     case "getAllSharePlanListCache":
+                        return GetPlanList(r, false);
                     case "getAllFNPHSharePlanList":
-                        return GetPlanList(r);
+                        if (!fnph.Exists(t => F(t, "UserID") == F(r, "ShareUser") && F(t, "PTID") == F(r, "PTID") && F(t, "LotteryID") == F(r, "LotteryID")))
+                        {
+                            return ErrorPrefix + "方案排行中没有该用户！";
+                        }
+                        return GetPlanList(r, true);
                     case "getFollowUser":
                         return Lookup(followUsers, F(r, "UserID"));
                     case "updateFollowUser":
@@ -163,7 +171,8 @@ namespace VendorServer
             return Ok;
         }
 
-        private string GetPlanList(JObject r)
+        // A ranked user's plans not shared yet for the draw give an empty list.
+        private string GetPlanList(JObject r, bool rank)
         {
             PlanCache cache = GetPlans(PlanKey(r, "ShareUser"), false);
             List<XElement> items = new List<XElement>();
@@ -175,7 +184,7 @@ namespace VendorServer
                     items.Add(new XElement("Item", new XElement("Index", index), new XElement("Value", cache.Values[index - cache.Start])));
                 }
             }
-            if (items.Count == 0)
+            if (items.Count == 0 && !rank)
             {
                 return ErrorPrefix + "共享计划不存在！";
             }

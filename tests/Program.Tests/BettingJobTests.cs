@@ -333,8 +333,8 @@ namespace Program.Tests
         public void SharedPlansAreUploadedAndAFollowerBetsThem()
         {
             // Sharing is offered when the configuration names the account a sharer; the share
-            // service is the one of the shipped settings.
-            AppState.scaccountData_0.Configuration.IsSendUserID = true;
+            // service is the one of the shipped settings. The sharer joins the ranking.
+            AppState.scaccountData_0.Configuration.IsSendUserID = AppState.scaccountData_0.Configuration.bool_5 = AppState.scaccountData_0.Configuration.IsFNPH = true;
             FollowPlanHelper.ServiceBaseUrl = AppState.smethod_9();
             Open();
             // A new sharer each run: the service keeps the plans of a draw for some minutes.
@@ -347,15 +347,19 @@ namespace Program.Tests
             string code = null;
             Assert.Equal("共享投注管理", Answer(() => Click(Get<CheckBox>("Ckb_ShareBetsManage")), f => { code = Field<TextBox>(f, "Txt_ShareCode").Text; return DialogResult.Cancel; }));
             Assert.Equal(ShareBets.GetEncodeShareCode(sharer), code);
+            HelperUtils.smethod_13(window.ConfigFilePath, "JoinFNPH", "True");
             string first = Start();
             SCPlan shared = WaitPlan(first);
             Assert.True(WaitFor(() => Get<Label>("Lbl_ShareBetsHint").Text == "已共享【1】个计划"), Get<Label>("Lbl_ShareBetsHint").Text);
             Stop();
-            // The plan of its next draw, shared ahead as its window would share it.
-            string second = Next(first), error = "";
-            SCPlan plan = new SCPlan { SharePlanListData = shared.SharePlanListData };
-            plan.BeginExpect = plan.EndExpect = second;
-            Assert.True(FollowPlanHelper.UploadSharePlanList(new AutoBets { LotteryID = Bets.LotteryID, Expect = second }, new List<SCPlan> { plan }, ref error), error);
+            // The plans of its next two draws, shared ahead as its window would share them.
+            string second = Next(first), third = Next(second), error = "";
+            foreach (string expect in new[] { second, third })
+            {
+                SCPlan plan = new SCPlan { SharePlanListData = shared.SharePlanListData };
+                plan.BeginExpect = plan.EndExpect = expect;
+                Assert.True(FollowPlanHelper.UploadSharePlanList(new AutoBets { LotteryID = Bets.LotteryID, Expect = expect }, new List<SCPlan> { plan }, ref error), error);
+            }
 
             // Another account follows by the share code and bets the shared plan of the same draw.
             AppState.scaccountData_0.Configuration.IsSendUserID = false;
@@ -378,6 +382,21 @@ namespace Program.Tests
             WaitPlan(second);
             Assert.Equal(second, platform.GetBook(PlatformFamily.DD).Bets.Last().Expect);
             Assert.Equal("已跟单【2】个计划", Get<Label>("Lbl_ShareBetsHint").Text);
+            Stop();
+
+            // Then it follows the sharer by the ranking: user|software|platform|lottery|server.
+            Draw('1');
+            Answer(() => Click(Get<CheckBox>("Ckb_ShareBetsManage")), f =>
+            {
+                Field<RadioButton>(f, "Rdb_FNPH").Checked = true;
+                Field<TextBox>(f, "Txt_FNPHKey").Text = string.Join("|", sharer, "", AppState.ptbase_0.PTID, Bets.LotteryID, "");
+                Field<Button>(f, "Btn_OK").PerformClick();
+                return f.DialogResult;
+            });
+            Start();
+            WaitPlan(third);
+            bet = platform.GetBook(PlatformFamily.DD).Bets.Last();
+            Assert.Equal("follower" + third, bet.User + bet.Expect);
             Stop();
         }
 
