@@ -22,6 +22,8 @@ namespace VendorServer
             public DateTime Expires;
             public int StateCount;
             public bool IsBetsYes;
+            // A sharer's plans are numbered on across draws, as the follower's list holds them.
+            public int Start;
         }
 
         private readonly object sync = new object();
@@ -30,6 +32,9 @@ namespace VendorServer
 
         // ShareUser|LotteryID|Expect
         private readonly Dictionary<string, PlanCache> plans = new Dictionary<string, PlanCache>();
+
+        // ShareUser|LotteryID: the plans shared over all draws
+        private readonly Dictionary<string, int> planCounts = new Dictionary<string, int>();
 
         private readonly Dictionary<string, string> followUsers = new Dictionary<string, string>();
 
@@ -64,14 +69,22 @@ namespace VendorServer
                             return Ok;
                         }
                     case "getSharePlanCache":
-                    case "getFNPHSharePlan":
                         {
                             PlanCache cache = GetPlans(PlanKey(r, "ShareUser"), false);
-                            return cache == null ? "0-False" : string.Format("{0}-{1}", cache.Values.Count, cache.IsBetsYes);
+                            return cache == null ? "0-False" : string.Format("{0}-{1}", cache.Start + cache.Values.Count, cache.IsBetsYes);
                         }
+                    case "getFNPHSharePlan":
+                        // The request names no user and no draw: the most plans a ranked user has
+                        // shared, and never done, so the follower asks again till its user's come.
+                        return string.Format("{0}-False", fnph.Select(t => F(t, "UserID") + "|" + F(t, "LotteryID")).Where(planCounts.ContainsKey).Select(t => planCounts[t]).DefaultIfEmpty(0).Max());
                     case "getAllSharePlanListCache":
+                        return GetPlanList(r, false);
                     case "getAllFNPHSharePlanList":
-                        return GetPlanList(r);
+                        if (!fnph.Exists(t => F(t, "UserID") == F(r, "ShareUser") && F(t, "PTID") == F(r, "PTID") && F(t, "LotteryID") == F(r, "LotteryID")))
+                        {
+                            return ErrorPrefix + "方案排行中没有该用户！";
+                        }
+                        return GetPlanList(r, true);
                     case "getFollowUser":
                         return Lookup(followUsers, F(r, "UserID"));
                     case "updateFollowUser":
@@ -153,23 +166,25 @@ namespace VendorServer
                 int index = entry.IndexOf("#Value=");
                 cache.Values.Add(index < 0 ? entry : entry.Substring(index + "#Value=".Length));
             }
+            planCounts[UserLottery(PlanKey(r, "SendUserID"))] = cache.Start + cache.Values.Count;
             cache.Expires = DateTime.Now.AddSeconds((int?)r["CacheTime"] ?? 360);
             return Ok;
         }
 
-        private string GetPlanList(JObject r)
+        // A ranked user's plans not shared yet for the draw give an empty list.
+        private string GetPlanList(JObject r, bool rank)
         {
             PlanCache cache = GetPlans(PlanKey(r, "ShareUser"), false);
             List<XElement> items = new List<XElement>();
             foreach (string text in F(r, "IndexList").Split(','))
             {
                 int index;
-                if (cache != null && int.TryParse(text, out index) && index >= 0 && index < cache.Values.Count)
+                if (cache != null && int.TryParse(text, out index) && index >= cache.Start && index < cache.Start + cache.Values.Count)
                 {
-                    items.Add(new XElement("Item", new XElement("Index", index), new XElement("Value", cache.Values[index])));
+                    items.Add(new XElement("Item", new XElement("Index", index), new XElement("Value", cache.Values[index - cache.Start])));
                 }
             }
-            if (items.Count == 0)
+            if (items.Count == 0 && !rank)
             {
                 return ErrorPrefix + "共享计划不存在！";
             }
@@ -204,7 +219,9 @@ namespace VendorServer
             }
             if (cache == null && create)
             {
-                cache = new PlanCache { Expires = DateTime.Now.AddMinutes(10) };
+                int start;
+                planCounts.TryGetValue(UserLottery(key), out start);
+                cache = new PlanCache { Expires = DateTime.Now.AddMinutes(10), Start = start };
                 plans[key] = cache;
             }
             return cache;
@@ -213,6 +230,11 @@ namespace VendorServer
         private static string PlanKey(JObject r, string userField)
         {
             return F(r, userField) + "|" + F(r, "LotteryID") + "|" + F(r, "Expect");
+        }
+
+        private static string UserLottery(string planKey)
+        {
+            return planKey.Substring(0, planKey.LastIndexOf('|'));
         }
 
         private static string Lookup(Dictionary<string, string> dic, string key)
