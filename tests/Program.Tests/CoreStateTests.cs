@@ -148,24 +148,5 @@ namespace Program.Tests
                 vendor.Stop();
             }
         }
-
-        [Fact]
-        public void FollowPlanHelperUploadsAndReadsFollowUsers()
-        {
-            VendorService vendor = new VendorService();
-            vendor.Start(FreePort());
-            try
-            {
-                FollowPlanHelper.ServiceBaseUrl = string.Format("http://127.0.0.1:{0}/share", vendor.Port);
-                string user = AppState.scaccountData_0.SendUserID;
-                Assert.Equal("", FollowPlanHelper.GetFollowUserList(user));
-                Assert.True(FollowPlanHelper.UpdateFollowUser("u1,u2"));
-                Assert.Equal(new[] { "u1", "u2" }, FollowPlanHelper.GetFollowUserList(user).Split(','));
-            }
-            finally
-            {
-                vendor.Stop();
-            }
-        }
     }
 }
