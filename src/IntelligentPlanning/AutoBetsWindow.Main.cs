@@ -351,6 +351,11 @@ namespace IntelligentPlanning
             Tsp_LoginValue.Text = login ? "已登录" : "未登录";
         }
 
+        private void Ckb_ShowHideUser_CheckedChanged(object sender, EventArgs e)
+        {
+            Lbl_IDValue.Visible = Lbl_BankBalanceValue.Visible = !Ckb_ShowHideUser.Checked;
+        }
+
         private void Ckb_RefreshUser_Click(object sender, EventArgs e)
         {
             if (AppState.ptbase_0 == null || !AppState.ptbase_0.PTLoginStatus)

@@ -108,6 +108,12 @@ namespace Program.Tests
             // The draws are shown once logged in, and the ID and password are kept per platform.
             Assert.Equal(Math.Min(120, AppState.list_0.Count), Get<DataGridView>("Egv_DataList").RowCount);
             Assert.Equal(AccountBook.DemoPassword, HelperUtils.smethod_10(window.ConfigFilePath, "DD演示1Txt_PW", ""));
+
+            // 隐藏 hides the account and balance, and shows them again.
+            Get<CheckBox>("Ckb_ShowHideUser").Checked = true;
+            Assert.False(Get<Label>("Lbl_IDValue").Visible || Get<Label>("Lbl_BankBalanceValue").Visible);
+            Get<CheckBox>("Ckb_ShowHideUser").Checked = false;
+            Assert.True(Get<Label>("Lbl_IDValue").Visible && Get<Label>("Lbl_BankBalanceValue").Visible);
         }
     }
 }
