@@ -716,6 +716,22 @@ namespace IntelligentPlanning
             DownloadOpenData(20000);
         }
 
+        /// <summary> 导入开奖：文件的每行与开奖数据同一格式 </summary>
+        private void Ckb_ImportCXG_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "文本文件|*.txt|所有文件|*.*";
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                List<string> list = File.ReadAllLines(dlg.FileName).ToList();
+                AppState.bool_17 = true;
+                RefreshData(list, AppState.configurationStatus_0.Lottery.Type, list.Count);
+            }
+        }
+
         /// <summary> 下载更多历史开奖，以后的开奖数据也按这个期数获取 </summary>
         private void DownloadOpenData(int pCount)
         {

@@ -76,51 +76,9 @@ namespace Program.Tests
             window.Dispose();
         }
 
-        private void Handle(string name, params Action<Form>[] answers)
-        {
-            Answer(() => Call(name, null, EventArgs.Empty), answers);
-        }
-
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>
-        /// Runs the action; each modal dialog it opens gets the next answer, in order, and a dialog
-        /// beyond them is cancelled and fails the test.
-        /// </summary>
-        private void Answer(Action action, params Action<Form>[] answers)
-        {
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
-            HashSet<Form> seen = new HashSet<Form>();
-            List<string> unexpected = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (form.Modal && form.Visible && seen.Add(form))
-                        {
-                            if (queue.Count == 0)
-                            {
-                                unexpected.Add(form.Text);
-                            }
-                            form.BeginInvoke(queue.Count > 0 ? queue.Dequeue() : f => f.DialogResult = DialogResult.Cancel, form);
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            Assert.Empty(queue);
-            Assert.Empty(unexpected);
-        }
-
-        private static void Ok(Form form)
-        {
-            form.DialogResult = DialogResult.OK;
         }
 
         private static Action<Form> Input(string text)

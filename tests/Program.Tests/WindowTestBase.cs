@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using IntelligentPlanning;
+using Xunit;
 
 namespace Program.Tests
 {
@@ -58,6 +61,48 @@ namespace Program.Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        protected void Handle(string name, params Action<Form>[] answers)
+        {
+            Answer(() => Call(name, null, EventArgs.Empty), answers);
+        }
+
+        /// <summary>
+        /// Runs the action; each modal dialog it opens gets the next answer, in order, and a dialog
+        /// beyond them is cancelled and fails the test.
+        /// </summary>
+        protected void Answer(Action action, params Action<Form>[] answers)
+        {
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+            HashSet<Form> seen = new HashSet<Form>();
+            List<string> unexpected = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form.Modal && form.Visible && seen.Add(form))
+                        {
+                            if (queue.Count == 0)
+                            {
+                                unexpected.Add(form.Text);
+                            }
+                            form.BeginInvoke(queue.Count > 0 ? queue.Dequeue() : f => f.DialogResult = DialogResult.Cancel, form);
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            Assert.Empty(queue);
+            Assert.Empty(unexpected);
+        }
+
+        protected static void Ok(Form form)
+        {
+            form.DialogResult = DialogResult.OK;
         }
 
         protected static void Click(Control control)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -114,6 +115,20 @@ namespace Program.Tests
             Assert.False(Get<Label>("Lbl_IDValue").Visible || Get<Label>("Lbl_BankBalanceValue").Visible);
             Get<CheckBox>("Ckb_ShowHideUser").Checked = false;
             Assert.True(Get<Label>("Lbl_IDValue").Visible && Get<Label>("Lbl_BankBalanceValue").Visible);
+        }
+
+        [Fact]
+        public void ImportsTheDrawsOfAChosenFile()
+        {
+            AppState.ThreadHolder.class14_0.Stop();
+            string file = Path.Combine(Path.GetTempPath(), "ImportCXG.txt");
+            File.WriteAllLines(file, new[] { "20260801-0002\t1,2,3,4,5\t2026-08-01 00:02:00", "20260801-0001\t6,7,8,9,0\t2026-08-01 00:01:00", "不是开奖" });
+            // Mono's file dialog: the file name box is the empty combo; then the message of the import.
+            Handle("Ckb_ImportCXG_Click", f => { f.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = file; f.AcceptButton.PerformClick(); }, Ok);
+            Assert.Equal(new[] { "20260801-0002", "20260801-0001" }, AppState.list_0.Select(t => t.Expect));
+            Assert.Equal("6,7,8,9,0", AppState.list_0[1].Code);
+            Assert.False(AppState.bool_17);
+            File.Delete(file);
         }
     }
 }
