@@ -596,6 +596,16 @@ namespace IntelligentPlanning
             AppState.bool_3 = Ckb_MultiDevice.Checked;
         }
 
+        private void Ckb_AppName_Click(object sender, EventArgs e)
+        {
+            if (Txt_AppName.Text.Trim() == "")
+            {
+                HelperUtils.smethod_55("请输入软件名称！", true, MessageBoxIcon.Asterisk, "");
+                return;
+            }
+            Text = Txt_AppName.Text.Trim();
+        }
+
         private void Rdb_ShareBets_CheckedChanged(object sender, EventArgs e)
         {
             Ckb_ShareBetsManage.Enabled = Rdb_ShareBets.Checked;

@@ -41,6 +41,7 @@ namespace IntelligentPlanning
                     }
                 }
             }
+            Pnl_AppName.Visible = AppState.scaccountData_0.Configuration.ViewAppName;
         }
         /// <summary>
         /// 根据注册表设置控件信息

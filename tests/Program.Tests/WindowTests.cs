@@ -130,5 +130,16 @@ namespace Program.Tests
             Assert.False(AppState.bool_17);
             File.Delete(file);
         }
+
+        [Fact]
+        public void AppNameRetitlesTheWindowAndAnEmptyNameIsRefused()
+        {
+            string title = window.Text;
+            Handle("Ckb_AppName_Click", Ok);
+            Assert.Equal(title, window.Text);
+            Get<TextBox>("Txt_AppName").Text = " 我的计划 ";
+            Handle("Ckb_AppName_Click");
+            Assert.Equal("我的计划", window.Text);
+        }
     }
 }
