@@ -596,6 +596,16 @@ namespace IntelligentPlanning
             AppState.bool_3 = Ckb_MultiDevice.Checked;
         }
 
+        private void Ckb_ViewTop_CheckedChanged(object sender, EventArgs e)
+        {
+            TopMost = Ckb_ViewTop.Checked;
+        }
+
+        private void Ckb_LeftInfo_CheckedChanged(object sender, EventArgs e)
+        {
+            Pnl_OpenData.Visible = !Ckb_LeftInfo.Checked;
+        }
+
         private void Ckb_AppName_Click(object sender, EventArgs e)
         {
             if (Txt_AppName.Text.Trim() == "")

@@ -141,5 +141,16 @@ namespace Program.Tests
             Handle("Ckb_AppName_Click");
             Assert.Equal("我的计划", window.Text);
         }
+
+        [Fact]
+        public void ViewTopKeepsTheWindowOnTopAndLeftInfoHidesTheLeftPanel()
+        {
+            Get<CheckBox>("Ckb_ViewTop").Checked = true;
+            Assert.True(window.TopMost);
+            Get<CheckBox>("Ckb_LeftInfo").Checked = true;
+            Assert.False(Get<Panel>("Pnl_OpenData").Visible);
+            Get<CheckBox>("Ckb_LeftInfo").Checked = false;
+            Assert.True(Get<Panel>("Pnl_OpenData").Visible);
+        }
     }
 }
