@@ -596,6 +596,26 @@ namespace IntelligentPlanning
             AppState.bool_3 = Ckb_MultiDevice.Checked;
         }
 
+        private void Ckb_ViewTop_CheckedChanged(object sender, EventArgs e)
+        {
+            TopMost = Ckb_ViewTop.Checked;
+        }
+
+        private void Ckb_LeftInfo_CheckedChanged(object sender, EventArgs e)
+        {
+            Pnl_OpenData.Visible = !Ckb_LeftInfo.Checked;
+        }
+
+        private void Ckb_AppName_Click(object sender, EventArgs e)
+        {
+            if (Txt_AppName.Text.Trim() == "")
+            {
+                HelperUtils.smethod_55("请输入软件名称！", true, MessageBoxIcon.Asterisk, "");
+                return;
+            }
+            Text = Txt_AppName.Text.Trim();
+        }
+
         private void Rdb_ShareBets_CheckedChanged(object sender, EventArgs e)
         {
             Ckb_ShareBetsManage.Enabled = Rdb_ShareBets.Checked;

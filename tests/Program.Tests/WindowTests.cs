@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -121,6 +122,12 @@ namespace Program.Tests
             Assert.Equal(Math.Min(120, AppState.list_0.Count), Get<DataGridView>("Egv_DataList").RowCount);
             Assert.Equal(AccountBook.DemoPassword, HelperUtils.smethod_10(window.ConfigFilePath, "DD演示1Txt_PW", ""));
             Assert.Equal(AppState.ptbase_0.LineList[1], AppState.ptbase_0.LoginUrl);
+
+            // 隐藏 hides the account and balance, and shows them again.
+            Get<CheckBox>("Ckb_ShowHideUser").Checked = true;
+            Assert.False(Get<Label>("Lbl_IDValue").Visible || Get<Label>("Lbl_BankBalanceValue").Visible);
+            Get<CheckBox>("Ckb_ShowHideUser").Checked = false;
+            Assert.True(Get<Label>("Lbl_IDValue").Visible && Get<Label>("Lbl_BankBalanceValue").Visible);
         }
 
         [Fact]
@@ -142,6 +149,42 @@ namespace Program.Tests
             Assert.Equal(AppState.MaxSpeedTime, AppState.ptbase_0.SpeedLineDic[DeadLine]);
             Assert.InRange(AppState.ptbase_0.SpeedLineDic[lines[0]], 0, AppState.MaxSpeedTime - 1);
             Assert.Equal(AppState.ptbase_0.SpeedLineDic[lines[0]] + "ms", grid.Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void ImportsTheDrawsOfAChosenFile()
+        {
+            AppState.ThreadHolder.class14_0.Stop();
+            string file = Path.Combine(Path.GetTempPath(), "ImportCXG.txt");
+            File.WriteAllLines(file, new[] { "20260801-0002\t1,2,3,4,5\t2026-08-01 00:02:00", "20260801-0001\t6,7,8,9,0\t2026-08-01 00:01:00", "不是开奖" });
+            // Mono's file dialog: the file name box is the empty combo; then the message of the import.
+            Handle("Ckb_ImportCXG_Click", f => { f.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = file; f.AcceptButton.PerformClick(); }, Ok);
+            Assert.Equal(new[] { "20260801-0002", "20260801-0001" }, AppState.list_0.Select(t => t.Expect));
+            Assert.Equal("6,7,8,9,0", AppState.list_0[1].Code);
+            Assert.False(AppState.bool_17);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void AppNameRetitlesTheWindowAndAnEmptyNameIsRefused()
+        {
+            string title = window.Text;
+            Handle("Ckb_AppName_Click", Ok);
+            Assert.Equal(title, window.Text);
+            Get<TextBox>("Txt_AppName").Text = " 我的计划 ";
+            Handle("Ckb_AppName_Click");
+            Assert.Equal("我的计划", window.Text);
+        }
+
+        [Fact]
+        public void ViewTopKeepsTheWindowOnTopAndLeftInfoHidesTheLeftPanel()
+        {
+            Get<CheckBox>("Ckb_ViewTop").Checked = true;
+            Assert.True(window.TopMost);
+            Get<CheckBox>("Ckb_LeftInfo").Checked = true;
+            Assert.False(Get<Panel>("Pnl_OpenData").Visible);
+            Get<CheckBox>("Ckb_LeftInfo").Checked = false;
+            Assert.True(Get<Panel>("Pnl_OpenData").Visible);
         }
     }
 }
