@@ -371,44 +371,36 @@ namespace Program.Tests
             Stop();
         }
 
-        // The 腾讯分分彩 bet of each platform family; the V6 family has lotteries of its own, and the
-        // account-balance family takes the lottery by a number set in LotteryPlatformMapping.
+        // The bet of each platform family on a shipped lottery, with the shipped LotteryPlatformMapping:
+        // 腾讯分分彩, the V6 family its own 波场一分彩.
         [Theory]
         [InlineData("DD演示1", PlatformFamily.DD, "腾讯分分彩")]
         [InlineData("QY演示1", PlatformFamily.QIYI, "腾讯分分彩")]
         [InlineData("GD演示1", PlatformFamily.GD, "腾讯分分彩")]
         [InlineData("FD演示1", PlatformFamily.Fd, "腾讯分分彩")]
         [InlineData("TM3演示1", PlatformFamily.TMYL3, "腾讯分分彩")]
-        [InlineData("V6演示1", PlatformFamily.V6, "哈希一分彩")]
+        [InlineData("V6演示1", PlatformFamily.V6, "波场一分彩")]
+        [InlineData("V6演示2", PlatformFamily.V6, "波场一分彩")]
         [InlineData("TM演示1", PlatformFamily.TMYL, "腾讯分分彩")]
         [InlineData("SD演示1", PlatformFamily.SUND, "腾讯分分彩")]
         [InlineData("AB演示1", PlatformFamily.AccountBalance, "腾讯分分彩")]
+        [InlineData("AB演示2", PlatformFamily.AccountBalance, "腾讯分分彩")]
+        [InlineData("AB演示4", PlatformFamily.AccountBalance, "腾讯分分彩")]
         [InlineData("AK演示1", PlatformFamily.AppKey, "腾讯分分彩")]
         public void EachPlatformFamilyTakesTheBet(string name, PlatformFamily family, string lottery)
         {
-            Dictionary<string, string> mapping = AppState.scaccountData_0.Configuration.LotteryPlatformMapping;
-            string id = mapping["TXFFC"];
-            if (family == PlatformFamily.AccountBalance)
-            {
-                mapping["TXFFC"] = "1";
-            }
-            try
-            {
-                Open(lottery);
-                Login(name, family);
-                Tick();
-                int count = platform.GetBook(family).Bets.Count;
-                string first = Start();
-                WaitPlan(first);
-                Assert.Equal(count + 1, platform.GetBook(family).Bets.Count);
-                BetRecord bet = platform.GetBook(family).Bets.Last();
-                Assert.Equal(family == PlatformFamily.V6 ? "current" : first, bet.Expect);
-                Assert.Contains("5", bet.Numbers);
-            }
-            finally
-            {
-                mapping["TXFFC"] = id;
-            }
+            // The mapping as the program reads it from the shipped AppConfig.txt.
+            AppState.scaccountData_0.Configuration.LotteryPlatformMapping = ((SCAccountData)typeof(AppState).GetMethod("LoadAccountData", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null)).Configuration.LotteryPlatformMapping;
+            Open(lottery);
+            Login(name, family);
+            Tick();
+            int count = platform.GetBook(family).Bets.Count;
+            string first = Start();
+            WaitPlan(first);
+            Assert.Equal(count + 1, platform.GetBook(family).Bets.Count);
+            BetRecord bet = platform.GetBook(family).Bets.Last();
+            Assert.Equal(family == PlatformFamily.V6 ? "current" : first, bet.Expect);
+            Assert.Contains("5", bet.Numbers);
         }
 
         [Fact]
