@@ -13,6 +13,9 @@ namespace PlatformServer
         // Rule ids of the five-digit plays (the platform numbers them from 1 in its play list).
         private static readonly Dictionary<string, string> PlayTable = Plays.Table("1", "2", "27", "28", "37", "38", "47", "48", "67", "68", "74", "75", "101");
 
+        // PK10 from 201: 猜冠军, 定位胆, 大小单双, 龙虎, then 复式, 单式 and 和值 of 猜前二 to 猜前五.
+        private static readonly Dictionary<string, string> PK10Table = Plays.PK10Table("202", "201", "205", "206", "208", "209", "211", "212", "214", "215");
+
         public AccountBalanceApi(AccountBook book) : base(book)
         {
         }
@@ -49,7 +52,7 @@ namespace PlatformServer
                     {
                         // The odds per yuan of the play.
                         string name;
-                        if (ToInt(json["game_id"]) <= 0 || !PlayTable.TryGetValue(ToText(json["rule_id"]), out name))
+                        if (ToInt(json["game_id"]) <= 0 || !Plays.Of(ToText(json["game_id"]), PlayTable, PK10Table).TryGetValue(ToText(json["rule_id"]), out name))
                         {
                             return Reply(400, "玩法不存在");
                         }
@@ -89,7 +92,7 @@ namespace PlatformServer
                     Stake = ToDecimal(number["money"])
                 });
             }
-            if (plays.Exists(t => !PlayTable.ContainsKey(t.PlayId)))
+            if (plays.Exists(t => !Plays.Of(ToText(json["game_id"]), PlayTable, PK10Table).ContainsKey(t.PlayId)))
             {
                 return Reply(400, "玩法不存在");
             }

@@ -13,6 +13,8 @@ namespace PlatformServer
     {
         private static readonly Dictionary<string, string> PlayTable = Plays.Table("1", "2", "49", "50", "35", "36", "21", "22", "71", "72", "63", "64", "79");
 
+        private static readonly Dictionary<string, string> PK10Table = Plays.PK10Table("601", "602", "603", "604", "605", "606", "607", "608", "609", "610");
+
         private static readonly Regex BetPath = new Regex("^/api/v1/lotteries/id=([^/]+)/drawings/issue=([^/]+)/bettings$");
 
         private static readonly Regex PlaysPath = new Regex("^/api/v1/lotteries/id=([^/]+)/plays$");
@@ -53,10 +55,11 @@ namespace PlatformServer
                 case "/api/v1/wallets":
                     return ApiReply.Json(new[] { new { code = "100", balance = account.Balance } });
             }
-            if (PlaysPath.IsMatch(request.Path))
+            Match plays = PlaysPath.Match(request.Path);
+            if (plays.Success)
             {
                 // Each play wins numerator in denominator bets.
-                return ApiReply.Json(PlayTable.Select(t => new
+                return ApiReply.Json(Plays.Of(plays.Groups[1].Value, PlayTable, PK10Table).Select(t => new
                 {
                     id = t.Key,
                     name = t.Value,
@@ -87,7 +90,7 @@ namespace PlatformServer
                     Stake = ToDecimal(item["amount"]) * times * Plays.CountBets(numbers)
                 });
             }
-            if (plays.Exists(t => !PlayTable.ContainsKey(t.PlayId)))
+            if (plays.Exists(t => !Plays.Of(lotteryId, PlayTable, PK10Table).ContainsKey(t.PlayId)))
             {
                 return ApiReply.Json(new { type = "RequestValidationError", code = "888.001.404", message = "玩法不存在" }, 422);
             }

@@ -159,13 +159,20 @@ namespace PlatformServer
     }
 
     /// <summary>
-    /// The plays the stand-in platforms list with their own prizes: the direct plays of the
-    /// five-digit lotteries and 定位胆. A 2-yuan bet of a three-digit direct play wins the prize
-    /// group (1950), one with a digit more or less ten times as much or a tenth.
+    /// The plays the stand-in platforms list with their own prizes, by the lottery's group as
+    /// Data/LotteryConfig.xml names them: the direct plays of the five-digit lotteries and 定位胆,
+    /// and of PK10 定位胆, 猜冠军 and the 猜前 plays. A 2-yuan bet of a three-digit direct play wins
+    /// the prize group (1950), one with a digit more or less ten times as much or a tenth; a PK10
+    /// play as its chance: 1 in 10 for one place, 1 in 90 for two in order, and so on.
     /// </summary>
     public static class Plays
     {
         public const decimal PrizeGroup = 1950m;
+
+        /// <summary> The PK10 games, by the id the shipped LotteryPlatformMapping gives (币安一分赛车); the others are five-digit ones. </summary>
+        public static readonly string[] PK10Games = { "3" };
+
+        public static readonly string[] PK10Names = { "定位胆", "猜冠军猜冠军", "猜前二复式", "猜前二单式", "猜前三复式", "猜前三单式", "猜前四复式", "猜前四单式", "猜前五复式", "猜前五单式" };
 
         public static readonly string[] Names =
         {
@@ -176,16 +183,41 @@ namespace PlatformServer
         /// <summary> The play ids of a family, in the order of Names. </summary>
         public static Dictionary<string, string> Table(params string[] ids)
         {
+            return Table(Names, ids);
+        }
+
+        /// <summary> The PK10 play ids of a family, in the order of PK10Names; null for a play it lacks. </summary>
+        public static Dictionary<string, string> PK10Table(params string[] ids)
+        {
+            return Table(PK10Names, ids);
+        }
+
+        private static Dictionary<string, string> Table(string[] names, string[] ids)
+        {
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             for (int i = 0; i < ids.Length; i++)
             {
-                dictionary[ids[i]] = Names[i];
+                if (ids[i] != null)
+                {
+                    dictionary[ids[i]] = names[i];
+                }
             }
             return dictionary;
         }
 
+        /// <summary> The plays of the lottery's group. </summary>
+        public static Dictionary<string, string> Of(string lotteryId, Dictionary<string, string> plays, Dictionary<string, string> pk10Plays)
+        {
+            return PK10Games.Contains(lotteryId) ? pk10Plays : plays;
+        }
+
+        /// <summary> The digits of a five-digit play, the first places of a PK10 play. </summary>
         public static int Digits(string playName)
         {
+            if (playName.StartsWith("猜"))
+            {
+                return "军二三四五".IndexOf(playName[2]) + 1;
+            }
             if (playName.StartsWith("五星"))
             {
                 return 5;
@@ -207,7 +239,7 @@ namespace PlatformServer
             decimal value = 1m;
             for (int i = 0; i < Digits(playName); i++)
             {
-                value *= 10m;
+                value *= playName.StartsWith("猜") ? 10m - i : 10m;
             }
             return value;
         }

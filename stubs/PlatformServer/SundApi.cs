@@ -15,6 +15,8 @@ namespace PlatformServer
     {
         private static readonly Dictionary<string, string> PlayTable = Plays.Table("1", "2", "49", "50", "35", "36", "21", "22", "71", "72", "63", "64", "79");
 
+        private static readonly Dictionary<string, string> PK10Table = Plays.PK10Table("601", "602", "603", "604", "605", "606", "607", "608", "609", "610");
+
         private readonly bool withLogin;
 
         public SundApi(AccountBook book, bool pWithLogin) : base(book)
@@ -53,7 +55,7 @@ namespace PlatformServer
                         // data: "<lotteryId>-<methodId>"; the bonus is the prize of a 2-yuan bet.
                         string[] parts = ToText(json["data"]).Split('-');
                         string name;
-                        if (parts.Length != 2 || parts[0] == "" || !PlayTable.TryGetValue(parts[1], out name))
+                        if (parts.Length != 2 || parts[0] == "" || !Plays.Of(parts[0], PlayTable, PK10Table).TryGetValue(parts[1], out name))
                         {
                             return Reply(false, "玩法不存在", null);
                         }
@@ -91,7 +93,7 @@ namespace PlatformServer
                     Stake = ToDecimal(order["amount"])
                 });
             }
-            if (plays.Exists(t => !PlayTable.ContainsKey(t.PlayId)))
+            if (plays.Exists(t => !Plays.Of(ToText(data["lotteryid"]), PlayTable, PK10Table).ContainsKey(t.PlayId)))
             {
                 return Reply(false, "玩法不存在", null);
             }

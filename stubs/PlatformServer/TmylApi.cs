@@ -13,6 +13,8 @@ namespace PlatformServer
     {
         private static readonly Dictionary<string, string> PlayTable = Plays.Table("31", "80", "40", "87", "50", "89", "21", "91", "34", "93", "15", "95", "14");
 
+        private static readonly Dictionary<string, string> PK10Table = Plays.PK10Table(null, "1448", "1449", "1458", "1450", "1459", "1451", "1460", "1452", "1461");
+
         private static readonly string[] Groups = { "SSC", "PK10", "K3", "11X5" };
 
         public TmylApi(AccountBook book) : base(book)
@@ -59,7 +61,7 @@ namespace PlatformServer
                     {
                         playMenuGroups = new[]
                         {
-                            new { playSubGroups = new[] { new { playMenus = PlayTable.Select(t => new { playId = t.Key, name = t.Value, playMenuInfos = new[] { new { bonus = Money(2000m * Plays.Chance(t.Value) / 1000m) } } }) } } }
+                            new { playSubGroups = new[] { new { playMenus = Plays.Of(request.Path.Split('/')[4], PlayTable, PK10Table).Select(t => new { playId = t.Key, name = t.Value, playMenuInfos = new[] { new { bonus = Money(2000m * Plays.Chance(t.Value) / 1000m) } } }) } } }
                         }
                     }
                 });
@@ -83,7 +85,7 @@ namespace PlatformServer
                 decimal.TryParse(parts[5], NumberStyles.Float, CultureInfo.InvariantCulture, out times);
                 plays.Add(new BetRecord { PlayId = parts[2], Numbers = parts[0], Multiple = (int)times });
             }
-            if (plays.Exists(t => !PlayTable.ContainsKey(t.PlayId)))
+            if (plays.Exists(t => !Plays.Of(ToText(json["type"]), PlayTable, PK10Table).ContainsKey(t.PlayId)))
             {
                 return ApiReply.Json(new { bettingStatus = "FAILED", message = "玩法不存在" });
             }

@@ -13,8 +13,10 @@ namespace PlatformServer
     {
         private static readonly Dictionary<string, string> PlayTable = Plays.Table("153", "154", "1", "2", "14", "15", "26", "27", "38", "39", "46", "47", "13");
 
-        // The games of the platform: id and name (the class maps the lottery name to the id).
-        private static readonly string[] Lotteries = { "哈希极速彩", "哈希一分彩", "哈希三分彩", "哈希五分彩", "波场极速彩", "波场一分彩", "波场三分彩", "波场五分彩" };
+        private static readonly Dictionary<string, string> PK10Table = Plays.PK10Table("201", null, "193", "194", "195", "196", "197", "198", "199", "200");
+
+        // The games of the platform: id and name (the class maps the lottery name to the id); the last is PK10.
+        private static readonly string[] Lotteries = { "哈希极速彩", "哈希一分彩", "哈希三分彩", "哈希五分彩", "波场极速彩", "波场一分彩", "波场三分彩", "波场五分彩", "币安一分赛车" };
 
         // The platform keeps 0.5% of the prizes of its games and pays the agent's odds in full:
         // 2000 × (0.98 − 0.005) − (1960 − 1960) = the prize group.
@@ -71,7 +73,7 @@ namespace PlatformServer
                     {
                         data = new[]
                         {
-                            new { team = new[] { new { rule = PlayTable.Select(t => new { id = t.Key, name = t.Value, solo_bets = 0, odds = (2000m * Plays.Chance(t.Value) / 1000m).ToString("0.##", CultureInfo.InvariantCulture), allow_extra_pump = false, extra_pump_rate = 0 }) } } }
+                            new { team = new[] { PlayTable, PK10Table }.Select(r => new { rule = r.Select(t => new { id = t.Key, name = t.Value, solo_bets = 0, odds = (2000m * Plays.Chance(t.Value) / 1000m).ToString("0.##", CultureInfo.InvariantCulture), allow_extra_pump = false, extra_pump_rate = 0 }) }) }
                         }
                     });
                 case "/api/web_bets/lott":
@@ -104,7 +106,7 @@ namespace PlatformServer
                     Stake = ToDecimal(content["bet_amount"])
                 });
             }
-            if (plays.Exists(t => !PlayTable.ContainsKey(t.PlayId)))
+            if (plays.Exists(t => !(game == Lotteries.Length ? PK10Table : PlayTable).ContainsKey(t.PlayId)))
             {
                 return ApiReply.Json(new { message = "玩法不存在" }, 400);
             }

@@ -17,7 +17,7 @@ namespace Program.Tests
 {
     // Auto-betting through the window as the program joins it: the vendor stand-in for the lines,
     // the platform stand-in (on free ports) taking the bets, a 定位胆 scheme of five numbers on
-    // 万位 with the multipliers 1,2,4, and the draws pushed through the draw fetcher.
+    // 万位 (冠军 of PK10) with the multipliers 1,2,4, and the draws pushed through the draw fetcher.
     [Collection("AppState")]
     public class BettingJobTests : WindowTestBase, IClassFixture<PlatformServerFixture>, IDisposable
     {
@@ -26,8 +26,6 @@ namespace Program.Tests
         private readonly VendorService vendor = new VendorService();
 
         private readonly PlatformService platform;
-
-        private readonly string schemeFile = HelperUtils.smethod_58() + "\\Scheme\\SSC\\" + SchemeName + "-定码轮换.txt";
 
         public BettingJobTests(PlatformServerFixture fixture)
         {
@@ -40,9 +38,12 @@ namespace Program.Tests
             catch (Exception ex) when (ex is HttpListenerException || ex is SocketException)
             {
             }
-            Directory.CreateDirectory(Path.GetDirectoryName(schemeFile));
-            File.WriteAllText(schemeFile, "<Scheme CHType=\"定码轮换\" Selected=\"false\"><FN><PlayType>定位胆</PlayType><PlayName>万位</PlayName>"
-                + "<DMList><Item>1 2 3 4 5</Item></DMList><list_0><Item>1</Item><Item>2</Item><Item>4</Item></list_0></FN></Scheme>");
+            foreach (string[] scheme in new[] { new[] { "SSC", "万位", "1 2 3 4 5" }, new[] { "GPPK10", "冠军", "01 02 03 04 05" } })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(SchemeFile(scheme[0])));
+                File.WriteAllText(SchemeFile(scheme[0]), "<Scheme CHType=\"定码轮换\" Selected=\"false\"><FN><PlayType>定位胆</PlayType><PlayName>" + scheme[1] + "</PlayName>"
+                    + "<DMList><Item>" + scheme[2] + "</Item></DMList><list_0><Item>1</Item><Item>2</Item><Item>4</Item></list_0></FN></Scheme>");
+            }
             DeleteRecords();
         }
 
@@ -50,8 +51,14 @@ namespace Program.Tests
         {
             Close();
             vendor.Stop();
-            File.Delete(schemeFile);
+            File.Delete(SchemeFile("SSC"));
+            File.Delete(SchemeFile("GPPK10"));
             DeleteRecords();
+        }
+
+        private static string SchemeFile(string group)
+        {
+            return HelperUtils.smethod_58() + "\\Scheme\\" + group + "\\" + SchemeName + "-定码轮换.txt";
         }
 
         private static void DeleteRecords()
@@ -372,7 +379,7 @@ namespace Program.Tests
         }
 
         // The bet of each platform family on a shipped lottery, with the shipped LotteryPlatformMapping:
-        // 腾讯分分彩, the V6 family its own 波场一分彩.
+        // 腾讯分分彩, the V6 family its own 波场一分彩; and 币安一分赛车 on the families that check PK10 plays.
         [Theory]
         [InlineData("DD演示1", PlatformFamily.DD, "腾讯分分彩")]
         [InlineData("QY演示1", PlatformFamily.QIYI, "腾讯分分彩")]
@@ -387,6 +394,10 @@ namespace Program.Tests
         [InlineData("AB演示2", PlatformFamily.AccountBalance, "腾讯分分彩")]
         [InlineData("AB演示4", PlatformFamily.AccountBalance, "腾讯分分彩")]
         [InlineData("AK演示1", PlatformFamily.AppKey, "腾讯分分彩")]
+        [InlineData("FD演示1", PlatformFamily.Fd, "币安一分赛车")]
+        [InlineData("V6演示1", PlatformFamily.V6, "币安一分赛车")]
+        [InlineData("SD演示1", PlatformFamily.SUND, "币安一分赛车")]
+        [InlineData("AB演示1", PlatformFamily.AccountBalance, "币安一分赛车")]
         public void EachPlatformFamilyTakesTheBet(string name, PlatformFamily family, string lottery)
         {
             // The mapping as the program reads it from the shipped AppConfig.txt.
