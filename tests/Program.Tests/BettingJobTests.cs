@@ -434,7 +434,8 @@ namespace Program.Tests
             // The mapping as the program reads it from the shipped AppConfig.txt.
             AppState.scaccountData_0.Configuration.LotteryPlatformMapping = ((SCAccountData)typeof(AppState).GetMethod("LoadAccountData", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null)).Configuration.LotteryPlatformMapping;
             Open(lottery);
-            Login(name, family);
+            // A new account opens with the demo balance; the window reads it again after the bet.
+            Login(name, family, "family" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Tick();
             int count = platform.GetBook(family).Bets.Count;
             string first = Start();
@@ -443,6 +444,8 @@ namespace Program.Tests
             BetRecord bet = platform.GetBook(family).Bets.Last();
             Assert.Equal(family == PlatformFamily.V6 ? "current" : first, bet.Expect);
             Assert.Contains("5", bet.Numbers);
+            string balance = HelperUtils.smethod_254((double)(AccountBook.DemoBalance - bet.Stake), true);
+            Assert.True(WaitFor(() => Get<Label>("Lbl_BankBalanceValue").Text == balance), Get<Label>("Lbl_BankBalanceValue").Text);
         }
 
         [Fact]

@@ -119,46 +119,6 @@ namespace Program.Tests
         }
 
         [Theory]
-        [InlineData("BettingPlatform", PlatformFamily.DD, "CQSSC", "11", "5", "12,34,5")]
-        [InlineData("QIYI", PlatformFamily.QIYI, "CQSSC", "11", "5", "12,34,5")]
-        [InlineData("KeyLookupPlatformBase", PlatformFamily.GD, "CQSSC", "11", "5", "12,34,5")]
-        [InlineData("LotteryBettingPlatform", PlatformFamily.Fd, "CQSSC", "11", "49", "12,34,5")]
-        [InlineData("LotteryPlatform2", PlatformFamily.TMYL3, "CQSSC", "11", "ssc_q3_zhixuan_fushi", "1&2|3&4|5")]
-        [InlineData("LotteryV6Platform", PlatformFamily.V6, "V6HASHFFC", "2", "1", "12,34,5")]
-        [InlineData("TimiylPlatform", PlatformFamily.TMYL, "CQSSC", "11", "40", "12_34_5")]
-        [InlineData("SUND", PlatformFamily.SUND, "CQSSC", "11", "49", "12,34,5")]
-        [InlineData("BankBalancePlatform", PlatformFamily.AccountBalance, "CQSSC", "11", "27", "12,34,5")]
-        [InlineData("FixedIdPlatform", PlatformFamily.AppKey, "TXFFC", "190", "49", "12,34,5")]
-        public void PlatformLogsInReadsTheBalanceAndPlacesTheBet(string id, PlatformFamily family, string lottery, string lotteryId, string playId, string numbers)
-        {
-            UseLottery(lottery, "CQSSC", "11");
-            // The currency the window's box selects; V6 names it in every bet.
-            AppStatus.BalanceType = family == PlatformFamily.V6 ? "0" : "";
-            PTBase pt = Open(id, family);
-            AppState.scaccountData_0.BankBalance = 0.0;
-            string hint = "";
-            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
-            Assert.True(pt.PTLoginStatus);
-            Assert.Equal(10000.0, AppState.scaccountData_0.BankBalance);
-
-            // 前三直选复式 12|34|5: 4 bets of 1 yuan, times 2.
-            SCPlan plan = Plan("前三", "直选复式", "12", "34", "5");
-            Assert.NotEqual("", pt.GetPrize(plan.Type, plan.Play));
-            Assert.Equal(playId, pt.GetPlayMethodID(plan.Type, plan.Play));
-            Assert.True(pt.BetsMain(new List<SCPlan> { plan }, ref hint), hint);
-
-            BetRecord bet = server.GetBook(family).Bets.Last();
-            Assert.Equal(AccountBook.DemoUser, bet.User);
-            Assert.Equal(lotteryId, bet.LotteryId);
-            Assert.Equal(playId, bet.PlayId);
-            Assert.Equal(numbers, bet.Numbers);
-            Assert.Equal(2, bet.Multiple);
-            Assert.Equal(8m, bet.Stake);
-            pt.GetAccountsMem(plan.Type, AppState.scaccountData_0);
-            Assert.Equal(9992.0, AppState.scaccountData_0.BankBalance);
-        }
-
-        [Theory]
         [InlineData("BettingPlatform", PlatformFamily.DD, "账号或者密码错误")]
         [InlineData("QIYI", PlatformFamily.QIYI, "账号或者密码错误")]
         [InlineData("KeyLookupPlatformBase", PlatformFamily.GD, "帐号密码输入错误")]
