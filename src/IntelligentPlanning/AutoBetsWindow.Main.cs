@@ -726,7 +726,7 @@ namespace IntelligentPlanning
                 {
                     return;
                 }
-                List<string> list = File.ReadAllLines(dlg.FileName).ToList();
+                List<string> list = HelperUtils.smethod_41(dlg.FileName);
                 AppState.bool_17 = true;
                 RefreshData(list, AppState.configurationStatus_0.Lottery.Type, list.Count);
             }
