@@ -73,10 +73,7 @@ namespace Program.Tests
         private void Open(string lottery = "腾讯分分彩")
         {
             AppState.scaccountData_0.Configuration.LotteryList = new List<string> { lottery };
-            AppState.ThreadHolder.class14_0 = new Class14();
-            window = new AutoBetsWindow(new string[0]);
-            Launcher.MainForm = window;
-            window.Show();
+            OpenWindow();
             Assert.True(WaitFor(() => AppState.list_0.Count > 0, 20000), "no draws from the feed");
             // From here the test pushes the draws; nobody is logged in yet.
             AppState.ThreadHolder.class14_0.Stop();
@@ -100,9 +97,7 @@ namespace Program.Tests
                 return;
             }
             Reset();
-            Get<CheckBox>("Ckb_CloseMin").Checked = false;
-            window.Close();
-            window.Dispose();
+            CloseWindow();
             window = null;
         }
 

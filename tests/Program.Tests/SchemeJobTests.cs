@@ -37,7 +37,7 @@ namespace Program.Tests
 
         public void Dispose()
         {
-            Close();
+            CloseWindow();
             ClearFolders();
             AppState.scaccountData_0.Configuration.IsSendUserID = false;
             AppState.scaccountData_0.SendUserID = "";
@@ -61,19 +61,9 @@ namespace Program.Tests
 
         private void Open()
         {
-            AppState.ThreadHolder.class14_0 = new Class14();
-            window = new AutoBetsWindow(new string[0]);
-            Launcher.MainForm = window;
-            window.Show();
+            OpenWindow();
             Get<TabControl>("Tab_Main").SelectedTab = Get<TabPage>("Tap_Scheme");
             Application.DoEvents();
-        }
-
-        private void Close()
-        {
-            Get<CheckBox>("Ckb_CloseMin").Checked = false;
-            window.Close();
-            window.Dispose();
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
@@ -137,7 +127,7 @@ namespace Program.Tests
             Assert.DoesNotContain("乙", AppState.list_8);
 
             // The schemes come back on the next start.
-            Close();
+            CloseWindow();
             Open();
             Assert.Contains("甲", AppState.list_8);
             Assert.Equal(new List<string> { "01234" }, ((ConfigurationStatus.FNDMLH)AppState.scaccountData_0.SchemeDic["甲"].fnbase_0).DMList);
@@ -295,7 +285,7 @@ namespace Program.Tests
             }, Ok);
             Assert.Equal(ConfigurationStatus.ShareBets.GetEncodeShareCode(AccountBook.DemoUser), shareCode);
 
-            Close();
+            CloseWindow();
             ClearFolders();
             AppState.scaccountData_0.Configuration.IsSendUserID = false;
             Open();

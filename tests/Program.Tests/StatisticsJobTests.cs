@@ -48,29 +48,19 @@ namespace Program.Tests
         {
             AppState.scaccountData_0.SchemeDic.Remove(SchemeName);
             AppState.list_8.Remove(SchemeName);
-            Close();
+            CloseWindow();
             vendor.Stop();
             platform.Stop();
         }
 
         private void Open()
         {
-            AppState.ThreadHolder.class14_0 = new Class14();
-            window = new AutoBetsWindow(new string[0]);
-            Launcher.MainForm = window;
-            window.Show();
+            OpenWindow();
             Assert.True(WaitFor(() => AppState.list_0.Count > 0, 20000), "no draws from the feed");
             AppState.ThreadHolder.class14_0.Stop();
             AppState.ThreadHolder.class14_0.refreshDataDelegate_0 = null;
             // Draws already on their way to the window arrive now.
             WaitFor(() => false, 700);
-        }
-
-        private void Close()
-        {
-            Get<CheckBox>("Ckb_CloseMin").Checked = false;
-            window.Close();
-            window.Dispose();
         }
 
         /// <summary> Today's draws, one a minute from 00:01, the first digits given, oldest first. </summary>
@@ -243,7 +233,7 @@ namespace Program.Tests
             try
             {
                 Assert.Equal("9-二星缩水", tabs.TabPages[8].Text);
-                Close();
+                CloseWindow();
                 Open();
                 tabs = Get<TabControl>("Tab_Main");
                 Assert.Equal(13, tabs.TabPages.Count);

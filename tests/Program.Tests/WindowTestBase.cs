@@ -38,6 +38,23 @@ namespace Program.Tests
             }
         }
 
+        /// <summary> Opens the window as Launcher does, with a fresh draw thread as a new program has. </summary>
+        protected void OpenWindow()
+        {
+            AppState.ThreadHolder.class14_0 = new Class14();
+            window = new AutoBetsWindow(new string[0]);
+            Launcher.MainForm = window;
+            window.Show();
+        }
+
+        /// <summary> Closes the window as the user does, not to the tray. </summary>
+        protected void CloseWindow()
+        {
+            Get<CheckBox>("Ckb_CloseMin").Checked = false;
+            window.Close();
+            window.Dispose();
+        }
+
         protected T Get<T>(string name)
         {
             return (T)typeof(AutoBetsWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);

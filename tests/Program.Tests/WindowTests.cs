@@ -32,19 +32,13 @@ namespace Program.Tests
             Start(() => vendor.Start(VendorService.DefaultPort));
             Start(() => platform.Start(PlatformService.DefaultBasePort));
             AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩", "重庆时时彩" };
-            // A fresh draw thread, as a new program has.
-            AppState.ThreadHolder.class14_0 = new Class14();
-            window = new AutoBetsWindow(new string[0]);
-            Launcher.MainForm = window;
-            window.Show();
+            OpenWindow();
             Assert.True(WaitFor(() => AppState.list_0.Count > 0, 20000), "no draws from the feed");
         }
 
         public void Dispose()
         {
-            Get<CheckBox>("Ckb_CloseMin").Checked = false;
-            window.Close();
-            window.Dispose();
+            CloseWindow();
             vendor.Stop();
             platform.Stop();
         }
