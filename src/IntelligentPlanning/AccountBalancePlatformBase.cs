@@ -156,7 +156,7 @@ namespace IntelligentPlanning
             }
         }
 
-        /// <summary> 每元的赔率，混合玩法为 "a:b[:c]" </summary>
+        /// <summary> 玩法 2 元一注的奖金（窗口按 1 元折半），混合玩法为每元赔率 "a:b[:c]" </summary>
         public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
         {
             string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
@@ -186,10 +186,6 @@ namespace IntelligentPlanning
                 else
                 {
                     prize = base.GetPrize(pType, playName);
-                    if (prize != "" && !prize.Contains(":"))
-                    {
-                        prize = (decimal.Parse(prize) / 2m).ToString("0.####");
-                    }
                 }
             }
             catch

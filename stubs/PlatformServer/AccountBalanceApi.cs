@@ -50,13 +50,13 @@ namespace PlatformServer
                     return Reply(200, "", new { money = account.Balance });
                 case "/api/game/prize":
                     {
-                        // The odds per yuan of the play.
+                        // The prize of a 2-yuan bet of the play, which the window halves for a 1-yuan note.
                         string name;
                         if (ToInt(json["game_id"]) <= 0 || !Plays.Of(ToText(json["game_id"]), PlayTable, PK10Table).TryGetValue(ToText(json["rule_id"]), out name))
                         {
                             return Reply(400, "玩法不存在");
                         }
-                        return Reply(200, "", new { prize = Money(Plays.Prize(name) / 2m) });
+                        return Reply(200, "", new { prize = Money(Plays.Prize(name)) });
                     }
                 case "/api/game/addBet":
                     return Bet(json, account);

@@ -68,12 +68,12 @@ namespace PlatformServer
                 case "/api/agents/i/real/rate":
                     return ApiReply.Json(new { data = new { lott_odds = LottOdds } });
                 case "/api/games/rules":
-                    // odds: the prize of a 2-yuan bet at a prize of 2000.
+                    // odds: the prize of a 1-yuan bet at a prize of 2000 (the class pays prize × odds / 2000).
                     return ApiReply.Json(new
                     {
                         data = new[]
                         {
-                            new { team = new[] { PlayTable, PK10Table }.Select(r => new { rule = r.Select(t => new { id = t.Key, name = t.Value, solo_bets = 0, odds = (2000m * Plays.Chance(t.Value) / 1000m).ToString("0.##", CultureInfo.InvariantCulture), allow_extra_pump = false, extra_pump_rate = 0 }) }) }
+                            new { team = new[] { PlayTable, PK10Table }.Select(r => new { rule = r.Select(t => new { id = t.Key, name = t.Value, solo_bets = 0, odds = Plays.Chance(t.Value).ToString("0.##", CultureInfo.InvariantCulture), allow_extra_pump = false, extra_pump_rate = 0 }) }) }
                         }
                     });
                 case "/api/web_bets/lott":

@@ -405,7 +405,8 @@ namespace Program.Tests
         }
 
         // The bet of each platform family on a shipped lottery, with the shipped LotteryPlatformMapping:
-        // 腾讯分分彩, the V6 family its own 波场一分彩; and 币安一分赛车 on the families that check PK10 plays.
+        // 腾讯分分彩, the V6 family its own 波场一分彩, each settled at the same gain on a hit; and
+        // 币安一分赛车 on the families that check PK10 plays.
         [Theory]
         [InlineData("DD演示1", PlatformFamily.DD, "腾讯分分彩")]
         [InlineData("QY演示1", PlatformFamily.QIYI, "腾讯分分彩")]
@@ -434,13 +435,19 @@ namespace Program.Tests
             Tick();
             int count = platform.GetBook(family).Bets.Count;
             string first = Start();
-            WaitPlan(first);
+            SCPlan plan = WaitPlan(first);
             Assert.Equal(count + 1, platform.GetBook(family).Bets.Count);
             BetRecord bet = platform.GetBook(family).Bets.Last();
             Assert.Equal(family == PlatformFamily.V6 ? "current" : first, bet.Expect);
             Assert.Contains("5", bet.Numbers);
             string balance = HelperUtils.smethod_254((double)(AccountBook.DemoBalance - bet.Stake), true);
             Assert.True(WaitFor(() => Get<Label>("Lbl_BankBalanceValue").Text == balance), Get<Label>("Lbl_BankBalanceValue").Text);
+            if (lottery != "币安一分赛车")
+            {
+                // A hit of five 1-yuan notes pays the 定位胆 prize of the 1950 group, as on every family.
+                Draw('3');
+                Assert.Equal(4.75, plan.Gain, 3);
+            }
         }
 
         [Fact]
