@@ -133,7 +133,7 @@ namespace IntelligentPlanning
                     else if (HelperUtils.smethod_182(autoBets.string_3) && autoBets.ZTYLHTGainSave > 0)
                     {
                         double ztcjhtMoney = autoBets.GetZTCJHTMoney;
-                        double gainChange = autoBets.NextZTYLHTGain - curGain;
+                        double gainChange = autoBets.ZTYLHTGainSave - curGain;
                         if (gainChange >= ztcjhtMoney)
                         {
                             autoBets.method_1();
@@ -183,7 +183,7 @@ namespace IntelligentPlanning
                         autoBets.int_6++;
                     }
                 }
-                if (HelperUtils.smethod_182(autoBets.DFNYLHTMoney))
+                if (HelperUtils.smethod_182(autoBets.DFNYLHTMoney) && autoBets.GetLastPlan != null)
                 {
                     // Per-scheme gains are taken from the last plan's MN or normal dictionary.
                     // Child schemes are summed under their parent: children gaining 20 and -5 give

@@ -112,7 +112,7 @@ namespace IntelligentPlanning
 
 			if (AppState.scaccountData_0.Configuration.LotteryList!=null && AppState.scaccountData_0.Configuration.LotteryList.Count()>0)
 			{
-				openList = AppState.scaccountData_0.Configuration.LotteryList;
+				openList = HelperUtils.CloneList(AppState.scaccountData_0.Configuration.LotteryList);
 			}
 
 			// The JSON round-trip gives the combo box its own copy, unaffected by the removals
@@ -275,8 +275,13 @@ namespace IntelligentPlanning
 				{
 					return;
 				}
-				Uri uri = new Uri(text);
-				text = uri.Scheme + "://" + uri.Host;
+				Uri uri;
+				if (!Uri.TryCreate(text, UriKind.Absolute, out uri))
+				{
+					HelperUtils.smethod_55("线路【" + text + "】格式错误，请重新输入！", true, MessageBoxIcon.Asterisk, "");
+					continue;
+				}
+				text = uri.GetLeftPart(UriPartial.Authority);
 				if (!AppState.ptbase_0.LineList.Contains(text))
 				{
 					break;
@@ -307,7 +312,7 @@ namespace IntelligentPlanning
 			{
 				string key = Cbb_LoginPT.Text;
 				PTLine pTLine = LineByName[key];
-				string text = pTLine.LineList.ElementAt(lineSelectIndex.GetValueOrDefault());
+				string text = AppState.ptbase_0.LineList.ElementAt(lineSelectIndex.GetValueOrDefault());
 				pTLine.LineList.Remove(text);
 				AppState.ptbase_0.LineList.Remove(text);
 				SetLineGridRowCount();
@@ -501,33 +506,37 @@ namespace IntelligentPlanning
 				{
 					return;
 				}
-				AppState.ptbase_0.SpeedLineDic[text] = speedTime;
-				// Only the thread whose result completes the dictionary sorts and notifies the UI.
-				// Until every line has reported, the grid order stays unchanged.
-				if (AppState.ptbase_0.SpeedLineDic.Count != AppState.ptbase_0.LineList.Count)
+				// The probe threads record and sort one at a time.
+				lock (AppState.ptbase_0.SpeedLineDic)
 				{
-					return;
+					AppState.ptbase_0.SpeedLineDic[text] = speedTime;
+					// Only the thread whose result completes the dictionary sorts and notifies the UI.
+					// Until every line has reported, the grid order stays unchanged.
+					if (AppState.ptbase_0.SpeedLineDic.Count != AppState.ptbase_0.LineList.Count)
+					{
+						return;
+					}
+					// Lines containing FirstPriorityLineKeyword go first. The rest go in ascending
+					// measured milliseconds. Pairs with an empty or unmeasured line compare as equal.
+					AppState.ptbase_0.LineList.Sort(delegate(string left, string right)
+					{
+						if (!string.IsNullOrEmpty(left) && !string.IsNullOrEmpty(AppInfo.FirstPriorityLineKeyword) && left.Contains(AppInfo.FirstPriorityLineKeyword))
+						{
+							return -1000000;
+						}
+						if (string.IsNullOrEmpty(left) || string.IsNullOrEmpty(right))
+						{
+							return 0;
+						}
+						if (!AppState.ptbase_0.SpeedLineDic.ContainsKey(left) || !AppState.ptbase_0.SpeedLineDic.ContainsKey(right))
+						{
+							return 0;
+						}
+						int num = AppState.ptbase_0.SpeedLineDic[left];
+						int num2 = AppState.ptbase_0.SpeedLineDic[right];
+						return num - num2;
+					});
 				}
-				// Lines containing FirstPriorityLineKeyword go first. The rest go in ascending
-				// measured milliseconds. Pairs with an empty or unmeasured line compare as equal.
-				AppState.ptbase_0.LineList.Sort(delegate(string left, string right)
-				{
-					if (!string.IsNullOrEmpty(left) && !string.IsNullOrEmpty(AppInfo.FirstPriorityLineKeyword) && left.Contains(AppInfo.FirstPriorityLineKeyword))
-					{
-						return -1000000;
-					}
-					if (string.IsNullOrEmpty(left) || string.IsNullOrEmpty(right))
-					{
-						return 0;
-					}
-					if (!AppState.ptbase_0.SpeedLineDic.ContainsKey(left) || !AppState.ptbase_0.SpeedLineDic.ContainsKey(right))
-					{
-						return 0;
-					}
-					int num = AppState.ptbase_0.SpeedLineDic[left];
-					int num2 = AppState.ptbase_0.SpeedLineDic[right];
-					return num - num2;
-				});
 				// The sort runs on a worker thread, so the follow-up is marshalled to the UI
 				// thread.
 				Invoke(AppState.SpeedLineLater);

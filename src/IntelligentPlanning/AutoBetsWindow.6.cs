@@ -365,8 +365,8 @@ namespace IntelligentPlanning
                     // A scheme is priced and placed only if one of these holds: the play is a 涨跌
                     // or 预测 play, there is no last plan, the last plan has no state or is no
                     // longer waiting for its draw, or the last plan is already for this draw. A
-                    // last plan still waiting on another draw skips this scheme, and it is not
-                    // added to failedNames.
+                    // last plan still waiting on another draw skips this scheme, and it is added
+                    // to failedNames so that combined betting does not submit it.
                     if (newPlan.SchemeInfo.PlayName.Contains("涨跌") || newPlan.SchemeInfo.PlayName.Contains("预测") || (lastPlan == null || string.IsNullOrEmpty(lastPlan.State) || !lastPlan.State.Equals(newPlan.WaitLottery) || lastPlan.CurrentExpect.Equals(expect)))
                     {
                         if (autoBets.IsSelectMN)
@@ -467,6 +467,10 @@ namespace IntelligentPlanning
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        failedNames.Add(newPlan.FNName);
                     }
                 }
             }

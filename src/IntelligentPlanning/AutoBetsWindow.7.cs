@@ -274,14 +274,15 @@ namespace IntelligentPlanning
 		}
 		private void Ckb_ImportScheme_Click(object sender, System.EventArgs e)
 		{
-			if (AppState.scaccountData_0.SchemeDic.Count + AppState.list_7.Count > 0 && HelperUtils.smethod_56("在导入方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
-			{
-				this.ClearAllSchemes();
-			}
+			bool clearSchemes = AppState.scaccountData_0.SchemeDic.Count + AppState.list_7.Count > 0 && HelperUtils.smethod_56("在导入方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			string text = "";
 			string dsc = "请选择导入方案的文件夹";
 			if (HelperUtils.smethod_112(ref text, this.Name, dsc))
 			{
+				if (clearSchemes)
+				{
+					this.ClearAllSchemes();
+				}
 				int num = this.LoadSchemesFromFolder(text, false);
 				this.ExportAllSchemes("");
 				string text2 = text + "\\GJBTScheme\\";
@@ -496,7 +497,7 @@ namespace IntelligentPlanning
 		private void Ckb_BatchEdit_Click(object sender, System.EventArgs e)
 		{
 			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
-			if (scheme.IsViewFNEncrypt)
+			if (scheme != null && scheme.IsViewFNEncrypt)
 			{
 				scheme = null;
 			}
@@ -657,15 +658,16 @@ namespace IntelligentPlanning
 									}
 									else
 									{
-										if (AppState.scaccountData_0.SchemeDic.Count + AppState.list_7.Count > 0 && HelperUtils.smethod_56("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
-										{
-											this.ClearAllSchemes();
-										}
+										bool clearSchemes = AppState.scaccountData_0.SchemeDic.Count + AppState.list_7.Count > 0 && HelperUtils.smethod_56("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 										int num5 = 0;
 										int num6 = 0;
 										long maximumPosition2 = (long)(num3 + num4);
 										if (HelperUtils.smethod_56(HelperUtils.smethod_147("是否要下载上级共享的", num3, num4, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 										{
+											if (clearSchemes)
+											{
+												this.ClearAllSchemes();
+											}
 											HelperUtils.smethod_51(this, "", maximumPosition2, 2);
 											bool flag2 = false;
 											for (int i = 0; i < num3; i++)

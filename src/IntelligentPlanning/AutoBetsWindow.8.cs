@@ -293,14 +293,14 @@ namespace IntelligentPlanning
                         // Skips the trailing losing entry, stops at the newest win, and reports
                         // the entry before it plus one. That is how many bets the last finished
                         // run needed to hit. For example, [0, 3, 0, 2] gives 4, and two wins in a
-                        // row give 1.
+                        // row, or a win with nothing before it, give 1.
                         j = expectList.Count - 1;
                         while (j >= 0)
                         {
                             ConfigurationStatus.ExpectCount current = expectList[j];
                             if (current.Count != 0) j--; else
                             {
-                                lsdataView.PerExpect = (expectList[j - 1].Count + 1).ToString();
+                                lsdataView.PerExpect = ((j > 0 ? expectList[j - 1].Count : 0) + 1).ToString();
                                 break;
                             }
                         }

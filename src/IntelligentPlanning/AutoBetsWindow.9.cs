@@ -56,7 +56,7 @@ namespace IntelligentPlanning
                         //添加到选项卡中
                         var showTapDic = BuildShowTapMap();
                         //寻找插入位置
-                        var tagCount = Tab_Main.TabPages.Count - 1;
+                        var tagCount = Tab_Main.TabPages.Count;
                         for (int i = 0; i < Tab_Main.TabPages.Count; ++i)
                         {
                             var tap = Tab_Main.TabPages[i];

@@ -519,8 +519,9 @@ namespace IntelligentPlanning
             }
             bool flag = false;
             // The boxes are rebuilt only when the first lower-bound entry is no longer the oldest
-            // period or a box is empty, so the user's current choice survives ordinary refreshes.
-            if (this.Cbb_FilteExpect1.Items.Count != 0 && this.Cbb_FilteExpect1.Items[0].ToString() != list[list.Count - 1])
+            // period (or there is none) or a box is empty, so the user's current choice survives
+            // ordinary refreshes.
+            if (this.Cbb_FilteExpect1.Items.Count != 0 && (list.Count == 0 || this.Cbb_FilteExpect1.Items[0].ToString() != list[list.Count - 1]))
                 flag = true;
             if (!flag && this.Cbb_FilteExpect1.Items.Count != 0 && this.Cbb_FilteExpect2.Items.Count != 0)
                 return;

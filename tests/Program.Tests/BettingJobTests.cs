@@ -268,13 +268,58 @@ namespace Program.Tests
             Tick();
             Get<CheckBox>("Ckb_BetsBeginTime").Checked = true;
             Get<DateTimePicker>("Dtp_BetsBeginTime").Value = DateTime.Today.AddHours(23).AddMinutes(59);
+            Get<CheckBox>("Ckb_DFNYLHT").Checked = true;
+            Get<TextBox>("Txt_DFNYLHT").Text = "100";
             string first = Start();
             Assert.True(WaitFor(() => Bets.PlanRun), "not started");
             WaitFor(() => false, 2500);
             Assert.Empty(Bets.PlanList);
             Assert.Equal("等待投注", Get<Label>("Lbl_BetsValue").Text);
+            // A draw with no plan yet is settled without an error, the scheme reset being on.
+            int errors = AppStatus.ErrorMessage.Count(t => t.Type == "错误");
+            Draw('1');
+            Assert.Equal(errors, AppStatus.ErrorMessage.Count(t => t.Type == "错误"));
             Get<DateTimePicker>("Dtp_BetsBeginTime").Value = DateTime.Today;
+            WaitPlan(Next(first));
+        }
+
+        [Fact]
+        public void DrawdownResetCountsFromTheGainOfTheLastGainReset()
+        {
+            Open();
+            Login("DD演示1", PlatformFamily.DD);
+            Tick();
+            Get<CheckBox>("Ckb_ZTYLHT").Checked = Get<CheckBox>("Ckb_ZTCJHT").Checked = true;
+            Get<TextBox>("Txt_ZTYLHT").Text = "4";
+            Get<TextBox>("ZhfnchNumTextBox").Text = "6";
+            string expect = Start();
+            WaitPlan(expect);
+            // A win of 4.75 passes the gain mark; the loss of 5 after it stays under the drawdown of 6.
+            expect = Next(Draw('3'));
+            WaitPlan(expect);
+            Assert.Equal("1", Get<Label>("Lbl_ZTYLHTValue").Text);
+            Draw('9');
+            WaitPlan(Next(expect));
+            Assert.Equal("0", Get<Label>("Lbl_ZTCJHTValue").Text);
+        }
+
+        [Fact]
+        public void CombinedBetsLeaveOutASchemeWhosePlanWaitsOnAnEarlierDraw()
+        {
+            Open();
+            Login("DD演示1", PlatformFamily.DD);
+            Tick();
+            Get<CheckBox>("Ckb_CombinaBets").Checked = true;
+            string first = Start();
             WaitPlan(first);
+            int bets = platform.GetBook(PlatformFamily.DD).Bets.Count;
+            // The pass of the next draw runs before the first plan's draw has come.
+            HelperUtils.NextExpect = Next(first);
+            Bets.StartBets = true;
+            WaitFor(() => false, 2500);
+            HelperUtils.NextExpect = "";
+            Assert.Equal(bets, platform.GetBook(PlatformFamily.DD).Bets.Count);
+            Assert.Single(Bets.PlanList);
         }
 
         [Fact]

@@ -71,15 +71,6 @@ namespace Program.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        private static Action<Form> Input(string text)
-        {
-            return form =>
-            {
-                form.Controls.OfType<TextBox>().Single().Text = text;
-                form.DialogResult = DialogResult.OK;
-            };
-        }
-
         private string SchemeFile(string name, string chType)
         {
             return window.SchemePath + name + "-" + chType + ".txt";
@@ -141,7 +132,7 @@ namespace Program.Tests
         public void EachPickMethodShowsItsEditorRefusesEmptyInputAndSavesItsSettings()
         {
             Dictionary<Type, ConfigurationStatus.FNBase> settings = EditorTests.Settings().Select(t => (ConfigurationStatus.FNBase)t[1]).ToDictionary(t => t.GetType());
-            settings[typeof(ConfigurationStatus.FNZGCH)] = new ConfigurationStatus.FNZGCH { PlayType = "定位胆", PlayName = "万位", ZGCount = "1-2", FWBeginTime = "09:30", FWEndTime = "21:15", DJSEndTime = "01:30" };
+            settings[typeof(ConfigurationStatus.FNZGCH)] = new ConfigurationStatus.FNZGCH { PlayType = "定位胆", PlayName = "万位", ZGCount = "1-2", zgchType = ConfigurationStatus.ZGCHType.Fixed, BetCode = "1 2", FWBeginTime = "09:30", FWEndTime = "21:15", DJSEndTime = "01:30" };
             List<Control> editors = typeof(AutoBetsWindow).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(t => t.GetValue(window)).OfType<UserControl>().Where(t => t.GetType().Name.StartsWith("FN")).Cast<Control>().ToList();
             ComboBox chType = Get<ComboBox>("Cbb_FNCHType");
             HelperUtils.smethod_400(Get<CustomGrid>("Egv_SchemeList"), 0);
@@ -194,6 +185,8 @@ namespace Program.Tests
         public void BatchEditChangesOnlyTheTickedSchemes()
         {
             AddScheme("甲", "01234");
+            // With no row selected, the dialog opens with nothing ticked.
+            Get<DataGridView>("Egv_SchemeList").ClearSelection();
             Handle("Ckb_BatchEdit_Click", form =>
             {
                 CheckedListBox list = Find<CheckedListBox>(form, "Ckl_Schemes");
@@ -215,6 +208,9 @@ namespace Program.Tests
         {
             AddScheme("甲", "01234");
             Handle("Ckb_AddBTFN_Click", Input("倍投1"));
+            // Agreeing to clear and then choosing no folder clears nothing.
+            Handle("Ckb_ImportScheme_Click", Ok, form => form.DialogResult = DialogResult.Cancel);
+            Assert.Contains("甲", AppState.list_8);
             string folder = Path.Combine(Path.GetTempPath(), "SchemeExport");
             if (Directory.Exists(folder))
             {
@@ -296,6 +292,11 @@ namespace Program.Tests
                 Find<TextBox>(form, "Txt_ShareCode").Text = shareCode;
                 Find<Button>(form, "Btn_OK").PerformClick();
             });
+            // Agreeing to clear and then declining the download keeps the schemes.
+            List<string> own = AppState.list_8.ToList();
+            Assert.NotEmpty(own);
+            Answer(() => Click(Get<CheckBox>("Ckb_ShareScheme")), Ok, form => form.DialogResult = DialogResult.Cancel);
+            Assert.Equal(own, AppState.list_8);
             Answer(() => Click(Get<CheckBox>("Ckb_ShareScheme")), Ok, Ok, Ok);
             Assert.True(AppState.scaccountData_0.SchemeDic["甲"].IsViewFNEncrypt);
             Assert.True(File.Exists(SchemeFile("甲", "定码轮换")));

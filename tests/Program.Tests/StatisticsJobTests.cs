@@ -116,6 +116,10 @@ namespace Program.Tests
             Assert.True(WaitFor(() => Get<Button>("Btn_LSRefresh").Enabled, 10000));
             view = Get<List<ConfigurationStatus.LSDataView>>("lsDataViews").Single();
             Assert.Equal(new[] { "1", "" }, new[] { view.LZExpect, view.LGExpect });
+
+            // Only misses after the first hit: that hit took one bet.
+            Feed("7199");
+            Assert.Equal("1", RefreshLS(false, 3).PerExpect);
         }
 
         [Fact]
@@ -190,6 +194,12 @@ namespace Program.Tests
                 series.SelectedIndex = series.Items.IndexOf(chart.cTotalGainString);
                 ChartControl control = (ChartControl)typeof(FrmQSGain).GetField("chartControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(chart);
                 Assert.Equal(chart.cTotalGainString, control.Series.Cast<Series>().Single(t => t.Visible).Name);
+
+                // Once the records are cleared, the chart's draw range lists nothing.
+                AppState.autoBetsMainDelegate_0(false);
+                Call("ClearBetsRecord", false);
+                Click(Get<CheckBox>("Ckb_QSGain"));
+                Assert.Empty(((ComboBox)chart.Controls.Find("Cbb_FilteExpect1", true)[0]).Items);
                 chart.Close();
             }
             finally

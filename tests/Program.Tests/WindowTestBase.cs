@@ -117,6 +117,15 @@ namespace Program.Tests
             Assert.Empty(unexpected);
         }
 
+        protected static Action<Form> Input(string text)
+        {
+            return form =>
+            {
+                form.Controls.OfType<TextBox>().Single().Text = text;
+                form.DialogResult = DialogResult.OK;
+            };
+        }
+
         protected static void Ok(Form form)
         {
             form.DialogResult = DialogResult.OK;

@@ -57,6 +57,14 @@ namespace Program.Tests
             Assert.Equal(new[] { "腾讯分分彩", "重庆时时彩" }, Get<ComboBox>("Cbb_Lottery").Items.Cast<object>().Select(t => t.ToString()));
             Assert.Equal(Get<ComboBox>("Cbb_Lottery").Text, AppState.configurationStatus_0.Lottery.Name);
 
+            // A skipped lottery is left out while it is skipped, and comes back once it is not.
+            List<string> skip = AppState.scaccountData_0.Configuration.SkipLotteryNameList;
+            skip.Add("重庆时时彩");
+            Call("ReloadLoginData", "");
+            skip.Clear();
+            Assert.Equal(new[] { "腾讯分分彩" }, Get<ComboBox>("Cbb_Lottery").Items.Cast<object>().Select(t => t.ToString()));
+            Call("ReloadLoginData", "");
+
             // Choosing the other lottery refetches its draws.
             Get<ComboBox>("Cbb_Lottery").SelectedIndex = 1;
             Assert.Equal("CQSSC", AppState.configurationStatus_0.Lottery.ID);
@@ -143,6 +151,21 @@ namespace Program.Tests
             Assert.Equal(AppState.MaxSpeedTime, AppState.ptbase_0.SpeedLineDic[DeadLine]);
             Assert.InRange(AppState.ptbase_0.SpeedLineDic[lines[0]], 0, AppState.MaxSpeedTime - 1);
             Assert.Equal(AppState.ptbase_0.SpeedLineDic[lines[0]] + "ms", grid.Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void AddRefusesTextThatIsNoAddressAndDeleteRemovesTheSelectedLine()
+        {
+            List<string> saved = Get<Dictionary<string, PTLine>>("LineByName")[Get<ComboBox>("Cbb_LoginPT").Text].LineList;
+            string line = AppState.ptbase_0.LineList.Single();
+            Handle("Ckb_AddLine_Click", Input("abc"), Ok, Input(DeadLine));
+            Assert.Equal(new[] { DeadLine, line }, AppState.ptbase_0.LineList);
+            // The speed test's order puts the added line last.
+            AppState.ptbase_0.LineList.Reverse();
+            HelperUtils.smethod_400(Get<DataGridView>("Egv_PTLineList"), 1);
+            Handle("Ckb_DeleteLine_Click", Ok);
+            Assert.Equal(new[] { line }, AppState.ptbase_0.LineList);
+            Assert.Equal(new[] { line }, saved);
         }
 
         [Fact]

@@ -285,6 +285,7 @@ namespace IntelligentPlanning.CustomControls
             Cbb_BetType.SelectedIndex = Convert.ToInt32(tInfo.zgchType);
             Txt_ZgNum.Text = tInfo.ZGCount;
             Txt_CodeNum.Text = tInfo.ZJCount;
+            Txt_BetCode.Text = tInfo.BetCode;
             Ckb_IsAntiSet.Checked = tInfo.IsAntiSet;
             Ckb_MN1.Checked = pInfo.ZSBetsSelect1;
             Ckb_MN3.Checked = pInfo.ZSBetsSelect2;
@@ -535,10 +536,10 @@ namespace IntelligentPlanning.CustomControls
 
         private void SetZGCode()
         {
-            if (AppState.list_0 != null && AppState.list_0.Count > 0)
+            if (AppState.list_0 != null && AppState.list_0.Count > 1)
             {
                 // Element 1 is the previous draw and element 0 the latest, so two draws are
-                // needed. With only one, the index throws inside UpdatePlan's try.
+                // needed.
                 Txt_LastCode.Text = AppState.list_0[1].Code;
                 Txt_NewCode.Text = AppState.list_0.FirstOrDefault().Code;
             }
