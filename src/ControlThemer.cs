@@ -49,7 +49,7 @@ class ControlThemer
             {
                 if (c.Tag == null)
                 {
-                    return;
+                    continue;
                 }
                 c.MouseDown += new System.Windows.Forms.MouseEventHandler(m_MouseDown);
                 c.MouseEnter += new System.EventHandler(m_MouseEnter);

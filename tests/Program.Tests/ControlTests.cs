@@ -88,6 +88,17 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ThemerGoesOnPastAnUntaggedControl()
+        {
+            using (TextBox box = new TextBox())
+            using (Button button = new Button())
+            {
+                ControlThemer.ApplyThemeToControls(new List<Control> { box, button });
+                Assert.Equal(FlatStyle.Flat, button.FlatStyle);
+            }
+        }
+
+        [Fact]
         public void NumTextBoxRefusesLetters()
         {
             using (KeyBox box = new KeyBox { IsIntNum = false })
