@@ -9,7 +9,7 @@ using System.Drawing;
 class ImageButtonCell2 : DataGridViewTextBoxCell
 {
     private const int ButtonMargin = 3;
-    private Padding originalPadding;
+    private Padding? originalPadding;
     /// <summary>
     /// Zero until the first Paint, so before that the button area is only the 3-pixel margin and no
     /// click hits the button.
@@ -61,15 +61,18 @@ class ImageButtonCell2 : DataGridViewTextBoxCell
     {
         base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
         // Kept so OnLeave can undo the extra right padding that keeps edited text from running
-        // under the button.
-        this.originalPadding = base.Style.Padding;
-        Padding padding = base.Style.Padding;
+        // under the button. A second edit before leaving keeps the padding saved by the first.
+        if (this.originalPadding == null)
+            this.originalPadding = base.Style.Padding;
+        Padding padding = this.originalPadding.Value;
         base.Style.Padding = new Padding(padding.Left, padding.Top, padding.Right + ButtonAreaWidth(), padding.Bottom);
     }
     protected override void OnLeave(int rowIndex, bool throughMouseClick)
     {
         base.OnLeave(rowIndex, throughMouseClick);
-        base.Style.Padding = originalPadding;
+        if (originalPadding != null)
+            base.Style.Padding = originalPadding.Value;
+        originalPadding = null;
     }
     protected override void OnMouseMove(DataGridViewCellMouseEventArgs e)
     {
@@ -84,8 +87,8 @@ class ImageButtonCell2 : DataGridViewTextBoxCell
     protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
     {
         // e.X is relative to the cell; with a 100-pixel column and 16-pixel image, clicks from x
-        // 84 raise ButtonClick.
-        if (e.X >= OwningColumn.Width - imageWidth)
+        // 81, where the drawn image starts, raise ButtonClick.
+        if (e.X >= OwningColumn.Width - ButtonAreaWidth())
         {
             OwningButtonColumn().RaiseButtonClick(this, e);
         }

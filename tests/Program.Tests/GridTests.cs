@@ -37,5 +37,28 @@ namespace Program.Tests
                 Assert.Equal(CheckState.Unchecked, column.GetHeaderCell().CheckState);
             }
         }
+
+        [Fact]
+        public void ButtonCellGetsItsPaddingBackAfterTwoEdits()
+        {
+            using (Form form = new Form())
+            {
+                DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+                form.Controls.Add(grid);
+                grid.Columns.Add(new ImageButtonColumn2());
+                grid.Columns.Add("Name", "名称");
+                grid.Rows.Add("方案", "1");
+                form.Show();
+                DataGridViewCell cell = grid.Rows[0].Cells[0];
+                grid.CurrentCell = cell;
+                for (int i = 0; i < 2; i++)
+                {
+                    grid.BeginEdit(false);
+                    grid.EndEdit();
+                }
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Assert.Equal(0, cell.Style.Padding.Right);
+            }
+        }
     }
 }
