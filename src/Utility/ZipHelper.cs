@@ -6,16 +6,14 @@ using System.Text;
 namespace Utility
 {
     /// <summary>
-    /// Compresses a string with LZMA into uppercase hex and reverses it. Both methods share one
-    /// encoder and one decoder across all callers.
+    /// Compresses a string with LZMA into uppercase hex and reverses it. Each call uses its own
+    /// encoder or decoder, so callers on several threads do not share coder state.
     /// </summary>
     public class ZipHelper
     {
-        private static SevenZip.Compression.LZMA.Encoder _encoder = new SevenZip.Compression.LZMA.Encoder();
-        private static SevenZip.Compression.LZMA.Decoder _decoder = new SevenZip.Compression.LZMA.Decoder();
-
         public static string Encoder(string str)
         {
+            var _encoder = new SevenZip.Compression.LZMA.Encoder();
             var buffer=Encoding.UTF8.GetBytes(str);
             using (MemoryStream inStream = new MemoryStream(buffer))
             {
@@ -37,6 +35,7 @@ namespace Utility
         public static string Decoder(string str)
         {
             byte[] buffer = hexStrToByteArray(str);
+            var _decoder = new SevenZip.Compression.LZMA.Decoder();
             MemoryStream inStream = new MemoryStream(buffer);
             MemoryStream outStream = new MemoryStream();
             byte[] properties = new byte[5];

@@ -19,6 +19,12 @@ namespace Program.Tests
             string packed = ZipHelper.Encoder("投注方案：前三直选 01,02,03");
             Assert.Matches("^[0-9A-F]+$", packed);
             Assert.Equal("投注方案：前三直选 01,02,03", ZipHelper.Decoder(packed));
+            // Callers on several threads at once each get their own text back.
+            string[] texts = new string[40], back = new string[40];
+            for (int i = 0; i < texts.Length; i++)
+                texts[i] = string.Join(",", new string[500 + i]).Replace(",", i + "注");
+            System.Threading.Tasks.Parallel.For(0, texts.Length, i => back[i] = ZipHelper.Decoder(ZipHelper.Encoder(texts[i])));
+            Assert.Equal(texts, back);
         }
 
         [Fact]
