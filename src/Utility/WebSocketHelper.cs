@@ -285,7 +285,7 @@ namespace Utility
                         if (socketMessage.message.eth_lottery_log05 != null)
                         {
                             // 5分快彩
-                            var type = ConfigurationStatus.LotteryType.TRX5F3D.ToString();
+                            var type = ConfigurationStatus.LotteryType.ETHL5FC.ToString();
                             expects.Add(type);
                             AddOrUpdate(type, socketMessage.message.eth_lottery_log05.next_periods);
                             periods[type] = socketMessage.message.eth_lottery_log05.periods;
@@ -672,7 +672,7 @@ namespace Utility
                         try
                         {
                             // 寫入當前的狀態到文件
-                            HelperUtils.WriteFileText("v6.txt", JsonConvert.SerializeObject(expectDic));
+                            lock (_lock) HelperUtils.WriteFileText("v6.txt", JsonConvert.SerializeObject(expectDic));
                             break;  // 寫入成功，退出循環
                         }
                         catch (Exception er)
