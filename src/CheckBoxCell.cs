@@ -70,7 +70,7 @@ class CheckBoxCell : DataGridViewCheckBoxCell
         DataGridViewPaintParts paintParts)
     {
         Color back;
-        back = new SolidBrush(cellStyle.BackColor).Color;
+        back = cellStyle.BackColor;
 
         // The cell is drawn with the selection color while it is in the grid's selection.
         if (this.DataGridView.SelectedCells.Contains(this))
@@ -78,7 +78,8 @@ class CheckBoxCell : DataGridViewCheckBoxCell
 
         // Background and border are painted here instead of through base.Paint, so the stock check
         // box is never drawn under this one.
-        graphics.FillRectangle(new SolidBrush(back), cellBounds.X, cellBounds.Y, cellBounds.Width, cellBounds.Height);
+        using (SolidBrush brush = new SolidBrush(back))
+            graphics.FillRectangle(brush, cellBounds.X, cellBounds.Y, cellBounds.Width, cellBounds.Height);
         PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
 
         rectangle = GetCheckBoxRect(

@@ -104,6 +104,7 @@ class ControlThemer
         String pKey = rb.Tag.ToString();
         // A checked radio button shows the FocusDown frame, so it keeps a pressed look. The enter,
         // leave and up handlers keep to this rule.
+        rb.BackgroundImage?.Dispose();
         rb.BackgroundImage = rb.Checked ? GetStateImage(pKey, ImageState.FocusDown) : GetStateImage(pKey, ImageState.Normal);
         rb.ForeColor = rb.Checked ? AppState.color_7 : AppState.color_1;
     }
@@ -126,6 +127,7 @@ class ControlThemer
             if (rb.Checked)
                 pBitmap = GetStateImage(pKey, ImageState.FocusDown);
         }
+        tClock_.BackgroundImage?.Dispose();
         tClock_.BackgroundImage = pBitmap;
         tClock_.Invalidate();
     }
@@ -146,6 +148,7 @@ class ControlThemer
             if (rb.Checked)
                 pBitmap = GetStateImage(pKey, ImageState.FocusDown);
         }
+        tClock_.BackgroundImage?.Dispose();
         tClock_.BackgroundImage = pBitmap;
         tClock_.Invalidate();
     }
@@ -159,6 +162,7 @@ class ControlThemer
         Control tClock_ = (control_0 as Control);
         String pKey = tClock_.Tag.ToString();
         // Every themed control shows FocusDown while pressed, checked or not.
+        tClock_.BackgroundImage?.Dispose();
         tClock_.BackgroundImage = GetStateImage(pKey, ImageState.FocusDown);
         tClock_.Invalidate();
         return;
@@ -180,6 +184,7 @@ class ControlThemer
             if (rb.Checked)
                 pBitmap = GetStateImage(pKey, ImageState.FocusDown);
         }
+        tClock_.BackgroundImage?.Dispose();
         tClock_.BackgroundImage = pBitmap;
         tClock_.Invalidate();
     }
@@ -224,7 +229,10 @@ class ControlThemer
         // FocusDown starts at x = 100. Integer division drops leftover pixels at the right edge.
         int width = pBitmap.Width / 4;
         Rectangle rectangle = new Rectangle(X方向 * width, 0, width, pBitmap.Height);
-        // Each call returns a new bitmap cut from the strip, in the strip's pixel format.
-        return pBitmap.Clone(rectangle, pBitmap.PixelFormat);
+        // Each call returns a new bitmap cut from the strip, in the strip's pixel format; the
+        // strip itself is released.
+        Bitmap frame = pBitmap.Clone(rectangle, pBitmap.PixelFormat);
+        pBitmap.Dispose();
+        return frame;
     }
 }
