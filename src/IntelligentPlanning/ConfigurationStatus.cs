@@ -133,10 +133,10 @@ namespace IntelligentPlanning
                             break;
                         case FNEncryptString:
                             // The text before the first dash is the key. With "k-1;2" the key is
-                            // "k" and the ID list comes from "1;2". An empty key leaves
-                            // FNEncrypIDList unchanged.
+                            // "k" and the ID list comes from "1;2". An empty key, or a value
+                            // with no dash, leaves FNEncrypIDList unchanged.
                             FNEncryptKey = pDic[k].Split('-')[0];
-                            if (FNEncryptKey.Count() > 0)
+                            if (FNEncryptKey.Count() > 0 && pDic[k].Contains("-"))
                             {
                                 FNEncrypIDList = HelperUtils.smethod_86(pDic[k].Split('-')[1], ";", -1);
                             }

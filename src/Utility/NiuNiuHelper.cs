@@ -52,6 +52,7 @@ namespace Utility
                     var remainingIndices = niuIndices.Except(combo);
 
                     int remainingSum = remainingIndices
+                        .Where(i => i < code.Count)
                         .Select(i => code[i])
                         .Sum(x => int.Parse(x));
 
