@@ -133,7 +133,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void FollowPlanHelperReportsAndReadsPlatformLoginCounts()
+        public void FollowPlanHelperReportsAndReadsLoginCounts()
         {
             VendorService vendor = new VendorService();
             vendor.Start(FreePort());
@@ -142,6 +142,8 @@ namespace Program.Tests
                 FollowPlanHelper.ServiceBaseUrl = string.Format("http://127.0.0.1:{0}/share", vendor.Port);
                 Assert.True(FollowPlanHelper.UpdatePTLoginCount("演示平台"));
                 Assert.Equal(1, FollowPlanHelper.GetPTLoginCounts()["演示平台"]);
+                vendor.Share.Handle("addFNPH", "{\"UserID\":\"test\",\"PTName\":\"演示平台\",\"LotteryName\":\"腾讯分分彩\"}");
+                Assert.Equal(1, FollowPlanHelper.GetLotteryLoginCounts("演示平台")["腾讯分分彩"]);
             }
             finally
             {
