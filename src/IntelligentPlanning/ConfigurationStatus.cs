@@ -478,13 +478,13 @@ namespace IntelligentPlanning
 
             /// <summary>
             /// This reads "x-1;y-2" into x→1 and y→2, adding to targetDic rather than replacing it.
-            /// A repeated key takes the later value.
+            /// A repeated key takes the later value, and an entry with no dash is passed over.
             /// </summary>
             private void LoadDictionaryEntries(Dictionary<string, string> pDic, string key, ref Dictionary<string, string> targetDic)
             {
                 List<string> list = HelperUtils.smethod_86(pDic[key], ";", -1);
                 foreach (string str in list)
-                    if (str != "") targetDic[str.Split('-')[0]] = str.Split('-')[1];
+                    if (str.Contains("-")) targetDic[str.Split('-')[0]] = str.Split('-')[1];
             }
         }
     }
