@@ -275,10 +275,16 @@ namespace IntelligentPlanning
                 WebLogAgent.Warn("刷新登入失败");
             }
 
-            if (completeHar != HttpStatusCode.OK)
+            if (completeHar != HttpStatusCode.OK || result?.data == null)
+            {
                 WebLogAgent.Warn("刷新登入失败");
+                return;
+            }
             if (!result.success)
+            {
                 WebLogAgent.Warn("刷新登入失败 - " + JsonConvert.SerializeObject(result));
+                return;
+            }
 
             HttpHelper.BetsTokenKey = "Authorization";
             HttpHelper.BetsTokenValue = result.data.token_type + " " + result.data.token;
@@ -1092,11 +1098,11 @@ namespace IntelligentPlanning
 
             if (!LotteryNameMapping.TryGetValue(lotteryName, out var s))
             {
-                if (V6LotteryMapping != null)
-                    return V6LotteryMapping[lotteryName];
+                if (V6LotteryMapping != null && V6LotteryMapping.TryGetValue(lotteryName, out var id))
+                    return id;
             }
-            else if (V6LotteryMapping != null)
-                return V6LotteryMapping[s];
+            else if (V6LotteryMapping != null && V6LotteryMapping.TryGetValue(s, out var mappedId))
+                return mappedId;
 
             AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out var text);
             return text;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using IntelligentPlanning;
 using PlatformServer;
 using Xunit;
@@ -155,6 +156,26 @@ namespace Program.Tests
             Assert.Equal("11", new KeyLookupPlatformBase().GetBetsLotteryID(LotteryType.CQSSC));
             Assert.Equal("500", new FixedIdPlatform().GetBetsLotteryID(LotteryType.TXFFC));
             Assert.Equal("500", new MappingLookupPlatform().GetBetsLotteryID(LotteryType.TXFFC));
+        }
+
+        [Fact]
+        public void V6LotteryIdFallsBackToTheMappingAndARefusedRefreshKeepsTheSession()
+        {
+            UseLottery("V6TRXFFC", "TXFFC", "7");
+            PTBase v6 = Open("LotteryV6Platform", PlatformFamily.V6);
+            string hint = "";
+            Assert.True(v6.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            // The prize lookup reads the platform's games; a lottery that is not one of them takes the mapping's id.
+            v6.GetPrize(LotteryType.V6TRXFFC, "定位胆万位");
+            Assert.Equal("6", v6.GetBetsLotteryID(LotteryType.V6TRXFFC));
+            UseLottery("TXFFC", "TXFFC", "7");
+            Assert.Equal("7", v6.GetBetsLotteryID(LotteryType.TXFFC));
+
+            string token = HttpHelper.BetsTokenValue;
+            typeof(LotteryV6Platform).GetProperty("RefreshToken", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "none");
+            typeof(LotteryV6Platform).GetProperty("ExpireTime", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, DateTime.MinValue);
+            v6.DoRefreshToken();
+            Assert.Equal(token, HttpHelper.BetsTokenValue);
         }
 
         [Fact]
