@@ -82,7 +82,7 @@ namespace IntelligentPlanning
                                     }
                                     else if (AppStatus.BalanceType.Equals("11"))
                                     {
-                                        money1 = Math.Round(decimal.One / AppStatus.CurrencyExchangeRate["11"], 9);
+                                        money1 = Math.Round(money1 / AppStatus.CurrencyExchangeRate["11"], 9);
                                         if (AppStatus.SettleCurrencyType.Equals("15"))
                                         {
                                             money1 *= AppStatus.CurrencyExchangeRate["15"];

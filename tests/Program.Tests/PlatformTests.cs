@@ -179,6 +179,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void AUsdtBetKeepsThePlansMoneyUnit()
+        {
+            UseLottery("TXFFC", "TXFFC", "1");
+            PTBase pt = Open("SettlementBetPlatform", PlatformFamily.AccountBalance);
+            string hint = "";
+            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            AppStatus.BalanceType = "11";
+            SCPlan plan = Plan("定位胆", "万位", "1", "2");
+            plan.Money = 0.1;
+            Assert.True(pt.BetsMain(plan, ref hint), hint);
+            AppStatus.BalanceType = "";
+            // 2 bets at 2 times of 0.1 yuan, in USDT at 7.1 yuan.
+            Assert.Equal(Math.Round(0.1m / 7.1m, 9) * 4, server.GetBook(PlatformFamily.AccountBalance).Bets.Last().Stake);
+        }
+
+        [Fact]
         public void BetNumbersTakeEachFamilysForm()
         {
             UseLottery("CQSSC");
