@@ -283,7 +283,7 @@ namespace IntelligentPlanning
                 string responseText = "";
                 string keyStr = GetKey(lineString);
                 string authCode = (pID.ToLower() + pW + keyStr).MD5();
-                string postEvents = string.Format("username={0}&Password={1}&authCode={2}&grant_type=password", pID.ToLower(), pW, authCode);
+                string postEvents = string.Format("username={0}&Password={1}&authCode={2}&grant_type=password", WebUtility.UrlEncode(pID.ToLower()), WebUtility.UrlEncode(pW), authCode);
                 HttpHelper.GetResponse(ref responseText, lineString, "POST", postEvents, refererLine, 10000, "UTF-8", true, true, pID);
                 result = responseText.Contains("\"access_token\":\"");
                 if (!result)

@@ -159,6 +159,16 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void APasswordWithFormCharactersLogsInOnTheFormLogin()
+        {
+            UseLottery("CQSSC");
+            Account account = server.GetBook(PlatformFamily.GD).Login("form" + Guid.NewGuid().ToString("N").Substring(0, 8), AccountBook.DemoPassword);
+            account.Password = "1&2+3 4";
+            string hint = "";
+            Assert.True(Open("KeyLookupPlatformBase", PlatformFamily.GD).LoginMain(account.Name, account.Password, ref hint), hint);
+        }
+
+        [Fact]
         public void V6LotteryIdFallsBackToTheMappingAndARefusedRefreshKeepsTheSession()
         {
             UseLottery("V6TRXFFC", "TXFFC", "7");
