@@ -260,6 +260,7 @@ namespace IntelligentPlanning
                 if (playName.Contains("大小单双"))
                 {
                     pNumberList = pNumberList.FirstOrDefault().Split('-').ToList();
+                    numberList = string.Join("|", pNumberList.ToArray());
                 }
                 else
                 {
@@ -495,10 +496,10 @@ namespace IntelligentPlanning
                         betLink = "ssc_n5_haoshichengshuang";
                         break;
                     case "大小单双前二大小单双":
-                        betLink = "ssc_h2_daxiaodanshuang";
+                        betLink = "ssc_q2_daxiaodanshuang";
                         break;
                     case "大小单双后二大小单双":
-                        betLink = "ssc_q2_daxiaodanshuang";
+                        betLink = "ssc_h2_daxiaodanshuang";
                         break;
                     case "任四直选和值":
                         betLink = "ssc_rx4_zhixuan_hezhi";

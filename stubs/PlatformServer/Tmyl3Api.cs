@@ -17,6 +17,9 @@ namespace PlatformServer
 
         private static readonly string[] Positions = { "wanwei", "qianwei", "baiwei", "shiwei", "gewei" };
 
+        // 大小单双 of two places: one side of each place, 1 in 4 bets wins.
+        private static readonly string[] SizeParity = { "ssc_q2_daxiaodanshuang", "ssc_h2_daxiaodanshuang" };
+
         public Tmyl3Api(AccountBook book) : base(book)
         {
         }
@@ -62,6 +65,7 @@ namespace PlatformServer
         {
             List<object> methods = PlayTable.Select(t => (object)new { ident = t.Key, name = t.Value, prize_level = new[] { Plays.Chance(t.Value) / 1000m } }).ToList();
             methods.AddRange(Positions.Select(t => (object)new { ident = "ssc_n5_dingweidan_" + t, name = "定位胆", prize_level = new[] { Plays.Chance("定位胆") / 1000m } }));
+            methods.AddRange(SizeParity.Select(t => (object)new { ident = t, name = "大小单双", prize_level = new[] { 4m / 1000m } }));
             return new
             {
                 ident = ident,
@@ -85,7 +89,7 @@ namespace PlatformServer
                     Stake = ToDecimal(project["total"])
                 });
             }
-            if (plays.Exists(t => !PlayTable.ContainsKey(t.PlayId) && !t.PlayId.StartsWith("ssc_n5_dingweidan_")))
+            if (plays.Exists(t => !PlayTable.ContainsKey(t.PlayId) && !t.PlayId.StartsWith("ssc_n5_dingweidan_") && !SizeParity.Contains(t.PlayId)))
             {
                 return Reply(1, "玩法不存在");
             }

@@ -189,6 +189,21 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SizeParityOfTwoPlacesIsBetOnItsPlaces()
+        {
+            UseLottery("TXFFC", "TXFFC", "1");
+            PTBase pt = Open("LotteryPlatform2", PlatformFamily.TMYL3);
+            string hint = "";
+            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            foreach (string[] play in new[] { new[] { "前二", "q2" }, new[] { "后二", "h2" } })
+            {
+                Assert.True(pt.BetsMain(Plan("大小单双", play[0] + "大小单双", "大-单"), ref hint), hint);
+                BetRecord bet = server.GetBook(PlatformFamily.TMYL3).Bets.Last();
+                Assert.Equal("ssc_" + play[1] + "_daxiaodanshuang 大|单", bet.PlayId + " " + bet.Numbers);
+            }
+        }
+
+        [Fact]
         public void AUsdtBetKeepsThePlansMoneyUnit()
         {
             UseLottery("TXFFC", "TXFFC", "1");
