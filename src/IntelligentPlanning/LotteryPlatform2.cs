@@ -177,6 +177,7 @@ namespace IntelligentPlanning
                 {
                     return val;
                 }
+                Prize = "";
                 string lotteryIdent = GetBetsLotteryID(pType);
                 string gameId = GetPlayMethodID(pType, playName);
                 string url = string.Format("{0}/lottery?ident={1}", GetLine(), lotteryIdent);
@@ -769,6 +770,7 @@ namespace IntelligentPlanning
                 WebLogAgent.Error(pHint);
                 WebLogAgent.Error(exception1.ToString());
                 pHint = "系统异常(exception)";
+                return false;
             }
             pHint = "登入失败 (" + hint + ")";
             return false;
