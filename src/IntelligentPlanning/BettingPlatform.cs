@@ -141,6 +141,7 @@ namespace IntelligentPlanning
 				return base.Prize;
 			}
 			string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+			bool flag = false;
 			try
 			{
 				string prize;
@@ -204,6 +205,7 @@ namespace IntelligentPlanning
 					{
 					}
 					base.Prize = (System.Convert.ToDouble(value) + num * 2.0 * 10.0).ToString();
+					flag = true;
 				}
 			}
 			catch
@@ -212,10 +214,16 @@ namespace IntelligentPlanning
 			string text2;
 			if (this.GetMixPrize(pType, playName, base.Prize, out text2))
 			{
-				PrizeStorage.Add(key, text2);
+				if (flag)
+				{
+					PrizeStorage.Add(key, text2);
+				}
 				return text2;
 			}
-			PrizeStorage.Add(key, Prize);
+			if (flag)
+			{
+				PrizeStorage.Add(key, Prize);
+			}
 			return base.GetPrize(pType, playName);
 		}
 

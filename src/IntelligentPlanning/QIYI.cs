@@ -73,6 +73,7 @@ namespace IntelligentPlanning
 				return this.Prize;
 			}
 			string text = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+			bool flag = false;
 			try
 			{
 				if (AppState.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
@@ -139,6 +140,7 @@ namespace IntelligentPlanning
 					{
 					}
 					this.Prize = (Convert.ToDouble(text3) + num * 2.0 * 10.0).ToString();
+					flag = true;
 				}
 			}
 			catch
@@ -147,10 +149,16 @@ namespace IntelligentPlanning
 			string mixPrize;
 			if (this.GetMixPrize(pType, playName, this.Prize, out mixPrize))
 			{
-				this.PrizeStorage.Add(text, mixPrize);
+				if (flag)
+				{
+					this.PrizeStorage.Add(text, mixPrize);
+				}
 				return mixPrize;
 			}
-			this.PrizeStorage.Add(text, this.Prize);
+			if (flag)
+			{
+				this.PrizeStorage.Add(text, this.Prize);
+			}
 			return base.GetPrize(pType, playName);
 		}
 

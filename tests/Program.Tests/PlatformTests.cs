@@ -63,6 +63,12 @@ namespace Program.Tests
             PTBase dd = Open("BettingPlatform", PlatformFamily.DD);
             string hint = "";
             Assert.True(dd.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            // A lookup the platform refuses is not kept: the next one asks again.
+            string token = HttpHelper.BetsTokenValue;
+            HttpHelper.BetsTokenValue = "Bearer none";
+            dd.GetPrize(LotteryType.CQSSC, "定位胆万位");
+            HttpHelper.BetsTokenValue = token;
+            Assert.Equal("19.5", dd.GetPrize(LotteryType.CQSSC, "定位胆万位"));
             string[] dragonTiger = dd.GetPrize(LotteryType.CQSSC, "龙虎万千").Split(':');
             Assert.Equal(3, dragonTiger.Length);
             Assert.Equal(dragonTiger[0], dragonTiger[1]);
