@@ -290,7 +290,7 @@ namespace IntelligentPlanning
 				string data = JsonConvert.SerializeObject(ddCgLoginRequest);
 				HttpHelper.GetResponse1(ref text, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", data, this.GetLine(), 10000, "UTF-8", true, "", false);
 				DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(text);
-				if (ddCgLoginResponse.Success)
+				if (ddCgLoginResponse?.Success == true)
 				{
 					CgHelper.DoCgLogin(ddCgLoginResponse.LoginUrl, false);
 				}

@@ -319,6 +319,7 @@ namespace IntelligentPlanning
             }
             catch (Exception)
             {
+                result = false;
             }
             return result;
         }

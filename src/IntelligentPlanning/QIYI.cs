@@ -322,7 +322,7 @@ namespace IntelligentPlanning
 						};
 						HttpHelper.GetResponse1(ref responseResult, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", JsonConvert.SerializeObject(ddCgLoginRequest), this.GetLine(), 10000, "UTF-8", true, "", false);
 						DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(responseResult);
-						if (ddCgLoginResponse.Success)
+						if (ddCgLoginResponse?.Success == true)
 						{
 							CgHelper.DoCgLogin(ddCgLoginResponse.LoginUrl, false);
 						}
@@ -336,6 +336,7 @@ namespace IntelligentPlanning
 			}
 			catch (Exception ex)
 			{
+				flag = false;
 				pHint = "系统异常(exception)";
 				WebLog.WebLogAgent.Error("系统异常(exception) " + ex.ToString());
 			}
