@@ -341,7 +341,7 @@ namespace IntelligentPlanning
 				string text2 = "";
 				string key = this.GetKey(text, Key);
 				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + key);
-				string pPostdata = string.Format("(\"LoginId\":\"{0}\",\"Password\":\"{1}\",\"AuthCode\":\"" + text3 + "\")", pID, pW);
+				string pPostdata = string.Format("(\"LoginId\":{0},\"Password\":{1},\"AuthCode\":\"" + text3 + "\")", JsonConvert.ToString(pID), JsonConvert.ToString(pW));
 				pPostdata = this.ReplacePostdataChar(pPostdata);
 				HttpHelper.GetResponse1(ref text2, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
 				if (!(result = text2.Contains("\"Result\":0")))

@@ -293,8 +293,8 @@ namespace IntelligentPlanning
 				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + text2);
 				StringBuilder stringBuilder = new StringBuilder();
 				stringBuilder.Append("{");
-				stringBuilder.Append("\"LoginId\":\"" + pID + "\",");
-				stringBuilder.Append("\"Password\":\"" + pW + "\",");
+				stringBuilder.Append("\"LoginId\":" + JsonConvert.ToString(pID) + ",");
+				stringBuilder.Append("\"Password\":" + JsonConvert.ToString(pW) + ",");
 				stringBuilder.Append("\"AuthCode\":\"" + text3 + "\"");
 				stringBuilder.Append("}");
 				string pBodyData = stringBuilder.ToString();
