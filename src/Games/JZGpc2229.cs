@@ -77,8 +77,9 @@ namespace Games {
             string responseText = string.Empty;
             HttpHelper.GetResponse1(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data1, HttpHelper.CgUrl, AppState.int_7, "UTF-8", true, "",true);
             var cg_class = JsonConvert.DeserializeObject<CgLottery>(responseText);
-            if (cg_class.data == null) return isSuccess;
-            var cgLottery = cg_class.data.lotteries.FirstOrDefault(t=>t.id==lotteryId).tables.FirstOrDefault();
+            if (cg_class?.data == null) return isSuccess;
+            var cgLottery = cg_class.data.lotteries.FirstOrDefault(t=>t.id==lotteryId)?.tables?.FirstOrDefault();
+            if (cgLottery == null) return isSuccess;
             CgLotteryTable = cgLottery.table_id;
             CgLotteryTableAt = cgLottery.updated_at;
             try {
