@@ -141,6 +141,7 @@ namespace IntelligentPlanning
 				return base.Prize;
 			}
 			string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+			bool flag = false;
 			try
 			{
 				string prize;
@@ -204,6 +205,7 @@ namespace IntelligentPlanning
 					{
 					}
 					base.Prize = (System.Convert.ToDouble(value) + num * 2.0 * 10.0).ToString();
+					flag = true;
 				}
 			}
 			catch
@@ -212,10 +214,16 @@ namespace IntelligentPlanning
 			string text2;
 			if (this.GetMixPrize(pType, playName, base.Prize, out text2))
 			{
-				PrizeStorage.Add(key, text2);
+				if (flag)
+				{
+					PrizeStorage.Add(key, text2);
+				}
 				return text2;
 			}
-			PrizeStorage.Add(key, Prize);
+			if (flag)
+			{
+				PrizeStorage.Add(key, Prize);
+			}
 			return base.GetPrize(pType, playName);
 		}
 
@@ -282,7 +290,7 @@ namespace IntelligentPlanning
 				string data = JsonConvert.SerializeObject(ddCgLoginRequest);
 				HttpHelper.GetResponse1(ref text, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", data, this.GetLine(), 10000, "UTF-8", true, "", false);
 				DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(text);
-				if (ddCgLoginResponse.Success)
+				if (ddCgLoginResponse?.Success == true)
 				{
 					CgHelper.DoCgLogin(ddCgLoginResponse.LoginUrl, false);
 				}
@@ -333,7 +341,7 @@ namespace IntelligentPlanning
 				string text2 = "";
 				string key = this.GetKey(text, Key);
 				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + key);
-				string pPostdata = string.Format("(\"LoginId\":\"{0}\",\"Password\":\"{1}\",\"AuthCode\":\"" + text3 + "\")", pID, pW);
+				string pPostdata = string.Format("(\"LoginId\":{0},\"Password\":{1},\"AuthCode\":\"" + text3 + "\")", JsonConvert.ToString(pID), JsonConvert.ToString(pW));
 				pPostdata = this.ReplacePostdataChar(pPostdata);
 				HttpHelper.GetResponse1(ref text2, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
 				if (!(result = text2.Contains("\"Result\":0")))

@@ -177,6 +177,7 @@ namespace IntelligentPlanning
                 {
                     return val;
                 }
+                Prize = "";
                 string lotteryIdent = GetBetsLotteryID(pType);
                 string gameId = GetPlayMethodID(pType, playName);
                 string url = string.Format("{0}/lottery?ident={1}", GetLine(), lotteryIdent);
@@ -260,6 +261,7 @@ namespace IntelligentPlanning
                 if (playName.Contains("大小单双"))
                 {
                     pNumberList = pNumberList.FirstOrDefault().Split('-').ToList();
+                    numberList = string.Join("|", pNumberList.ToArray());
                 }
                 else
                 {
@@ -495,10 +497,10 @@ namespace IntelligentPlanning
                         betLink = "ssc_n5_haoshichengshuang";
                         break;
                     case "大小单双前二大小单双":
-                        betLink = "ssc_h2_daxiaodanshuang";
+                        betLink = "ssc_q2_daxiaodanshuang";
                         break;
                     case "大小单双后二大小单双":
-                        betLink = "ssc_q2_daxiaodanshuang";
+                        betLink = "ssc_h2_daxiaodanshuang";
                         break;
                     case "任四直选和值":
                         betLink = "ssc_rx4_zhixuan_hezhi";
@@ -768,6 +770,7 @@ namespace IntelligentPlanning
                 WebLogAgent.Error(pHint);
                 WebLogAgent.Error(exception1.ToString());
                 pHint = "系统异常(exception)";
+                return false;
             }
             pHint = "登入失败 (" + hint + ")";
             return false;

@@ -73,6 +73,7 @@ namespace IntelligentPlanning
 				return this.Prize;
 			}
 			string text = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+			bool flag = false;
 			try
 			{
 				if (AppState.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
@@ -139,6 +140,7 @@ namespace IntelligentPlanning
 					{
 					}
 					this.Prize = (Convert.ToDouble(text3) + num * 2.0 * 10.0).ToString();
+					flag = true;
 				}
 			}
 			catch
@@ -147,10 +149,16 @@ namespace IntelligentPlanning
 			string mixPrize;
 			if (this.GetMixPrize(pType, playName, this.Prize, out mixPrize))
 			{
-				this.PrizeStorage.Add(text, mixPrize);
+				if (flag)
+				{
+					this.PrizeStorage.Add(text, mixPrize);
+				}
 				return mixPrize;
 			}
-			this.PrizeStorage.Add(text, this.Prize);
+			if (flag)
+			{
+				this.PrizeStorage.Add(text, this.Prize);
+			}
 			return base.GetPrize(pType, playName);
 		}
 
@@ -285,8 +293,8 @@ namespace IntelligentPlanning
 				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + text2);
 				StringBuilder stringBuilder = new StringBuilder();
 				stringBuilder.Append("{");
-				stringBuilder.Append("\"LoginId\":\"" + pID + "\",");
-				stringBuilder.Append("\"Password\":\"" + pW + "\",");
+				stringBuilder.Append("\"LoginId\":" + JsonConvert.ToString(pID) + ",");
+				stringBuilder.Append("\"Password\":" + JsonConvert.ToString(pW) + ",");
 				stringBuilder.Append("\"AuthCode\":\"" + text3 + "\"");
 				stringBuilder.Append("}");
 				string pBodyData = stringBuilder.ToString();
@@ -314,7 +322,7 @@ namespace IntelligentPlanning
 						};
 						HttpHelper.GetResponse1(ref responseResult, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", JsonConvert.SerializeObject(ddCgLoginRequest), this.GetLine(), 10000, "UTF-8", true, "", false);
 						DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(responseResult);
-						if (ddCgLoginResponse.Success)
+						if (ddCgLoginResponse?.Success == true)
 						{
 							CgHelper.DoCgLogin(ddCgLoginResponse.LoginUrl, false);
 						}
@@ -328,6 +336,7 @@ namespace IntelligentPlanning
 			}
 			catch (Exception ex)
 			{
+				flag = false;
 				pHint = "系统异常(exception)";
 				WebLog.WebLogAgent.Error("系统异常(exception) " + ex.ToString());
 			}

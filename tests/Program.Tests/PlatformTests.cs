@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using IntelligentPlanning;
 using PlatformServer;
 using Xunit;
@@ -62,6 +63,12 @@ namespace Program.Tests
             PTBase dd = Open("BettingPlatform", PlatformFamily.DD);
             string hint = "";
             Assert.True(dd.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            // A lookup the platform refuses is not kept: the next one asks again.
+            string token = HttpHelper.BetsTokenValue;
+            HttpHelper.BetsTokenValue = "Bearer none";
+            dd.GetPrize(LotteryType.CQSSC, "定位胆万位");
+            HttpHelper.BetsTokenValue = token;
+            Assert.Equal("19.5", dd.GetPrize(LotteryType.CQSSC, "定位胆万位"));
             string[] dragonTiger = dd.GetPrize(LotteryType.CQSSC, "龙虎万千").Split(':');
             Assert.Equal(3, dragonTiger.Length);
             Assert.Equal(dragonTiger[0], dragonTiger[1]);
@@ -155,6 +162,67 @@ namespace Program.Tests
             Assert.Equal("11", new KeyLookupPlatformBase().GetBetsLotteryID(LotteryType.CQSSC));
             Assert.Equal("500", new FixedIdPlatform().GetBetsLotteryID(LotteryType.TXFFC));
             Assert.Equal("500", new MappingLookupPlatform().GetBetsLotteryID(LotteryType.TXFFC));
+        }
+
+        [Fact]
+        public void APasswordWithFormCharactersLogsInOnTheFormLogin()
+        {
+            UseLottery("CQSSC");
+            Account account = server.GetBook(PlatformFamily.GD).Login("form" + Guid.NewGuid().ToString("N").Substring(0, 8), AccountBook.DemoPassword);
+            account.Password = "1&2+3 4";
+            string hint = "";
+            Assert.True(Open("KeyLookupPlatformBase", PlatformFamily.GD).LoginMain(account.Name, account.Password, ref hint), hint);
+        }
+
+        [Fact]
+        public void V6LotteryIdFallsBackToTheMappingAndARefusedRefreshKeepsTheSession()
+        {
+            UseLottery("V6TRXFFC", "TXFFC", "7");
+            PTBase v6 = Open("LotteryV6Platform", PlatformFamily.V6);
+            string hint = "";
+            Assert.True(v6.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            // The prize lookup reads the platform's games; a lottery that is not one of them takes the mapping's id.
+            v6.GetPrize(LotteryType.V6TRXFFC, "定位胆万位");
+            Assert.Equal("6", v6.GetBetsLotteryID(LotteryType.V6TRXFFC));
+            UseLottery("TXFFC", "TXFFC", "7");
+            Assert.Equal("7", v6.GetBetsLotteryID(LotteryType.TXFFC));
+
+            string token = HttpHelper.BetsTokenValue;
+            typeof(LotteryV6Platform).GetProperty("RefreshToken", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "none");
+            typeof(LotteryV6Platform).GetProperty("ExpireTime", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, DateTime.MinValue);
+            v6.DoRefreshToken();
+            Assert.Equal(token, HttpHelper.BetsTokenValue);
+        }
+
+        [Fact]
+        public void SizeParityOfTwoPlacesIsBetOnItsPlaces()
+        {
+            UseLottery("TXFFC", "TXFFC", "1");
+            PTBase pt = Open("LotteryPlatform2", PlatformFamily.TMYL3);
+            string hint = "";
+            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            foreach (string[] play in new[] { new[] { "前二", "q2" }, new[] { "后二", "h2" } })
+            {
+                Assert.True(pt.BetsMain(Plan("大小单双", play[0] + "大小单双", "大-单"), ref hint), hint);
+                BetRecord bet = server.GetBook(PlatformFamily.TMYL3).Bets.Last();
+                Assert.Equal("ssc_" + play[1] + "_daxiaodanshuang 大|单", bet.PlayId + " " + bet.Numbers);
+            }
+        }
+
+        [Fact]
+        public void AUsdtBetKeepsThePlansMoneyUnit()
+        {
+            UseLottery("TXFFC", "TXFFC", "1");
+            PTBase pt = Open("SettlementBetPlatform", PlatformFamily.AccountBalance);
+            string hint = "";
+            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            AppStatus.BalanceType = "11";
+            SCPlan plan = Plan("定位胆", "万位", "1", "2");
+            plan.Money = 0.1;
+            Assert.True(pt.BetsMain(plan, ref hint), hint);
+            AppStatus.BalanceType = "";
+            // 2 bets at 2 times of 0.1 yuan, in USDT at 7.1 yuan.
+            Assert.Equal(Math.Round(0.1m / 7.1m, 9) * 4, server.GetBook(PlatformFamily.AccountBalance).Bets.Last().Stake);
         }
 
         [Fact]
