@@ -100,6 +100,14 @@ namespace Program.Tests
             return pt;
         }
 
+        private PTBase LogIn(string id, PlatformFamily family)
+        {
+            PTBase pt = Open(id, family);
+            string hint = "";
+            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            return pt;
+        }
+
         /// <summary> A one-draw plan as the window builds it from a scheme: one group "0", 1 yuan a bet, times 2. </summary>
         private static SCPlan Plan(string playType, string playName, params string[] numbers)
         {
@@ -178,9 +186,7 @@ namespace Program.Tests
         public void V6LotteryIdFallsBackToTheMappingAndARefusedRefreshKeepsTheSession()
         {
             UseLottery("V6TRXFFC", "TXFFC", "7");
-            PTBase v6 = Open("LotteryV6Platform", PlatformFamily.V6);
-            string hint = "";
-            Assert.True(v6.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
+            PTBase v6 = LogIn("LotteryV6Platform", PlatformFamily.V6);
             // The prize lookup reads the platform's games; a lottery that is not one of them takes the mapping's id.
             v6.GetPrize(LotteryType.V6TRXFFC, "定位胆万位");
             Assert.Equal("6", v6.GetBetsLotteryID(LotteryType.V6TRXFFC));
@@ -198,9 +204,8 @@ namespace Program.Tests
         public void SizeParityOfTwoPlacesIsBetOnItsPlaces()
         {
             UseLottery("TXFFC", "TXFFC", "1");
-            PTBase pt = Open("LotteryPlatform2", PlatformFamily.TMYL3);
+            PTBase pt = LogIn("LotteryPlatform2", PlatformFamily.TMYL3);
             string hint = "";
-            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
             foreach (string[] play in new[] { new[] { "前二", "q2" }, new[] { "后二", "h2" } })
             {
                 Assert.True(pt.BetsMain(Plan("大小单双", play[0] + "大小单双", "大-单"), ref hint), hint);
@@ -213,9 +218,8 @@ namespace Program.Tests
         public void AUsdtBetKeepsThePlansMoneyUnit()
         {
             UseLottery("TXFFC", "TXFFC", "1");
-            PTBase pt = Open("SettlementBetPlatform", PlatformFamily.AccountBalance);
+            PTBase pt = LogIn("SettlementBetPlatform", PlatformFamily.AccountBalance);
             string hint = "";
-            Assert.True(pt.LoginMain(AccountBook.DemoUser, AccountBook.DemoPassword, ref hint), hint);
             AppStatus.BalanceType = "11";
             SCPlan plan = Plan("定位胆", "万位", "1", "2");
             plan.Money = 0.1;
