@@ -141,7 +141,7 @@ namespace IntelligentPlanning
 				return base.Prize;
 			}
 			string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
-			bool flag = false;
+			bool prizeRead = false;
 			try
 			{
 				string prize;
@@ -205,7 +205,7 @@ namespace IntelligentPlanning
 					{
 					}
 					base.Prize = (System.Convert.ToDouble(value) + num * 2.0 * 10.0).ToString();
-					flag = true;
+					prizeRead = true;
 				}
 			}
 			catch
@@ -214,13 +214,13 @@ namespace IntelligentPlanning
 			string text2;
 			if (this.GetMixPrize(pType, playName, base.Prize, out text2))
 			{
-				if (flag)
+				if (prizeRead)
 				{
 					PrizeStorage.Add(key, text2);
 				}
 				return text2;
 			}
-			if (flag)
+			if (prizeRead)
 			{
 				PrizeStorage.Add(key, Prize);
 			}

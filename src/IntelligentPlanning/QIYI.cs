@@ -73,7 +73,7 @@ namespace IntelligentPlanning
 				return this.Prize;
 			}
 			string text = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
-			bool flag = false;
+			bool prizeRead = false;
 			try
 			{
 				if (AppState.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
@@ -140,7 +140,7 @@ namespace IntelligentPlanning
 					{
 					}
 					this.Prize = (Convert.ToDouble(text3) + num * 2.0 * 10.0).ToString();
-					flag = true;
+					prizeRead = true;
 				}
 			}
 			catch
@@ -149,13 +149,13 @@ namespace IntelligentPlanning
 			string mixPrize;
 			if (this.GetMixPrize(pType, playName, this.Prize, out mixPrize))
 			{
-				if (flag)
+				if (prizeRead)
 				{
 					this.PrizeStorage.Add(text, mixPrize);
 				}
 				return mixPrize;
 			}
-			if (flag)
+			if (prizeRead)
 			{
 				this.PrizeStorage.Add(text, this.Prize);
 			}

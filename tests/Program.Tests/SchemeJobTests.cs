@@ -209,7 +209,7 @@ namespace Program.Tests
             AddScheme("甲", "01234");
             Handle("Ckb_AddBTFN_Click", Input("倍投1"));
             // Agreeing to clear and then choosing no folder clears nothing.
-            Handle("Ckb_ImportScheme_Click", Ok, form => form.DialogResult = DialogResult.Cancel);
+            Handle("Ckb_ImportScheme_Click", Ok, Cancel);
             Assert.Contains("甲", AppState.list_8);
             string folder = Path.Combine(Path.GetTempPath(), "SchemeExport");
             if (Directory.Exists(folder))
@@ -295,7 +295,7 @@ namespace Program.Tests
             // Agreeing to clear and then declining the download keeps the schemes.
             List<string> own = AppState.list_8.ToList();
             Assert.NotEmpty(own);
-            Answer(() => Click(Get<CheckBox>("Ckb_ShareScheme")), Ok, form => form.DialogResult = DialogResult.Cancel);
+            Answer(() => Click(Get<CheckBox>("Ckb_ShareScheme")), Ok, Cancel);
             Assert.Equal(own, AppState.list_8);
             Answer(() => Click(Get<CheckBox>("Ckb_ShareScheme")), Ok, Ok, Ok);
             Assert.True(AppState.scaccountData_0.SchemeDic["甲"].IsViewFNEncrypt);

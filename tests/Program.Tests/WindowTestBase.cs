@@ -106,7 +106,7 @@ namespace Program.Tests
                             {
                                 unexpected.Add(form.Text);
                             }
-                            form.BeginInvoke(queue.Count > 0 ? queue.Dequeue() : f => f.DialogResult = DialogResult.Cancel, form);
+                            form.BeginInvoke(queue.Count > 0 ? queue.Dequeue() : Cancel, form);
                         }
                     }
                 };
@@ -129,6 +129,11 @@ namespace Program.Tests
         protected static void Ok(Form form)
         {
             form.DialogResult = DialogResult.OK;
+        }
+
+        protected static void Cancel(Form form)
+        {
+            form.DialogResult = DialogResult.Cancel;
         }
 
         protected static void Click(Control control)
