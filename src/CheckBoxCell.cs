@@ -8,8 +8,8 @@ using System.Drawing;
 /// </summary>
 class CheckBoxCell : DataGridViewCheckBoxCell
 {
-    private bool bytouch;
-    private Rectangle rectangle;
+    private bool mouseOverBox;
+    private Rectangle checkBoxRect;
     /// <summary>
     /// Convert.ToBoolean turns a null Value into false. A string Value must read "True" or "False",
     /// or it throws.
@@ -29,7 +29,7 @@ class CheckBoxCell : DataGridViewCheckBoxCell
     public CheckBoxCell()
         : base()
     {
-        bytouch = false;
+        mouseOverBox = false;
     }
     public HeaderCheckBoxColumn GetOwningColumn()
     {
@@ -40,7 +40,7 @@ class CheckBoxCell : DataGridViewCheckBoxCell
         // Body cells have only two states and never show the mixed glyph.
         if (!Checked)
         {
-            if (bytouch)
+            if (mouseOverBox)
             {
                 return CheckBoxState.UncheckedHot;
             }
@@ -51,7 +51,7 @@ class CheckBoxCell : DataGridViewCheckBoxCell
         }
         else
         {
-            if (!bytouch)
+            if (!mouseOverBox)
             {
                 return CheckBoxState.CheckedNormal;
             }
@@ -82,27 +82,27 @@ class CheckBoxCell : DataGridViewCheckBoxCell
             graphics.FillRectangle(brush, cellBounds.X, cellBounds.Y, cellBounds.Width, cellBounds.Height);
         PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
 
-        rectangle = GetCheckBoxRect(
+        checkBoxRect = GetCheckBoxRect(
             cellBounds,
             CheckBoxRenderer.GetGlyphSize(graphics, GetCheckBoxState()));
 
         CheckBoxRenderer.DrawCheckBox(graphics,
-            new Point(cellBounds.X + rectangle.X,
-                cellBounds.Y + rectangle.Y),
+            new Point(cellBounds.X + checkBoxRect.X,
+                cellBounds.Y + checkBoxRect.Y),
             GetCheckBoxState());
 
     }
 
     protected override void OnMouseMove(DataGridViewCellMouseEventArgs e)
     {
-        bytouch = IsOnCheckBox(e.Location);
+        mouseOverBox = IsOnCheckBox(e.Location);
         this.DataGridView.InvalidateCell(this);
 
     }
 
     protected override void OnMouseLeave(int rowIndex)
     {
-        bytouch = false;
+        mouseOverBox = false;
         this.DataGridView.InvalidateCell(this);
     }
 
@@ -135,6 +135,6 @@ class CheckBoxCell : DataGridViewCheckBoxCell
 
     private bool IsOnCheckBox(Point point)
     {
-        return rectangle.Contains(point);
+        return checkBoxRect.Contains(point);
     }
 }

@@ -13,22 +13,22 @@ class CheckBoxHeaderCell : DataGridViewColumnHeaderCell
     /// <summary>
     /// True while the mouse is over the glyph. It selects the Hot check box states.
     /// </summary>
-    private bool bytouch;
+    private bool mouseOverBox;
     /// <summary>
     /// Stored by Paint relative to the cell's top-left corner, which matches the cell-relative
     /// e.Location used in hit tests. Before the first paint it is empty, so no click counts as on
     /// the box.
     /// </summary>
-    private Rectangle rectangle;
+    private Rectangle checkBoxRect;
     public bool AllowMixed;
 
-    public CheckBoxHeaderCell(bool showcheckbox, CheckState checkedstate, bool allowMixed)
+    public CheckBoxHeaderCell(bool showCheckBox, CheckState checkState, bool allowMixed)
         : base()
     {
-        ShowCheckBox = showcheckbox;
-        CheckState = checkedstate;
+        ShowCheckBox = showCheckBox;
+        CheckState = checkState;
         this.AllowMixed = allowMixed;
-        bytouch = false;
+        mouseOverBox = false;
     }
 
     public HeaderCheckBoxColumn GetOwningColumn()
@@ -41,7 +41,7 @@ class CheckBoxHeaderCell : DataGridViewColumnHeaderCell
         switch (CheckState)
         {
             case CheckState.Unchecked:
-                if (bytouch)
+                if (mouseOverBox)
                 {
                     return CheckBoxState.UncheckedHot;
                 }
@@ -50,7 +50,7 @@ class CheckBoxHeaderCell : DataGridViewColumnHeaderCell
                     return CheckBoxState.UncheckedNormal;
                 }
             case CheckState.Checked:
-                if (!bytouch)
+                if (!mouseOverBox)
                 {
                     return CheckBoxState.CheckedNormal;
                 }
@@ -60,7 +60,7 @@ class CheckBoxHeaderCell : DataGridViewColumnHeaderCell
                 }
             // Indeterminate is drawn with the mixed glyph.
             default:
-                if (!bytouch)
+                if (!mouseOverBox)
                 {
                     return CheckBoxState.MixedNormal;
                 }
@@ -86,26 +86,26 @@ class CheckBoxHeaderCell : DataGridViewColumnHeaderCell
 
         if (ShowCheckBox)
         {
-            rectangle = GetCheckBoxRect(
+            checkBoxRect = GetCheckBoxRect(
                 cellBounds,
                 CheckBoxRenderer.GetGlyphSize(graphics, GetCheckBoxState()));
 
             CheckBoxRenderer.DrawCheckBox(graphics,
-                new Point(cellBounds.X + rectangle.X,
-                    cellBounds.Y + rectangle.Y),
+                new Point(cellBounds.X + checkBoxRect.X,
+                    cellBounds.Y + checkBoxRect.Y),
                 GetCheckBoxState());
         }
     }
 
     protected override void OnMouseMove(DataGridViewCellMouseEventArgs e)
     {
-        bytouch = IsOnCheckBox(e.Location);
+        mouseOverBox = IsOnCheckBox(e.Location);
         this.DataGridView.InvalidateCell(this);
     }
 
     protected override void OnMouseLeave(int rowIndex)
     {
-        bytouch = false;
+        mouseOverBox = false;
         this.DataGridView.InvalidateCell(this);
     }
 
@@ -149,6 +149,6 @@ class CheckBoxHeaderCell : DataGridViewColumnHeaderCell
     }
     private bool IsOnCheckBox(Point point)
     {
-        return rectangle.Contains(point);
+        return checkBoxRect.Contains(point);
     }
 }

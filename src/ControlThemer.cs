@@ -51,10 +51,10 @@ class ControlThemer
                 {
                     continue;
                 }
-                c.MouseDown += new System.Windows.Forms.MouseEventHandler(m_MouseDown);
-                c.MouseEnter += new System.EventHandler(m_MouseEnter);
-                c.MouseLeave += new System.EventHandler(m_MouseLeave);
-                c.MouseUp += new MouseEventHandler(m_MouseUp);
+                c.MouseDown += new System.Windows.Forms.MouseEventHandler(OnControlMouseDown);
+                c.MouseEnter += new System.EventHandler(OnControlMouseEnter);
+                c.MouseLeave += new System.EventHandler(OnControlMouseLeave);
+                c.MouseUp += new MouseEventHandler(OnControlMouseUp);
 
                 String pKey = c.Tag.ToString();
                 c.BackgroundImage = LoadImage(pKey);
@@ -63,34 +63,34 @@ class ControlThemer
         }
     }
 
-    public static void ApplyButtonStyle(Control control_0)
+    public static void ApplyButtonStyle(Control pControl)
     {
-        (control_0 as Button).FlatStyle = FlatStyle.Flat;
-        (control_0 as Button).FlatAppearance.CheckedBackColor = (control_0 as Button).FlatAppearance.MouseOverBackColor = (control_0 as Button).FlatAppearance.MouseDownBackColor = Color.Transparent;
-        (control_0 as Button).ForeColor = AppState.color_1;
+        (pControl as Button).FlatStyle = FlatStyle.Flat;
+        (pControl as Button).FlatAppearance.CheckedBackColor = (pControl as Button).FlatAppearance.MouseOverBackColor = (pControl as Button).FlatAppearance.MouseDownBackColor = Color.Transparent;
+        (pControl as Button).ForeColor = AppState.WhiteColor;
         // An empty Tag keeps the mouse handlers from failing on Tag.ToString(). With an empty key,
         // LoadImage returns null and the background image is cleared.
-        if ((control_0 as Button).Tag == null)
+        if ((pControl as Button).Tag == null)
         {
-            (control_0 as Button).Tag = DefaultTag();
+            (pControl as Button).Tag = DefaultTag();
         }
     }
-    public static void ApplyLabelStyle(Control control_0)
+    public static void ApplyLabelStyle(Control pControl)
     {
-        (control_0 as Label).ForeColor = AppState.color_1;
+        (pControl as Label).ForeColor = AppState.WhiteColor;
     }
 
-    public static void ApplyRadioStyle(Control control_0)
+    public static void ApplyRadioStyle(Control pControl)
     {
-        (control_0 as RadioButton).FlatStyle = FlatStyle.Flat;
-        (control_0 as RadioButton).FlatAppearance.CheckedBackColor = (control_0 as RadioButton).FlatAppearance.MouseOverBackColor = (control_0 as RadioButton).FlatAppearance.MouseDownBackColor = Color.Transparent;
-        (control_0 as RadioButton).ForeColor = AppState.color_1;
-        if ((control_0 as RadioButton).Tag == null)
+        (pControl as RadioButton).FlatStyle = FlatStyle.Flat;
+        (pControl as RadioButton).FlatAppearance.CheckedBackColor = (pControl as RadioButton).FlatAppearance.MouseOverBackColor = (pControl as RadioButton).FlatAppearance.MouseDownBackColor = Color.Transparent;
+        (pControl as RadioButton).ForeColor = AppState.WhiteColor;
+        if ((pControl as RadioButton).Tag == null)
         {
-            (control_0 as RadioButton).Tag = DefaultTag();
+            (pControl as RadioButton).Tag = DefaultTag();
         }
-        (control_0 as RadioButton).FlatAppearance.BorderSize = 0;
-        (control_0 as RadioButton).CheckedChanged += new System.EventHandler(OnRadioCheckedChanged);
+        (pControl as RadioButton).FlatAppearance.BorderSize = 0;
+        (pControl as RadioButton).CheckedChanged += new System.EventHandler(OnRadioCheckedChanged);
     }
 
     /// <summary>
@@ -106,133 +106,133 @@ class ControlThemer
         // leave and up handlers keep to this rule.
         rb.BackgroundImage?.Dispose();
         rb.BackgroundImage = rb.Checked ? GetStateImage(pKey, ImageState.FocusDown) : GetStateImage(pKey, ImageState.Normal);
-        rb.ForeColor = rb.Checked ? AppState.color_7 : AppState.color_1;
+        rb.ForeColor = rb.Checked ? AppState.CheckedRadioColor : AppState.WhiteColor;
     }
 
     /// <summary>
     /// Description:鼠标监听
     /// </summary>
-    /// <param name="control_0"></param>
-    /// <param name="eventArgs_0"></param>
-    private static void m_MouseEnter(object control_0, EventArgs eventArgs_0)
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private static void OnControlMouseEnter(object sender, EventArgs e)
     {
-        Control tClock_ = (control_0 as Control);
-        String pKey = tClock_.Tag.ToString();
-        Bitmap pBitmap = GetStateImage(pKey, ImageState.FocusOver);
+        Control control = (sender as Control);
+        String pKey = control.Tag.ToString();
+        Bitmap image = GetStateImage(pKey, ImageState.FocusOver);
         // A checked radio button keeps FocusDown while hovered, so hovering does not hide its
         // checked look.
-        if (tClock_ is RadioButton)
+        if (control is RadioButton)
         {
-            RadioButton rb = (control_0 as RadioButton);
+            RadioButton rb = (sender as RadioButton);
             if (rb.Checked)
-                pBitmap = GetStateImage(pKey, ImageState.FocusDown);
+                image = GetStateImage(pKey, ImageState.FocusDown);
         }
-        tClock_.BackgroundImage?.Dispose();
-        tClock_.BackgroundImage = pBitmap;
-        tClock_.Invalidate();
+        control.BackgroundImage?.Dispose();
+        control.BackgroundImage = image;
+        control.Invalidate();
     }
 
     /// <summary>
     /// Description:鼠标监听
     /// </summary>
-    /// <param name="control_0"></param>
-    /// <param name="eventArgs_0"></param>
-    private static void m_MouseLeave(object control_0, EventArgs eventArgs_0)
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private static void OnControlMouseLeave(object sender, EventArgs e)
     {
-        Control tClock_ = (control_0 as Control);
-        String pKey = (control_0 as Control).Tag.ToString();
-        Bitmap pBitmap = GetStateImage(pKey, ImageState.Normal);
-        if (tClock_ is RadioButton)
+        Control control = (sender as Control);
+        String pKey = (sender as Control).Tag.ToString();
+        Bitmap image = GetStateImage(pKey, ImageState.Normal);
+        if (control is RadioButton)
         {
-            RadioButton rb = (control_0 as RadioButton);
+            RadioButton rb = (sender as RadioButton);
             if (rb.Checked)
-                pBitmap = GetStateImage(pKey, ImageState.FocusDown);
+                image = GetStateImage(pKey, ImageState.FocusDown);
         }
-        tClock_.BackgroundImage?.Dispose();
-        tClock_.BackgroundImage = pBitmap;
-        tClock_.Invalidate();
+        control.BackgroundImage?.Dispose();
+        control.BackgroundImage = image;
+        control.Invalidate();
     }
     /// <summary>
     /// Description:鼠标监听
     /// </summary>
-    /// <param name="control_0"></param>
-    /// <param name="mouseEventArgs_0"></param>
-    private static void m_MouseDown(object control_0, MouseEventArgs mouseEventArgs_0)
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private static void OnControlMouseDown(object sender, MouseEventArgs e)
     {
-        Control tClock_ = (control_0 as Control);
-        String pKey = tClock_.Tag.ToString();
+        Control control = (sender as Control);
+        String pKey = control.Tag.ToString();
         // Every themed control shows FocusDown while pressed, checked or not.
-        tClock_.BackgroundImage?.Dispose();
-        tClock_.BackgroundImage = GetStateImage(pKey, ImageState.FocusDown);
-        tClock_.Invalidate();
+        control.BackgroundImage?.Dispose();
+        control.BackgroundImage = GetStateImage(pKey, ImageState.FocusDown);
+        control.Invalidate();
         return;
     }
     /// <summary>
     /// Description:鼠标监听
     /// </summary>
-    /// <param name="control_0"></param>
-    /// <param name="mouseEventArgs_0"></param>
-    private static void m_MouseUp(object control_0, MouseEventArgs mouseEventArgs_0)
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private static void OnControlMouseUp(object sender, MouseEventArgs e)
     {
-        Control tClock_ = (control_0 as Control);
-        String pKey = tClock_.Tag.ToString();
+        Control control = (sender as Control);
+        String pKey = control.Tag.ToString();
         // On release, a checked radio button goes back to FocusDown, not Normal.
-        Bitmap pBitmap = GetStateImage(pKey, ImageState.Normal);
-        if (tClock_ is RadioButton)
+        Bitmap image = GetStateImage(pKey, ImageState.Normal);
+        if (control is RadioButton)
         {
-            RadioButton rb = (control_0 as RadioButton);
+            RadioButton rb = (sender as RadioButton);
             if (rb.Checked)
-                pBitmap = GetStateImage(pKey, ImageState.FocusDown);
+                image = GetStateImage(pKey, ImageState.FocusDown);
         }
-        tClock_.BackgroundImage?.Dispose();
-        tClock_.BackgroundImage = pBitmap;
-        tClock_.Invalidate();
+        control.BackgroundImage?.Dispose();
+        control.BackgroundImage = image;
+        control.Invalidate();
     }
 
     /// <summary>
     /// 根据图片名获取图片
     /// </summary>
-    /// <param name="ImageName">图片名</param>
+    /// <param name="pImageName">图片名</param>
     /// <returns></returns>
-    public static Bitmap LoadImage(String ImageName)
+    public static Bitmap LoadImage(String pImageName)
     {
         // A null or empty name gives null, and GetStateImage passes that on.
         // ResourceManager.GetObject also gives null for a name it does not hold. A resource that
         // is not a Bitmap makes the cast throw.
-        if (ImageName == null || ImageName == "")
+        if (pImageName == null || pImageName == "")
             return null;
 
-        Bitmap b = (Bitmap)IntelligentPlanning.Properties.Resources.ResourceManager_0.GetObject(ImageName);
+        Bitmap b = (Bitmap)IntelligentPlanning.Properties.Resources.ResourceManager.GetObject(pImageName);
 
         return b;
     }
     /// <summary>
     /// 根据图片名及图片指针类型获取图片
     /// </summary>
-    /// <param name="ImageName">图片名</param>
-    /// <param name="eImagePointer">图片指针类型</param>
+    /// <param name="pImageName">图片名</param>
+    /// <param name="pState">图片指针类型</param>
     /// <returns></returns>
-    public static Bitmap GetStateImage(String ImageName, ImageState eImagePointer)
+    public static Bitmap GetStateImage(String pImageName, ImageState pState)
     {
-        Bitmap pBitmap = LoadImage(ImageName);
-        if (pBitmap == null)
+        Bitmap strip = LoadImage(pImageName);
+        if (strip == null)
             return null;
-        int X方向 = 0;
-        switch (eImagePointer)
+        int frameIndex = 0;
+        switch (pState)
         {
-            case ImageState.Normal: X方向 = 0; break;
-            case ImageState.FocusOver: X方向 = 1; break;
-            case ImageState.FocusDown: X方向 = 2; break;
-            case ImageState.Selected: X方向 = 3; break;
+            case ImageState.Normal: frameIndex = 0; break;
+            case ImageState.FocusOver: frameIndex = 1; break;
+            case ImageState.FocusDown: frameIndex = 2; break;
+            case ImageState.Selected: frameIndex = 3; break;
         }
         // The strip is split into four equal frames. For a 200 px strip, frames are 50 px wide and
         // FocusDown starts at x = 100. Integer division drops leftover pixels at the right edge.
-        int width = pBitmap.Width / 4;
-        Rectangle rectangle = new Rectangle(X方向 * width, 0, width, pBitmap.Height);
+        int width = strip.Width / 4;
+        Rectangle rectangle = new Rectangle(frameIndex * width, 0, width, strip.Height);
         // Each call returns a new bitmap cut from the strip, in the strip's pixel format; the
         // strip itself is released.
-        Bitmap frame = pBitmap.Clone(rectangle, pBitmap.PixelFormat);
-        pBitmap.Dispose();
+        Bitmap frame = strip.Clone(rectangle, strip.PixelFormat);
+        strip.Dispose();
         return frame;
     }
 }

@@ -19,17 +19,17 @@ internal class FollowPlanHelper
   /// </summary>
   static FollowPlanHelper()
   {
-    FollowPlanHelper.RequestReferer = AppState.eixmymJvhb();
-    FollowPlanHelper.ServiceBaseUrl = AppState.smethod_9();
+    FollowPlanHelper.RequestReferer = AppState.GetShareReferer();
+    FollowPlanHelper.ServiceBaseUrl = AppState.GetShareUrl();
   }
 
   public static string GetRandomValue()
   {
     string postData = string.Empty;
     string response = string.Empty;
-    IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, string.Format(string.Format("{0}/getRandom", FollowPlanHelper.ServiceBaseUrl)), "GET", postData, FollowPlanHelper.RequestReferer, 5000);
-    // Any reply that HelperUtils.smethod_182 rejects, including an empty one, becomes "0".
-    return HelperUtils.smethod_182(response) ? response : "0";
+    IntelligentPlanning.HttpHelper.GetShareResponse(ref response, string.Format(string.Format("{0}/getRandom", FollowPlanHelper.ServiceBaseUrl)), "GET", postData, FollowPlanHelper.RequestReferer, 5000);
+    // Any reply that HelperUtils.IsNumber rejects, including an empty one, becomes "0".
+    return HelperUtils.IsNumber(response) ? response : "0";
   }
 
   public static bool UploadSharePlanList(IntelligentPlanning.ConfigurationStatus.AutoBets autoBets, List<IntelligentPlanning.ConfigurationStatus.SCPlan> planList, ref string errorMessage)
@@ -37,7 +37,7 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addSharePlanListCache", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
@@ -65,12 +65,12 @@ internal class FollowPlanHelper
             break;
           }
         }
-        IntelligentPlanning.ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0.LotteryDic[autoBets.LotteryID];
+        IntelligentPlanning.ConfigurationStatus.LotteryConfig lottery = AppState.Config.LotteryDic[autoBets.LotteryID];
         // The cache time is one lottery interval times 60 plus 60, e.g. GetInterval 5 gives 5 * 60
         // + 60 = 360.
         int pCacheTime = lottery.GetInterval * 60 + 60;
-        IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddSharePlanListRequest<string, string, string, string, string, string, string, int>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, HelperUtils.smethod_95(list, "$"), userList, pCacheTime), sendUrl, AppState.int_5);
-        flag = HelperUtils.smethod_178(response);
+        IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new AddSharePlanListRequest<string, string, string, string, string, string, string, int>(AppState.AccountData.SendUserID, AppState.AccountData.AppName, AppState.CurrentPT.PTID, autoBets.LotteryID, autoBets.Expect, HelperUtils.JoinList(list, "$"), userList, pCacheTime), sendUrl, AppState.DefaultTimeout);
+        flag = HelperUtils.IsShareSuccess(response);
         // The service marks errors with this prefix. The message kept is the reply with every
         // occurrence of the prefix removed.
         if (response.Contains("【错误】-"))
@@ -101,12 +101,12 @@ internal class FollowPlanHelper
     try
     {
       string empty = string.Empty;
-      string userList = HelperUtils.smethod_220(empty);
+      string userList = HelperUtils.GetUserList(empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addSharePlanState", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddSharePlanStateRequest<string, string, string, string, string, string, int, bool, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, IntelligentPlanning.ConfigurationStatus.ShareBets.GetEncodeShareCode(empty), AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, state, enabled, userList), sendUrl, AppState.int_5);
-      flag = HelperUtils.smethod_178(response);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new AddSharePlanStateRequest<string, string, string, string, string, string, int, bool, string>(AppState.AccountData.SendUserID, AppState.AccountData.AppName, IntelligentPlanning.ConfigurationStatus.ShareBets.GetEncodeShareCode(empty), AppState.CurrentPT.PTID, autoBets.LotteryID, autoBets.Expect, state, enabled, userList), sendUrl, AppState.DefaultTimeout);
+      flag = HelperUtils.IsShareSuccess(response);
       return flag;
     }
     catch
@@ -120,14 +120,14 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string response = string.Empty;
       if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.FollowBets)
       {
         string url = string.Format("{0}/getSharePlanCache", FollowPlanHelper.ServiceBaseUrl);
-        GetSharePlanCacheRequest<string, string, string, string, string, string, string, string> request = new GetSharePlanCacheRequest<string, string, string, string, string, string, string, string>(autoBets.ShareBetsInfo.ShareUser, AppState.scaccountData_0.AppName, autoBets.ShareBetsInfo.ShareCode, AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, AppState.scaccountData_0.SendUserID, userList);
-        IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
+        GetSharePlanCacheRequest<string, string, string, string, string, string, string, string> request = new GetSharePlanCacheRequest<string, string, string, string, string, string, string, string>(autoBets.ShareBetsInfo.ShareUser, AppState.AccountData.AppName, autoBets.ShareBetsInfo.ShareCode, AppState.CurrentPT.PTID, autoBets.LotteryID, autoBets.Expect, AppState.AccountData.SendUserID, userList);
+        IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", request, sendUrl, AppState.DefaultTimeout);
       }
       else if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_3 || autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_4)
       {
@@ -135,7 +135,7 @@ internal class FollowPlanHelper
         if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_4)
           baseUrl = autoBets.ShareBetsInfo.FNDSServerSqlUrl;
         string url = string.Format("{0}/getFNPHSharePlan", baseUrl);
-        IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new GetFNPHSharePlanRequest(), sendUrl, AppState.int_5);
+        IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new GetFNPHSharePlanRequest(), sendUrl, AppState.DefaultTimeout);
       }
       if (response != "")
       {
@@ -147,9 +147,9 @@ internal class FollowPlanHelper
         // The expected reply is "count-flag", e.g. "3-True" sets planCount 3 and FollowYes true.
         // planCount is assigned before the flag is parsed, so a bad flag still changes planCount
         // while the method returns false.
-        string[] strArray = response.Split('-');
-        planCount = Convert.ToInt32(strArray[0]);
-        autoBets.ShareBetsInfo.FollowYes = Convert.ToBoolean(strArray[1]);
+        string[] parts = response.Split('-');
+        planCount = Convert.ToInt32(parts[0]);
+        autoBets.ShareBetsInfo.FollowYes = Convert.ToBoolean(parts[1]);
         flag = true;
         return flag;
       }
@@ -163,18 +163,18 @@ internal class FollowPlanHelper
 
   public static bool TryLoadSharePlanList(IntelligentPlanning.ConfigurationStatus.AutoBets autoBets, List<int> pIndexList, ref List<IntelligentPlanning.ConfigurationStatus.SCPlan> planList)
   {
-    bool flag1 = false;
+    bool loaded = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string response = string.Empty;
-      string str = HelperUtils.smethod_99(pIndexList, ",");
+      string str = HelperUtils.JoinInts(pIndexList, ",");
       if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.FollowBets)
       {
         string url = string.Format("{0}/getAllSharePlanListCache", FollowPlanHelper.ServiceBaseUrl);
-        GetAllSharePlanListRequest<string, string, string, string, string, string, string> request = new GetAllSharePlanListRequest<string, string, string, string, string, string, string>(autoBets.ShareBetsInfo.ShareUser, AppState.scaccountData_0.AppName, str, AppState.ptbase_0.PTID, autoBets.LotteryID, autoBets.Expect, userList);
-        IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
+        GetAllSharePlanListRequest<string, string, string, string, string, string, string> request = new GetAllSharePlanListRequest<string, string, string, string, string, string, string>(autoBets.ShareBetsInfo.ShareUser, AppState.AccountData.AppName, str, AppState.CurrentPT.PTID, autoBets.LotteryID, autoBets.Expect, userList);
+        IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", request, sendUrl, AppState.DefaultTimeout);
       }
       else if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_3 || autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.const_4)
       {
@@ -184,8 +184,8 @@ internal class FollowPlanHelper
         // The rank endpoints take URL-encoded ShareBetsInfo fields instead of the follow user and
         // app name.
         string url = string.Format("{0}/getAllFNPHSharePlanList", baseUrl);
-        GetAllSharePlanListRequest<string, string, string, string, string, string, string> request = new GetAllSharePlanListRequest<string, string, string, string, string, string, string>(HttpUtility.UrlEncode(autoBets.ShareBetsInfo.string_2), HttpUtility.UrlEncode(autoBets.ShareBetsInfo.string_0), HttpUtility.UrlEncode(str), HttpUtility.UrlEncode(autoBets.ShareBetsInfo.string_1), HttpUtility.UrlEncode(autoBets.ShareBetsInfo.FNPHLotteryID), HttpUtility.UrlEncode(autoBets.Expect), userList);
-        IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
+        GetAllSharePlanListRequest<string, string, string, string, string, string, string> request = new GetAllSharePlanListRequest<string, string, string, string, string, string, string>(HttpUtility.UrlEncode(autoBets.ShareBetsInfo.FNPHUser), HttpUtility.UrlEncode(autoBets.ShareBetsInfo.FNPHAppName), HttpUtility.UrlEncode(str), HttpUtility.UrlEncode(autoBets.ShareBetsInfo.FNPHPTID), HttpUtility.UrlEncode(autoBets.ShareBetsInfo.FNPHLotteryID), HttpUtility.UrlEncode(autoBets.Expect), userList);
+        IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", request, sendUrl, AppState.DefaultTimeout);
       }
       // An empty reply or an error reply marks every requested index as failed. Indices already in
       // FollowErrorIndexList are not added twice.
@@ -197,7 +197,7 @@ internal class FollowPlanHelper
           if (!autoBets.ShareBetsInfo.FollowErrorIndexList.Contains(pIndex))
             autoBets.ShareBetsInfo.FollowErrorIndexList.Add(pIndex);
         }
-        return flag1;
+        return loaded;
       }
       XmlDocument xmlDocument = new XmlDocument();
       // With no resolver, the parser does not fetch external DTDs or entities named in the reply.
@@ -207,21 +207,21 @@ internal class FollowPlanHelper
       for (int index = 0; index < xmlNodeList.Count; ++index)
       {
         XmlNode xmlNode = xmlNodeList[index];
-        IntelligentPlanning.ConfigurationStatus.SCPlan scPlan1 = new IntelligentPlanning.ConfigurationStatus.SCPlan();
+        IntelligentPlanning.ConfigurationStatus.SCPlan scPlan = new IntelligentPlanning.ConfigurationStatus.SCPlan();
         // A missing Value node throws and the method returns false. Plans added before that item
         // stay in planList, and the failed indices are not recorded.
-        scPlan1.SharePlanListData = xmlNode.SelectSingleNode("Value").InnerText;
+        scPlan.SharePlanListData = xmlNode.SelectSingleNode("Value").InnerText;
         if (autoBets.ShareBetsInfo.BetsTypeInfo == IntelligentPlanning.ConfigurationStatus.BetsType.FollowBets)
-          scPlan1.IsViewFNEncrypt = true;
+          scPlan.IsViewFNEncrypt = true;
         IntelligentPlanning.ConfigurationStatus.BetsScheme betsScheme = new IntelligentPlanning.ConfigurationStatus.BetsScheme();
         // Keyed by FNName, so a later plan with the same name replaces the earlier scheme entry.
-        autoBets.BetsSchemeDic[scPlan1.FNName] = betsScheme;
-        scPlan1.SchemeInfo = betsScheme;
+        autoBets.BetsSchemeDic[scPlan.FNName] = betsScheme;
+        scPlan.SchemeInfo = betsScheme;
         // CurrentExpectId is filled only for a plan whose expect equals the current issue. Other
         // plans keep their default.
-        if (scPlan1.CurrentExpect.Equals(AppState.ThreadHolder.class14_0.ptbase_0.Expect))
-          scPlan1.CurrentExpectId = AppState.ThreadHolder.class14_0.ptbase_0.ExpectID;
-        planList.Add(scPlan1);
+        if (scPlan.CurrentExpect.Equals(AppState.ThreadHolder.OpenDataFeed.CurrentPT.Expect))
+          scPlan.CurrentExpectId = AppState.ThreadHolder.OpenDataFeed.CurrentPT.ExpectID;
+        planList.Add(scPlan);
       }
       // On success, the requested indices are cleared from the error list so they are no longer
       // reported as failed.
@@ -230,12 +230,12 @@ internal class FollowPlanHelper
         if (autoBets.ShareBetsInfo.FollowErrorIndexList.Contains(pIndex))
           autoBets.ShareBetsInfo.FollowErrorIndexList.Remove(pIndex);
       }
-      flag1 = true;
-      return flag1;
+      loaded = true;
+      return loaded;
     }
     catch
     {
-      return flag1;
+      return loaded;
     }
   }
 
@@ -247,11 +247,11 @@ internal class FollowPlanHelper
     string result = string.Empty;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getFollowUser", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new GetFollowUserRequest<string, string, string, string>(HttpUtility.UrlEncode(AppState.scaccountData_0.SendUserID), HttpUtility.UrlEncode(AppState.scaccountData_0.AppName), IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.int_5);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new GetFollowUserRequest<string, string, string, string>(HttpUtility.UrlEncode(AppState.AccountData.SendUserID), HttpUtility.UrlEncode(AppState.AccountData.AppName), IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.DefaultTimeout);
       if (!string.IsNullOrEmpty(response))
         result = response;
     }
@@ -269,11 +269,11 @@ internal class FollowPlanHelper
     string result = string.Empty;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getFollowUser", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new GetFollowUserRequest<string, string, string, string>(HttpUtility.UrlEncode(userid), HttpUtility.UrlEncode(AppState.scaccountData_0.AppName), IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.int_5);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new GetFollowUserRequest<string, string, string, string>(HttpUtility.UrlEncode(userid), HttpUtility.UrlEncode(AppState.AccountData.AppName), IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.DefaultTimeout);
       if (!string.IsNullOrEmpty(response))
         result = response;
     }
@@ -288,12 +288,12 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/updateFollowUser", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new UpdateFollowUserRequest<string, string, string, string, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, followUsers, IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.int_5);
-      flag = HelperUtils.smethod_178(response);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new UpdateFollowUserRequest<string, string, string, string, string>(AppState.AccountData.SendUserID, AppState.AccountData.AppName, followUsers, IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.DefaultTimeout);
+      flag = HelperUtils.IsShareSuccess(response);
       return flag;
     }
     catch
@@ -306,17 +306,17 @@ internal class FollowPlanHelper
   /// An empty or omitted userId falls back to the signed-in SendUserID. Any error returns an empty
   /// string.
   /// </summary>
-  public static string getCJEncrypt(string userId = "")
+  public static string GetCJEncrypt(string userId = "")
   {
     string result = string.Empty;
     try
     {
       if (string.IsNullOrEmpty(userId))
-        userId = AppState.scaccountData_0.SendUserID;
+        userId = AppState.AccountData.SendUserID;
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getCJEncrypt", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new GetCJEncryptRequest<string, string, string>(userId, AppState.scaccountData_0.AppName, IntelligentPlanning.AppInfo.Biaoshi), sendUrl, AppState.int_5);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new GetCJEncryptRequest<string, string, string>(userId, AppState.AccountData.AppName, IntelligentPlanning.AppInfo.Biaoshi), sendUrl, AppState.DefaultTimeout);
       result = response;
     }
     catch
@@ -325,19 +325,19 @@ internal class FollowPlanHelper
     return result;
   }
 
-  public static bool updateCJEncrypt(string cjEncrypFollowList)
+  public static bool UpdateCJEncrypt(string cjEncryptFollowList)
   {
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/updateCJEncrypt", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      // This request identifies the account by scaccountData_0.ID, while most other calls use
+      // This request identifies the account by AccountData.ID, while most other calls use
       // SendUserID.
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new UpdateCJEncryptRequest<string, string, string, string, string>(AppState.scaccountData_0.ID, AppState.scaccountData_0.AppName, IntelligentPlanning.AppInfo.Biaoshi, cjEncrypFollowList, userList), sendUrl, AppState.int_5);
-      flag = HelperUtils.smethod_178(response);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new UpdateCJEncryptRequest<string, string, string, string, string>(AppState.AccountData.ID, AppState.AccountData.AppName, IntelligentPlanning.AppInfo.Biaoshi, cjEncryptFollowList, userList), sendUrl, AppState.DefaultTimeout);
+      flag = HelperUtils.IsShareSuccess(response);
       return flag;
     }
     catch
@@ -346,17 +346,17 @@ internal class FollowPlanHelper
     }
   }
 
-  public static bool AddShareScheme(string value1, string value2, string value3, string value4, string value5)
+  public static bool AddShareScheme(string schemeType, string fnName, string chType, string play, string value)
   {
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addShareScheme", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddShareSchemeRequest<string, string, string, string, string, string, string, string, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, AppState.ptbase_0.PTID, value1, value2, value3, value4, value5, userList), sendUrl, AppState.int_5);
-      flag = HelperUtils.smethod_178(response);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new AddShareSchemeRequest<string, string, string, string, string, string, string, string, string>(AppState.AccountData.SendUserID, AppState.AccountData.AppName, AppState.CurrentPT.PTID, schemeType, fnName, chType, play, value, userList), sendUrl, AppState.DefaultTimeout);
+      flag = HelperUtils.IsShareSuccess(response);
       return flag;
     }
     catch
@@ -370,12 +370,12 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addShareSchemeState", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddShareSchemeStateRequest<string, string, string, string, string, int, int, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, IntelligentPlanning.ConfigurationStatus.ShareBets.GetEncodeShareCode(string.Empty), AppState.ptbase_0.PTID, AppState.configurationStatus_0.Lottery.GroupString, firstValue, secondValue, userList), sendUrl, AppState.int_5);
-      flag = HelperUtils.smethod_178(response);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new AddShareSchemeStateRequest<string, string, string, string, string, int, int, string>(AppState.AccountData.SendUserID, AppState.AccountData.AppName, IntelligentPlanning.ConfigurationStatus.ShareBets.GetEncodeShareCode(string.Empty), AppState.CurrentPT.PTID, AppState.Config.Lottery.GroupString, firstValue, secondValue, userList), sendUrl, AppState.DefaultTimeout);
+      flag = HelperUtils.IsShareSuccess(response);
       return flag;
     }
     catch
@@ -389,11 +389,11 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/delShareSchemeRow", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new DeleteShareSchemeRowRequest<string, string, string, string, string>(AppState.scaccountData_0.SendUserID, AppState.scaccountData_0.AppName, AppState.configurationStatus_0.Lottery.GroupString, IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.int_5);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new DeleteShareSchemeRowRequest<string, string, string, string, string>(AppState.AccountData.SendUserID, AppState.AccountData.AppName, AppState.Config.Lottery.GroupString, IntelligentPlanning.AppInfo.Biaoshi, userList), sendUrl, AppState.DefaultTimeout);
       // Unlike the other update calls, any non-empty reply counts as success.
       flag = response != "";
       return flag;
@@ -409,11 +409,11 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getShareSchemeCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new GetShareSchemeCountRequest<string, string, string, string, string, string, string>(userId, AppState.scaccountData_0.AppName, shareCode, AppState.ptbase_0.PTID, AppState.configurationStatus_0.Lottery.GroupString, AppState.scaccountData_0.SendUserID, userList), sendUrl, AppState.int_5);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new GetShareSchemeCountRequest<string, string, string, string, string, string, string>(userId, AppState.AccountData.AppName, shareCode, AppState.CurrentPT.PTID, AppState.Config.Lottery.GroupString, AppState.AccountData.SendUserID, userList), sendUrl, AppState.DefaultTimeout);
       if (response != "")
       {
         if (response.Contains("【错误】-"))
@@ -427,12 +427,12 @@ internal class FollowPlanHelper
           // ignored, and a count not present leaves its ref value unchanged.
           foreach (string str in response.Split(';'))
           {
-            string[] strArray = str.Split('-');
-            string groupName = strArray[0];
+            string[] parts = str.Split('-');
+            string groupName = parts[0];
             // A malformed pair throws. Counts already read stay assigned, but the method returns
             // false.
-            int count = Convert.ToInt32(strArray[1]);
-            if (groupName == AppState.configurationStatus_0.Lottery.GroupString)
+            int count = Convert.ToInt32(parts[1]);
+            if (groupName == AppState.Config.Lottery.GroupString)
               groupCount = count;
             else if (groupName == "BTFN")
               btfnCount = count;
@@ -456,11 +456,11 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getShareSchemeList", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new GetShareSchemeListRequest<string, string, int, string, string, string>(userId, AppState.scaccountData_0.AppName, index, AppState.ptbase_0.PTID, schemeType, userList), sendUrl, AppState.int_5);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new GetShareSchemeListRequest<string, string, int, string, string, string>(userId, AppState.AccountData.AppName, index, AppState.CurrentPT.PTID, schemeType, userList), sendUrl, AppState.DefaultTimeout);
       if (response != "")
       {
         if (response.Contains("【错误】-"))
@@ -488,13 +488,13 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addFNPH", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
       // Besides the FNPH fields, the request carries the platform's extra type and the user list.
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new AddFNPHRequest<string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string>(fnph.AppName, fnph.PTName, fnph.UserID, fnph.PTID, fnph.Password, fnph.LotteryName, fnph.LotteryID, fnph.LastExpect, fnph.FNCountRange, fnph.BetsMoneyRange, fnph.BetsGain, fnph.BetsMoney, fnph.string_0, fnph.string_1, fnph.MaxLZ, fnph.MaxLG, fnph.BetsCount, fnph.ZQL, AppState.ptbase_0.GetFNPHExtraType(), userList), sendUrl, AppState.int_5);
-      flag = HelperUtils.smethod_178(response);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new AddFNPHRequest<string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string, string>(fnph.AppName, fnph.PTName, fnph.UserID, fnph.PTID, fnph.Password, fnph.LotteryName, fnph.LotteryID, fnph.LastExpect, fnph.FNCountRange, fnph.BetsMoneyRange, fnph.BetsGain, fnph.BetsMoney, fnph.YLStopMoney, fnph.KSStopMoney, fnph.MaxLZ, fnph.MaxLG, fnph.BetsCount, fnph.ZQL, AppState.CurrentPT.GetFNPHExtraType(), userList), sendUrl, AppState.DefaultTimeout);
+      flag = HelperUtils.IsShareSuccess(response);
       return flag;
     }
     catch
@@ -508,12 +508,12 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string pFNPHExtraType = AppState.ptbase_0.GetFNPHExtraType();
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string pFNPHExtraType = AppState.CurrentPT.GetFNPHExtraType();
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getFNPHList", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new GetFNPHListRequest<string, string, string, bool, string, string, string, string, string, string>(AppState.scaccountData_0.AppName, AppState.ptbase_0.PTID, AppState.configurationStatus_0.Lottery.ID, AppState.scaccountData_0.Configuration.bool_3, pFNPHExtraType, extra, AppState.scaccountData_0.ID, AppState.scaccountData_0.PTID, AppState.scaccountData_0.PW, userList), sendUrl, AppState.int_5);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new GetFNPHListRequest<string, string, string, bool, string, string, string, string, string, string>(AppState.AccountData.AppName, AppState.CurrentPT.PTID, AppState.Config.Lottery.ID, AppState.AccountData.Configuration.FNPHExtra, pFNPHExtraType, extra, AppState.AccountData.ID, AppState.AccountData.PTID, AppState.AccountData.PW, userList), sendUrl, AppState.DefaultTimeout);
       if (response != "")
       {
         if (response.Contains("【错误】-"))
@@ -541,12 +541,12 @@ internal class FollowPlanHelper
     Dictionary<string, int> dictionary = new Dictionary<string, int>();
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getPTLoginCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      GetPTLoginCountRequest<string, string> request = new GetPTLoginCountRequest<string, string>(AppState.scaccountData_0.AppName, userList);
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
+      GetPTLoginCountRequest<string, string> request = new GetPTLoginCountRequest<string, string>(AppState.AccountData.AppName, userList);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", request, sendUrl, AppState.DefaultTimeout);
       if (response == "" || response == "-1")
         return dictionary;
       XmlDocument xmlDocument = new XmlDocument();
@@ -558,9 +558,9 @@ internal class FollowPlanHelper
         XmlNode xmlNode = xmlNodeList[index];
         string ptName = xmlNode.SelectSingleNode("PTName").InnerText;
         // A missing node or non-numeric count ends parsing. Items read so far are returned.
-        int int32 = Convert.ToInt32(xmlNode.SelectSingleNode("LoginCount").InnerText);
+        int loginCount = Convert.ToInt32(xmlNode.SelectSingleNode("LoginCount").InnerText);
         // A later item with the same platform name overwrites the earlier count.
-        dictionary[ptName] = int32;
+        dictionary[ptName] = loginCount;
       }
     }
     catch
@@ -588,13 +588,13 @@ internal class FollowPlanHelper
       // The stamp is recorded before the request, so a failed report is not retried the same day
       // unless the stamps are cleared.
       IntelligentPlanning.AppInfo.LoginStamp.Add(str);
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/updatePTLoginCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      // This call uses a fixed timeout of 20000 instead of AppState.int_5.
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", new UpdatePTLoginCountRequest<string, string>(IntelligentPlanning.AppInfo.Biaoshi, ptName), sendUrl, 20000);
-      flag = HelperUtils.smethod_178(response);
+      // This call uses a fixed timeout of 20000 instead of AppState.DefaultTimeout.
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new UpdatePTLoginCountRequest<string, string>(IntelligentPlanning.AppInfo.Biaoshi, ptName), sendUrl, 20000);
+      flag = HelperUtils.IsShareSuccess(response);
       return flag;
     }
     catch
@@ -608,12 +608,12 @@ internal class FollowPlanHelper
     Dictionary<string, int> dictionary = new Dictionary<string, int>();
     try
     {
-      string userList = HelperUtils.smethod_220(string.Empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/getLotteryLoginCount", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      GetLotteryLoginCountRequest<string, string, string> request = new GetLotteryLoginCountRequest<string, string, string>(ptName, AppState.scaccountData_0.AppName, userList);
-      IntelligentPlanning.HttpHelper.GetResponseForShowCode(ref response, url, "POST", request, sendUrl, AppState.int_5);
+      GetLotteryLoginCountRequest<string, string, string> request = new GetLotteryLoginCountRequest<string, string, string>(ptName, AppState.AccountData.AppName, userList);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", request, sendUrl, AppState.DefaultTimeout);
       if (response == "" || response == "-1")
         return dictionary;
       XmlDocument xmlDocument = new XmlDocument();
@@ -625,9 +625,9 @@ internal class FollowPlanHelper
         XmlNode xmlNode = xmlNodeList[index];
         string lotteryName = xmlNode.SelectSingleNode("Lottery").InnerText;
         // A missing node or non-numeric count ends parsing. Items read so far are returned.
-        int int32 = Convert.ToInt32(xmlNode.SelectSingleNode("LoginCount").InnerText);
+        int loginCount = Convert.ToInt32(xmlNode.SelectSingleNode("LoginCount").InnerText);
         // A later item with the same lottery name overwrites the earlier count.
-        dictionary[lotteryName] = int32;
+        dictionary[lotteryName] = loginCount;
       }
     }
     catch

@@ -16,8 +16,8 @@ internal static class Launcher
             // second copy only shows the notice.
             MainForm = new AutoBetsWindow(args);
             // Only open-data mode may run beside another copy from this folder.
-            if (HelperUtils.IsAnotherInstanceRunning() && AppState.appType_0 != ConfigurationStatus.AppType.OpenData)
-                HelperUtils.smethod_55("同目录下程序禁止多开，想多开请复制目录！", true, MessageBoxIcon.Asterisk, "");
+            if (HelperUtils.IsAnotherInstanceRunning() && AppState.AppType != ConfigurationStatus.AppType.OpenData)
+                HelperUtils.ShowMessage("同目录下程序禁止多开，想多开请复制目录！", true, MessageBoxIcon.Asterisk, "");
             else
                 Application.Run(MainForm);
         }

@@ -32,7 +32,7 @@ namespace Games {
             var loginToken = GetLoginToken(cgUrl, isGameId);
             string response = string.Empty;
             string data = @"[{""operationName"":""login"",""variables"":{""input"":{""token"":""" + loginToken + @"""}},""query"":""mutation login($input: LoginInput!) {\n  login(input: $input) {\n    player {\n      account\n      id\n      __typename\n    }\n    token\n    __typename\n  }\n}\n""}]";
-            HttpHelper.GetResponse1(ref response, loginUrl + "/graphql", "POST", data, loginUrl, 10000, "UTF-8", false, "");
+            HttpHelper.GetJsonResponse(ref response, loginUrl + "/graphql", "POST", data, loginUrl, 10000, "UTF-8", false, "");
             var responseResult = JsonConvert.DeserializeObject<IEnumerable<CgTokenRes>>(response);
             HttpHelper.CgUrl = loginUrl;
             HttpHelper.CgTokenKey = "authorization";
@@ -40,7 +40,7 @@ namespace Games {
         }
         public static string GetCgPrize(string lotteryId) {
             string responseText = string.Empty;
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 string data1 = @"{
       ""operationName"":""lotteryGamePlayOdds"",
@@ -50,7 +50,7 @@ namespace Games {
       },
       ""query"":""query lotteryGamePlayOdds($lottery_id: Int!, $game_play_id: Int!, $cycle_id: ID) {\n  lottery_detail(input: {lottery_id: $lottery_id}) {\n    lottery {\n      id\n      __typename\n    }\n    lottery_game_play_odds(\n      input: {game_play_id: $game_play_id, cycle_id: $cycle_id}\n    ) {\n      name\n      odds\n      __typename\n    }\n    __typename\n  }\n}\n""
    }";
-                HttpHelper.GetResponse1(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data1, HttpHelper.CgUrl, 10000, "UTF-8", true, "");
+                HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data1, HttpHelper.CgUrl, 10000, "UTF-8", true, "");
                 var cgPrize = JsonConvert.DeserializeObject<CgPrize>(responseText);
                 if (cgPrize.data == null) return string.Empty;
                 var pList = cgPrize.data.lottery_detail.lottery_game_play_odds.ToList();
@@ -75,7 +75,7 @@ namespace Games {
       ""query"":""query getLotteries {\n  lotteries {\n    id\n    code\n    name\n    enabled\n    base_type\n    web_logo_url\n    app_logo_url\n    tables {\n      lottery_id\n      table_id\n      bet_min\n      bet_max\n      bet_list\n      change_penalty_time\n      updated_at\n      __typename\n    }\n    __typename\n  }\n}\n""
    }";
             string responseText = string.Empty;
-            HttpHelper.GetResponse1(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data1, HttpHelper.CgUrl, AppState.int_7, "UTF-8", true, "",true);
+            HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data1, HttpHelper.CgUrl, AppState.BetsTimeout, "UTF-8", true, "",true);
             var cg_class = JsonConvert.DeserializeObject<CgLottery>(responseText);
             if (cg_class?.data == null) return isSuccess;
             var cgLottery = cg_class.data.lotteries.FirstOrDefault(t=>t.id==lotteryId)?.tables?.FirstOrDefault();
@@ -85,12 +85,12 @@ namespace Games {
             try {
                 List<string> config_List = new List<string>();
                 foreach(var plan in planList) {
-                    var caizhongList = plan.Dictionary_0;
+                    var caizhongList = plan.PTNumberListDic;
                     foreach (var s1 in caizhongList.Keys) {
                         var betList = caizhongList[s1];
                         foreach (var k1 in betList.Keys)
                         {
-                            if (!plan.method_0(k1)) {
+                            if (!plan.SkipBets(k1)) {
                                 string config = "";
                                 //单位设置
                                 decimal num = 0m;
@@ -141,7 +141,7 @@ namespace Games {
       ""query"":""mutation addLotteryOrders($input: AddLotteryOrdersInput!) {\n  addLotteryOrders(input: $input) {\n    success\n    __typename\n  }\n}\n""
    }
 ]";
-                HttpHelper.GetResponse1(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data, HttpHelper.CgUrl, AppState.int_7, "UTF-8", true, "",true);
+                HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data, HttpHelper.CgUrl, AppState.BetsTimeout, "UTF-8", true, "",true);
                 var result_class = JsonConvert.DeserializeObject<IEnumerable<CgBetResult>>(responseText).FirstOrDefault();
                 if (result_class.errors != null)
                 {
@@ -150,7 +150,7 @@ namespace Games {
                 else { isSuccess = true; }
                 return isSuccess;
             } catch (System.Exception ex) {
-                ErrorLogger.smethod_6(ex.ToString(), "");
+                ErrorLogger.LogError(ex.ToString(), "");
                 return isSuccess;
             }
         }
@@ -168,7 +168,7 @@ namespace Games {
                 list_2.Add(str3);
             }
 
-            str_1 = HelperUtils.smethod_95(list_2, ",");
+            str_1 = HelperUtils.JoinList(list_2, ",");
 
             return "[[" + str_1 + "]]";
         }

@@ -41,9 +41,9 @@ namespace IntelligentPlanning
                 var refer = GetIndexLine();
                 string pResponseText = "";
 
-                HttpHelper.GetResponse1(ref pResponseText, GetAccountsMemUrl, "GET", string.Empty, refer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref pResponseText, GetAccountsMemUrl, "GET", string.Empty, refer, 10000, "UTF-8", true, "", false);
                 List<TalledexWallet> walletList = JsonConvert.DeserializeObject<List<TalledexWallet>>(pResponseText);
-                AppState.scaccountData_0.BankBalance = walletList.FirstOrDefault(t => t.code.Equals("100")).balance;
+                AppState.AccountData.BankBalance = walletList.FirstOrDefault(t => t.code.Equals("100")).balance;
             }
             catch (Exception ex)
             {
@@ -55,12 +55,12 @@ namespace IntelligentPlanning
         {
             int rebate = 1000;
             int denominator = 2;
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 Prize = Games.CgHelper.GetCgPrize(GetBetsLotteryID(pType));
                 return Prize;
             }
-            var cacheKey = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+            var cacheKey = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
             var result = string.Empty;
             try
             {
@@ -76,22 +76,22 @@ namespace IntelligentPlanning
                 // 获取最大奖金数(整数)
                 content = string.Empty;
                 var requestUrl = GetLine() + "/api/v1/platform";
-                HttpHelper.GetResponse1(ref content, requestUrl, "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref content, requestUrl, "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
                 var platformInfo = JsonConvert.DeserializeObject<PlatformResponse>(content);
                 var max = platformInfo?.bonus?.max;
                 content = string.Empty;
                 var requestLoginUrl = GetLine() + "/api/v1/users/id=me";
-                HttpHelper.GetResponse1(ref content, requestLoginUrl, "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref content, requestLoginUrl, "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
                 var loginInfo = JsonConvert.DeserializeObject<FdUser>(content);
                 decimal loginCommission = decimal.Parse(loginInfo?.commissions?.FirstOrDefault()?.value);
                 //赔率
                 content = string.Empty;
                 string lotteryId = GetBetsLotteryID(pType);
-                HttpHelper.GetResponse1(ref content, GetLine() + $"/api/v1/lotteries/id={lotteryId}/plays", "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref content, GetLine() + $"/api/v1/lotteries/id={lotteryId}/plays", "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
                 var oddsRes = JsonConvert.DeserializeObject<List<TalledexOdds>>(content);
                 var currentGame = oddsRes.FirstOrDefault(t => t.id.Equals(param.gameId));
 
-                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6 && playName.Contains("大小单双"))
+                if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6 && playName.Contains("大小单双"))
                 {
                     if (currentGame.awards.TryGetValue("大", out var winInfo1))
                     {
@@ -118,7 +118,7 @@ namespace IntelligentPlanning
                 }
                 //龙虎
                 if (playName.Contains("龙虎"))
-                    if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+                    if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
                     {
                         if (currentGame.awards.TryGetValue("龙", out var winInfo1))
                         {
@@ -189,9 +189,9 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_6(ex.ToString(), "");
+                ErrorLogger.LogError(ex.ToString(), "");
             }
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown) return string.Empty;
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown) return string.Empty;
             PrizeStorage.Add(cacheKey, result);
             return result;
         }
@@ -208,7 +208,7 @@ namespace IntelligentPlanning
                 JSONString = JsonConvert.SerializeObject(new { userName = account, loginPassword = passowrd, securityCode = otp });
             }
             var responseContent = string.Empty;
-            HttpHelper.GetResponse1(ref responseContent, GetLoginLine(), "POST", JSONString, GetLoginLine(), 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref responseContent, GetLoginLine(), "POST", JSONString, GetLoginLine(), 10000, "UTF-8", true, "", false);
             return responseContent;
         }
         //登录
@@ -219,7 +219,7 @@ namespace IntelligentPlanning
             //检查账号是否需要otp认证
             string getOptStatusUrl = GetLine() + "/api/v1/guests/username=" + pID;
 
-            HttpHelper.GetResponse1(ref ResponseText, getOptStatusUrl, "GET", null, GetLoginLine(), 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref ResponseText, getOptStatusUrl, "GET", null, GetLoginLine(), 10000, "UTF-8", true, "", false);
             string code = string.Empty;
             try
             {
@@ -227,7 +227,7 @@ namespace IntelligentPlanning
                 if (r1.isEnableLoginGoogleTOTPValidation)
                 {
                     string title = "请输入谷歌验证码";
-                    code = HelperUtils.smethod_57(title, "", "", false, "");
+                    code = HelperUtils.ShowInput(title, "", "", false, "");
                 }
             }
             catch { }
@@ -252,16 +252,16 @@ namespace IntelligentPlanning
                 try
                 {
                     var r2 = JsonConvert.DeserializeObject<TalledexLoginResult>(ResponseText);
-                    HttpHelper.GetResponse1(ref ResponseText, GetLine() + "/api/v1/platform", "GET", "", GetLine(), 10000, "UTF-8", true, "", false);
+                    HttpHelper.GetJsonResponse(ref ResponseText, GetLine() + "/api/v1/platform", "GET", "", GetLine(), 10000, "UTF-8", true, "", false);
                     var r3 = JsonConvert.DeserializeObject<TalledexBonus>(ResponseText);
                     Prize = (r3.bonus.max + int.Parse(r2.commissions.FirstOrDefault().value)).ToString();
                 }
                 catch { }
 
-                if (AppState.configurationStatus_0.Lottery.Name.Contains("涨跌"))
+                if (AppState.Config.Lottery.Name.Contains("涨跌"))
                 {
                     ResponseText = string.Empty;
-                    HttpHelper.GetResponse1(ref ResponseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
+                    HttpHelper.GetJsonResponse(ref ResponseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(AppState.Config.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
                     FdCgLoginResponse cgRes = JsonConvert.DeserializeObject<FdCgLoginResponse>(ResponseText);
 
                     if (!string.IsNullOrEmpty(cgRes?.url))
@@ -278,8 +278,8 @@ namespace IntelligentPlanning
         }
         public override string ParseBetResponse(string pResponseText)
         {
-            if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
-                return HelperUtils.smethod_195(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
+            if (pResponseText.Contains("{") && AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                return HelperUtils.UnescapeUnicode(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
             else if ("投注成功".Equals(pResponseText)) return pResponseText;
             try
             {
@@ -313,8 +313,8 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
         {
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
-                return Games.CgHelper.Bet(GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type), Prize, planList, ref pHint);
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                return Games.CgHelper.Bet(GetBetsLotteryID(AppState.Config.Lottery.Type), Prize, planList, ref pHint);
             bool result = false;
             List<object> tingzhu = new List<object>();
             try
@@ -328,19 +328,19 @@ namespace IntelligentPlanning
                 {
                     if (!current2.IsMNBets)
                     {
-                        Dictionary<string, Dictionary<string, List<string>>> fnNumber = current2.Dictionary_0;
+                        Dictionary<string, Dictionary<string, List<string>>> fnNumber = current2.PTNumberListDic;
                         foreach(var fn in fnNumber.Keys)
                         {
                             var numList = fnNumber[fn];
                             foreach(var mu in numList.Keys)
                             {
-                                if (!current2.method_0(mu, true))
+                                if (!current2.SkipBets(mu, true))
                                 {
                                     //下注时, 按每玩法指定投注
                                     var betNumbers = current2.GetPTNumberList(numList[mu]); 
                                     current2.FNNumber(mu);
                                     string wz = GetRXWZString(current2.RXWZ);
-                                    if(AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+                                    if(AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                                     {
                                         if (current2.Play.StartsWith("龙虎"))
                                         {
@@ -376,11 +376,11 @@ namespace IntelligentPlanning
                     items = tingzhu,
                     password = BetPassword
                 };
-                HttpHelper.GetResponse1(ref responseContent, BetsUrl.Replace("#", current.CurrentExpect), "POST", JsonConvert.SerializeObject(request), lineReferer, AppState.int_5, "UTF-8", true, "", true);
+                HttpHelper.GetJsonResponse(ref responseContent, BetsUrl.Replace("#", current.CurrentExpect), "POST", JsonConvert.SerializeObject(request), lineReferer, AppState.DefaultTimeout, "UTF-8", true, "", true);
                 var r1 = JsonConvert.DeserializeObject<TalledexBetResult>(responseContent);
                 if ("RequestValidationError".Equals(r1.type) && "888.007.422".Equals(r1.code))
                 {
-                    BetPassword = HelperUtils.smethod_57("请输入投注密码, " + r1.message, "", "", false, "");
+                    BetPassword = HelperUtils.ShowInput("请输入投注密码, " + r1.message, "", "", false, "");
                     return false;
                 }
                 result = r1.print != null && r1.print.id.Length > 0;
@@ -389,16 +389,16 @@ namespace IntelligentPlanning
             catch (Exception ex)
             {
                 WebLog.WebLogAgent.Error("投注报错:"+ JsonConvert.SerializeObject(tingzhu) + " " + ex.StackTrace);
-                ErrorLogger.smethod_6(ex.ToString(), "");
+                ErrorLogger.LogError(ex.ToString(), "");
             }
             return result;
         }
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string result = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
-                if (HelperUtils.smethod_258(playName))
+                if (HelperUtils.IsCompoundPlay(playName))
                 {
                     List<string> list = new List<string>();
                     for (int i = 0; i < pNumberList.Count; i++)
@@ -406,7 +406,7 @@ namespace IntelligentPlanning
                         string item = pNumberList[i];
                         list.Add(item);
                     }
-                    result = HelperUtils.smethod_95(list, ",");
+                    result = HelperUtils.JoinList(list, ",");
                     result = result.Replace("*", "");
                 }
                 else if (playName.Contains("一帆风顺") || playName.Contains("好事成双"))
@@ -420,75 +420,75 @@ namespace IntelligentPlanning
                 }
                 else if (((playName.Contains("组三") || playName.Contains("组六") || playName.Contains("组选")) && playName.Contains("复式")) || playName.Contains("不定位"))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                 }
                 else if (!playName.Contains("定位胆"))
-                    if (HelperUtils.smethod_266(playName))
+                    if (HelperUtils.IsDragonTigerPlay(playName))
                     {
-                        result = HelperUtils.smethod_95(pNumberList, ",");
+                        result = HelperUtils.JoinList(pNumberList, ",");
                     }
-                    else if (HelperUtils.smethod_267(playName))
+                    else if (HelperUtils.IsConcatCodePlay(playName))
                     {
-                        result = HelperUtils.rbriGeXpnX(pNumberList);
+                        result = HelperUtils.ConcatList(pNumberList);
                     }
-                    else if (HelperUtils.smethod_274(playName))
+                    else if (HelperUtils.IsListedCodePlay(playName))
                     {
-                        result = HelperUtils.smethod_95(pNumberList, ",");
+                        result = HelperUtils.JoinList(pNumberList, ",");
                     }
-                    else if (!HelperUtils.smethod_273(playName))
+                    else if (!HelperUtils.IsGroupPlay(playName))
                     {
-                        result = HelperUtils.smethod_95(pNumberList, ",");
+                        result = HelperUtils.JoinList(pNumberList, ",");
                     }
                     else if (!playName.Contains("复式"))
                     {
-                        result = HelperUtils.smethod_95(pNumberList, ",");
+                        result = HelperUtils.JoinList(pNumberList, ",");
                     }
                     else
                     {
-                        result = HelperUtils.rbriGeXpnX(pNumberList);
+                        result = HelperUtils.ConcatList(pNumberList);
                     }
                 else
                 {
-                    int num = AppState.dictionary_1[playName[3].ToString()];
+                    int num = AppState.PositionIndexMap[playName[3].ToString()];
                     List<string> list2 = new List<string>();
                     for (int j = 0; j < 5; j++)
                     {
                         string text = "*";
                         if (j == num)
                         {
-                            text = HelperUtils.rbriGeXpnX(pNumberList);
+                            text = HelperUtils.ConcatList(pNumberList);
                         }
                         list2.Add(text);
                     }
-                    result = HelperUtils.smethod_95(list2, ",");
+                    result = HelperUtils.JoinList(list2, ",");
                     result = result.Replace("*", "");
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
-                if (HelperUtils.smethod_259(playName))
+                if (HelperUtils.IsSinglePlay(playName))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                 }
-                else if (HelperUtils.smethod_258(playName))
+                else if (HelperUtils.IsCompoundPlay(playName))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, " ");
+                    result = HelperUtils.JoinList(pNumberList, " ");
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
-                if (HelperUtils.smethod_259(playName))
+                if (HelperUtils.IsSinglePlay(playName))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                 }
-                else if (HelperUtils.smethod_258(playName))
+                else if (HelperUtils.IsCompoundPlay(playName))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                     result = result.Replace("*", "");
                 }
-                else if (HelperUtils.smethod_257(playName))
+                else if (HelperUtils.IsSumPlay(playName))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                 }
                 else
                 {
@@ -503,7 +503,7 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        num3 = HelperUtils.smethod_298(playName) - 1;
+                        num3 = HelperUtils.GetRank(playName) - 1;
                     }
                     List<string> list3 = new List<string>();
                     int num4 = (playName == "猜冠军猜冠军") ? 1 : 10;
@@ -512,32 +512,32 @@ namespace IntelligentPlanning
                         string text3 = "*";
                         if (k == num3)
                         {
-                            text3 = HelperUtils.smethod_95(pNumberList, " ");
+                            text3 = HelperUtils.JoinList(pNumberList, " ");
                         }
                         list3.Add(text3);
                     }
-                    result = HelperUtils.smethod_95(list3, ",");
+                    result = HelperUtils.JoinList(list3, ",");
                     result = result.Replace("*", "");
                 }
 
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
             {
-                if (HelperUtils.smethod_259(playName))
+                if (HelperUtils.IsSinglePlay(playName))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                 }
                 else if (playName.Contains("大小单双"))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                 }
                 else if (playName.Contains("龙虎"))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                 }
-                else if (HelperUtils.smethod_258(playName) || playName.Equals("定位胆定位胆"))
+                else if (HelperUtils.IsCompoundPlay(playName) || playName.Equals("定位胆定位胆"))
                 {
-                    result = HelperUtils.smethod_95(pNumberList, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                     result = result.Replace("*", "");
                 }
                 else
@@ -553,7 +553,7 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        num3 = HelperUtils.smethod_298(playName) - 1;
+                        num3 = HelperUtils.GetRank(playName) - 1;
                     }
                     List<string> list3 = new List<string>();
                     int num4 = (playName == "猜冠军猜冠军") ? 1 : 6;
@@ -562,11 +562,11 @@ namespace IntelligentPlanning
                         string text3 = "*";
                         if (k == num3)
                         {
-                            text3 = HelperUtils.smethod_95(pNumberList, " ");
+                            text3 = HelperUtils.JoinList(pNumberList, " ");
                         }
                         list3.Add(text3);
                     }
-                    result = HelperUtils.smethod_95(list3, ",");
+                    result = HelperUtils.JoinList(list3, ",");
                     result = result.Replace("*", "");
                 }
 
@@ -584,7 +584,7 @@ namespace IntelligentPlanning
                 {
                     list.Add(pRXWZ[i] + 1);
                 }
-                result = HelperUtils.smethod_99(list, ",");
+                result = HelperUtils.JoinInts(list, ",");
             }
             result = result.Replace("1", "万");
             result = result.Replace("2", "千");
@@ -596,13 +596,13 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             var lotteryId = string.Empty;
-            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryId);
+            AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryId);
             return lotteryId;
         }
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string result = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -915,7 +915,7 @@ namespace IntelligentPlanning
                 }
 
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -958,7 +958,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -1000,7 +1000,7 @@ namespace IntelligentPlanning
                 }
 
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
             {
                 if (playName.Contains("定位胆"))
                 {
@@ -1067,7 +1067,7 @@ namespace IntelligentPlanning
                     result = "160018";
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 result = "1";
             }

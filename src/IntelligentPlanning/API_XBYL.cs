@@ -23,9 +23,9 @@ namespace IntelligentPlanning
                 string referer = this.GetIndexLine();
                 string indexHtml = "";
                 string postDataStr = "";
-                HttpHelper.GetResponse1(ref indexHtml, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref indexHtml, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
                 XbylMoneyResponse xbylMoneyResponse = JsonConvert.DeserializeObject<XbylMoneyResponse>(indexHtml);
-                AppState.scaccountData_0.BankBalance = xbylMoneyResponse.data.money;
+                AppState.AccountData.BankBalance = xbylMoneyResponse.data.money;
             }
             catch 
             {
@@ -35,7 +35,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string result;
-            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
+            AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
             return result;
         }
     }

@@ -32,9 +32,9 @@ namespace IntelligentPlanning
                 string referer = this.GetIndexLine();
                 string indexHtml = "";
                 string postDataStr = "";
-                HttpHelper.GetResponse1(ref indexHtml, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref indexHtml, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
                 XlylMoneyResponse xlylMoneyResponse = JsonConvert.DeserializeObject<XlylMoneyResponse>(indexHtml);
-                AppState.scaccountData_0.BankBalance = xlylMoneyResponse.data.money;
+                AppState.AccountData.BankBalance = xlylMoneyResponse.data.money;
             }
             catch (Exception ex)
             {
@@ -61,13 +61,13 @@ namespace IntelligentPlanning
                 {
                     if (!sc.IsMNBets && !(sc.CurrentExpect == string.Empty))
                     {
-                        System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>> planNumbers = sc.Dictionary_0;
+                        System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>> planNumbers = sc.PTNumberListDic;
                         foreach (string key2 in planNumbers.Keys)
                         {
                             System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> dictionary = planNumbers[key2];
                             foreach (string text2 in dictionary.Keys)
                             {
-                                if (!sc.method_0(text2, true))
+                                if (!sc.SkipBets(text2, true))
                                 {
                                     System.Collections.Generic.List<string> pTNumberList = sc.GetPTNumberList(dictionary[text2]);
                                     int value = Convert.ToInt32(sc.AutoTimes(text2, true));
@@ -133,8 +133,8 @@ namespace IntelligentPlanning
                 {
                     dzylAddBet.token_id = int.Parse(AppStatus.BalanceType);
                 }
-                int timeout = AppState.int_7;
-                HttpHelper.GetResponse1(ref htmlResult, line, "POST", dzylAddBet.ToJson(), line, timeout, "UTF-8", true, "", true);
+                int timeout = AppState.BetsTimeout;
+                HttpHelper.GetJsonResponse(ref htmlResult, line, "POST", dzylAddBet.ToJson(), line, timeout, "UTF-8", true, "", true);
                 try
                 {
                     XlylAddBetResponse dzylAddBetResponse = JsonConvert.DeserializeObject<XlylAddBetResponse>(htmlResult);
@@ -161,7 +161,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex2)
             {
-                ErrorLogger.smethod_6(ex2.ToString(), "");
+                ErrorLogger.LogError(ex2.ToString(), "");
                 WebLog.WebLogAgent.Error("投注报错: " + ex2.Message + " " + ex2.StackTrace);
                 pHint = ex2.Message;
             }
@@ -171,7 +171,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string result;
-            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
+            AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
             return result;
         }
     }

@@ -73,7 +73,7 @@ namespace IntelligentPlanning
             HttpHelper.BetsTokenKey = "";
             HttpHelper.BetsTokenValue = "";
             string text = "";
-            HttpHelper.GetResponse1(ref text, GetLoginLine(), "POST", new LoginRequest<string, string>(pID, pW).ToJson(), GetIndexLine(), 10000, "UTF-8", true, pID, false);
+            HttpHelper.GetJsonResponse(ref text, GetLoginLine(), "POST", new LoginRequest<string, string>(pID, pW).ToJson(), GetIndexLine(), 10000, "UTF-8", true, pID, false);
             DzylResponse<DzylLoginData> response = null;
             try
             {
@@ -124,7 +124,7 @@ namespace IntelligentPlanning
             {
                 string text = "";
                 string data = JsonConvert.SerializeObject(new { refresh_token = RefreshTokenValue });
-                HttpHelper.GetResponse1(ref text, GetRefreshTokenLine(), "POST", data, GetIndexLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref text, GetRefreshTokenLine(), "POST", data, GetIndexLine(), 10000, "UTF-8", true, "", false);
                 DzylResponse<DzylLoginData> response = JsonConvert.DeserializeObject<DzylResponse<DzylLoginData>>(text);
                 if (response != null && response.code == 200 && response.data != null)
                 {
@@ -133,7 +133,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_6(ex.ToString(), "");
+                ErrorLogger.LogError(ex.ToString(), "");
             }
         }
 
@@ -147,9 +147,9 @@ namespace IntelligentPlanning
             try
             {
                 string text = "";
-                HttpHelper.GetResponse1(ref text, GetAccountsMemLine(pType), "POST", "", GetIndexLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref text, GetAccountsMemLine(pType), "POST", "", GetIndexLine(), 10000, "UTF-8", true, "", false);
                 DzylResponse<DzylMoney> response = JsonConvert.DeserializeObject<DzylResponse<DzylMoney>>(text);
-                AppState.scaccountData_0.BankBalance = response.data.money;
+                AppState.AccountData.BankBalance = response.data.money;
             }
             catch
             {
@@ -159,7 +159,7 @@ namespace IntelligentPlanning
         /// <summary> 玩法 2 元一注的奖金（窗口按 1 元折半），混合玩法为每元赔率 "a:b[:c]" </summary>
         public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
         {
-            string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+            string key = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
             string prize;
             if (PrizeStorage.TryGetValue(key, out prize) && prize != "")
             {
@@ -175,7 +175,7 @@ namespace IntelligentPlanning
                     {
                         string text = "";
                         string data = JsonConvert.SerializeObject(new { game_id = int.Parse(GetBetsLotteryID(pType)), rule_id = int.Parse(playMethodID) });
-                        HttpHelper.GetResponse1(ref text, GetPrizeLine(), "POST", data, GetIndexLine(), 10000, "UTF-8", true, "", false);
+                        HttpHelper.GetJsonResponse(ref text, GetPrizeLine(), "POST", data, GetIndexLine(), 10000, "UTF-8", true, "", false);
                         DzylResponse<DzylPrize> response = JsonConvert.DeserializeObject<DzylResponse<DzylPrize>>(text);
                         if (response.code == 200 && response.data != null)
                         {
@@ -245,13 +245,13 @@ namespace IntelligentPlanning
                     {
                         continue;
                     }
-                    Dictionary<string, Dictionary<string, List<string>>> planNumbers = sc.Dictionary_0;
+                    Dictionary<string, Dictionary<string, List<string>>> planNumbers = sc.PTNumberListDic;
                     foreach (string key in planNumbers.Keys)
                     {
                         Dictionary<string, List<string>> dictionary = planNumbers[key];
                         foreach (string key2 in dictionary.Keys)
                         {
-                            if (sc.method_0(key2, true))
+                            if (sc.SkipBets(key2, true))
                             {
                                 continue;
                             }
@@ -297,7 +297,7 @@ namespace IntelligentPlanning
                     dzylAddBet.token_id = int.Parse(AppStatus.BalanceType);
                 }
                 string text = "";
-                HttpHelper.GetResponse1(ref text, line, "POST", dzylAddBet.ToJson(), line, AppState.int_7, "UTF-8", true, "", true);
+                HttpHelper.GetJsonResponse(ref text, line, "POST", dzylAddBet.ToJson(), line, AppState.BetsTimeout, "UTF-8", true, "", true);
                 DzylResponse<object> response = JsonConvert.DeserializeObject<DzylResponse<object>>(text);
                 if (response.code == 401)
                 {
@@ -308,7 +308,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_6(ex.ToString(), "");
+                ErrorLogger.LogError(ex.ToString(), "");
                 pHint = ex.Message;
             }
             return false;
@@ -319,11 +319,11 @@ namespace IntelligentPlanning
         {
             string numbers = string.Join(",", pNumberList.ToArray()).Replace("*", "");
             int position;
-            if (playName.StartsWith("定位胆") && playName.Length > 3 && AppState.dictionary_1.TryGetValue(playName[3].ToString(), out position))
+            if (playName.StartsWith("定位胆") && playName.Length > 3 && AppState.PositionIndexMap.TryGetValue(playName[3].ToString(), out position))
             {
                 return (position + 1) + "|" + numbers;
             }
-            position = playName.StartsWith("定位胆") ? HelperUtils.smethod_298(playName) : 0;
+            position = playName.StartsWith("定位胆") ? HelperUtils.GetRank(playName) : 0;
             return (position > 0) ? (position + "|" + numbers) : numbers;
         }
 
@@ -339,7 +339,7 @@ namespace IntelligentPlanning
         /// <summary> 玩法ID：时时彩从 1、11选5 从 101、PK10 从 201 起，按下表的顺序；定位胆、大小单双、龙虎各为一个玩法 </summary>
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
-            ConfigurationStatus.LotteryGroup group = AppState.configurationStatus_0.Lottery.Group;
+            ConfigurationStatus.LotteryGroup group = AppState.Config.Lottery.Group;
             string prefix = "";
             if (group == ConfigurationStatus.LotteryGroup.SSC || group == ConfigurationStatus.LotteryGroup.FC3D)
             {

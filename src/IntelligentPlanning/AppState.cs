@@ -27,39 +27,39 @@ namespace IntelligentPlanning
 
         public static string AppCnName = "智能计划";
 
-        public static ConfigurationStatus.AppType appType_0;
+        public static ConfigurationStatus.AppType AppType;
 
-        public static ConfigurationStatus configurationStatus_0;
+        public static ConfigurationStatus Config;
 
-        public static PTBase ptbase_0;
+        public static PTBase CurrentPT;
 
         public static PTBase SundPT;
 
-        public static ConfigurationStatus.MNYZ mnyz_0;
+        public static ConfigurationStatus.MNYZ MNYZ;
 
-        public static Form frmQSGain_0;
+        public static Form QSGainForm;
 
-        public static Class23 class23_0 = new Class23();
+        public static ExecutionHistoryGrid HistoryGrid = new ExecutionHistoryGrid();
 
-        public static int int_5 = 10000;
+        public static int DefaultTimeout = 10000;
 
-        public static int int_7 = 15000;
+        public static int BetsTimeout = 15000;
 
         public static int LongTimeout = 30000;
 
         public static int MaxSpeedTime = 5000;
 
-        public static DateTime dateTime_0 = DateTime.Now;
+        public static DateTime NextOpenTime = DateTime.Now;
 
-        public static bool bool_0;
+        public static bool IsPlaySound;
 
-        public static bool bool_1;
+        public static bool IsSaveLog;
 
-        public static bool bool_2;
+        public static bool IsBQKJ;
 
-        public static bool bool_3;
+        public static bool IsMultiDevice;
 
-        public static bool bool_7;
+        public static bool IsLoggingIn;
 
         public static bool bool_8 = true;
 
@@ -67,31 +67,31 @@ namespace IntelligentPlanning
 
         public static bool bool_10;
 
-        public static bool bool_12;
+        public static bool NoDefaultSchemes;
 
-        public static bool bool_14;
+        public static bool IsShareBetsShown;
 
-        public static bool bool_16;
+        public static bool ShowDownloadHint;
 
-        public static bool bool_17;
+        public static bool ShowImportHint;
 
-        public static bool bool_19;
+        public static bool IsMNBets;
 
-        public static bool bool_20;
+        public static bool IsMNYZ;
 
-        public static Color color_1 = Color.White;
+        public static Color WhiteColor = Color.White;
 
-        public static Color color_2 = Color.Black;
+        public static Color LSTextColor = Color.Black;
 
-        public static Color color_6 = Color.FromArgb(230, 60, 60);
+        public static Color AlertBackColor = Color.FromArgb(230, 60, 60);
 
-        public static Color color_7 = Color.Gold;
+        public static Color CheckedRadioColor = Color.Gold;
 
-        public static Color color_13 = Color.White;
+        public static Color ExpectBackColor1 = Color.White;
 
-        public static Color color_14 = Color.FromArgb(235, 244, 255);
+        public static Color ExpectBackColor2 = Color.FromArgb(235, 244, 255);
 
-        public static Color color_15 = Color.FromArgb(255, 246, 230);
+        public static Color ExpectBackColor3 = Color.FromArgb(255, 246, 230);
 
         public static Color myRed = Color.FromArgb(220, 20, 60);
 
@@ -99,15 +99,15 @@ namespace IntelligentPlanning
 
         public static Color normalBack = Color.White;
 
-        public static List<ConfigurationStatus.OpenData> list_0 = new List<ConfigurationStatus.OpenData>();
+        public static List<ConfigurationStatus.OpenData> OpenDataList = new List<ConfigurationStatus.OpenData>();
 
-        public static List<ConfigurationStatus.OpenData> list_1 = new List<ConfigurationStatus.OpenData>();
+        public static List<ConfigurationStatus.OpenData> RecentOpenDataList = new List<ConfigurationStatus.OpenData>();
 
-        public static List<string> list_7 = new List<string>();
+        public static List<string> BTFNNameList = new List<string>();
 
-        public static List<string> list_8 = new List<string>();
+        public static List<string> SchemeNameList = new List<string>();
 
-        public static Dictionary<string, int> dictionary_1 = new Dictionary<string, int>
+        public static Dictionary<string, int> PositionIndexMap = new Dictionary<string, int>
         {
             { "万", 0 },
             { "千", 1 },
@@ -125,21 +125,21 @@ namespace IntelligentPlanning
             { 4, "个" }
         };
 
-        public static Dictionary<string, ConfigurationStatus.OpenData> dictionary_6 = new Dictionary<string, ConfigurationStatus.OpenData>();
+        public static Dictionary<string, ConfigurationStatus.OpenData> OpenDataDic = new Dictionary<string, ConfigurationStatus.OpenData>();
 
-        public static Dictionary<string, List<string>> dictionary_7 = new Dictionary<string, List<string>>();
+        public static Dictionary<string, List<string>> HZRangeDic = new Dictionary<string, List<string>>();
 
-        public static Dictionary<string, string> dictionary_8 = new Dictionary<string, string>();
+        public static Dictionary<string, string> LotteryIDDic = new Dictionary<string, string>();
 
-        public static Dictionary<string, int> dictionary_11 = new Dictionary<string, int>();
+        public static Dictionary<string, int> LotteryExpectCountDic = new Dictionary<string, int>();
 
-        public static Dictionary<string, int> dictionary_12 = new Dictionary<string, int>();
+        public static Dictionary<string, int> ExpectIndexDic = new Dictionary<string, int>();
 
-        public static Dictionary<string, ConfigurationStatus.QSGain> dictionary_13 = new Dictionary<string, ConfigurationStatus.QSGain>();
+        public static Dictionary<string, ConfigurationStatus.QSGain> QSGainDic = new Dictionary<string, ConfigurationStatus.QSGain>();
 
-        public static Dictionary<string, List<ConfigurationStatus.PlayBase>> dictionary_14 = new Dictionary<string, List<ConfigurationStatus.PlayBase>>();
+        public static Dictionary<string, List<ConfigurationStatus.PlayBase>> PlayDic = new Dictionary<string, List<ConfigurationStatus.PlayBase>>();
 
-        public static Dictionary<string, ConfigurationStatus.GJBTScheme> dictionary_15 = new Dictionary<string, ConfigurationStatus.GJBTScheme>();
+        public static Dictionary<string, ConfigurationStatus.GJBTScheme> GJBTSchemeDic = new Dictionary<string, ConfigurationStatus.GJBTScheme>();
 
         public static Dictionary<string, int> PTLoginCounts = new Dictionary<string, int>();
 
@@ -147,50 +147,50 @@ namespace IntelligentPlanning
 
         public static Dictionary<string, Thread> SpeedThreadDic = new Dictionary<string, Thread>();
 
-        public static BetsMainDelegate betsMainDelegate_0;
+        public static BetsMainDelegate BetsMain;
 
-        public static AutoBetsMainDelegate autoBetsMainDelegate_0;
+        public static AutoBetsMainDelegate AutoBetsMain;
 
-        public static BetsRefreshDelegate betsRefreshDelegate_0;
+        public static BetsRefreshDelegate BetsRefresh;
 
-        public static RefreshLSDataDelegate refreshLSDataDelegate_0;
+        public static RefreshLSDataDelegate RefreshLSData;
 
-        public static RefreshLSDataLaterDelegate refreshLSDataLaterDelegate_0;
+        public static RefreshLSDataLaterDelegate RefreshLSDataLater;
 
-        public static RefreshTJDataDelegate refreshTJDataDelegate_0;
+        public static RefreshTJDataDelegate RefreshTJData;
 
         public static MethodInvoker SpeedLineLater;
 
         // Set last, so the fields above are ready while the configuration loads. The account
         // starts with the client configuration read from AppConfig.txt beside the program; the
         // platform login fills in the rest.
-        public static ConfigurationStatus.SCAccountData scaccountData_0 = LoadAccountData();
+        public static ConfigurationStatus.SCAccountData AccountData = LoadAccountData();
 
         public static class ThreadHolder
         {
-            public static Class14 class14_0 = new Class14();
+            public static OpenDataFeed OpenDataFeed = new OpenDataFeed();
 
-            public static Dictionary<string, Thread> dictionary_0 = new Dictionary<string, Thread>();
+            public static Dictionary<string, Thread> BetsThreadDic = new Dictionary<string, Thread>();
 
-            public static Thread thread_6;
+            public static Thread LSThread;
 
-            public static Thread thread_7;
+            public static Thread TJThread;
         }
 
         /// <summary> 亏损颜色 </summary>
-        public static Color smethod_0()
+        public static Color GetLossColor()
         {
             return Color.Green;
         }
 
         /// <summary> 投注按钮空闲颜色 </summary>
-        public static Color smethod_2()
+        public static Color GetBetsButtonColor()
         {
             return Color.FromArgb(0, 122, 204);
         }
 
         /// <summary> 盈利颜色 </summary>
-        public static Color smethod_4()
+        public static Color GetGainColor()
         {
             return Color.Red;
         }
@@ -201,19 +201,19 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 公告和更多提示的文字颜色 </summary>
-        public static Color duTmTxKopf()
+        public static Color GetHintColor()
         {
             return Color.Blue;
         }
 
         /// <summary> 共享服务地址 </summary>
-        public static string smethod_9()
+        public static string GetShareUrl()
         {
             return GetServiceUrl() + "/share";
         }
 
         /// <summary> 共享服务的来源地址 </summary>
-        public static string eixmymJvhb()
+        public static string GetShareReferer()
         {
             return GetServiceUrl();
         }
@@ -237,7 +237,7 @@ namespace IntelligentPlanning
 
         public static string GetPTLineDirectory()
         {
-            string path = HelperUtils.smethod_58() + "\\PTLine";
+            string path = HelperUtils.GetAppDirectory() + "\\PTLine";
             Directory.CreateDirectory(path);
             return path;
         }
@@ -250,9 +250,9 @@ namespace IntelligentPlanning
         /// <summary>
         /// 仅登录本平台：配置要求只登录一个平台时为真，非代理账号的平台列表随之只留当前平台。
         /// </summary>
-        public static bool imkmxNjwOq()
+        public static bool IsOnlyLogin()
         {
-            return scaccountData_0.Configuration.OnlyLogin;
+            return AccountData.Configuration.OnlyLogin;
         }
 
         private static string GetServiceUrl()
@@ -272,7 +272,7 @@ namespace IntelligentPlanning
             {
                 account.Configuration = new ConfigurationStatus.AppConfiguration();
             }
-            string file = HelperUtils.smethod_58() + "\\AppConfig.txt";
+            string file = HelperUtils.GetAppDirectory() + "\\AppConfig.txt";
             try
             {
                 if (File.Exists(file))
@@ -291,7 +291,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_5(ex, file);
+                ErrorLogger.LogException(ex, file);
             }
             return account;
         }

@@ -9,7 +9,7 @@ namespace IntelligentPlanning
     public static class AppStatus
     {
         /// <summary> 执行记录 </summary>
-        public static List<ExecutionHistory> ErrorMessage = new List<ExecutionHistory>();
+        public static List<ExecutionHistory> ExecutionHistoryList = new List<ExecutionHistory>();
 
         public static string ProcessLogText = "操作日志";
 
@@ -28,11 +28,11 @@ namespace IntelligentPlanning
         /// <summary> 用户新增的平台线路 </summary>
         public static List<string> NewLines = new List<string>();
 
-        public static void AddErrorMessage(ExecutionHistory pHistory)
+        public static void AddExecutionHistory(ExecutionHistory pHistory)
         {
-            lock (ErrorMessage)
+            lock (ExecutionHistoryList)
             {
-                ErrorMessage.Add(pHistory);
+                ExecutionHistoryList.Add(pHistory);
             }
         }
     }

@@ -37,7 +37,7 @@ namespace IntelligentPlanning
                 // Per-draw figures start from zero on each pass. SettlePlan adds to both, but only
                 // for plans of the newest opened expect.
                 autoBets.LastExpectFNZJCount = 0;
-                autoBets.double_0 = 0;
+                autoBets.LastExpectGain = 0;
 
                 for (int index = 0; index < autoBets.PlanList.Count; index++)
                 {
@@ -57,7 +57,7 @@ namespace IntelligentPlanning
                 }
                 // The loop walks list2, not the dictionary, and stops once CountAutoTimes has left
                 // BetsZHFNSchemeDic empty.
-                List<string> list2 = HelperUtils.smethod_187<ConfigurationStatus.BetsScheme>(autoBets.BetsZHFNSchemeDic);
+                List<string> list2 = HelperUtils.GetKeys<ConfigurationStatus.BetsScheme>(autoBets.BetsZHFNSchemeDic);
                 foreach (string fnBaseName in list2)
                 {
                     ConfigurationStatus.BetsScheme fn = autoBets.BetsZHFNSchemeDic[fnBaseName];
@@ -69,17 +69,17 @@ namespace IntelligentPlanning
                         // the expect at once means a combined scheme is counted once per draw,
                         // even when this method runs several times for the same draw.
                         fn.ExpectCountDic.TryGetValue(currentExpect, out counted);
-                        // The dictionary_0 entry exists only if SettlePlan settled a child plan of
+                        // The ZHFNZJCountDic entry exists only if SettlePlan settled a child plan of
                         // this scheme for the newest expect, so combined schemes with nothing
                         // settled for this draw are skipped.
-                        if (fn.dictionary_0.ContainsKey(currentExpect) && !counted)
+                        if (fn.ZHFNZJCountDic.ContainsKey(currentExpect) && !counted)
                         {
                             fn.ExpectCountDic[currentExpect] = true;
                             // zjIndex is the number of child plans that won this draw. The scheme
                             // counts as a win when that number is in GetZHFNZJList: with the list
                             // {2, 3} and 2 winning children, isZJ is true.
-                            int zjIndex = fn.dictionary_0[currentExpect];
-                            List<int> zhfnzjlist = fn.SchemeInfo.fnbase_0.GetZHFNZJList(fn);
+                            int zjIndex = fn.ZHFNZJCountDic[currentExpect];
+                            List<int> zhfnzjlist = fn.SchemeInfo.FNInfo.GetZHFNZJList(fn);
                             bool isZJ = zhfnzjlist.Contains(zjIndex);
                             if (zhfnzjlist.Contains(zjIndex))
                                 autoBets.LastExpectFNZJCount++;
@@ -107,10 +107,10 @@ namespace IntelligentPlanning
                 // Overall limit: it trips only when the gain and GetZTYLHTMoney have the same sign
                 // and the gain reaches NextZTYLHTGain in size. With the next target 300, a gain of
                 // 320 trips it. With -150, a gain of -160 trips it. Mixed signs never trip.
-                if (HelperUtils.smethod_182(autoBets.string_2))
+                if (HelperUtils.IsNumber(autoBets.ZTYLHTMoney))
                 {
                     double ztMoney = autoBets.GetZTYLHTMoney;
-                    double curGain = autoBets.Gain(AppState.bool_19);
+                    double curGain = autoBets.Gain(AppState.IsMNBets);
                     bool reached = false;
                     if (curGain >= 0 && ztMoney >= 0)
                     {
@@ -126,35 +126,35 @@ namespace IntelligentPlanning
                     }
                     if (reached)
                     {
-                        autoBets.method_1();
+                        autoBets.RestartAllFN();
                         autoBets.ZTYLHTGainSave = curGain;
-                        autoBets.int_0++;
+                        autoBets.ZTYLHTCount++;
                     }
-                    else if (HelperUtils.smethod_182(autoBets.string_3) && autoBets.ZTYLHTGainSave > 0)
+                    else if (HelperUtils.IsNumber(autoBets.ZTCJHTMoney) && autoBets.ZTYLHTGainSave > 0)
                     {
                         double ztcjhtMoney = autoBets.GetZTCJHTMoney;
                         double gainChange = autoBets.ZTYLHTGainSave - curGain;
                         if (gainChange >= ztcjhtMoney)
                         {
-                            autoBets.method_1();
+                            autoBets.RestartAllFN();
                             autoBets.ZTYLHTGainSave = curGain;
-                            autoBets.int_1++;
+                            autoBets.ZTCJHTCount++;
                         }
                     }
                 }
-                // int_2 counts resets caused by this draw's win count being one of the listed
+                // FNZJHTCount counts resets caused by this draw's win count being one of the listed
                 // values.
-                if (autoBets.List_0 != null && autoBets.List_0.Contains(autoBets.LastExpectFNZJCount))
+                if (autoBets.FNZJHTList != null && autoBets.FNZJHTList.Contains(autoBets.LastExpectFNZJCount))
                 {
-                    autoBets.method_1();
-                    autoBets.int_2++;
+                    autoBets.RestartAllFN();
+                    autoBets.FNZJHTCount++;
                 }
                 if (autoBets.DQYLHTMoneyList.Count > 0)
                 {
                     bool reached = false;
                     // DQYLHT looks only at the gain of the newest draw, not the running total. The
                     // first list entry it reaches is enough.
-                    double curGain = autoBets.double_0;
+                    double curGain = autoBets.LastExpectGain;
                     foreach (double listMoney in autoBets.DQYLHTMoneyList)
                     {
                         double dqMoney = listMoney;
@@ -179,16 +179,16 @@ namespace IntelligentPlanning
                     }
                     if (reached)
                     {
-                        autoBets.method_1();
-                        autoBets.int_6++;
+                        autoBets.RestartAllFN();
+                        autoBets.DQYLHTCount++;
                     }
                 }
-                if (HelperUtils.smethod_182(autoBets.DFNYLHTMoney) && autoBets.GetLastPlan != null)
+                if (HelperUtils.IsNumber(autoBets.DFNYLHTMoney) && autoBets.GetLastPlan != null)
                 {
                     // Per-scheme gains are taken from the last plan's MN or normal dictionary.
                     // Child schemes are summed under their parent: children gaining 20 and -5 give
                     // the parent 15.
-                    Dictionary<string, double> fnGain = AppState.bool_19 ? autoBets.GetLastPlan.dictionary_1 : autoBets.GetLastPlan.dictionary_0;
+                    Dictionary<string, double> fnGain = AppState.IsMNBets ? autoBets.GetLastPlan.FNMNGainDic : autoBets.GetLastPlan.FNGainDic;
                     Dictionary<string, double> list = new Dictionary<string, double>();
                     foreach (string fnName in autoBets.BetsSchemeDic.Keys)
                     {
@@ -225,7 +225,7 @@ namespace IntelligentPlanning
                         if (reached)
                         {
                             // Only this scheme is reset, and its gain is saved under its own name.
-                            autoBets.method_0(fnBaseName);
+                            autoBets.RestartFN(fnBaseName);
                             autoBets.DFNYLHTGainSaveDic[fnBaseName] = curGain;
                             autoBets.DFNYLHTCount++;
                         }
@@ -270,8 +270,8 @@ namespace IntelligentPlanning
                         }
                         else if (autoBets.BDHT)
                         {
-                            autoBets.method_1();
-                            autoBets.int_7++;
+                            autoBets.RestartAllFN();
+                            autoBets.BDHTCount++;
                         }
                     }
                 }
@@ -295,7 +295,7 @@ namespace IntelligentPlanning
                 }
                 if (autoBets.GBQKCKMoneyList.Count > 0)
                 {
-                    totalMoney = autoBets.Gain(AppState.bool_19);
+                    totalMoney = autoBets.Gain(AppState.IsMNBets);
                     foreach (double listMoney in autoBets.GBQKCKMoneyList)
                     {
                         double dqMoney = listMoney;
@@ -326,22 +326,22 @@ namespace IntelligentPlanning
                     }
                 }
             }
-            // The clear goes to the AutoBets that GetOrCreateAutoBets returns. bool_3 is true only
-            // while its options and lists are reset. int_4 counts only resets caused by the gain
+            // The clear goes to the AutoBets that GetOrCreateAutoBets returns. IsQKCK is true only
+            // while its options and lists are reset. GBQKCKCount counts only resets caused by the gain
             // limit, not by BD.
             if (ztylht | gbqkck)
             {
                 ConfigurationStatus.AutoBets autoBets2 = GetOrCreateAutoBets("");
-                autoBets2.bool_3 = true;
+                autoBets2.IsQKCK = true;
                 autoBets2.DefaultOption(true);
                 autoBets2.PlanList.Clear();
                 autoBets2.PlanViewList.Clear();
                 if (ztylht)
                 {
                     autoBets2.GBQKCKGainSave = totalMoney;
-                    autoBets2.int_4++;
+                    autoBets2.GBQKCKCount++;
                 }
-                autoBets2.bool_3 = false;
+                autoBets2.IsQKCK = false;
             }
         }
         /// <summary>
@@ -376,7 +376,7 @@ namespace IntelligentPlanning
                     }
                     if (str != "")
                     {
-                        HelperUtils.smethod_295(betsScheme, plan, openDataByExpect.CodeList);
+                        HelperUtils.SettlePlan(betsScheme, plan, openDataByExpect.CodeList);
                         plan.Code = str;
                         List<ConfigurationStatus.SCPlan> list = new List<ConfigurationStatus.SCPlan>();
                         // Gain and money are summed over the plans method_74 puts in the list, and
@@ -400,8 +400,8 @@ namespace IntelligentPlanning
                                 // The count starts at 0 before the increment below, so the ++
                                 // never meets a missing key and schemes with no winning child
                                 // still show 0.
-                                if (!item2.dictionary_0.ContainsKey(currentExpect))
-                                    item2.dictionary_0[currentExpect] = 0;
+                                if (!item2.ZHFNZJCountDic.ContainsKey(currentExpect))
+                                    item2.ZHFNZJCountDic[currentExpect] = 0;
                             }
                             // Cancelled plans never count as wins.
                             if (plan.IsWin && !plan.IsCancel)
@@ -411,22 +411,22 @@ namespace IntelligentPlanning
                                     if (autoBets.BetsZHFNSchemeDic.ContainsKey(parentFNName))
                                     {
                                         ConfigurationStatus.BetsScheme item3 = autoBets.BetsZHFNSchemeDic[parentFNName];
-                                        item3.dictionary_0[currentExpect]++;
+                                        item3.ZHFNZJCountDic[currentExpect]++;
                                     }
                                 }
                                 else
                                     autoBets.LastExpectFNZJCount++;
                             }
-                            // The method_0 result must match the MN flag: with bool_19 set, only
-                            // plans where it is true add to double_0, otherwise only plans where
+                            // The SkipBets result must match the MN flag: with IsMNBets set, only
+                            // plans where it is true add to LastExpectGain, otherwise only plans where
                             // it is false.
-                            if (AppState.bool_19)
+                            if (AppState.IsMNBets)
                             {
-                                if (plan.method_0("", true))
-                                    autoBets.double_0 += gainSum;
+                                if (plan.SkipBets("", true))
+                                    autoBets.LastExpectGain += gainSum;
                             }
-                            else if (!plan.method_0("", true))
-                                autoBets.double_0 += gainSum;
+                            else if (!plan.SkipBets("", true))
+                                autoBets.LastExpectGain += gainSum;
                         }
                         plan.Gain = gainSum;
                         plan.TotalMoney = moneySum;
@@ -434,16 +434,16 @@ namespace IntelligentPlanning
                         double gain = plan.Gain;
                         double totalMoney = plan.TotalMoney;
                         // Gain and money add up on the last plan, keyed by scheme name, in
-                        // separate dictionaries chosen by method_0. Each settled plan then copies
+                        // separate dictionaries chosen by SkipBets. Each settled plan then copies
                         // the last plan's summary strings.
                         if (lastPlan != null)
                         {
-                            if (plan.method_0("", true))
+                            if (plan.SkipBets("", true))
                             {
-                                if (!lastPlan.dictionary_1.ContainsKey(fnName))
-                                    lastPlan.dictionary_1[fnName] = gain;
+                                if (!lastPlan.FNMNGainDic.ContainsKey(fnName))
+                                    lastPlan.FNMNGainDic[fnName] = gain;
                                 else
-                                    lastPlan.dictionary_1[fnName] += gain;
+                                    lastPlan.FNMNGainDic[fnName] += gain;
                                 if (!lastPlan.FNMNMoneyDic.ContainsKey(fnName))
                                     lastPlan.FNMNMoneyDic[fnName] = totalMoney;
                                 else
@@ -451,14 +451,14 @@ namespace IntelligentPlanning
                             }
                             else
                             {
-                                if (!lastPlan.dictionary_0.ContainsKey(fnName))
-                                    lastPlan.dictionary_0[fnName] = gain;
+                                if (!lastPlan.FNGainDic.ContainsKey(fnName))
+                                    lastPlan.FNGainDic[fnName] = gain;
                                 else
-                                    lastPlan.dictionary_0[fnName] += gain;
-                                if (!lastPlan.dictionary_2.ContainsKey(fnName))
-                                    lastPlan.dictionary_2[fnName] = totalMoney;
+                                    lastPlan.FNGainDic[fnName] += gain;
+                                if (!lastPlan.FNMoneyDic.ContainsKey(fnName))
+                                    lastPlan.FNMoneyDic[fnName] = totalMoney;
                                 else
-                                    lastPlan.dictionary_2[fnName] += totalMoney;
+                                    lastPlan.FNMoneyDic[fnName] += totalMoney;
                             }
                             plan.FNGainString = lastPlan.FNGainString;
                             plan.FNMNGainString = lastPlan.FNMNGainString;
@@ -513,7 +513,7 @@ namespace IntelligentPlanning
             bool ask = confirm;
             // Passing false clears without asking. The return value tells the caller whether
             // anything was cleared.
-            if (!ask || HelperUtils.smethod_56("是否清空【" + ab.Name + "】的投注记录？", true, MessageBoxIcon.Asterisk, ""))
+            if (!ask || HelperUtils.ShowConfirm("是否清空【" + ab.Name + "】的投注记录？", true, MessageBoxIcon.Asterisk, ""))
             {
                 // The in-memory entry is removed before the file is deleted, so the view refreshes
                 // without it.
@@ -539,9 +539,9 @@ namespace IntelligentPlanning
         private void Ckb_MNBets_CheckedChanged(object sender, EventArgs e)
         {
             Pnl_BetsInfoMNRight.Enabled = !Ckb_MNBets.Checked;
-            // bool_19 picks the MN or normal gain figures throughout settling and the reset
+            // IsMNBets picks the MN or normal gain figures throughout settling and the reset
             // checks, so the grid is redrawn to match.
-            AppState.bool_19 = Ckb_MNBets.Checked;
+            AppState.IsMNBets = Ckb_MNBets.Checked;
             RefreshPlanGrid();
         }
 
@@ -578,22 +578,22 @@ namespace IntelligentPlanning
 
         private void Ckb_PlaySound_CheckedChanged(object sender, EventArgs e)
         {
-            AppState.bool_0 = Ckb_PlaySound.Checked;
+            AppState.IsPlaySound = Ckb_PlaySound.Checked;
         }
 
         private void Ckb_SaveLog_CheckedChanged(object sender, EventArgs e)
         {
-            AppState.bool_1 = Ckb_SaveLog.Checked;
+            AppState.IsSaveLog = Ckb_SaveLog.Checked;
         }
 
         private void Ckb_BQKJ_CheckedChanged(object sender, EventArgs e)
         {
-            AppState.bool_2 = Ckb_BQKJ.Checked;
+            AppState.IsBQKJ = Ckb_BQKJ.Checked;
         }
 
         private void Ckb_MultiDevice_CheckedChanged(object sender, EventArgs e)
         {
-            AppState.bool_3 = Ckb_MultiDevice.Checked;
+            AppState.IsMultiDevice = Ckb_MultiDevice.Checked;
         }
 
         private void Ckb_ViewTop_CheckedChanged(object sender, EventArgs e)
@@ -610,7 +610,7 @@ namespace IntelligentPlanning
         {
             if (Txt_AppName.Text.Trim() == "")
             {
-                HelperUtils.smethod_55("请输入软件名称！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("请输入软件名称！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             Text = Txt_AppName.Text.Trim();
@@ -682,47 +682,47 @@ namespace IntelligentPlanning
         {
             // Cleared first, so play types of a previous lottery do not remain. With no play node
             // it stays empty.
-            AppState.dictionary_14.Clear();
-            XmlNode xmlPlayNode = AppState.configurationStatus_0.Lottery.XmlPlayNode;
+            AppState.PlayDic.Clear();
+            XmlNode xmlPlayNode = AppState.Config.Lottery.XmlPlayNode;
             if (xmlPlayNode == null)
                 return;
             foreach (XmlNode playNode in xmlPlayNode)
             {
-                string playType = HelperUtils.smethod_162(playNode, "Name", "");
-                // A play type is skipped only when smethod_260 holds for it and IsSkipRX is set
+                string playType = HelperUtils.GetXmlAttribute(playNode, "Name", "");
+                // A play type is skipped only when IsRXPlayType holds for it and IsSkipRX is set
                 // together.
-                if (!(HelperUtils.smethod_260(playType) && AppState.ptbase_0.IsSkipRX))
+                if (!(HelperUtils.IsRXPlayType(playType) && AppState.CurrentPT.IsSkipRX))
                 {
                     List<ConfigurationStatus.PlayBase> list = new List<ConfigurationStatus.PlayBase>();
                     foreach (XmlNode node in playNode.ChildNodes)
                     {
                         ConfigurationStatus.PlayBase item = new ConfigurationStatus.PlayBase();
                         item.PlayType = playType;
-                        item.PlayName = HelperUtils.smethod_162(node, "Name", "");
-                        item.CodeCount = HelperUtils.smethod_164(node, "Code", 0);
-                        item.IndexList = HelperUtils.smethod_88(HelperUtils.smethod_162(node, "Index", ""), ",");
+                        item.PlayName = HelperUtils.GetXmlAttribute(node, "Name", "");
+                        item.CodeCount = HelperUtils.GetXmlAttributeInt(node, "Code", 0);
+                        item.IndexList = HelperUtils.SplitInts(HelperUtils.GetXmlAttribute(node, "Index", ""), ",");
                         list.Add(item);
                     }
                     // A repeated play type name replaces the earlier list.
-                    AppState.dictionary_14[playType] = list;
+                    AppState.PlayDic[playType] = list;
                 }
             }
-            // Only the PK10 group rebuilds dictionary_7. Other groups leave its content untouched.
-            switch (AppState.configurationStatus_0.Lottery.Group)
+            // Only the PK10 group rebuilds HZRangeDic. Other groups leave its content untouched.
+            switch (AppState.Config.Lottery.Group)
             {
                 case ConfigurationStatus.LotteryGroup.SSC:
                 case ConfigurationStatus.LotteryGroup.GP11X5:
                     break;
                 case ConfigurationStatus.LotteryGroup.GPPK10:
-                    AppState.dictionary_7.Clear();
-                    AppState.dictionary_7["和值2"] = HelperUtils.smethod_75("3-19");
-                    AppState.dictionary_7["和值3"] = HelperUtils.smethod_75("6-27");
+                    AppState.HZRangeDic.Clear();
+                    AppState.HZRangeDic["和值2"] = HelperUtils.ExpandRange("3-19");
+                    AppState.HZRangeDic["和值3"] = HelperUtils.ExpandRange("6-27");
                     break;
             }
         }
 
         /// <summary>
-        /// scheme.fnbase_0 changes only when the line control returns a value. Any error text makes
+        /// scheme.FNInfo changes only when the line control returns a value. Any error text makes
         /// the call fail, even if a value was stored. Types not listed return true and leave the
         /// scheme as it was.
         /// </summary>
@@ -735,111 +735,111 @@ namespace IntelligentPlanning
                     {
                         ConfigurationStatus.FNDMLH fndmlh = DmlhLine.GetControlValue(ref errorText);
                         if (fndmlh != null)
-                            scheme.fnbase_0 = fndmlh;
+                            scheme.FNInfo = fndmlh;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.GJDMLH:
                     {
                         ConfigurationStatus.FNGJDMLH fngjdmlh = GjdmlhLine.GetControlValue(ref errorText);
                         if (fngjdmlh != null)
-                            scheme.fnbase_0 = fngjdmlh;
+                            scheme.FNInfo = fngjdmlh;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.GJKMTM:
                     {
                         ConfigurationStatus.FNGJKMTM fngjkmtm = GjkmtmLine.GetControlValue(ref errorText);
                         if (fngjkmtm != null)
-                            scheme.fnbase_0 = fngjkmtm;
+                            scheme.FNInfo = fngjkmtm;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.LRWCH:
                     {
                         ConfigurationStatus.FNLRWCH fnlrwch = LrwchLine.GetControlValue(ref errorText);
                         if (fnlrwch != null)
-                            scheme.fnbase_0 = fnlrwch;
+                            scheme.FNInfo = fnlrwch;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.WJJH:
                     {
                         ConfigurationStatus.FNWJJH fnwjjh = WjjhLine.GetControlValue(ref errorText);
                         if (fnwjjh != null)
-                            scheme.fnbase_0 = fnwjjh;
+                            scheme.FNInfo = fnwjjh;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.SJCH:
                     {
                         ConfigurationStatus.FNSJCH fnsjch = SjchLine.GetControlValue(ref errorText);
                         if (fnsjch != null)
-                            scheme.fnbase_0 = fnsjch;
+                            scheme.FNInfo = fnsjch;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.YLCH:
                     {
                         ConfigurationStatus.FNYLCH fnylch = YlchLine.GetControlValue(ref errorText);
                         if (fnylch != null)
-                            scheme.fnbase_0 = fnylch;
+                            scheme.FNInfo = fnylch;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.KMTM:
                     {
                         ConfigurationStatus.FNKMTM fnkmtm = KmtmLine.GetControlValue(ref errorText);
                         if (fnkmtm != null)
-                            scheme.fnbase_0 = fnkmtm;
+                            scheme.FNInfo = fnkmtm;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.GDQM:
                     {
                         ConfigurationStatus.FNGDQM fngdqm = GdqmLine.GetControlValue(ref errorText);
                         if (fngdqm != null)
-                            scheme.fnbase_0 = fngdqm;
+                            scheme.FNInfo = fngdqm;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.LHKMTM:
                     {
                         ConfigurationStatus.FNLHKMTM fnlhkmtm = LhkmtmLine.GetControlValue(ref errorText);
                         if (fnlhkmtm != null)
-                            scheme.fnbase_0 = fnlhkmtm;
+                            scheme.FNInfo = fnlhkmtm;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.CJKMTM:
                     {
                         ConfigurationStatus.FNCJKMTM fncjkmtm = CjkmtmLine.GetControlValue(ref errorText);
                         if (fncjkmtm != null)
-                            scheme.fnbase_0 = fncjkmtm;
+                            scheme.FNInfo = fncjkmtm;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.ZHFNCH:
                     {
                         ConfigurationStatus.FNZHFNCH fnzhfnch = ZhfnchLine.GetControlValue(ref errorText);
                         if (fnzhfnch != null)
-                            scheme.fnbase_0 = fnzhfnch;
+                            scheme.FNInfo = fnzhfnch;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.ZHFNLT:
                     {
                         ConfigurationStatus.FNZHFNLT fnzhfnlt = ZhfnltLine.GetControlValue(ref errorText);
                         if (fnzhfnlt != null)
-                            scheme.fnbase_0 = fnzhfnlt;
+                            scheme.FNInfo = fnzhfnlt;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.ZJCH:
                     {
                         ConfigurationStatus.FNZJCH fnzjch = ZjchLine.GetControlValue(ref errorText);
                         if (fnzjch != null)
-                            scheme.fnbase_0 = fnzjch;
+                            scheme.FNInfo = fnzjch;
                         break;
                     }
                 case ConfigurationStatus.SchemeCHType.ZGCH:
                     {
                         ConfigurationStatus.FNZGCH fnzgch = fNZGCHLine.GetControlValue(ref errorText);
                         if (fnzgch != null)
-                            scheme.fnbase_0 = fnzgch;
+                            scheme.FNInfo = fnzgch;
                         break;
                     }
             }
             if (errorText != "")
             {
-                HelperUtils.smethod_55(errorText, true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage(errorText, true, MessageBoxIcon.Asterisk, "");
                 return false;
             }
             return true;
@@ -906,49 +906,49 @@ namespace IntelligentPlanning
             switch (scheme.FNCHType)
             {
                 case ConfigurationStatus.SchemeCHType.DMLH:
-                    DmlhLine.SetControlValue(scheme.fnbase_0);
+                    DmlhLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.GJDMLH:
-                    GjdmlhLine.SetControlValue(scheme.fnbase_0);
+                    GjdmlhLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.GJKMTM:
-                    GjkmtmLine.SetControlValue(scheme.fnbase_0);
+                    GjkmtmLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.LRWCH:
-                    LrwchLine.SetControlValue(scheme.fnbase_0);
+                    LrwchLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.WJJH:
-                    WjjhLine.SetControlValue(scheme.fnbase_0);
+                    WjjhLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.SJCH:
-                    SjchLine.SetControlValue(scheme.fnbase_0);
+                    SjchLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.YLCH:
-                    YlchLine.SetControlValue(scheme.fnbase_0);
+                    YlchLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.ZJCH:
-                    ZjchLine.SetControlValue(scheme.fnbase_0);
+                    ZjchLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.ZGCH:
-                    fNZGCHLine.SetControlValue(scheme.fnbase_0);
+                    fNZGCHLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.KMTM:
-                    KmtmLine.SetControlValue(scheme.fnbase_0);
+                    KmtmLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.GDQM:
-                    GdqmLine.SetControlValue(scheme.fnbase_0);
+                    GdqmLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.LHKMTM:
-                    LhkmtmLine.SetControlValue(scheme.fnbase_0);
+                    LhkmtmLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.CJKMTM:
-                    CjkmtmLine.SetControlValue(scheme.fnbase_0);
+                    CjkmtmLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.ZHFNCH:
-                    ZhfnchLine.SetControlValue(scheme.fnbase_0);
+                    ZhfnchLine.SetControlValue(scheme.FNInfo);
                     break;
                 case ConfigurationStatus.SchemeCHType.ZHFNLT:
-                    ZhfnltLine.SetControlValue(scheme.fnbase_0);
+                    ZhfnltLine.SetControlValue(scheme.FNInfo);
                     break;
             }
         }
@@ -958,7 +958,7 @@ namespace IntelligentPlanning
 
         private void InitSchemeGrid()
         {
-            Egv_SchemeList.method_0(new List<int>
+            Egv_SchemeList.BuildColumns(new List<int>
             {
                 0,
                 1,
@@ -992,7 +992,7 @@ namespace IntelligentPlanning
             // In virtual mode the grid holds no values. The two handlers below supply and store
             // every cell, so they must stay attached.
             Egv_SchemeList.VirtualMode = true;
-            HelperUtils.smethod_395(Egv_SchemeList, 9);
+            HelperUtils.SetGridFontSize(Egv_SchemeList, 9);
             Egv_SchemeList.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Egv_SchemeList.CellValueNeeded += new DataGridViewCellValueEventHandler(Egv_SchemeList_CellValueNeeded);
             Egv_SchemeList.CellValuePushed += new DataGridViewCellValueEventHandler(Egv_SchemeList_CellValuePushed);

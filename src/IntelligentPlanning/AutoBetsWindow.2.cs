@@ -57,7 +57,7 @@ namespace IntelligentPlanning
 			}
 			if (ptName == "")
 			{
-				if (AppState.scaccountData_0.Configuration.PTLoginCountSort)
+				if (AppState.AccountData.Configuration.PTLoginCountSort)
 				{
 					if (AppState.PTLoginCounts.Count == 0)
 					{
@@ -74,7 +74,7 @@ namespace IntelligentPlanning
 							}
 							// Uses <=, so a count equal to HidePTLoginCount is hidden. A platform
 							// missing from the counts is treated as 0.
-							if (AppState.PTLoginCounts[name] <= AppState.scaccountData_0.Configuration.HidePTLoginCount)
+							if (AppState.PTLoginCounts[name] <= AppState.AccountData.Configuration.HidePTLoginCount)
 							{
 								ptBox.RemoveAt(num);
 							}
@@ -82,8 +82,8 @@ namespace IntelligentPlanning
 					}
 					SortLoginPtsByCount(ptBox);
 				}
-				HelperUtils.smethod_386(Cbb_LoginPT, ptBox);
-				ptName = HelperUtils.smethod_10(ConfigFilePath, "PTNameValue", "");
+				HelperUtils.FillCombo(Cbb_LoginPT, ptBox);
+				ptName = HelperUtils.ReadRegValue(ConfigFilePath, "PTNameValue", "");
 				// A pending share code overrides the saved platform once, then is cleared so later
 				// reloads use the saved value.
 				if (ShareCodeText != "")
@@ -97,7 +97,7 @@ namespace IntelligentPlanning
 				{
 					ptName = Cbb_LoginPT?.Items[0]?.ToString();
 				}
-				HelperUtils.smethod_385(Cbb_LoginPT, ptName);
+				HelperUtils.SelectComboText(Cbb_LoginPT, ptName);
 				StatusMessage = ptName;
 			}
 			else
@@ -110,9 +110,9 @@ namespace IntelligentPlanning
 		    Cbb_Lottery.Items.Clear();
 			List<string> openList = new List<string>(); 
 
-			if (AppState.scaccountData_0.Configuration.LotteryList!=null && AppState.scaccountData_0.Configuration.LotteryList.Count()>0)
+			if (AppState.AccountData.Configuration.LotteryList!=null && AppState.AccountData.Configuration.LotteryList.Count()>0)
 			{
-				openList = HelperUtils.CloneList(AppState.scaccountData_0.Configuration.LotteryList);
+				openList = HelperUtils.CloneList(AppState.AccountData.Configuration.LotteryList);
 			}
 
 			// The JSON round-trip gives the combo box its own copy, unaffected by the removals
@@ -126,9 +126,9 @@ namespace IntelligentPlanning
 			});
 			ApplyCurrentPt();
 			// When an ID is stored for this platform, the ID box is filled and locked.
-			if (AppState.scaccountData_0.Dictionary_0.ContainsKey(AppState.ptbase_0.PTID))
+			if (AppState.AccountData.Dictionary_0.ContainsKey(AppState.CurrentPT.PTID))
 			{
-				string text2 = AppState.scaccountData_0.Dictionary_0[AppState.ptbase_0.PTID];
+				string text2 = AppState.AccountData.Dictionary_0[AppState.CurrentPT.PTID];
 				Txt_ID.Text = text2;
 				Txt_ID.ReadOnly = true;
 				Lbl_IDHint.Visible = true;
@@ -140,32 +140,32 @@ namespace IntelligentPlanning
 			}
 			// This platform takes a token instead of a member password, and gets the paste and
 			// clear buttons.
-			if (AppState.ptbase_0 == AppState.SundPT)
+			if (AppState.CurrentPT == AppState.SundPT)
 			{
 				PasswordLabel.Text = "挂机令牌：";
 				string text3 = "先去平台申请挂机令牌，以后就可以直接使用挂机";
-				HelperUtils.smethod_142(InputErrorProvider, PasswordLabel, text3);
+				HelperUtils.SetErrorHint(InputErrorProvider, PasswordLabel, text3);
 				Ckb_PWClear.Visible = (Ckb_PWPaste.Visible = true);
 			}
 			else
 			{
 				PasswordLabel.Text = "会员密码：";
-				HelperUtils.smethod_142(InputErrorProvider, PasswordLabel, "");
+				HelperUtils.SetErrorHint(InputErrorProvider, PasswordLabel, "");
 				Ckb_PWClear.Visible = (Ckb_PWPaste.Visible = false);
 			}
-			Ckb_CombinaBets.Visible = AppState.ptbase_0.IsCombinaBets;
-			if (AppState.scaccountData_0.Configuration.SkipLotteryNameList.Count > 0)
+			Ckb_CombinaBets.Visible = AppState.CurrentPT.IsCombinaBets;
+			if (AppState.AccountData.Configuration.SkipLotteryNameList.Count > 0)
 			{
-				foreach (string skiplottery in AppState.scaccountData_0.Configuration.SkipLotteryNameList)
+				foreach (string skiplottery in AppState.AccountData.Configuration.SkipLotteryNameList)
 				{
 					openList.Remove(skiplottery);
 				}
 			}
 			// ConfigStatus and PlanPathList are built after the skip list is removed, so skipped
 			// lotteries are left out; LoadLotteryOptions refills the combo box from PlanPathList.
-			AppState.configurationStatus_0 = new ConfigurationStatus(openList);
+			AppState.Config = new ConfigurationStatus(openList);
 			PlanPathList = HelperUtils.CloneList(openList);
-			if (AppState.scaccountData_0.Configuration.LotteryLoginCountSort)
+			if (AppState.AccountData.Configuration.LotteryLoginCountSort)
 			{
 				if (AppState.LotteryLoginCounts.Count == 0)
 				{
@@ -231,7 +231,7 @@ namespace IntelligentPlanning
 		
 		private void RefreshPTLines(bool askUser)
 		{
-			if (!askUser || HelperUtils.smethod_56("是否要更新所有平台的线路？", true, MessageBoxIcon.Asterisk, ""))
+			if (!askUser || HelperUtils.ShowConfirm("是否要更新所有平台的线路？", true, MessageBoxIcon.Asterisk, ""))
 			{
 				bool wasLoading = IsLoadingSettings;
 				// Cleared for the duration of the refresh and restored to its earlier value
@@ -254,11 +254,11 @@ namespace IntelligentPlanning
 				// default selection.
 				ReloadLoginData(StatusMessage);
 				// Restores the lottery chosen before the reload.
-				HelperUtils.smethod_385(Cbb_Lottery, text);
+				HelperUtils.SelectComboText(Cbb_Lottery, text);
 				ReloadLotterySettings();
 				if (askUser)
 				{
-					HelperUtils.smethod_55("平台线路更新成功！", true, MessageBoxIcon.Asterisk, "");
+					HelperUtils.ShowMessage("平台线路更新成功！", true, MessageBoxIcon.Asterisk, "");
 				}
 				IsLoadingSettings = wasLoading;
 			}
@@ -270,7 +270,7 @@ namespace IntelligentPlanning
 			string text;
 			while (true)
 			{
-				text = HelperUtils.smethod_57("请输入添加平台线路", "http://", "", false, "");
+				text = HelperUtils.ShowInput("请输入添加平台线路", "http://", "", false, "");
 				if (text == "")
 				{
 					return;
@@ -278,15 +278,15 @@ namespace IntelligentPlanning
 				Uri uri;
 				if (!Uri.TryCreate(text, UriKind.Absolute, out uri))
 				{
-					HelperUtils.smethod_55("线路【" + text + "】格式错误，请重新输入！", true, MessageBoxIcon.Asterisk, "");
+					HelperUtils.ShowMessage("线路【" + text + "】格式错误，请重新输入！", true, MessageBoxIcon.Asterisk, "");
 					continue;
 				}
 				text = uri.GetLeftPart(UriPartial.Authority);
-				if (!AppState.ptbase_0.LineList.Contains(text))
+				if (!AppState.CurrentPT.LineList.Contains(text))
 				{
 					break;
 				}
-				HelperUtils.smethod_55("线路【" + text + "】已存在，请重新输入！", true, MessageBoxIcon.Asterisk, "");
+				HelperUtils.ShowMessage("线路【" + text + "】已存在，请重新输入！", true, MessageBoxIcon.Asterisk, "");
 			}
 			string key = Cbb_LoginPT.Text;
 			PTLine pTLine = LineByName[key];
@@ -299,7 +299,7 @@ namespace IntelligentPlanning
 			{
 				HelperUtils.WriteFileText("PTLine/newlines.txt", JsonConvert.SerializeObject(AppStatus.NewLines));
 			});
-			AppState.ptbase_0.LineList.Insert(0, text);
+			AppState.CurrentPT.LineList.Insert(0, text);
 			SetLineGridRowCount();
 			SavePTLines();
 		}
@@ -308,13 +308,13 @@ namespace IntelligentPlanning
 		private void Ckb_DeleteLine_Click(object sender, EventArgs e)
 		{
 			int? lineSelectIndex = getLineSelectIndex();
-			if (lineSelectIndex.HasValue && HelperUtils.smethod_56("是否要删除当前选中服务器？", true, MessageBoxIcon.Asterisk, ""))
+			if (lineSelectIndex.HasValue && HelperUtils.ShowConfirm("是否要删除当前选中服务器？", true, MessageBoxIcon.Asterisk, ""))
 			{
 				string key = Cbb_LoginPT.Text;
 				PTLine pTLine = LineByName[key];
-				string text = AppState.ptbase_0.LineList.ElementAt(lineSelectIndex.GetValueOrDefault());
+				string text = AppState.CurrentPT.LineList.ElementAt(lineSelectIndex.GetValueOrDefault());
 				pTLine.LineList.Remove(text);
-				AppState.ptbase_0.LineList.Remove(text);
+				AppState.CurrentPT.LineList.Remove(text);
 				SetLineGridRowCount();
 				SavePTLines();
 				// Only user-added lines are tracked in NewLines and its file; other lines are just
@@ -351,7 +351,7 @@ namespace IntelligentPlanning
 		{
 			if (GetSelectedLineText() != "")
 			{
-				AppState.ptbase_0.LoginUrl = AppState.ptbase_0.LineList[getLineSelectIndex().GetValueOrDefault()];
+				AppState.CurrentPT.LoginUrl = AppState.CurrentPT.LineList[getLineSelectIndex().GetValueOrDefault()];
 				RefreshLineGrid();
 			}
 		}
@@ -389,10 +389,10 @@ namespace IntelligentPlanning
 				true,
 				true
 			};
-			egv_ExecutionHistory.method_0(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			egv_ExecutionHistory.BuildColumns(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
 			egv_ExecutionHistory.MultiSelect = false;
 			egv_ExecutionHistory.VirtualMode = true;
-			HelperUtils.smethod_395(egv_ExecutionHistory, 9);
+			HelperUtils.SetGridFontSize(egv_ExecutionHistory, 9);
 			egv_ExecutionHistory.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			egv_ExecutionHistory.CellValueNeeded += egv_ExecutionHistory_CellValueNeeded;
 			for (int i = 0; i < egv_ExecutionHistory.ColumnCount; i++)
@@ -425,10 +425,10 @@ namespace IntelligentPlanning
 			list5.Add(true);
 			list5.Add(true);
 			List<bool> userRules = list5;
-			Egv_PTLineList.method_0(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			Egv_PTLineList.BuildColumns(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
 			Egv_PTLineList.MultiSelect = false;
 			Egv_PTLineList.VirtualMode = true;
-			HelperUtils.smethod_395(Egv_PTLineList, 9);
+			HelperUtils.SetGridFontSize(Egv_PTLineList, 9);
 			Egv_PTLineList.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			Egv_PTLineList.CellValueNeeded += Egv_PTLineList_CellValueNeeded;
 			for (int index = 0; index < Egv_PTLineList.ColumnCount; index++)
@@ -446,14 +446,14 @@ namespace IntelligentPlanning
 				// A name missing from LineByName throws here, before CurrentPT is touched. The
 				// exception is only written to the console.
 				PTLine pTLine = LineByName[StatusMessage];
-				AppState.ptbase_0 = PTBase.CreatePlatform(pTLine);
-				AppState.ptbase_0.PTID = pTLine.ID;
-				AppState.ptbase_0.PTName = pTLine.Name;
-				AppState.ptbase_0.LineList.Clear();
+				AppState.CurrentPT = PTBase.CreatePlatform(pTLine);
+				AppState.CurrentPT.PTID = pTLine.ID;
+				AppState.CurrentPT.PTName = pTLine.Name;
+				AppState.CurrentPT.LineList.Clear();
 				// Old speed results are discarded so a new test set starts empty.
-				AppState.ptbase_0.SpeedLineDic.Clear();
+				AppState.CurrentPT.SpeedLineDic.Clear();
 				List<string> lineList = pTLine.LineList;
-				AppState.ptbase_0.LineList = PTBase.GetSkipUrlList(lineList, AppState.ptbase_0);
+				AppState.CurrentPT.LineList = PTBase.GetSkipUrlList(lineList, AppState.CurrentPT);
 				SetLineGridRowCount();
 				StartSpeedTests();
 			}
@@ -466,14 +466,14 @@ namespace IntelligentPlanning
 		
 		private void StartSpeedTests()
 		{
-			if (!AppState.scaccountData_0.Configuration.IsSpeedLine)
+			if (!AppState.AccountData.Configuration.IsSpeedLine)
 			{
 				return;
 			}
 			// Previous test threads are stopped before new ones are registered under the same URL
 			// keys.
 			StopSpeedThreads();
-			foreach (string url in AppState.ptbase_0.LineList)
+			foreach (string url in AppState.CurrentPT.LineList)
 			{
 				ParameterizedThreadStart threadStart = MeasureLineSpeed;
 				Thread thread = new Thread(threadStart);
@@ -491,7 +491,7 @@ namespace IntelligentPlanning
 				string text = state.ToString();
 				DateTime now = DateTime.Now;
 				int speedTime = -1;
-				if (AppState.ptbase_0.SpeedLineMain(text))
+				if (AppState.CurrentPT.SpeedLineMain(text))
 				{
 					DateTime now2 = DateTime.Now;
 					speedTime = (int)(now2 - now).TotalMilliseconds;
@@ -507,18 +507,18 @@ namespace IntelligentPlanning
 					return;
 				}
 				// The probe threads record and sort one at a time.
-				lock (AppState.ptbase_0.SpeedLineDic)
+				lock (AppState.CurrentPT.SpeedLineDic)
 				{
-					AppState.ptbase_0.SpeedLineDic[text] = speedTime;
+					AppState.CurrentPT.SpeedLineDic[text] = speedTime;
 					// Only the thread whose result completes the dictionary sorts and notifies the UI.
 					// Until every line has reported, the grid order stays unchanged.
-					if (AppState.ptbase_0.SpeedLineDic.Count != AppState.ptbase_0.LineList.Count)
+					if (AppState.CurrentPT.SpeedLineDic.Count != AppState.CurrentPT.LineList.Count)
 					{
 						return;
 					}
 					// Lines containing FirstPriorityLineKeyword go first. The rest go in ascending
 					// measured milliseconds. Pairs with an empty or unmeasured line compare as equal.
-					AppState.ptbase_0.LineList.Sort(delegate(string left, string right)
+					AppState.CurrentPT.LineList.Sort(delegate(string left, string right)
 					{
 						if (!string.IsNullOrEmpty(left) && !string.IsNullOrEmpty(AppInfo.FirstPriorityLineKeyword) && left.Contains(AppInfo.FirstPriorityLineKeyword))
 						{
@@ -528,12 +528,12 @@ namespace IntelligentPlanning
 						{
 							return 0;
 						}
-						if (!AppState.ptbase_0.SpeedLineDic.ContainsKey(left) || !AppState.ptbase_0.SpeedLineDic.ContainsKey(right))
+						if (!AppState.CurrentPT.SpeedLineDic.ContainsKey(left) || !AppState.CurrentPT.SpeedLineDic.ContainsKey(right))
 						{
 							return 0;
 						}
-						int num = AppState.ptbase_0.SpeedLineDic[left];
-						int num2 = AppState.ptbase_0.SpeedLineDic[right];
+						int num = AppState.CurrentPT.SpeedLineDic[left];
+						int num2 = AppState.CurrentPT.SpeedLineDic[right];
 						return num - num2;
 					});
 				}
@@ -574,13 +574,13 @@ namespace IntelligentPlanning
 		private void egv_ExecutionHistory_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
 		{
 			// Only columns 0 to 2 are filled; other indexes keep an empty value.
-			if (egv_ExecutionHistory.RowCount == 0 || AppStatus.ErrorMessage.Count == 0 || e.ColumnIndex > 3)
+			if (egv_ExecutionHistory.RowCount == 0 || AppStatus.ExecutionHistoryList.Count == 0 || e.ColumnIndex > 3)
 			{
 				return;
 			}
 			string value = string.Empty;
 			// Rows are shown newest first. With 5 messages, row 0 reads index 4.
-			ExecutionHistory executionHistory = AppStatus.ErrorMessage[AppStatus.ErrorMessage.Count() - e.RowIndex - 1];
+			ExecutionHistory executionHistory = AppStatus.ExecutionHistoryList[AppStatus.ExecutionHistoryList.Count() - e.RowIndex - 1];
 			if (e.ColumnIndex == 0)
 			{
 				value = executionHistory.Type;
@@ -599,7 +599,7 @@ namespace IntelligentPlanning
 		
 		private void Egv_PTLineList_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
 		{
-			if (Egv_PTLineList.RowCount == 0 || AppState.ptbase_0.LineList.Count == 0)
+			if (Egv_PTLineList.RowCount == 0 || AppState.CurrentPT.LineList.Count == 0)
 			{
 				return;
 			}
@@ -607,8 +607,8 @@ namespace IntelligentPlanning
 			string text = "";
 			if (e.ColumnIndex == 0)
 			{
-				text = AppState.ptbase_0.LineList[e.RowIndex];
-				text = AppState.ptbase_0.GetLineString(text);
+				text = AppState.CurrentPT.LineList[e.RowIndex];
+				text = AppState.CurrentPT.GetLineString(text);
 				// Only user-added lines show their address; the others appear as "线路" plus the row
 				// number.
 				if (!AppStatus.NewLines.Contains(text))
@@ -619,25 +619,25 @@ namespace IntelligentPlanning
 			else if (e.ColumnIndex == 1)
 			{
 				// The line currently used for login shows its login state instead of a speed.
-				if (AppState.ptbase_0.LoginUrl == AppState.ptbase_0.LineList[e.RowIndex])
+				if (AppState.CurrentPT.LoginUrl == AppState.CurrentPT.LineList[e.RowIndex])
 				{
-					text = (AppState.ptbase_0.IsLoginRun ? "登录中..." : "使用");
-					Color color2 = (AppState.ptbase_0.IsLoginRun ? AppState.smethod_4() : AppState.GetDefaultColor());
+					text = (AppState.CurrentPT.IsLoginRun ? "登录中..." : "使用");
+					Color color2 = (AppState.CurrentPT.IsLoginRun ? AppState.GetGainColor() : AppState.GetDefaultColor());
 					obj.Style.ForeColor = color2;
 					obj.Style.SelectionForeColor = color2;
 				}
 				else
 				{
-					string key = AppState.ptbase_0.LineList[e.RowIndex];
-					if (AppState.ptbase_0.SpeedLineDic.ContainsKey(key))
+					string key = AppState.CurrentPT.LineList[e.RowIndex];
+					if (AppState.CurrentPT.SpeedLineDic.ContainsKey(key))
 					{
-						int num = AppState.ptbase_0.SpeedLineDic[key];
+						int num = AppState.CurrentPT.SpeedLineDic[key];
 						text = $"{num}ms";
 						Color color = AppState.GetDefaultColor();
 						if (num == AppState.MaxSpeedTime)
 						{
 							text = "延迟";
-							color = AppState.smethod_4();
+							color = AppState.GetGainColor();
 						}
 						else if (num >= 1000)
 						{
@@ -659,7 +659,7 @@ namespace IntelligentPlanning
 		
 		private void SetLineGridRowCount()
 		{
-			HelperUtils.smethod_397(Egv_PTLineList, AppState.ptbase_0.LineList.Count);
+			HelperUtils.SetGridRowCount(Egv_PTLineList, AppState.CurrentPT.LineList.Count);
 		}
 
 		private void SortLoginPtsByCount(List<string> ptNames)
@@ -669,27 +669,27 @@ namespace IntelligentPlanning
 				ptNames.Sort(delegate(string left, string right)
 				{
 					int num = (AppState.PTLoginCounts.ContainsKey(left) ? AppState.PTLoginCounts[left] : 0);
-					if (AppState.scaccountData_0.Configuration.XYPTNameList.Contains(left))
+					if (AppState.AccountData.Configuration.XYPTNameList.Contains(left))
 					{
 						// Ranks names above any login count: CXGLMNameList entries get
 						// int.MaxValue minus their index, and XYPTNameList entries sit below them,
 						// shifted down by the CXGLM count. With 2 CXGLM names, CXGLM[0]=Max,
 						// CXGLM[1]=Max-1, XY[0]=Max-2. A name in both lists takes the XY rank
 						// because that branch is checked first.
-						num = int.MaxValue - AppState.scaccountData_0.Configuration.XYPTNameList.IndexOf(left) - AppState.scaccountData_0.Configuration.CXGLMNameList.Count;
+						num = int.MaxValue - AppState.AccountData.Configuration.XYPTNameList.IndexOf(left) - AppState.AccountData.Configuration.CXGLMNameList.Count;
 					}
-					else if (AppState.scaccountData_0.Configuration.CXGLMNameList.Contains(left))
+					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(left))
 					{
-						num = int.MaxValue - AppState.scaccountData_0.Configuration.CXGLMNameList.IndexOf(left);
+						num = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(left);
 					}
 					int num2 = (AppState.PTLoginCounts.ContainsKey(right) ? AppState.PTLoginCounts[right] : 0);
-					if (AppState.scaccountData_0.Configuration.XYPTNameList.Contains(right))
+					if (AppState.AccountData.Configuration.XYPTNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.scaccountData_0.Configuration.XYPTNameList.IndexOf(right) - AppState.scaccountData_0.Configuration.CXGLMNameList.Count;
+						num2 = int.MaxValue - AppState.AccountData.Configuration.XYPTNameList.IndexOf(right) - AppState.AccountData.Configuration.CXGLMNameList.Count;
 					}
-					else if (AppState.scaccountData_0.Configuration.CXGLMNameList.Contains(right))
+					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.scaccountData_0.Configuration.CXGLMNameList.IndexOf(right);
+						num2 = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(right);
 					}
 					// Sorts by descending weight. This relies on counts being non-negative: Max
 					// minus a negative count would wrap in unchecked int arithmetic.
@@ -708,24 +708,24 @@ namespace IntelligentPlanning
 				pLotteryList.Sort(delegate(string left, string right)
 				{
 					int num = (pExtendCountDic.ContainsKey(left) ? pExtendCountDic[left] : 0);
-					if (AppState.scaccountData_0.Configuration.XYLotteryNameList.Contains(left))
+					if (AppState.AccountData.Configuration.XYLotteryNameList.Contains(left))
 					{
 						// Same weighting as the platform sort, using XYLotteryNameList in place of
 						// XYPTNameList.
-						num = int.MaxValue - AppState.scaccountData_0.Configuration.XYLotteryNameList.IndexOf(left) - AppState.scaccountData_0.Configuration.CXGLMNameList.Count;
+						num = int.MaxValue - AppState.AccountData.Configuration.XYLotteryNameList.IndexOf(left) - AppState.AccountData.Configuration.CXGLMNameList.Count;
 					}
-					else if (AppState.scaccountData_0.Configuration.CXGLMNameList.Contains(left))
+					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(left))
 					{
-						num = int.MaxValue - AppState.scaccountData_0.Configuration.CXGLMNameList.IndexOf(left);
+						num = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(left);
 					}
 					int num2 = (pExtendCountDic.ContainsKey(right) ? pExtendCountDic[right] : 0);
-					if (AppState.scaccountData_0.Configuration.XYLotteryNameList.Contains(right))
+					if (AppState.AccountData.Configuration.XYLotteryNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.scaccountData_0.Configuration.XYLotteryNameList.IndexOf(right) - AppState.scaccountData_0.Configuration.CXGLMNameList.Count;
+						num2 = int.MaxValue - AppState.AccountData.Configuration.XYLotteryNameList.IndexOf(right) - AppState.AccountData.Configuration.CXGLMNameList.Count;
 					}
-					else if (AppState.scaccountData_0.Configuration.CXGLMNameList.Contains(right))
+					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.scaccountData_0.Configuration.CXGLMNameList.IndexOf(right);
+						num2 = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(right);
 					}
 					return num2 - num;
 				});
@@ -833,11 +833,11 @@ namespace IntelligentPlanning
 			list5.Add(true);
 			list5.Add(true);
 			List<bool> userRules = list5;
-			Egv_PlanList.method_0(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			Egv_PlanList.BuildColumns(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
 			Egv_PlanList.MultiSelect = true;
 			Egv_PlanList.VirtualMode = true;
 			Egv_PlanList.ScrollBars = ScrollBars.Both;
-			HelperUtils.smethod_395(Egv_PlanList, 11);
+			HelperUtils.SetGridFontSize(Egv_PlanList, 11);
 			Egv_PlanList.RowsDefaultCellStyle.ForeColor = AppState.normalFore;
 			Egv_PlanList.Columns[13].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			Egv_PlanList.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
@@ -852,12 +852,12 @@ namespace IntelligentPlanning
 
 		private bool isPlanEncrypt()
 		{
-			if (AppState.scaccountData_0.CJEncryptFollowDic?.Count() > 0)
+			if (AppState.AccountData.CJEncryptFollowDic?.Count() > 0)
 			{
-				string sharecode = HelperUtils.smethod_10(ConfigFilePath, "ShareCode", "");
+				string sharecode = HelperUtils.ReadRegValue(ConfigFilePath, "ShareCode", "");
 				// Content is shown only when the saved share code's entry contains SendUserID.
 				// This is a substring match on a string value. Every other case masks it.
-				if (AppState.scaccountData_0.CJEncryptFollowDic.TryGetValue(sharecode, out var value) && !string.IsNullOrEmpty(value) && value.Contains(AppState.scaccountData_0.SendUserID))
+				if (AppState.AccountData.CJEncryptFollowDic.TryGetValue(sharecode, out var value) && !string.IsNullOrEmpty(value) && value.Contains(AppState.AccountData.SendUserID))
 				{
 					return false;
 				}
@@ -919,7 +919,7 @@ namespace IntelligentPlanning
 						}
 						else
 						{
-							text = sCPlan.ViewFNAutoNumbe;
+							text = sCPlan.ViewFNAutoNumber;
 						}
 					}
 					else if (e.ColumnIndex == 6)
@@ -959,17 +959,17 @@ namespace IntelligentPlanning
 						// Rounded to 3 places. Only a positive gain uses the active color; zero
 						// and losses use the loss color.
 						text = decimal.Round(sCPlan.GetSingleFNGain, 3).ToString("0.000");
-						Color color = ((sCPlan.GetSingleFNGain > 0m) ? AppState.smethod_4() : AppState.smethod_0());
+						Color color = ((sCPlan.GetSingleFNGain > 0m) ? AppState.GetGainColor() : AppState.GetLossColor());
 						dataGridViewCell.Style.ForeColor = color;
 						dataGridViewCell.Style.SelectionForeColor = color;
 					}
 					else if (e.ColumnIndex == 11)
 					{
-						text = sCPlan.String_0;
+						text = sCPlan.ViewFNLG;
 					}
 					else if (e.ColumnIndex == 12)
 					{
-						text = sCPlan.String_1;
+						text = sCPlan.ViewFNLZ;
 					}
 					else if (e.ColumnIndex == 13)
 					{
@@ -1057,7 +1057,7 @@ namespace IntelligentPlanning
 			// Each expect is recorded so it triggers the sorted redraw only once.
 			if (Egv_PlanList.RowCount != count || (getOpenDataFirstExpectString != "" && !expectsSorted.ContainsKey(getOpenDataFirstExpectString)))
 			{
-				HelperUtils.smethod_397(Egv_PlanList, count, Ckb_BetsSort.Checked);
+				HelperUtils.SetGridRowCount(Egv_PlanList, count, Ckb_BetsSort.Checked);
 				if (getOpenDataFirstExpectString != "")
 				{
 					expectsSorted[getOpenDataFirstExpectString] = getOpenDataFirstExpectString;
@@ -1065,7 +1065,7 @@ namespace IntelligentPlanning
 			}
 			else
 			{
-				HelperUtils.smethod_397(Egv_PlanList, count);
+				HelperUtils.SetGridRowCount(Egv_PlanList, count);
 			}
 		}
 	}

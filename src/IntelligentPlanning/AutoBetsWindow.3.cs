@@ -57,13 +57,13 @@ namespace IntelligentPlanning
             }
 
             List<Color> lstColor = new List<Color>();
-            lstColor.Add(AppState.color_13);
-            lstColor.Add(AppState.color_14);
-            lstColor.Add(AppState.color_15);
+            lstColor.Add(AppState.ExpectBackColor1);
+            lstColor.Add(AppState.ExpectBackColor2);
+            lstColor.Add(AppState.ExpectBackColor3);
             List<Color> lstColor2 = lstColor;
             int ColorIndex = 0;
-            // Colours cycle from the last draw backwards. For draws A,B,C,D: D gets color_13, C
-            // gets color_14, B gets color_15, A gets color_13.
+            // Colours cycle from the last draw backwards. For draws A,B,C,D: D gets ExpectBackColor1, C
+            // gets ExpectBackColor2, B gets ExpectBackColor3, A gets ExpectBackColor1.
             for (int i = lstLottery.Count - 1; i >= 0; i--)
             {
                 int num = ColorIndex++ % lstColor2.Count;

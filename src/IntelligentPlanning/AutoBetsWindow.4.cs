@@ -16,21 +16,21 @@ namespace IntelligentPlanning
 			numberList.Clear();
 			string currentExpect = plan.CurrentExpect;
 			int index = 0;
-			bool isSimulating = AppState.bool_20;
+			bool isSimulating = AppState.IsMNYZ;
 			if (isSimulating)
 			{
 				// While simulating, codes are counted from the draw after the current one, clamped
 				// to the last index. For example, CurrentIndex 9 with 10 draws gives nextIndex 10,
 				// so index stays 9.
-				int nextIndex = AppState.mnyz_0.CurrentIndex + 1;
-				index = ((nextIndex >= AppState.list_0.Count) ? (nextIndex - 1) : nextIndex);
+				int nextIndex = AppState.MNYZ.CurrentIndex + 1;
+				index = ((nextIndex >= AppState.OpenDataList.Count) ? (nextIndex - 1) : nextIndex);
 			}
 			try
 			{
 				bool isKMTM = betsScheme.SchemeInfo.FNCHType == SchemeCHType.CJKMTM || betsScheme.SchemeInfo.FNCHType == SchemeCHType.GJKMTM || betsScheme.SchemeInfo.FNCHType == SchemeCHType.KMTM || betsScheme.SchemeInfo.FNCHType == SchemeCHType.LHKMTM;
 				if (isKMTM)
 				{
-					OpenData openData = AppState.list_0.FirstOrDefault<OpenData>();
+					OpenData openData = AppState.OpenDataList.FirstOrDefault<OpenData>();
 					int lastOpenDigit = int.Parse(openData.Expect.Last<char>().ToString());
 					int currentDigit = int.Parse(currentExpect.Last<char>().ToString());
 					int digitGap = Math.Abs(currentDigit - lastOpenDigit);
@@ -69,11 +69,11 @@ namespace IntelligentPlanning
 				// is only logged, and the bets are still built as if the draw were consecutive.
 				Console.WriteLine(ex);
 			}
-			Dictionary<string, BetsCode> dictionary = betsScheme.SchemeInfo.fnbase_0.CountNumber(betsScheme, AppState.list_0, index);
-			bool notBetsZJ = !betsScheme.SchemeInfo.fnbase_0.IsBetsZJ;
+			Dictionary<string, BetsCode> dictionary = betsScheme.SchemeInfo.FNInfo.CountNumber(betsScheme, AppState.OpenDataList, index);
+			bool notBetsZJ = !betsScheme.SchemeInfo.FNInfo.IsBetsZJ;
 			if (notBetsZJ)
 			{
-				this.RebuildCodeLists(ref dictionary, betsScheme.SchemeInfo.fnbase_0);
+				this.RebuildCodeLists(ref dictionary, betsScheme.SchemeInfo.FNInfo);
 			}
 			bool isQQG = betsScheme.IsQQG;
 			if (isQQG)
@@ -92,10 +92,10 @@ namespace IntelligentPlanning
 				this.RemoveUnpaidCodes(ref dictionary, betsScheme.FNBTIndexDic);
 			}
 			FNBase.AddFNBTIndex(dictionary, betsScheme.FNBTIndexDic);
-			// dictionary_1 must be set before ConvertFNBetsCode, which is handed it;
+			// BetsCodeDic must be set before ConvertFNBetsCode, which is handed it;
 			// AppendExpectSuffix merges it back in on a later call.
-			betsScheme.dictionary_1 = dictionary;
-			betsScheme.dictionary_2 = betsScheme.ConvertFNBetsCode(autoBets, plan, betsScheme, betsScheme.dictionary_1);
+			betsScheme.BetsCodeDic = dictionary;
+			betsScheme.BetsNumberDic = betsScheme.ConvertFNBetsCode(autoBets, plan, betsScheme, betsScheme.BetsCodeDic);
 			numberList = betsScheme.GetPTNumberList;
 			bool isEmpty = numberList.Count == 0;
 			if (isEmpty)
@@ -121,12 +121,12 @@ namespace IntelligentPlanning
 			}
 			// The countdown end is fixed once, on the first call that yields numbers, and is kept
 			// while DSJEndBetsTime is not MinValue.
-			bool needEndTime = numberList.Count > 0 && betsScheme.DSJEndBetsTime == DateTime.MinValue && betsScheme.SchemeInfo.fnbase_0.GetDJSEndTime != "";
+			bool needEndTime = numberList.Count > 0 && betsScheme.DSJEndBetsTime == DateTime.MinValue && betsScheme.SchemeInfo.FNInfo.GetDJSEndTime != "";
 			if (needEndTime)
 			{
 				// The configured time is used as a duration: only its hour and minute are added to
 				// now, so "01:30" gives now plus 1 h 30 min. Seconds are dropped.
-				DateTime d = DateTime.Parse(betsScheme.SchemeInfo.fnbase_0.GetDJSEndTime);
+				DateTime d = DateTime.Parse(betsScheme.SchemeInfo.FNInfo.GetDJSEndTime);
 				DateTime endTime = DateTime.Now;
 				endTime = endTime.AddHours((double)d.Hour);
 				betsScheme.DSJEndBetsTime = endTime.AddMinutes((double)d.Minute);
@@ -142,7 +142,7 @@ namespace IntelligentPlanning
 		{
 			string playType = fnBase.PlayType;
 			string playName = fnBase.PlayName;
-			PlayBase playBase = HelperUtils.smethod_289(playType, playName);
+			PlayBase playBase = HelperUtils.GetPlayBase(playType, playName);
 			string play = playBase.Play;
 			int codeCount = playBase.CodeCount;
 			foreach (string key in codeDic.Keys)
@@ -154,15 +154,15 @@ namespace IntelligentPlanning
 				if (!skip)
 				{
 					List<string> list = new List<string>();
-					CombinaType combinaType = HelperUtils.smethod_373(play);
-					bool isNotHit = HelperUtils.smethod_258(play);
+					CombinaType combinaType = HelperUtils.GetCombinaType(play);
+					bool isNotHit = HelperUtils.IsCompoundPlay(play);
 					// Each code becomes one string of every single code it does not contain,
 					// joined by spaces only for the GPPK10, PK6 and GP11X5 groups.
 					if (isNotHit)
 					{
-						List<string> allCodes = HelperUtils.smethod_247(combinaType, 1, -1, -1);
+						List<string> allCodes = HelperUtils.GetCombinaCodes(combinaType, 1, -1, -1);
 						string separator = "";
-						bool useSpace = AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPPK10 || AppState.configurationStatus_0.Lottery.Group == LotteryGroup.PK6 || AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP11X5;
+						bool useSpace = AppState.Config.Lottery.Group == LotteryGroup.GPPK10 || AppState.Config.Lottery.Group == LotteryGroup.PK6 || AppState.Config.Lottery.Group == LotteryGroup.GP11X5;
 						if (useSpace)
 						{
 							separator = " ";
@@ -195,10 +195,10 @@ namespace IntelligentPlanning
 					}
 					else
 					{
-						bool isDragonTiger = HelperUtils.smethod_266(play);
+						bool isDragonTiger = HelperUtils.IsDragonTigerPlay(play);
 						if (isDragonTiger)
 						{
-							List<string> dragonTigerCodes = HelperUtils.smethod_105("龙虎和");
+							List<string> dragonTigerCodes = HelperUtils.SplitChars("龙虎和");
 							foreach (string item in dragonTigerCodes)
 							{
 								bool notContained = !codeList.Contains(item);
@@ -213,7 +213,7 @@ namespace IntelligentPlanning
 							bool isSizeParity = play.Contains("大小单双");
 							if (isSizeParity)
 							{
-								List<string> sizeParityCodes = HelperUtils.smethod_105("大小单双");
+								List<string> sizeParityCodes = HelperUtils.SplitChars("大小单双");
 								foreach (string item2 in sizeParityCodes)
 								{
 									bool notContained = !codeList.Contains(item2);
@@ -228,7 +228,7 @@ namespace IntelligentPlanning
 								bool isRiseFall = play.Contains("涨跌");
 								if (isRiseFall)
 								{
-									List<string> riseFallCodes = HelperUtils.smethod_105("涨跌");
+									List<string> riseFallCodes = HelperUtils.SplitChars("涨跌");
 									foreach (string item3 in riseFallCodes)
 									{
 										bool notContained = !codeList.Contains(item3);
@@ -242,7 +242,7 @@ namespace IntelligentPlanning
 								{
 									// Other plays take the complement over all combinations of
 									// codeCount codes.
-									List<string> combinations = HelperUtils.smethod_247(combinaType, codeCount, -1, -1);
+									List<string> combinations = HelperUtils.GetCombinaCodes(combinaType, codeCount, -1, -1);
 									foreach (string item4 in combinations)
 									{
 										bool notContained = !codeList.Contains(item4);
@@ -268,8 +268,8 @@ namespace IntelligentPlanning
 		/// </summary>
 		private void ApplyProfitLimits(ref Dictionary<string, BetsCode> codeDic, AutoBets autoBets, BetsScheme betsScheme, double gain)
 		{
-			string getYLStopMoney = betsScheme.SchemeInfo.fnbase_0.GetYLStopMoney;
-			string getKSStopMoney = betsScheme.SchemeInfo.fnbase_0.GetKSStopMoney;
+			string getYLStopMoney = betsScheme.SchemeInfo.FNInfo.GetYLStopMoney;
+			string getKSStopMoney = betsScheme.SchemeInfo.FNInfo.GetKSStopMoney;
 			bool hasProfitStop = getYLStopMoney != "";
 			if (hasProfitStop)
 			{
@@ -302,29 +302,29 @@ namespace IntelligentPlanning
 		{
 			bool canBet = true;
 			DateTime now = DateTime.Now;
-			bool isFixedRange = betsScheme.SchemeInfo.fnbase_0.BetsTimeType == TimeType.GDBJ;
+			bool isFixedRange = betsScheme.SchemeInfo.FNInfo.BetsTimeType == TimeType.GDBJ;
 			if (isFixedRange)
 			{
-				bool hasBegin = betsScheme.SchemeInfo.fnbase_0.GetFWBeginTime != "";
+				bool hasBegin = betsScheme.SchemeInfo.FNInfo.GetFWBeginTime != "";
 				if (hasBegin)
 				{
 					// A time-only string parses to that time today, so the window is checked
 					// against today's clock.
-					DateTime beginTime = DateTime.Parse(betsScheme.SchemeInfo.fnbase_0.GetFWBeginTime);
+					DateTime beginTime = DateTime.Parse(betsScheme.SchemeInfo.FNInfo.GetFWBeginTime);
 					bool beforeBegin = now < beginTime;
 					if (beforeBegin)
 					{
 						canBet = false;
 					}
 				}
-				bool hasEnd = betsScheme.SchemeInfo.fnbase_0.GetFWEndTime != "";
+				bool hasEnd = betsScheme.SchemeInfo.FNInfo.GetFWEndTime != "";
 				if (hasEnd)
 				{
-					DateTime endTime = DateTime.Parse(betsScheme.SchemeInfo.fnbase_0.GetFWEndTime);
+					DateTime endTime = DateTime.Parse(betsScheme.SchemeInfo.FNInfo.GetFWEndTime);
 					bool afterEnd = now > endTime;
 					if (afterEnd)
 					{
-						bool stopAddOnly = betsScheme.SchemeInfo.fnbase_0.GetEndType == StopBetsType.AddFN;
+						bool stopAddOnly = betsScheme.SchemeInfo.FNInfo.GetEndType == StopBetsType.AddFN;
 						if (stopAddOnly)
 						{
 							betsScheme.IsStopAddFN = true;
@@ -338,7 +338,7 @@ namespace IntelligentPlanning
 			}
 			else
 			{
-				bool isCountdown = betsScheme.SchemeInfo.fnbase_0.BetsTimeType == TimeType.DJS;
+				bool isCountdown = betsScheme.SchemeInfo.FNInfo.BetsTimeType == TimeType.DJS;
 				if (isCountdown)
 				{
 					DateTime dsjendBetsTime = betsScheme.DSJEndBetsTime;
@@ -347,7 +347,7 @@ namespace IntelligentPlanning
 					bool afterEnd = dsjendBetsTime != DateTime.MinValue && now > dsjendBetsTime;
 					if (afterEnd)
 					{
-						bool stopAddOnly = betsScheme.SchemeInfo.fnbase_0.GetEndType == StopBetsType.AddFN;
+						bool stopAddOnly = betsScheme.SchemeInfo.FNInfo.GetEndType == StopBetsType.AddFN;
 						if (stopAddOnly)
 						{
 							betsScheme.IsStopAddFN = true;
@@ -368,7 +368,7 @@ namespace IntelligentPlanning
 
 		private void RemoveUnpaidCodes(ref Dictionary<string, BetsCode> codeDic, Dictionary<string, int> pFNNumberDic2)
 		{
-			List<string> list = HelperUtils.smethod_187<BetsCode>(codeDic);
+			List<string> list = HelperUtils.GetKeys<BetsCode>(codeDic);
 			// The loop runs over a separate key list, so removing from codeDic inside it is
 			// allowed.
 			foreach (string key in list)
@@ -382,17 +382,17 @@ namespace IntelligentPlanning
 		}
 
 		/// <summary>
-		/// First merges the earlier dictionary_1 entries into codeDic, overwriting equal keys. Then
+		/// First merges the earlier BetsCodeDic entries into codeDic, overwriting equal keys. Then
 		/// every key without "-" gets "-" plus expect appended, so "A" with expect "123" becomes
 		/// "A-123". Keys that already hold "-" keep their form. The new dictionary replaces codeDic
 		/// through ref.
 		/// </summary>
 		private void AppendExpectSuffix(ref Dictionary<string, BetsCode> codeDic, BetsScheme betsScheme, string expect)
 		{
-			List<string> list = HelperUtils.smethod_187<BetsCode>(betsScheme.dictionary_1);
+			List<string> list = HelperUtils.GetKeys<BetsCode>(betsScheme.BetsCodeDic);
 			foreach (string key in list)
 			{
-				codeDic[key] = betsScheme.dictionary_1[key];
+				codeDic[key] = betsScheme.BetsCodeDic[key];
 			}
 			Dictionary<string, BetsCode> dictionary = new Dictionary<string, BetsCode>();
 			foreach (string oldKey in codeDic.Keys)
@@ -410,7 +410,7 @@ namespace IntelligentPlanning
 
 		private void RemoveCodesOfExpect(BetsScheme betsScheme, string expect)
 		{
-			List<string> list = HelperUtils.smethod_187<BetsCode>(betsScheme.dictionary_1);
+			List<string> list = HelperUtils.GetKeys<BetsCode>(betsScheme.BetsCodeDic);
 			foreach (string key in list)
 			{
 				// An entry is dropped when the expect part that GetExpectZuKey takes from its key
@@ -419,7 +419,7 @@ namespace IntelligentPlanning
 				bool matches = expectZuKey == expect;
 				if (matches)
 				{
-					betsScheme.dictionary_1.Remove(key);
+					betsScheme.BetsCodeDic.Remove(key);
 				}
 			}
 		}
@@ -427,7 +427,7 @@ namespace IntelligentPlanning
 		private void StartAutoBetThread(AutoBets autoBets)
 		{
 			string name = autoBets.Name;
-			bool running = AppState.ThreadHolder.dictionary_0.ContainsKey(name);
+			bool running = AppState.ThreadHolder.BetsThreadDic.ContainsKey(name);
 			if (running)
 			{
 				// An earlier thread with the same name is stopped first, so at most one runs per
@@ -441,34 +441,34 @@ namespace IntelligentPlanning
 			thread.IsBackground = true;
 			// The thread is registered before Start, so StopBetThread can find it as soon as it
 			// runs.
-			AppState.ThreadHolder.dictionary_0[name] = thread;
+			AppState.ThreadHolder.BetsThreadDic[name] = thread;
 			thread.Start(autoBets);
 		}
 
 		private bool PrepareSimulation(AutoBets autoBets)
 		{
-			autoBets.LotteryName = AppState.configurationStatus_0.Lottery.Name;
-			autoBets.LotteryID = AppState.configurationStatus_0.Lottery.ID;
+			autoBets.LotteryName = AppState.Config.Lottery.Name;
+			autoBets.LotteryID = AppState.Config.Lottery.ID;
 			autoBets.ShareBetsInfo = new ShareBets();
 			// The global simulation flag is set from the checkbox on every start, including when
 			// simulation is off.
-			AppState.bool_20 = this.SimulatedVerifyCheckBox.Checked;
-			bool isSimulating = AppState.bool_20;
+			AppState.IsMNYZ = this.SimulatedVerifyCheckBox.Checked;
+			bool isSimulating = AppState.IsMNYZ;
 			if (isSimulating)
 			{
-				AppState.mnyz_0 = this.CountMNYZExpect();
-				bool invalid = AppState.mnyz_0 == null;
+				AppState.MNYZ = this.CountMNYZExpect();
+				bool invalid = AppState.MNYZ == null;
 				if (invalid)
 				{
-					HelperUtils.smethod_55("模拟验证期数设置错误，请重新设置！", true, MessageBoxIcon.Asterisk, "");
+					HelperUtils.ShowMessage("模拟验证期数设置错误，请重新设置！", true, MessageBoxIcon.Asterisk, "");
 					return false;
 				}
 				// More than 2000 draws asks for confirmation, and declining cancels the start.
-				bool tooMany = AppState.mnyz_0.Count > 2000;
+				bool tooMany = AppState.MNYZ.Count > 2000;
 				if (tooMany)
 				{
-					string text = string.Format("当前模拟验证期数为【{0}】期，验证时间将会很久，是否继续模拟验证？", AppState.mnyz_0.Count);
-					bool declined = !HelperUtils.smethod_56(text, true, MessageBoxIcon.Asterisk, "");
+					string text = string.Format("当前模拟验证期数为【{0}】期，验证时间将会很久，是否继续模拟验证？", AppState.MNYZ.Count);
+					bool declined = !HelperUtils.ShowConfirm(text, true, MessageBoxIcon.Asterisk, "");
 					if (declined)
 					{
 						return false;
@@ -492,16 +492,16 @@ namespace IntelligentPlanning
 			Dictionary<string, BetsScheme> betsSchemeDic = autoBets.BetsSchemeDic;
 			Dictionary<string, BetsScheme> betsZHFNSchemeDic = autoBets.BetsZHFNSchemeDic;
 			bool singleTarget = this.SingleTargetCheckBox.Checked;
-			foreach (string schemeKey in AppState.list_8)
+			foreach (string schemeKey in AppState.SchemeNameList)
 			{
 				try
 				{
-					Scheme scheme = AppState.scaccountData_0.SchemeDic[schemeKey];
+					Scheme scheme = AppState.AccountData.SchemeDic[schemeKey];
 					string name = scheme.Name;
 					BetsScheme betsScheme;
 					// A combined scheme keeps its parent in betsZHFNSchemeDic and each child in
 					// betsSchemeDic under the child's full name.
-					if (scheme.Boolean_0)
+					if (scheme.IsZHFN)
 					{
 						BetsScheme parentScheme = betsZHFNSchemeDic.ContainsKey(name) ? betsZHFNSchemeDic[name] : new BetsScheme();
 						if (!scheme.Selected)
@@ -519,7 +519,7 @@ namespace IntelligentPlanning
 						}
 						// This also runs for an unselected parent, so its children are removed as
 						// well.
-						List<string> childNames = scheme.fnbase_0.GetZHFNNameList(parentScheme);
+						List<string> childNames = scheme.FNInfo.GetZHFNNameList(parentScheme);
 						foreach (string fnName in childNames)
 						{
 							string fullName = Scheme.GetZHFNCHFullFNName(fnName, name);
@@ -528,7 +528,7 @@ namespace IntelligentPlanning
 								betsSchemeDic.Remove(fullName);
 								continue;
 							}
-							if (!AppState.scaccountData_0.SchemeDic.ContainsKey(fnName))
+							if (!AppState.AccountData.SchemeDic.ContainsKey(fnName))
 							{
 								autoBets.ErrorState = string.Concat(new string[]
 								{
@@ -542,11 +542,11 @@ namespace IntelligentPlanning
 							}
 							betsScheme = betsSchemeDic.ContainsKey(fullName) ? betsSchemeDic[fullName] : new BetsScheme();
 							betsScheme.ParentFNName = name;
-							Scheme childScheme = AppState.scaccountData_0.SchemeDic[fnName];
+							Scheme childScheme = AppState.AccountData.SchemeDic[fnName];
 							betsScheme.SchemeInfo = childScheme.GetNewScheme(fnName, false);
 							betsScheme.GetBTIndexString = parentScheme.GetBTIndexString;
 							// A child may not itself be a combined scheme.
-							if (betsScheme.SchemeInfo.Boolean_0)
+							if (betsScheme.SchemeInfo.IsZHFN)
 							{
 								autoBets.ErrorState = string.Concat(new string[]
 								{
@@ -558,7 +558,7 @@ namespace IntelligentPlanning
 								});
 								return false;
 							}
-							betsScheme.SchemeInfo.String_1 = scheme.String_1;
+							betsScheme.SchemeInfo.Remark = scheme.Remark;
 							if (!this.SetBetsSchemeInfo(autoBets, betsScheme))
 							{
 								return false;
@@ -614,19 +614,19 @@ namespace IntelligentPlanning
 				catch (Exception ex)
 				{
 					// A failing scheme is logged and skipped, and the rest are still processed.
-					ErrorLogger.smethod_5(ex, "");
+					ErrorLogger.LogException(ex, "");
 				}
 			}
-			List<string> list = HelperUtils.smethod_187<BetsScheme>(betsZHFNSchemeDic);
+			List<string> list = HelperUtils.GetKeys<BetsScheme>(betsZHFNSchemeDic);
 			foreach (string zhfnName in list)
 			{
-				bool notListed = !AppState.list_8.Contains(zhfnName);
+				bool notListed = !AppState.SchemeNameList.Contains(zhfnName);
 				if (notListed)
 				{
 					betsZHFNSchemeDic.Remove(zhfnName);
 				}
 			}
-			List<string> list2 = HelperUtils.smethod_187<BetsScheme>(betsSchemeDic);
+			List<string> list2 = HelperUtils.GetKeys<BetsScheme>(betsSchemeDic);
 			foreach (string schemeName in list2)
 			{
 				BetsScheme childScheme = betsSchemeDic[schemeName];
@@ -638,7 +638,7 @@ namespace IntelligentPlanning
 					bool hasParent = parentScheme != null;
 					if (hasParent)
 					{
-						childNames = parentScheme.SchemeInfo.fnbase_0.GetZHFNNameList(parentScheme);
+						childNames = parentScheme.SchemeInfo.FNInfo.GetZHFNNameList(parentScheme);
 					}
 					// A child survives only while its parent still exists and still lists it.
 					bool notChild = !childNames.Contains(childScheme.SchemeInfo.Name);
@@ -649,7 +649,7 @@ namespace IntelligentPlanning
 				}
 				else
 				{
-					bool notListed = !AppState.list_8.Contains(schemeName);
+					bool notListed = !AppState.SchemeNameList.Contains(schemeName);
 					if (notListed)
 					{
 						betsSchemeDic.Remove(schemeName);
@@ -666,10 +666,10 @@ namespace IntelligentPlanning
 			else
 			{
 				// FNUsed of 0 or less means no limit on the number of schemes.
-				bool tooMany = AppState.scaccountData_0.Configuration.FNUsed > 0 && betsSchemeDic.Count > AppState.scaccountData_0.Configuration.FNUsed;
+				bool tooMany = AppState.AccountData.Configuration.FNUsed > 0 && betsSchemeDic.Count > AppState.AccountData.Configuration.FNUsed;
 				if (tooMany)
 				{
-					autoBets.ErrorState = string.Format("当前最多只能勾选【{0}】个方案同时投注！", AppState.scaccountData_0.Configuration.FNUsed);
+					autoBets.ErrorState = string.Format("当前最多只能勾选【{0}】个方案同时投注！", AppState.AccountData.Configuration.FNUsed);
 					result = false;
 				}
 				else
@@ -677,7 +677,7 @@ namespace IntelligentPlanning
 					bool isSendBets = autoBets.ShareBetsInfo.BetsTypeInfo == BetsType.SendBets;
 					if (isSendBets)
 					{
-						int maxSharePlanCount = AppState.scaccountData_0.Configuration.MaxSharePlanCount;
+						int maxSharePlanCount = AppState.AccountData.Configuration.MaxSharePlanCount;
 						// MaxSharePlanCount of -1 means no limit for shared bets.
 						bool overShareLimit = maxSharePlanCount != -1 && betsSchemeDic.Count > maxSharePlanCount;
 						if (overShareLimit)
@@ -698,14 +698,14 @@ namespace IntelligentPlanning
 		{
 			SCTimesCount scTimesCount = new SCTimesCount();
 			scTimesCount.Cycle = 1;
-			scTimesCount.Unit = betsScheme.SchemeInfo.fnbase_0.Unit;
+			scTimesCount.Unit = betsScheme.SchemeInfo.FNInfo.Unit;
 			// UnitIndex is one more than the numeric value of Unit.
 			scTimesCount.UnitIndex = Convert.ToInt32(scTimesCount.Unit) + 1;
-			scTimesCount.BTType = betsScheme.SchemeInfo.fnbase_0.BTType;
+			scTimesCount.BTType = betsScheme.SchemeInfo.FNInfo.BTType;
 			bool isList = scTimesCount.BTType == SCTimesType.Plan;
 			if (isList)
 			{
-				List<double> list = this.ParseTimesList(betsScheme.List_0, betsScheme, ref errorText);
+				List<double> list = this.ParseTimesList(betsScheme.BTPlanList, betsScheme, ref errorText);
 				// ParseTimesList returns null on failure, so errorText is checked rather than the
 				// list.
 				bool hasError = errorText != "";
@@ -722,14 +722,14 @@ namespace IntelligentPlanning
 				if (isScheme)
 				{
 					string btfnname = betsScheme.BTFNName;
-					bool missing = !AppState.dictionary_15.ContainsKey(btfnname);
+					bool missing = !AppState.GJBTSchemeDic.ContainsKey(btfnname);
 					if (missing)
 					{
 						errorText = "倍投【" + btfnname + "】不存在，请重新选择！";
 						return false;
 					}
 					scTimesCount.FNName = btfnname;
-					List<TimesScheme> timesSchemes = AppState.dictionary_15[btfnname].TimesSchemeList;
+					List<TimesScheme> timesSchemes = AppState.GJBTSchemeDic[btfnname].TimesSchemeList;
 					this.method_155(timesSchemes);
 					// After method_155, the i-th entry must have ID i, so the IDs run 1..n with no
 					// gap. For example, IDs 1, 2, 4 fail because round 3 is missing.
@@ -799,7 +799,7 @@ namespace IntelligentPlanning
 							}
 						}
 					}
-					scTimesCount.list_0 = timesSchemes;
+					scTimesCount.TimesSchemeList = timesSchemes;
 					scTimesCount.TimesList["0"] = scTimesCount.GetFNTimesList;
 				}
 			}
@@ -809,21 +809,21 @@ namespace IntelligentPlanning
 
 		private bool ValidateTimesJumps(BetsScheme betsScheme, ref string errorText)
 		{
-			bool isScheme = betsScheme.SchemeInfo.fnbase_0.BTType == SCTimesType.FN;
+			bool isScheme = betsScheme.SchemeInfo.FNInfo.BTType == SCTimesType.FN;
 			if (isScheme)
 			{
-				// dictionary_15 is indexed directly here, so a missing BTFNName throws
+				// GJBTSchemeDic is indexed directly here, so a missing BTFNName throws
 				// KeyNotFoundException.
-				List<TimesScheme> timesSchemes = AppState.dictionary_15[betsScheme.SchemeInfo.fnbase_0.BTFNName].TimesSchemeList;
+				List<TimesScheme> timesSchemes = AppState.GJBTSchemeDic[betsScheme.SchemeInfo.FNInfo.BTFNName].TimesSchemeList;
 				List<int> ids = new List<int>();
 				foreach (TimesScheme timesScheme in timesSchemes)
 				{
 					ids.Add(timesScheme.ID);
 				}
-				bool hasProfitJump = betsScheme.SchemeInfo.fnbase_0.GetYLHTMoney != "";
+				bool hasProfitJump = betsScheme.SchemeInfo.FNInfo.GetYLHTMoney != "";
 				if (hasProfitJump)
 				{
-					int ylhtid = betsScheme.SchemeInfo.fnbase_0.YLHTID;
+					int ylhtid = betsScheme.SchemeInfo.FNInfo.YLHTID;
 					bool missing = !ids.Contains(ylhtid);
 					if (missing)
 					{
@@ -831,10 +831,10 @@ namespace IntelligentPlanning
 						return false;
 					}
 				}
-				bool hasLossJump = betsScheme.SchemeInfo.fnbase_0.GetKSHTMoney != "";
+				bool hasLossJump = betsScheme.SchemeInfo.FNInfo.GetKSHTMoney != "";
 				if (hasLossJump)
 				{
-					int kshtid = betsScheme.SchemeInfo.fnbase_0.KSHTID;
+					int kshtid = betsScheme.SchemeInfo.FNInfo.KSHTID;
 					bool missing = !ids.Contains(kshtid);
 					if (missing)
 					{
@@ -857,13 +857,13 @@ namespace IntelligentPlanning
 				if (notBlank)
 				{
 					string message = "";
-					bool invalid = !HelperUtils.smethod_281(str, ref message);
+					bool invalid = !HelperUtils.CheckTimes(str, ref message);
 					if (invalid)
 					{
 						errorText = "【" + betsScheme.SchemeInfo.Name + "】" + message;
 						return null;
 					}
-					double times = HelperUtils.smethod_282(str);
+					double times = HelperUtils.ToTimes(str);
 					list.Add(times);
 				}
 			}
@@ -876,12 +876,12 @@ namespace IntelligentPlanning
 			bool noBalanceType = AppInfo.IsSelectBalanceType && string.IsNullOrEmpty(AppStatus.BalanceType);
 			if (noBalanceType)
 			{
-				HelperUtils.smethod_54("尚未取得币种资讯，请稍后！", MessageBoxIcon.Asterisk, "");
+				HelperUtils.ShowMessageBox("尚未取得币种资讯，请稍后！", MessageBoxIcon.Asterisk, "");
 			}
 			else
 			{
 				this.ToggleAutoBets(true);
-				HelperUtils.smethod_397(this.egv_ExecutionHistory, AppStatus.ErrorMessage.Count<Models.ExecutionHistory>());
+				HelperUtils.SetGridRowCount(this.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count<Models.ExecutionHistory>());
 			}
 		}
 
@@ -898,7 +898,7 @@ namespace IntelligentPlanning
 				text = "关闭自动投注";
 				this.gb_currency.Enabled = true;
 			}
-			AppStatus.AddErrorMessage(new Models.ExecutionHistory
+			AppStatus.AddExecutionHistory(new Models.ExecutionHistory
 			{
 				Type = AppStatus.ProcessLogText,
 				Message = text
@@ -908,13 +908,13 @@ namespace IntelligentPlanning
 			{
 				this.Ckb_MNBets.Enabled = false;
 				string beginHint = "";
-				bool hasBeginHint = AppState.scaccountData_0.Configuration.BetsBeginHint != "";
+				bool hasBeginHint = AppState.AccountData.Configuration.BetsBeginHint != "";
 				if (hasBeginHint)
 				{
-					beginHint = AppState.scaccountData_0.Configuration.BetsBeginHint;
+					beginHint = AppState.AccountData.Configuration.BetsBeginHint;
 				}
 				// There is no prompt when showHint is false or no begin hint is configured.
-				bool confirmed = !showHint || beginHint == "" || HelperUtils.smethod_56(beginHint, false, MessageBoxIcon.Asterisk, "");
+				bool confirmed = !showHint || beginHint == "" || HelperUtils.ShowConfirm(beginHint, false, MessageBoxIcon.Asterisk, "");
 				if (confirmed)
 				{
 					bool ready = this.method_44(true);
@@ -931,7 +931,7 @@ namespace IntelligentPlanning
 						// This is logged whenever method_44 succeeds, even when PrepareSimulation
 						// cancelled the start.
 						WebLog.WebLogAgent.Info(string.Format("開始自動投注 (MN: {0})", this.Ckb_MNBets.Checked));
-						Dictionary<string, Scheme> selectedSchemes = (from t in AppState.scaccountData_0.SchemeDic
+						Dictionary<string, Scheme> selectedSchemes = (from t in AppState.AccountData.SchemeDic
 						where t.Value.Selected
 						select t).ToDictionary((KeyValuePair<string, Scheme> x) => x.Key, (KeyValuePair<string, Scheme> y) => y.Value);
 						foreach (KeyValuePair<string, Scheme> item in selectedSchemes)
@@ -957,12 +957,12 @@ namespace IntelligentPlanning
 			else
 			{
 				string endHint = "注意：关闭自动投注隔期再次开启时软件将重置之前的方案！";
-				bool hasEndHint = AppState.scaccountData_0.Configuration.BetsEndHint != "";
+				bool hasEndHint = AppState.AccountData.Configuration.BetsEndHint != "";
 				if (hasEndHint)
 				{
-					endHint = AppState.scaccountData_0.Configuration.BetsEndHint;
+					endHint = AppState.AccountData.Configuration.BetsEndHint;
 				}
-				bool confirmed = !showHint || HelperUtils.smethod_56(endHint, false, MessageBoxIcon.Asterisk, "");
+				bool confirmed = !showHint || HelperUtils.ShowConfirm(endHint, false, MessageBoxIcon.Asterisk, "");
 				if (confirmed)
 				{
 					this.Ckb_MNBets.Enabled = true;
@@ -970,7 +970,7 @@ namespace IntelligentPlanning
 					this.Cbb_BalanceType.Enabled = true;
 					this.StopAutoBets(autoBets);
 					// After a verification the draws are followed live again.
-					AppState.bool_20 = false;
+					AppState.IsMNYZ = false;
 					this.SaveBetsPlans(true);
 					this.RefreshBetsView(true);
 				}
@@ -995,10 +995,10 @@ namespace IntelligentPlanning
 
 		private void StopBetThread(string name)
 		{
-			bool exists = AppState.ThreadHolder.dictionary_0.ContainsKey(name);
+			bool exists = AppState.ThreadHolder.BetsThreadDic.ContainsKey(name);
 			if (exists)
 			{
-				Thread thread = AppState.ThreadHolder.dictionary_0[name];
+				Thread thread = AppState.ThreadHolder.BetsThreadDic[name];
 				// Aborts and joins until the thread has ended; Join blocks the calling
 				// thread meanwhile. The entry stays in the holder and is overwritten by the next
 				// start.
@@ -1039,7 +1039,7 @@ namespace IntelligentPlanning
 			bool isAutoBets = lastError.Contains("自动投注");
 			// Invoke runs the delegate on the UI thread and blocks the caller until it finishes.
 			// The flag tells whether the last error mentions auto betting.
-			base.Invoke(AppState.betsRefreshDelegate_0, new object[]
+			base.Invoke(AppState.BetsRefresh, new object[]
 			{
 				isAutoBets
 			});

@@ -25,8 +25,8 @@ namespace IntelligentPlanning
                     bool planRun = autoBets_.PlanRun;
                     // Settings that affect a running plan are locked while it runs.
                     Pnl_MNYZ.Enabled = !planRun;
-                    Btn_Bets.ForeColor = (planRun ? AppState.color_1 : AppState.color_1);
-                    Btn_Bets.BackColor = (planRun ? AppState.color_6 : AppState.smethod_2());
+                    Btn_Bets.ForeColor = (planRun ? AppState.WhiteColor : AppState.WhiteColor);
+                    Btn_Bets.BackColor = (planRun ? AppState.AlertBackColor : AppState.GetBetsButtonColor());
                     Btn_Bets.Text = (planRun ? "关闭\r\n自动投注" : "开启\r\n自动投注");
                     Ckb_ClearBetsList.Enabled = (!planRun && autoBets_.PlanList.Count > 0);
                     Rdb_ShareBets.Enabled = !planRun;
@@ -34,21 +34,21 @@ namespace IntelligentPlanning
                     method_53(autoBets_);
                     method_54(autoBets_);
                     RefreshPlanGrid();
-                    Lbl_BetsGainPlanValue.Text = HelperUtils.smethod_254(autoBets_.Gain(false), true);
-                    Lbl_MNBetsGainPlanValue.Text = HelperUtils.smethod_254(autoBets_.Gain(true), true);
-                    Lbl_BetsMoneyPlanValue.Text = HelperUtils.smethod_254(autoBets_.Money(false), true);
-                    Lbl_MNBetsMoneyPlanValue.Text = HelperUtils.smethod_254(autoBets_.Money(true), true);
-                    Lbl_ZTYLHTValue.Text = autoBets_.int_0.ToString();
-                    Lbl_ZTYLHTGainValue.Text = HelperUtils.smethod_254(autoBets_.NextZTYLHTGain, true);
-                    Lbl_ZTCJHTValue.Text = autoBets_.int_1.ToString();
-                    Lbl_GBQKCKValue.Text = autoBets_.int_4.ToString();
-                    Lbl_GBQKCKGainValue.Text = HelperUtils.smethod_254(autoBets_.GBQKCKGainSave, true);
-                    Lbl_FNZJHTValue.Text = autoBets_.int_2.ToString();
+                    Lbl_BetsGainPlanValue.Text = HelperUtils.FormatMoney(autoBets_.Gain(false), true);
+                    Lbl_MNBetsGainPlanValue.Text = HelperUtils.FormatMoney(autoBets_.Gain(true), true);
+                    Lbl_BetsMoneyPlanValue.Text = HelperUtils.FormatMoney(autoBets_.Money(false), true);
+                    Lbl_MNBetsMoneyPlanValue.Text = HelperUtils.FormatMoney(autoBets_.Money(true), true);
+                    Lbl_ZTYLHTValue.Text = autoBets_.ZTYLHTCount.ToString();
+                    Lbl_ZTYLHTGainValue.Text = HelperUtils.FormatMoney(autoBets_.NextZTYLHTGain, true);
+                    Lbl_ZTCJHTValue.Text = autoBets_.ZTCJHTCount.ToString();
+                    Lbl_GBQKCKValue.Text = autoBets_.GBQKCKCount.ToString();
+                    Lbl_GBQKCKGainValue.Text = HelperUtils.FormatMoney(autoBets_.GBQKCKGainSave, true);
+                    Lbl_FNZJHTValue.Text = autoBets_.FNZJHTCount.ToString();
                     Lbl_DFNYLHTValue.Text = autoBets_.DFNYLHTCount.ToString();
-                    Lbl_DQYLHTValue.Text = autoBets_.int_6.ToString();
-                    Lbl_BDHTValue.Text = autoBets_.int_7.ToString();
-                    Lbl_LZMaxValue.Text = autoBets_.Int32_0.ToString();
-                    Lbl_LGMaxValue.Text = autoBets_.Int32_1.ToString();
+                    Lbl_DQYLHTValue.Text = autoBets_.DQYLHTCount.ToString();
+                    Lbl_BDHTValue.Text = autoBets_.BDHTCount.ToString();
+                    Lbl_LZMaxValue.Text = autoBets_.MaxLZ.ToString();
+                    Lbl_LGMaxValue.Text = autoBets_.MaxLG.ToString();
                     Lbl_ZQLValue.Text = autoBets_.ZQL;
                     string text = autoBets_.PlanList.Count.ToString();
                     // The draw count is appended only when plans exist, e.g. "12/5期".
@@ -61,7 +61,7 @@ namespace IntelligentPlanning
             }
             catch (Exception exception)
             {
-                ErrorLogger.smethod_5(exception, "");
+                ErrorLogger.LogException(exception, "");
             }
         }
         #endregion
@@ -81,30 +81,30 @@ namespace IntelligentPlanning
 				{
 					if (autoBets.StartBets)
 					{
-						AppState.ptbase_0.DoRefreshToken();
+						AppState.CurrentPT.DoRefreshToken();
 						// A bet refused for a lost session logs in again before the next try.
-						if (AppState.ptbase_0.NeedsRelogin)
+						if (AppState.CurrentPT.NeedsRelogin)
 						{
-							AppState.ptbase_0.AgainLoginMain(AppState.configurationStatus_0.Lottery.Type, "", 10, false);
+							AppState.CurrentPT.AgainLoginMain(AppState.Config.Lottery.Type, "", 10, false);
 						}
 						autoBets.BetsTime = Convert.ToInt32(Nm_BetsTime.Value);
 						// BetsTime is in seconds, so 30 waits 30000 ms. The -1 check matters
 						// because 1000 * -1 would make Thread.Sleep throw. The wait runs only once
 						// per IsSleepTime flag.
-						if (!AppState.bool_20 && autoBets.IsSleepTime && autoBets.BetsTime != -1)
+						if (!AppState.IsMNYZ && autoBets.IsSleepTime && autoBets.BetsTime != -1)
 						{
 							Thread.Sleep(1000 * autoBets.BetsTime);
 							autoBets.IsSleepTime = false;
 						}
 						autoBets.Expect = NextExpect;
-						if (!AppState.bool_20 && !string.IsNullOrEmpty(HelperUtils.NextExpect))
+						if (!AppState.IsMNYZ && !string.IsNullOrEmpty(HelperUtils.NextExpect))
 						{
 							autoBets.Expect = HelperUtils.NextExpect;
 						}
 						string text = autoBets.Expect;
 						// Draw ids are compared as strings. "120" sorts before "121" only when
 						// both ids have the same length and digit layout.
-						if (!AppState.bool_20 && AppState.ptbase_0.Expect != "" && string.Compare(text, AppState.ptbase_0.Expect) < 0)
+						if (!AppState.IsMNYZ && AppState.CurrentPT.Expect != "" && string.Compare(text, AppState.CurrentPT.Expect) < 0)
 						{
 							autoBets.ErrorState = text + "期投注时间已过";
 							autoBets.StartBets = false;
@@ -114,7 +114,7 @@ namespace IntelligentPlanning
 							autoBets.DefaultOption(false);
 							// The delegate runs on the UI thread through Invoke. Bets are placed
 							// only when it returns true and no stop rule is reached.
-							if (Convert.ToBoolean(Invoke(AppState.betsMainDelegate_0, new object[]
+							if (Convert.ToBoolean(Invoke(AppState.BetsMain, new object[]
 							{
 								autoBets
 							})) && !autoBets.IsOutLoop)
@@ -127,12 +127,12 @@ namespace IntelligentPlanning
 							// A stop rule ends the run as the stop button does; the window aborts
 							// this thread.
 							autoBets.PlanRun = true;
-							Invoke(AppState.autoBetsMainDelegate_0, new object[] { false });
+							Invoke(AppState.AutoBetsMain, new object[] { false });
 							break;
 						}
 						if (!autoBets.IsBetsYes)
 						{
-							ErrorLogger.smethod_2(autoBets);
+							ErrorLogger.LogBetsFailure(autoBets);
 							autoBets.PlanRun = true;
 							RefreshBetsStatus(autoBets);
 							string getKey = autoBets.GetKey;
@@ -143,16 +143,16 @@ namespace IntelligentPlanning
 								PendingPlanKeys.Add(getKey);
 								if (autoBets.IsBetsTime && autoBets.ErrorState != "无")
 								{
-									HelperUtils.smethod_168("投注失败");
+									HelperUtils.PlayHintSound("投注失败");
 								}
 							}
-							// bool_0 comes from Ckb_SBStopBets, so a failed bet also stops betting
+							// SBStopBets comes from Ckb_SBStopBets, so a failed bet also stops betting
 							// when that box is checked.
-							if (autoBets.bool_0)
+							if (autoBets.SBStopBets)
 							{
 								autoBets.StartBets = false;
 							}
-							if (!AppState.bool_20)
+							if (!AppState.IsMNYZ)
 							{
 								Thread.Sleep(AppInfo.BetInterval);
 							}
@@ -164,7 +164,7 @@ namespace IntelligentPlanning
 							// After a success, StartBets is cleared, and nothing is placed again
 							// until it is set once more.
 							autoBets.StartBets = false;
-							if (!AppState.bool_20)
+							if (!AppState.IsMNYZ)
 							{
 								method_51();
 							}
@@ -172,25 +172,25 @@ namespace IntelligentPlanning
 							PendingPlanKeys.Remove(getKey2);
 							if (autoBets.BetsNumber > 0)
 							{
-								HelperUtils.smethod_168("投注成功");
+								HelperUtils.PlayHintSound("投注成功");
 							}
 						}
-						// When bool_20 is set, mnyz_0 steps one draw per pass with only a 20 ms
-						// pause. Reaching EndExpect invokes autoBetsMainDelegate_0 with false.
-						if (AppState.bool_20)
+						// When IsMNYZ is set, MNYZ steps one draw per pass with only a 20 ms
+						// pause. Reaching EndExpect invokes AutoBetsMain with false.
+						if (AppState.IsMNYZ)
 						{
 							ProcessAutoBets();
 							LoadBetsTime();
-							if (AppState.mnyz_0.CurrentExpect == AppState.mnyz_0.EndExpect)
+							if (AppState.MNYZ.CurrentExpect == AppState.MNYZ.EndExpect)
 							{
-								Invoke(AppState.autoBetsMainDelegate_0, new object[]
+								Invoke(AppState.AutoBetsMain, new object[]
 								{
 									false
 								});
 							}
 							else
 							{
-								AppState.mnyz_0.CountNextExpect();
+								AppState.MNYZ.CountNextExpect();
 							}
 							Thread.Sleep(20);
 						}
@@ -245,16 +245,16 @@ namespace IntelligentPlanning
 							// count and money are added to it. Example: 2 plans worth 30.0, then 3
 							// plans worth 45.0, give 5 and 75.0. The Analysis calls get these
 							// running totals.
-							if (!autoBets.dictionary_0.ContainsKey(expect))
+							if (!autoBets.FNPHRangeDic.ContainsKey(expect))
 							{
-								autoBets.dictionary_0[expect] = fNPHRange;
+								autoBets.FNPHRangeDic[expect] = fNPHRange;
 							}
 							else
 							{
-								FNPHRange fNPHRange2 = autoBets.dictionary_0[expect];
+								FNPHRange fNPHRange2 = autoBets.FNPHRangeDic[expect];
 								fNPHRange.FNCount += fNPHRange2.FNCount;
 								fNPHRange.BetsMoney += fNPHRange2.BetsMoney;
-								autoBets.dictionary_0[expect] = fNPHRange;
+								autoBets.FNPHRangeDic[expect] = fNPHRange;
 							}
 							autoBets.AnalysisFNPHFNCount(fNPHRange.FNCount);
 							autoBets.AnalysisFNPHBetsMoney(fNPHRange.BetsMoney);
@@ -266,7 +266,7 @@ namespace IntelligentPlanning
 						}
 						RefreshBetsStatus(autoBets);
 					}
-					if (!AppState.bool_20)
+					if (!AppState.IsMNYZ)
 					{
 						Thread.Sleep(AppInfo.BetInterval);
 					}
@@ -274,7 +274,7 @@ namespace IntelligentPlanning
 			}
 			catch (Exception exception)
 			{
-				ErrorLogger.smethod_5(exception, "");
+				ErrorLogger.LogException(exception, "");
 			}
 		}
         #endregion
@@ -287,31 +287,31 @@ namespace IntelligentPlanning
         private bool ApplyBetsSettings(AutoBets autoBets_0)
 		{
 
-			autoBets_0.bool_0 = Ckb_SBStopBets.Checked;
-			autoBets_0.bool_1 = Ckb_DQStopBets.Checked;
-			autoBets_0.IsCombinaBets = (AppState.ptbase_0.IsCombinaBets && Ckb_CombinaBets.Checked);
+			autoBets_0.SBStopBets = Ckb_SBStopBets.Checked;
+			autoBets_0.DQStopBets = Ckb_DQStopBets.Checked;
+			autoBets_0.IsCombinaBets = (AppState.CurrentPT.IsCombinaBets && Ckb_CombinaBets.Checked);
 
 			#region 注码
-			if (!AppState.bool_14 || Rdb_CGBets.Checked)
+			if (!AppState.IsShareBetsShown || Rdb_CGBets.Checked)
 			{
 				autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.FNBets;
 			}
             else if (Rdb_ShareBets.Text == "共享投注")
             {
                 autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.SendBets;
-                if (AppState.scaccountData_0.Configuration.bool_5)
+                if (AppState.AccountData.Configuration.IsJoinFNPH)
                 {
-                    autoBets_0.ShareBetsInfo.JoinFNPH = HelperUtils.smethod_8(this.ConfigFilePath, "JoinFNPH", "False");
+                    autoBets_0.ShareBetsInfo.JoinFNPH = HelperUtils.ReadRegBool(this.ConfigFilePath, "JoinFNPH", "False");
                 }
             }
             else
             {
                 // FollowSelect defaults to True, so following by share code is the fallback when
                 // the config file has no such key.
-                if (HelperUtils.smethod_8(this.ConfigFilePath, "FollowSelect", "True"))
+                if (HelperUtils.ReadRegBool(this.ConfigFilePath, "FollowSelect", "True"))
                 {
                     autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.FollowBets;
-                    autoBets_0.ShareBetsInfo.ShareCode = HelperUtils.smethod_10(this.ConfigFilePath, "ShareCode", "");
+                    autoBets_0.ShareBetsInfo.ShareCode = HelperUtils.ReadRegValue(this.ConfigFilePath, "ShareCode", "");
                     if (autoBets_0.ShareBetsInfo.ShareCode == "")
                     {
                         autoBets_0.ErrorState = "请输入上级发给你的共享码！";
@@ -323,26 +323,26 @@ namespace IntelligentPlanning
                         return false;
                     }
                 }
-                else if (HelperUtils.smethod_8(this.ConfigFilePath, "FNPHSelect", "False"))
+                else if (HelperUtils.ReadRegBool(this.ConfigFilePath, "FNPHSelect", "False"))
                 {
                     autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.const_3;
-                    autoBets_0.ShareBetsInfo.FNPHKey = HelperUtils.smethod_10(this.ConfigFilePath, "FollowFNPHKey", "");
-                    if (HelperUtils.smethod_8(this.ConfigFilePath, "MaxBetsMoneySelect", "False"))
+                    autoBets_0.ShareBetsInfo.FNPHKey = HelperUtils.ReadRegValue(this.ConfigFilePath, "FollowFNPHKey", "");
+                    if (HelperUtils.ReadRegBool(this.ConfigFilePath, "MaxBetsMoneySelect", "False"))
                     {
-                        autoBets_0.ShareBetsInfo.MaxBetsMoney = HelperUtils.smethod_10(this.ConfigFilePath, "MaxBetsMoneyValue", "");
+                        autoBets_0.ShareBetsInfo.MaxBetsMoney = HelperUtils.ReadRegValue(this.ConfigFilePath, "MaxBetsMoneyValue", "");
                     }
                     else
                     {
                         autoBets_0.ShareBetsInfo.MaxBetsMoney = "";
                     }
                     string text = "";
-                    if (autoBets_0.ShareBetsInfo.string_2 == "")
+                    if (autoBets_0.ShareBetsInfo.FNPHUser == "")
                     {
                         text = "上级为空，请在【方案排行】设置跟单的上级！";
                     }
                     else
                     {
-                        if (!autoBets_0.ShareBetsInfo.Boolean_0 && autoBets_0.ShareBetsInfo.string_0 != AppState.scaccountData_0.AppName)
+                        if (!autoBets_0.ShareBetsInfo.IsSamePT && autoBets_0.ShareBetsInfo.FNPHAppName != AppState.AccountData.AppName)
                         {
                             text = "平台不匹配，请在【方案排行】设置跟单的上级！";
                         }
@@ -358,7 +358,7 @@ namespace IntelligentPlanning
                         autoBets_0.ErrorState = text;
                         return false;
                     }
-                    if (autoBets_0.ShareBetsInfo.MaxBetsMoney != "" && !HelperUtils.smethod_182(autoBets_0.ShareBetsInfo.MaxBetsMoney))
+                    if (autoBets_0.ShareBetsInfo.MaxBetsMoney != "" && !HelperUtils.IsNumber(autoBets_0.ShareBetsInfo.MaxBetsMoney))
                     {
                         autoBets_0.ErrorState = "输入的投注金额上限错误，请重新输入！";
                         return false;
@@ -367,17 +367,17 @@ namespace IntelligentPlanning
                 else
                 {
                     autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.const_4;
-                    autoBets_0.ShareBetsInfo.FNDSKey = HelperUtils.smethod_10(this.ConfigFilePath, "FollowFNDSKey", "");
-                    if (HelperUtils.smethod_8(this.ConfigFilePath, "FNDSMaxBetsMoneySelect", "False"))
+                    autoBets_0.ShareBetsInfo.FNDSKey = HelperUtils.ReadRegValue(this.ConfigFilePath, "FollowFNDSKey", "");
+                    if (HelperUtils.ReadRegBool(this.ConfigFilePath, "FNDSMaxBetsMoneySelect", "False"))
                     {
-                        autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = HelperUtils.smethod_10(this.ConfigFilePath, "FNDSMaxBetsMoneyValue", "");
+                        autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = HelperUtils.ReadRegValue(this.ConfigFilePath, "FNDSMaxBetsMoneyValue", "");
                     }
                     else
                     {
                         autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = "";
                     }
                     string text2 = "";
-                    if (autoBets_0.ShareBetsInfo.string_2 == "")
+                    if (autoBets_0.ShareBetsInfo.FNPHUser == "")
                     {
                         text2 = "没有发现跟单的用户，请重新设置！";
                     }
@@ -390,7 +390,7 @@ namespace IntelligentPlanning
                         autoBets_0.ErrorState = text2;
                         return false;
                     }
-                    if (autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney != "" && !HelperUtils.smethod_182(autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney))
+                    if (autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney != "" && !HelperUtils.IsNumber(autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney))
                     {
                         autoBets_0.ErrorState = "输入的投注金额上限错误，请重新输入！";
                         return false;
@@ -413,10 +413,10 @@ namespace IntelligentPlanning
 					LSData lSData = BuildLSData();
 					lSData.SchemeInfo = betsScheme.SchemeInfo;
 					lSData.RefreshControl = false;
-					betsScheme.lsdata_0 = lSData;
+					betsScheme.LSDataInfo = lSData;
 				}
 			}
-			if (autoBets_0.bool_1)
+			if (autoBets_0.DQStopBets)
 			{
 				// IsDQ is never cleared here. Once a gap is detected, every later call fails with
 				// the gap message while Ckb_DQStopBets stays checked.
@@ -426,7 +426,7 @@ namespace IntelligentPlanning
 					// when the draw following the newest opened one is not the draw about to be
 					// bet.
 					bool expectChanged = autoBets_0.GetLastPlan.CurrentExpect != GetOpenDataFirstExpectString;
-					bool flag = HelperUtils.smethod_285(GetOpenDataFirstExpectString, "") != autoBets_0.Expect;
+					bool flag = HelperUtils.GetNextExpect(GetOpenDataFirstExpectString, "") != autoBets_0.Expect;
 					if (expectChanged || flag)
 					{
 						autoBets_0.IsDQ = true;
@@ -444,7 +444,7 @@ namespace IntelligentPlanning
 				autoBets_0.EndTime = Dtp_BetsEndTime.Value.ToShortTimeString();
 				autoBets_0.EndType = (StopBetsType)Cbb_BetsEndType.SelectedIndex;
 			}
-			autoBets_0.IsSelectMN = AppState.bool_19;
+			autoBets_0.IsSelectMN = AppState.IsMNBets;
 			if (!autoBets_0.IsSelectMN)
 			{
 				if (Ckb_MN1.Checked)
@@ -485,15 +485,15 @@ namespace IntelligentPlanning
 			}
 			if (Ckb_ZTYLHT.Checked)
 			{
-				autoBets_0.string_2 = Txt_ZTYLHT.Text;
+				autoBets_0.ZTYLHTMoney = Txt_ZTYLHT.Text;
 			}
 			if (Ckb_ZTCJHT.Checked)
 			{
-				autoBets_0.string_3 = ZhfnchNumTextBox.Text;
+				autoBets_0.ZTCJHTMoney = ZhfnchNumTextBox.Text;
 			}
 			if (Ckb_FNZJHT.Checked)
 			{
-				autoBets_0.string_4 = FnzjhtTextBox.Text;
+				autoBets_0.FNZJHTString = FnzjhtTextBox.Text;
 			}
 			if (Ckb_SLTT.Checked)
 			{
@@ -501,7 +501,7 @@ namespace IntelligentPlanning
 				{
 					// Any exception while splitting the ";"-separated list stops the whole apply
 					// with a setting-specific message.
-					autoBets_0.SLTTMoneyList = HelperUtils.CoWiqOocMs(Txt_SLTT.Text, ";");
+					autoBets_0.SLTTMoneyList = HelperUtils.SplitDoubles(Txt_SLTT.Text, ";");
 				}
 				catch
 				{
@@ -512,13 +512,13 @@ namespace IntelligentPlanning
 			if (Ckb_MTTZExpect.Checked)
 			{
 				autoBets_0.MTTZTimeString = Dtp_MTTZTime.Value.ToShortTimeString();
-				autoBets_0.int_5 = Convert.ToInt32(Nm_MTTZExpect.Value);
+				autoBets_0.MTTZExpectCount = Convert.ToInt32(Nm_MTTZExpect.Value);
 			}
 			if (Ckb_GBQKCK.Checked)
 			{
 				try
 				{
-					autoBets_0.GBQKCKMoneyList = HelperUtils.CoWiqOocMs(Txt_GBQKCK.Text, ";");
+					autoBets_0.GBQKCKMoneyList = HelperUtils.SplitDoubles(Txt_GBQKCK.Text, ";");
 				}
 				catch
 				{
@@ -535,7 +535,7 @@ namespace IntelligentPlanning
 			{
 				try
 				{
-					autoBets_0.DQYLHTMoneyList = HelperUtils.CoWiqOocMs(Txt_DQYLHT.Text, ";");
+					autoBets_0.DQYLHTMoneyList = HelperUtils.SplitDoubles(Txt_DQYLHT.Text, ";");
 				}
 				catch
 				{
@@ -545,8 +545,8 @@ namespace IntelligentPlanning
 			}
 			autoBets_0.BDHT = Ckb_BDHT.Checked;
 			autoBets_0.BDQKCK = Ckb_BDQKCK.Checked;
-			autoBets_0.string_0 = Txt_YLStopBets.Text;
-			autoBets_0.string_1 = Txt_KSStopBets.Text;
+			autoBets_0.YLStopMoney = Txt_YLStopBets.Text;
+			autoBets_0.KSStopMoney = Txt_KSStopBets.Text;
 			autoBets_0.YKZS = BetsYKZS.AppGain;
 			bool flag2 = true;
 			DateTime now = DateTime.Now;

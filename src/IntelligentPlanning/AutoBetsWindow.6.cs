@@ -77,7 +77,7 @@ namespace IntelligentPlanning
                         plan.UploadTime = DateTime.Now;
                         plan.Gain = 0.0;
                         plan.State = plan.WaitLottery;
-                        plan.Rebate = Convert.ToDouble(AppState.ptbase_0.Rebate);
+                        plan.Rebate = Convert.ToDouble(AppState.CurrentPT.Rebate);
                         if (lastPlan != null)
                         {
                             plan.FNGainString = lastPlan.FNGainString;
@@ -89,7 +89,7 @@ namespace IntelligentPlanning
                         {
                             plan.IsMNBets = true;
                         }
-                        string prize = AppState.ptbase_0.GetPrize(plan.Type, plan.Play);
+                        string prize = AppState.CurrentPT.GetPrize(plan.Type, plan.Play);
                         // An odds or play failure records the plan name. In combined mode that
                         // keeps the plan out of the single submission.
                         if (prize == "")
@@ -97,7 +97,7 @@ namespace IntelligentPlanning
                             autoBets.ErrorState = "没有找到玩法(" + plan.ViewPlay + ")的赔率";
                             failedNames.Add(plan.FNName);
                         }
-                        else if (AppState.ptbase_0.GetPlayMethodID(plan.Type, plan.Play) == "")
+                        else if (AppState.CurrentPT.GetPlayMethodID(plan.Type, plan.Play) == "")
                         {
                             autoBets.ErrorState = "平台不支持玩法(" + plan.ViewPlay + ")";
                             failedNames.Add(plan.FNName);
@@ -105,7 +105,7 @@ namespace IntelligentPlanning
                         else
                         {
                             plan.Money = (double)GetBetMoney(plan.UnitType);
-                            if (plan.LotteryName.Contains("涨跌") || plan.LotteryName.Contains("预测") || AppInfo.GetMixPrizeMethodList(AppState.configurationStatus_0.Lottery.Group).Exists(mixPrize => mixPrize == plan.ViewPlay))
+                            if (plan.LotteryName.Contains("涨跌") || plan.LotteryName.Contains("预测") || AppInfo.GetMixPrizeMethodList(AppState.Config.Lottery.Group).Exists(mixPrize => mixPrize == plan.ViewPlay))
                             {
                                 string data = string.Empty;
                                 foreach (string value in prize.Split(':'))
@@ -163,7 +163,7 @@ namespace IntelligentPlanning
                                     if (!schemeInfo.IsBetsYes)
                                     {
                                         autoBets.PlanList.Add(plan);
-                                        autoBets.int_3++;
+                                        autoBets.BetsPlanCount++;
                                         autoBets.AddMTTZExpect(plan);
                                         string currentExpect = plan.CurrentExpect;
                                         // Counts the followed plans placed per draw. The first one
@@ -213,7 +213,7 @@ namespace IntelligentPlanning
                         planList.Add(newPlan);
                     }
                     newPlan.SchemeInfo = bZScheme;
-                    newPlan.FNName = bZScheme.String_0;
+                    newPlan.FNName = bZScheme.FNName;
                     newPlan.ParentFNName = bZScheme.ParentFNName;
                     newPlan.IsViewFNEncrypt = bZScheme.SchemeInfo.IsViewFNEncrypt;
                     newPlan.FNCHType = bZScheme.SchemeInfo.CHType;
@@ -223,19 +223,19 @@ namespace IntelligentPlanning
                     // Each built plan covers this draw only, so its begin and end draw are the
                     // same and its cycle is 1.
                     newPlan.BeginExpect = (newPlan.EndExpect = expect);
-                    newPlan.CurrentExpectId = AppState.ThreadHolder.class14_0.ptbase_0.ExpectID;
+                    newPlan.CurrentExpectId = AppState.ThreadHolder.OpenDataFeed.CurrentPT.ExpectID;
                     newPlan.PlayType = bZScheme.PlayType;
                     newPlan.PlayName = bZScheme.PlayName;
                     newPlan.RXWZ = bZScheme.RXWZ;
                     newPlan.RXZJ = bZScheme.RXZJ;
                     newPlan.Gain = 0.0;
                     newPlan.State = newPlan.WaitLottery;
-                    newPlan.Rebate = Convert.ToDouble(AppState.ptbase_0.Rebate);
+                    newPlan.Rebate = Convert.ToDouble(AppState.CurrentPT.Rebate);
                     // Switching between simulated and real betting is only automatic when the user
                     // has not chosen simulated betting for everything.
                     if (!autoBets.IsSelectMN)
                     {
-                        ConfigurationStatus.FNBase fnBase = bZScheme.SchemeInfo.fnbase_0;
+                        ConfigurationStatus.FNBase fnBase = bZScheme.SchemeInfo.FNInfo;
                         if (bZScheme.IsMNBets)
                         {
                             newPlan.IsMNBets = true;
@@ -257,7 +257,7 @@ namespace IntelligentPlanning
                                     // MNBetsGainSave 50 and gain -160 give a threshold of 150, so
                                     // 160 >= 150 switches, and 160 becomes the new baseline.
                                     double threshold = Convert.ToDouble(moneyText) + bZScheme.MNBetsGainSave;
-                                    threshold = HelperUtils.smethod_253(threshold);
+                                    threshold = HelperUtils.RoundMoney(threshold);
                                     gain = Math.Abs(gain);
                                     if (gain >= threshold)
                                     {
@@ -281,7 +281,7 @@ namespace IntelligentPlanning
                                     // The positive gain that triggered the switch is kept as the
                                     // baseline.
                                     double threshold = Convert.ToDouble(moneyText) + bZScheme.MNBetsGainSave;
-                                    threshold = HelperUtils.smethod_253(threshold);
+                                    threshold = HelperUtils.RoundMoney(threshold);
                                     if (gain >= threshold)
                                     {
                                         newPlan.IsMNBets = false;
@@ -308,7 +308,7 @@ namespace IntelligentPlanning
                                 if (moneyText != "")
                                 {
                                     double threshold = Convert.ToDouble(moneyText) + bZScheme.ZSBetsGainSave;
-                                    threshold = HelperUtils.smethod_253(threshold);
+                                    threshold = HelperUtils.RoundMoney(threshold);
                                     // The loss is compared as a positive amount, so the threshold
                                     // is always a magnitude.
                                     gain = Math.Abs(gain);
@@ -331,7 +331,7 @@ namespace IntelligentPlanning
                                 if (moneyText != "")
                                 {
                                     double threshold = Convert.ToDouble(moneyText) + bZScheme.ZSBetsGainSave;
-                                    threshold = HelperUtils.smethod_253(threshold);
+                                    threshold = HelperUtils.RoundMoney(threshold);
                                     if (gain >= threshold)
                                     {
                                         newPlan.IsMNBets = true;
@@ -373,20 +373,20 @@ namespace IntelligentPlanning
                         {
                             newPlan.IsMNBets = true;
                         }
-                        string prize = AppState.ptbase_0.GetPrize(newPlan.Type, newPlan.Play);
+                        string prize = AppState.CurrentPT.GetPrize(newPlan.Type, newPlan.Play);
                         if (prize == "")
                         {
                             autoBets.ErrorState = "没有找到玩法(" + newPlan.ViewPlay + ")的赔率";
                             failedNames.Add(newPlan.FNName);
                         }
-                        else if (AppState.ptbase_0.GetPlayMethodID(newPlan.Type, newPlan.Play) == "")
+                        else if (AppState.CurrentPT.GetPlayMethodID(newPlan.Type, newPlan.Play) == "")
                         {
                             autoBets.ErrorState = "平台不支持玩法(" + newPlan.ViewPlay + ")";
                             failedNames.Add(newPlan.FNName);
                         }
                         else
                         {
-                            if (newPlan.LotteryName.Contains("涨跌") || newPlan.LotteryName.Contains("预测") || AppInfo.GetMixPrizeMethodList(AppState.configurationStatus_0.Lottery.Group).Exists(mixPrize => mixPrize == newPlan.ViewPlay))
+                            if (newPlan.LotteryName.Contains("涨跌") || newPlan.LotteryName.Contains("预测") || AppInfo.GetMixPrizeMethodList(AppState.Config.Lottery.Group).Exists(mixPrize => mixPrize == newPlan.ViewPlay))
                             {
                                 string data = string.Empty;
                                 foreach (string value in prize.Split(':'))
@@ -400,7 +400,7 @@ namespace IntelligentPlanning
                                 newPlan.Mode = Convert.ToDouble(prize) / Math.Pow(10.0, (newPlan.Unit - 1));
                                 // Odds are only adjusted when the platform reports IsBetsMoney1
                                 // for this unit type. Otherwise the scaled Mode is kept as is.
-                                if (AppState.ptbase_0.IsBetsMoney1(newPlan.UnitType))
+                                if (AppState.CurrentPT.IsBetsMoney1(newPlan.UnitType))
                                 {
                                     if (AppInfo.Biaoshi.Equals("LGZX")|| AppInfo.Biaoshi.Equals("GAODE"))
                                     {
@@ -409,7 +409,7 @@ namespace IntelligentPlanning
                                         // 1.99995 becomes 1.9999.
                                         newPlan.Mode = Math.Truncate(newPlan.Mode / 2.0 * 10000.0) / 10000.0;
                                     }
-                                    else if (AppInfo.Biaoshi.Equals("DZYL") || AppInfo.Biaoshi.Equals("ZTYL") || AppInfo.Biaoshi.Equals("XBYL") || AppInfo.Biaoshi.Equals("XLYL") || AppInfo.Biaoshi.Equals("CYYL") || (AppState.ptbase_0 is LotteryV6Platform || AppState.ptbase_0 is LotteryPlatform2) || AppState.ptbase_0 is LTYL)
+                                    else if (AppInfo.Biaoshi.Equals("DZYL") || AppInfo.Biaoshi.Equals("ZTYL") || AppInfo.Biaoshi.Equals("XBYL") || AppInfo.Biaoshi.Equals("XLYL") || AppInfo.Biaoshi.Equals("CYYL") || (AppState.CurrentPT is LotteryV6Platform || AppState.CurrentPT is LotteryPlatform2) || AppState.CurrentPT is LTYL)
                                     {
                                         decimal roundedMode = (decimal)newPlan.Mode;
                                         roundedMode = Math.Round(roundedMode, 3);
@@ -449,7 +449,7 @@ namespace IntelligentPlanning
                                         if (!bZScheme.IsBetsYes)
                                         {
                                             autoBets.PlanList.Add(newPlan);
-                                            autoBets.int_3++;
+                                            autoBets.BetsPlanCount++;
                                             autoBets.AddMTTZExpect(newPlan);
                                             // Send-type bets only share plans with a non-zero
                                             // total.
@@ -479,9 +479,9 @@ namespace IntelligentPlanning
             if (!autoBets.IsCombinaBets)
             {
                 string startMessage = "第" + expect + "期开始方案投注";
-                if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ErrorMessage, history => history.Message), startMessage))
+                if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ExecutionHistoryList, history => history.Message), startMessage))
                 {
-                    AppStatus.AddErrorMessage(new ExecutionHistory
+                    AppStatus.AddExecutionHistory(new ExecutionHistory
                     {
                         Type = "自动投注",
                         Message = startMessage
@@ -489,7 +489,7 @@ namespace IntelligentPlanning
                     Invoke(new EventHandler(delegate(object o, EventArgs e)
                     {
                         autoBets.PlanListView.AddObjects(autoBets.PlanList);
-                        AppState.class23_0.method_1();
+                        AppState.HistoryGrid.RefreshRowCount();
                     }));
                 }
             }
@@ -510,9 +510,9 @@ namespace IntelligentPlanning
                 if (betPlans.Count > 0)
                 {
                     string startMessage = string.Format("第{0}期开始{1}个方案投注", expect, betPlans.Count);
-                    if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ErrorMessage, history => history.Message), startMessage))
+                    if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ExecutionHistoryList, history => history.Message), startMessage))
                     {
-                        AppStatus.AddErrorMessage(new ExecutionHistory
+                        AppStatus.AddExecutionHistory(new ExecutionHistory
                         {
                             Type = "自动投注",
                             Message = startMessage
@@ -520,18 +520,18 @@ namespace IntelligentPlanning
                         Invoke(new EventHandler(delegate(object o, EventArgs e)
                         {
                             autoBets.PlanListView.AddObjects(autoBets.PlanList);
-                            AppState.class23_0.method_1();
+                            AppState.HistoryGrid.RefreshRowCount();
                         }));
                     }
                 }
                 // An empty selection skips BetsMain and is logged as a failed draw. The message is
                 // deduplicated by its text.
-                if (betPlans.Count <= 0 || !AppState.ptbase_0.BetsMain(betPlans, ref autoBets.PTState))
+                if (betPlans.Count <= 0 || !AppState.CurrentPT.BetsMain(betPlans, ref autoBets.PTState))
                 {
-                    string failMessage = "第" + expect + "期投注失败(" + AppState.ptbase_0.ParseBetResponse(autoBets.PTState) + ")";
-                    if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ErrorMessage, history => history.Message), failMessage))
+                    string failMessage = "第" + expect + "期投注失败(" + AppState.CurrentPT.ParseBetResponse(autoBets.PTState) + ")";
+                    if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ExecutionHistoryList, history => history.Message), failMessage))
                     {
-                        AppStatus.AddErrorMessage(new ExecutionHistory
+                        AppStatus.AddExecutionHistory(new ExecutionHistory
                         {
                             Type = "自动投注",
                             Message = failMessage
@@ -539,7 +539,7 @@ namespace IntelligentPlanning
                         Invoke(new EventHandler(delegate(object o, EventArgs e)
                         {
                             autoBets.PlanListView.AddObjects(autoBets.PlanList);
-                            AppState.class23_0.method_1();
+                            AppState.HistoryGrid.RefreshRowCount();
                         }));
                     }
                 }
@@ -551,7 +551,7 @@ namespace IntelligentPlanning
                     {
                         ConfigurationStatus.BetsScheme betScheme = betPlan.SchemeInfo;
                         autoBets.PlanList.Add(betPlan);
-                        autoBets.int_3++;
+                        autoBets.BetsPlanCount++;
                         autoBets.AddMTTZExpect(betPlan);
                         if ((autoBets.ShareBetsInfo.BetsTypeInfo == ConfigurationStatus.BetsType.FollowBets) || (autoBets.ShareBetsInfo.BetsTypeInfo == ConfigurationStatus.BetsType.const_3) || (autoBets.ShareBetsInfo.BetsTypeInfo == ConfigurationStatus.BetsType.const_4))
                         {
@@ -595,7 +595,7 @@ namespace IntelligentPlanning
         /// </summary>
         private void LoadBetsPlans()
         {
-            if (AppState.configurationStatus_0.Lottery == null)
+            if (AppState.Config.Lottery == null)
             {
                 method_21();
             }
@@ -615,7 +615,7 @@ namespace IntelligentPlanning
                     continue;
                 }
                 ConfigurationStatus.AutoBets autoBets = new ConfigurationStatus.AutoBets(fileNameWithoutExtension);
-                List<string> lines = HelperUtils.smethod_41(fileInfo.FullName);
+                List<string> lines = HelperUtils.ReadFileLines(fileInfo.FullName);
                 foreach (string line in lines)
                 {
                     try
@@ -624,7 +624,7 @@ namespace IntelligentPlanning
                         // silently dropped.
                         if (!(line == ""))
                         {
-                            string data = HelperUtils.smethod_209(line, AppState.scaccountData_0.Configuration.FNEncryptKey);
+                            string data = HelperUtils.DecryptPlanLine(line, AppState.AccountData.Configuration.FNEncryptKey);
                             ConfigurationStatus.SCPlan plan = new ConfigurationStatus.SCPlan();
                             plan.LoadPlanListData = data;
                             // A plan whose LotteryName is not set after loading is left out of the
@@ -650,7 +650,7 @@ namespace IntelligentPlanning
         private void SaveBetsPlans(bool saveAll = false)
         {
             string path = BetsPlanListPath;
-            HelperUtils.smethod_129(path);
+            HelperUtils.CreateFolder(path);
             foreach (string name in autoBetsByName.Keys)
             {
                 ConfigurationStatus.AutoBets autoBets = autoBetsByName[name];
@@ -664,10 +664,10 @@ namespace IntelligentPlanning
                     foreach (ConfigurationStatus.SCPlan plan in autoBets.PlanList)
                     {
                         string line = plan.LoadPlanListData;
-                        line = HelperUtils.smethod_208(line, AppState.scaccountData_0.Configuration.FNEncryptKey);
+                        line = HelperUtils.EncryptPlanLine(line, AppState.AccountData.Configuration.FNEncryptKey);
                         lines.Add(line);
                     }
-                    HelperUtils.smethod_47(filePath, lines);
+                    HelperUtils.WriteFileLines(filePath, lines);
                 }
             }
         }

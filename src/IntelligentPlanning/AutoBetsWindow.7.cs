@@ -22,10 +22,10 @@ namespace IntelligentPlanning
 		{
 			try
 			{
-				if (this.Egv_SchemeList.RowCount != 0 && AppState.list_8.Count != 0)
+				if (this.Egv_SchemeList.RowCount != 0 && AppState.SchemeNameList.Count != 0)
 				{
-					string text = AppState.list_8[e.RowIndex];
-					ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[text];
+					string text = AppState.SchemeNameList[e.RowIndex];
+					ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic[text];
 					System.Windows.Forms.DataGridViewCell dataGridViewCell = this.Egv_SchemeList.Rows[e.RowIndex].Cells[e.ColumnIndex];
 					if (e.ColumnIndex == 0)
 					{
@@ -37,7 +37,7 @@ namespace IntelligentPlanning
 					}
 					else if (e.ColumnIndex == 2)
 					{
-						e.Value = scheme.String_0;
+						e.Value = scheme.ViewCHType;
 					}
 					else if (e.ColumnIndex == 3)
 					{
@@ -54,10 +54,10 @@ namespace IntelligentPlanning
 		{
 			try
 			{
-				if (this.Egv_SchemeList.RowCount != 0 && AppState.list_8.Count != 0 && e.ColumnIndex == 0)
+				if (this.Egv_SchemeList.RowCount != 0 && AppState.SchemeNameList.Count != 0 && e.ColumnIndex == 0)
 				{
-					string text = AppState.list_8[e.RowIndex];
-					ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[text];
+					string text = AppState.SchemeNameList[e.RowIndex];
+					ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic[text];
 					bool selected = scheme.Selected = System.Convert.ToBoolean(e.Value);
 					if (scheme.Selected)
 					{
@@ -79,11 +79,11 @@ namespace IntelligentPlanning
 			int num = 0;
 			if (clearFirst)
 			{
-				HelperUtils.smethod_129(folderPath);
+				HelperUtils.CreateFolder(folderPath);
 				string sPath = this.SchemeOldPath;
-				HelperUtils.smethod_143(sPath, folderPath);
-				AppState.scaccountData_0.SchemeDic.Clear();
-				AppState.list_8.Clear();
+				HelperUtils.CopyFolderFiles(sPath, folderPath);
+				AppState.AccountData.SchemeDic.Clear();
+				AppState.SchemeNameList.Clear();
 			}
 			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(folderPath);
 			System.IO.FileInfo[] files = directoryInfo.GetFiles("*.txt");
@@ -101,10 +101,10 @@ namespace IntelligentPlanning
 					ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(eValue, text);
 					if (schemeByFileValue != null)
 					{
-						AppState.scaccountData_0.SchemeDic[text] = schemeByFileValue;
-						if (!AppState.list_8.Contains(text))
+						AppState.AccountData.SchemeDic[text] = schemeByFileValue;
+						if (!AppState.SchemeNameList.Contains(text))
 						{
-							AppState.list_8.Add(text);
+							AppState.SchemeNameList.Add(text);
 						}
 						num++;
 					}
@@ -113,19 +113,19 @@ namespace IntelligentPlanning
 				{
 				}
 			}
-			if (!AppState.bool_12 && AppState.scaccountData_0.SchemeDic.Count == 0)
+			if (!AppState.NoDefaultSchemes && AppState.AccountData.SchemeDic.Count == 0)
 			{
 				for (int j = 1; j <= this.StringList.Count; j++)
 				{
 					string text2 = string.Format("方案{0}", j);
 					string text3 = this.StringList[j - 1];
 					ConfigurationStatus.Scheme scheme = new ConfigurationStatus.Scheme(false, text2, text3, "", false, false, false, "", "", "");
-					AppState.scaccountData_0.SchemeDic[text2] = scheme;
-					AppState.list_8.Add(text2);
+					AppState.AccountData.SchemeDic[text2] = scheme;
+					AppState.SchemeNameList.Add(text2);
 				}
 				this.ExportAllSchemes("");
 			}
-			HelperUtils.smethod_329(AppState.list_8);
+			HelperUtils.SortNames(AppState.SchemeNameList);
 			this.RefreshSchemeViews();
 			this.UpdateSchemeButtons();
 			this.UpdateBetsShareControls();
@@ -139,7 +139,7 @@ namespace IntelligentPlanning
 			{
 				path = this.SchemePath;
 			}
-			foreach (string key in AppState.scaccountData_0.SchemeDic.Keys)
+			foreach (string key in AppState.AccountData.SchemeDic.Keys)
 			{
 				this.exportScheme(key, path);
 			}
@@ -150,7 +150,7 @@ namespace IntelligentPlanning
 			{
 				path = this.SchemePath;
 			}
-			ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[schemeName];
+			ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic[schemeName];
 			string fileValue = scheme.GetFileValue(true, false);
 			string path2 = path + schemeName + "-" + scheme.CHType + ".txt";
 			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(path);
@@ -171,7 +171,7 @@ namespace IntelligentPlanning
 				{
 					folderPath = this.SchemePath;
 				}
-				ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[schemeName];
+				ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic[schemeName];
 				string fileValue = scheme.GetFileValue(false, false);
 				string path = folderPath + schemeName + "-" + scheme.CHType + ".txt";
 				System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(folderPath);
@@ -191,8 +191,8 @@ namespace IntelligentPlanning
 		}
 		private void RefreshSchemeList()
 		{
-			HelperUtils.smethod_397(this.Egv_SchemeList, AppState.list_8.Count);
-			this.Egv_SchemeList.method_15();
+			HelperUtils.SetGridRowCount(this.Egv_SchemeList, AppState.SchemeNameList.Count);
+			this.Egv_SchemeList.RefreshHeaderCheckState();
 		}
 		private string GetSelectedSchemeName()
 		{
@@ -200,7 +200,7 @@ namespace IntelligentPlanning
 			if (this.Egv_SchemeList.Rows.Count != 0 && this.Egv_SchemeList.SelectedRows.Count != 0)
 			{
 				int index = this.Egv_SchemeList.SelectedRows[0].Index;
-				result = AppState.list_8[index];
+				result = AppState.SchemeNameList[index];
 			}
 			return result;
 		}
@@ -214,7 +214,7 @@ namespace IntelligentPlanning
 			{
 				return null;
 			}
-			return AppState.scaccountData_0.SchemeDic[schemeName];
+			return AppState.AccountData.SchemeDic[schemeName];
 		}
 		private void Egv_SchemeList_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
@@ -231,12 +231,12 @@ namespace IntelligentPlanning
 			{
 				string schemePath = this.SchemePath;
 				string text = scheme.Name;
-				if (HelperUtils.smethod_56("是否要删除【" + text + "】？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+				if (HelperUtils.ShowConfirm("是否要删除【" + text + "】？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 				{
 					string path = schemePath + text + "-" + scheme.CHType + ".txt";
 					System.IO.File.Delete(path);
-					AppState.scaccountData_0.SchemeDic.Remove(text);
-					AppState.list_8.Remove(text);
+					AppState.AccountData.SchemeDic.Remove(text);
+					AppState.SchemeNameList.Remove(text);
 					this.RefreshSchemeViews();
 					this.UpdateSchemeButtons();
 				}
@@ -244,40 +244,40 @@ namespace IntelligentPlanning
 		}
 		private void Ckb_ClearScheme_Click(object sender, System.EventArgs e)
 		{
-			int count = AppState.scaccountData_0.SchemeDic.Count;
-			int count2 = AppState.list_7.Count;
-			if (HelperUtils.smethod_56(HelperUtils.smethod_147("是否要清空当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+			int count = AppState.AccountData.SchemeDic.Count;
+			int count2 = AppState.BTFNNameList.Count;
+			if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要清空当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 			{
 				this.ClearAllSchemes();
 			}
 		}
 		private void ClearAllSchemes()
 		{
-			foreach (string current in AppState.scaccountData_0.SchemeDic.Keys)
+			foreach (string current in AppState.AccountData.SchemeDic.Keys)
 			{
 				ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected(current);
 				string path = this.SchemePath + current + "-" + scheme.CHType + ".txt";
 				System.IO.File.Delete(path);
 			}
-			AppState.scaccountData_0.SchemeDic.Clear();
-			AppState.list_8.Clear();
+			AppState.AccountData.SchemeDic.Clear();
+			AppState.SchemeNameList.Clear();
 			this.RefreshSchemeViews();
 			this.UpdateSchemeButtons();
-			foreach (string current2 in AppState.list_7)
+			foreach (string current2 in AppState.BTFNNameList)
 			{
 				string path2 = AutoBetsWindow.BTFNPath + current2 + ".txt";
 				System.IO.File.Delete(path2);
 			}
-			AppState.list_7.Clear();
-			AppState.dictionary_15.Clear();
+			AppState.BTFNNameList.Clear();
+			AppState.GJBTSchemeDic.Clear();
 			this.method_150(true, false);
 		}
 		private void Ckb_ImportScheme_Click(object sender, System.EventArgs e)
 		{
-			bool clearSchemes = AppState.scaccountData_0.SchemeDic.Count + AppState.list_7.Count > 0 && HelperUtils.smethod_56("在导入方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+			bool clearSchemes = AppState.AccountData.SchemeDic.Count + AppState.BTFNNameList.Count > 0 && HelperUtils.ShowConfirm("在导入方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			string text = "";
 			string dsc = "请选择导入方案的文件夹";
-			if (HelperUtils.smethod_112(ref text, this.Name, dsc))
+			if (HelperUtils.SelectFolder(ref text, this.Name, dsc))
 			{
 				if (clearSchemes)
 				{
@@ -292,23 +292,23 @@ namespace IntelligentPlanning
 					valueDefault = this.method_147(text2);
 					this.method_149(false, "");
 				}
-				HelperUtils.smethod_55(HelperUtils.smethod_147("成功导入", num, valueDefault, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+				HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功导入", num, valueDefault, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			}
 		}
 		private void Ckb_ExportScheme_Click(object sender, System.EventArgs e)
 		{
 			string text = "";
 			string dsc = "请选择保存导出方案的文件夹";
-			if (HelperUtils.smethod_112(ref text, this.Name, dsc))
+			if (HelperUtils.SelectFolder(ref text, this.Name, dsc))
 			{
 				text += "\\";
 				this.ExportAllSchemes(text);
-				if (AppState.dictionary_15.Count > 0)
+				if (AppState.GJBTSchemeDic.Count > 0)
 				{
 					string text2 = text + "\\GJBTScheme\\";
 					this.method_149(false, text2);
 				}
-				HelperUtils.smethod_55("导出成功！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+				HelperUtils.ShowMessage("导出成功！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			}
 		}
 		private void Ckb_AddScheme_Click(object sender, System.EventArgs e)
@@ -316,30 +316,30 @@ namespace IntelligentPlanning
 			string text;
 			while (true)
 			{
-				text = HelperUtils.smethod_57("请输入方案的名称", this.GetDefultSchemeName(), "", false, "");
+				text = HelperUtils.ShowInput("请输入方案的名称", this.GetDefultSchemeName(), "", false, "");
 				if (text == "")
 				{
 					return;
 				}
-				if (!AppState.list_8.Contains(text))
+				if (!AppState.SchemeNameList.Contains(text))
 				{
 					break;
 				}
-				HelperUtils.smethod_55("方案名【" + text + "】已存在，请重新输入？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+				HelperUtils.ShowMessage("方案名【" + text + "】已存在，请重新输入？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			}
 			string cHType = this.Cbb_FNCHType.Text;
 			string sender_ = string.Empty;
-			if (AppState.scaccountData_0.Configuration.IsSendUserID)
+			if (AppState.AccountData.Configuration.IsSendUserID)
 			{
-				sender_ = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.scaccountData_0.SendUserID);
+				sender_ = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.AccountData.SendUserID);
 			}
 			ConfigurationStatus.Scheme value = new ConfigurationStatus.Scheme(false, text, cHType, "", false, false, false, "", "", sender_);
-			AppState.scaccountData_0.SchemeDic[text] = value;
-			AppState.list_8.Add(text);
-			HelperUtils.smethod_329(AppState.list_8);
+			AppState.AccountData.SchemeDic[text] = value;
+			AppState.SchemeNameList.Add(text);
+			HelperUtils.SortNames(AppState.SchemeNameList);
 			this.WriteSchemeFile(text, "");
 			this.RefreshSchemeViews();
-			HelperUtils.smethod_387(this.Egv_SchemeList, text, 1);
+			HelperUtils.SelectGridRowByText(this.Egv_SchemeList, text, 1);
 			this.UpdateSchemeButtons();
 		}
 		private void Ckb_CopyScheme_Click(object sender, System.EventArgs e)
@@ -350,23 +350,23 @@ namespace IntelligentPlanning
 				string text;
 				while (true)
 				{
-					text = HelperUtils.smethod_57("请输入方案的名称", this.GetDefultSchemeName(), "", false, "");
+					text = HelperUtils.ShowInput("请输入方案的名称", this.GetDefultSchemeName(), "", false, "");
 					if (text == "")
 					{
 						return;
 					}
-					if (!AppState.list_8.Contains(text))
+					if (!AppState.SchemeNameList.Contains(text))
 					{
 						break;
 					}
-					HelperUtils.smethod_55("方案名【" + text + "】已存在，请重新输入？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+					HelperUtils.ShowMessage("方案名【" + text + "】已存在，请重新输入？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 				}
-				AppState.scaccountData_0.SchemeDic[text] = scheme.GetNewScheme(text, true);
-				AppState.list_8.Add(text);
-				HelperUtils.smethod_329(AppState.list_8);
+				AppState.AccountData.SchemeDic[text] = scheme.GetNewScheme(text, true);
+				AppState.SchemeNameList.Add(text);
+				HelperUtils.SortNames(AppState.SchemeNameList);
 				this.WriteSchemeFile(text, "");
 				this.RefreshSchemeViews();
-				HelperUtils.smethod_387(this.Egv_SchemeList, text, 1);
+				HelperUtils.SelectGridRowByText(this.Egv_SchemeList, text, 1);
 				this.UpdateSchemeButtons();
 			}
 		}
@@ -388,7 +388,7 @@ namespace IntelligentPlanning
 			{
 				if (scheme.FNCHType == ConfigurationStatus.SchemeCHType.NZJH)
 				{
-					HelperUtils.smethod_55("暂时不支持内置计划！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+					HelperUtils.ShowMessage("暂时不支持内置计划！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 					return;
 				}
 				if (this.CheckFNEncrypt(scheme))
@@ -403,9 +403,9 @@ namespace IntelligentPlanning
 		{
 			ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
 			scheme.CHType = this.Cbb_FNCHType.Text;
-			if (AppState.scaccountData_0.Configuration.IsSendUserID)
+			if (AppState.AccountData.Configuration.IsSendUserID)
 			{
-				string encodeShareCode = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.scaccountData_0.SendUserID);
+				string encodeShareCode = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.AccountData.SendUserID);
 				scheme.SchemeCreator = encodeShareCode;
 			}
 			if (this.ReadSchemeControlValue(ref scheme))
@@ -428,7 +428,7 @@ namespace IntelligentPlanning
 		}
 		private void UpdateSchemeButtons()
 		{
-			int count = AppState.list_8.Count;
+			int count = AppState.SchemeNameList.Count;
 			this.Ckb_DeleteScheme.Enabled = (count > 0);
 			this.Ckb_CopyScheme.Enabled = (count > 0);
 			this.Ckb_EditScheme.Enabled = (!this.IsRefreshing && count > 0);
@@ -442,9 +442,9 @@ namespace IntelligentPlanning
 		}
 		private void UpdateShareControls()
 		{
-			if (AppState.scaccountData_0.SendUserID != "")
+			if (AppState.AccountData.SendUserID != "")
 			{
-				if (AppState.scaccountData_0.Configuration.IsSendUserID)
+				if (AppState.AccountData.Configuration.IsSendUserID)
 				{
 					this.Ckb_ShareScheme.Text = "上传";
 					this.Ckb_ShareScheme.Image = Resources.WindowUp;
@@ -469,15 +469,15 @@ namespace IntelligentPlanning
 		}
 		private void UpdateBetsShareControls()
 		{
-			if (AppState.scaccountData_0.SendUserID != "")
+			if (AppState.AccountData.SendUserID != "")
 			{
-				if (AppState.scaccountData_0.Configuration.IsSendUserID)
+				if (AppState.AccountData.Configuration.IsSendUserID)
 				{
 					this.Rdb_ShareBets.Text = "共享投注";
 					this.MainToolTip.SetToolTip(this.Rdb_ShareBets, "将投注数据共享给指定的会员，建议开启模拟投注");
 					this.Ckb_ShareBetsManage.Text = "共享管理";
 					this.MainToolTip.SetToolTip(this.Ckb_ShareBetsManage, "添加或删除投注共享的下级");
-					HelperUtils.smethod_142(this.InputErrorProvider, this.Rdb_ShareBets, "上级投注什么，下级跟单投注，不用再担心方案的泄密");
+					HelperUtils.SetErrorHint(this.InputErrorProvider, this.Rdb_ShareBets, "上级投注什么，下级跟单投注，不用再担心方案的泄密");
 				}
 				else
 				{
@@ -485,14 +485,14 @@ namespace IntelligentPlanning
 					this.MainToolTip.SetToolTip(this.Rdb_ShareBets, "跟随上级投注");
 					this.Ckb_ShareBetsManage.Text = "跟单设置";
 					this.MainToolTip.SetToolTip(this.Ckb_ShareBetsManage, "设置上级的信息");
-					HelperUtils.smethod_142(this.InputErrorProvider, this.Rdb_ShareBets, "输入上级发给你的共享码，即可跟着上级投注，不在进行方案的设置");
+					HelperUtils.SetErrorHint(this.InputErrorProvider, this.Rdb_ShareBets, "输入上级发给你的共享码，即可跟着上级投注，不在进行方案的设置");
 				}
 				this.Pnl_BetsType.Visible = true;
-				AppState.bool_14 = true;
+				AppState.IsShareBetsShown = true;
 				return;
 			}
 			this.Pnl_BetsType.Visible = false;
-			AppState.bool_14 = false;
+			AppState.IsShareBetsShown = false;
 		}
 		private void Ckb_BatchEdit_Click(object sender, System.EventArgs e)
 		{
@@ -515,14 +515,14 @@ namespace IntelligentPlanning
 				ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
 				scheme.CHType = this.Cbb_FNCHType.Text;
 				scheme = new ConfigurationStatus.Scheme(false, scheme.Name, scheme.CHType, "", false, false, false, "", "", "");
-				AppState.scaccountData_0.SchemeDic[scheme.Name] = scheme;
+				AppState.AccountData.SchemeDic[scheme.Name] = scheme;
 				this.WriteSchemeFile(scheme.Name, "");
 				this.UpdateSchemeButtons();
 			}
 		}
 		private void Ckb_ShareBetsManage_Click(object sender, System.EventArgs e)
 		{
-			if (!(AppState.scaccountData_0.SendUserID == ""))
+			if (!(AppState.AccountData.SendUserID == ""))
 			{
 				if (this.Rdb_ShareBets.Text == "共享投注")
 				{
@@ -531,15 +531,15 @@ namespace IntelligentPlanning
 					return;
 				}
 				FrmFollowBets frmFollowBets = new FrmFollowBets(this.ConfigFilePath, "");
-				if (frmFollowBets.ShowDialog() == System.Windows.Forms.DialogResult.OK && AppState.scaccountData_0.Configuration.FollowFNDSHint != "")
+				if (frmFollowBets.ShowDialog() == System.Windows.Forms.DialogResult.OK && AppState.AccountData.Configuration.FollowFNDSHint != "")
 				{
-					HelperUtils.smethod_55(AppState.scaccountData_0.Configuration.FollowFNDSHint, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+					HelperUtils.ShowMessage(AppState.AccountData.Configuration.FollowFNDSHint, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 				}
 			}
 		}
 		private void Ckb_ShareSchemeManage_Click(object sender, System.EventArgs e)
 		{
-			if (!(AppState.scaccountData_0.SendUserID == ""))
+			if (!(AppState.AccountData.SendUserID == ""))
 			{
 				if (this.Ckb_ShareScheme.Text == "上传")
 				{
@@ -553,76 +553,76 @@ namespace IntelligentPlanning
 		}
 		private void SyncSharedSchemesClick(object sender, System.EventArgs e)
 		{
-			if (!(AppState.scaccountData_0.SendUserID == ""))
+			if (!(AppState.AccountData.SendUserID == ""))
 			{
 				try
 				{
 					if (this.Ckb_ShareScheme.Text == "上传")
 					{
-						int count = AppState.scaccountData_0.SchemeDic.Count;
-						int count2 = AppState.list_7.Count;
+						int count = AppState.AccountData.SchemeDic.Count;
+						int count2 = AppState.BTFNNameList.Count;
 						int num = 0;
 						int num2 = 0;
 						long maximumPosition = (long)count + (long)count2;
-						if (HelperUtils.smethod_56(HelperUtils.smethod_147("是否要上传当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+						if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要上传当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 						{
 							if (!FollowPlanHelper.DeleteShareSchemeRow())
 							{
-								HelperUtils.smethod_55("删除之前方案失败，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+								HelperUtils.ShowMessage("删除之前方案失败，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 								return;
 							}
-							HelperUtils.smethod_51(this, "", maximumPosition, 2);
+							HelperUtils.ShowProgress(this, "", maximumPosition, 2);
 							bool flag = false;
-							foreach (string current in AppState.scaccountData_0.SchemeDic.Keys)
+							foreach (string current in AppState.AccountData.SchemeDic.Keys)
 							{
-								if (HelperUtils.smethod_52(ref flag))
+								if (HelperUtils.StepProgress(ref flag))
 								{
 									break;
 								}
-								ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[current];
-								if (FollowPlanHelper.AddShareScheme(AppState.configurationStatus_0.Lottery.GroupString, scheme.Name, scheme.CHType, scheme.fnbase_0.Play, scheme.GetFileValue(false, true)))
+								ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic[current];
+								if (FollowPlanHelper.AddShareScheme(AppState.Config.Lottery.GroupString, scheme.Name, scheme.CHType, scheme.FNInfo.Play, scheme.GetFileValue(false, true)))
 								{
 									num++;
 								}
 							}
-							foreach (string current2 in AppState.dictionary_15.Keys)
+							foreach (string current2 in AppState.GJBTSchemeDic.Keys)
 							{
-								if (HelperUtils.smethod_52(ref flag))
+								if (HelperUtils.StepProgress(ref flag))
 								{
 									break;
 								}
-								ConfigurationStatus.GJBTScheme gJBTScheme = AppState.dictionary_15[current2];
+								ConfigurationStatus.GJBTScheme gJBTScheme = AppState.GJBTSchemeDic[current2];
 								if (FollowPlanHelper.AddShareScheme("BTFN", current2, "无", "无", gJBTScheme.GetFileValue()))
 								{
 									num2++;
 								}
 							}
-							HelperUtils.smethod_53();
+							HelperUtils.CloseProgress();
 							if (count != num || count2 != num2)
 							{
-								HelperUtils.smethod_55("方案没有全部上传，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+								HelperUtils.ShowMessage("方案没有全部上传，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 								return;
 							}
 							else
 							{
 								if (FollowPlanHelper.AddShareSchemeState(num, num2))
 								{
-									HelperUtils.smethod_55(HelperUtils.smethod_147("成功上传", num, num2, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+									HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功上传", num, num2, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 								}
 								else
 								{
-									HelperUtils.smethod_55("上传失败，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+									HelperUtils.ShowMessage("上传失败，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 								}
 							}
 						}
 					}
 					else
 					{
-						string text = HelperUtils.smethod_10(this.ConfigFilePath, "ShareCode", "");
+						string text = HelperUtils.ReadRegValue(this.ConfigFilePath, "ShareCode", "");
 						string decodeShareCode = ConfigurationStatus.ShareBets.GetDecodeShareCode(text);
 						if (text == "")
 						{
-							HelperUtils.smethod_55("请输入上级发给你的共享码！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+							HelperUtils.ShowMessage("请输入上级发给你的共享码！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 							this.Ckb_ShareSchemeManage_Click(null, null);
 							return;
 						}
@@ -630,7 +630,7 @@ namespace IntelligentPlanning
 						{
 							if (decodeShareCode == "")
 							{
-								HelperUtils.smethod_55("您输入的共享码错误，请重新输入！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+								HelperUtils.ShowMessage("您输入的共享码错误，请重新输入！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 								this.Ckb_ShareSchemeManage_Click(null, null);
 								return;
 							}
@@ -641,9 +641,9 @@ namespace IntelligentPlanning
 								{
 									','
 								});
-								if (!source.Contains(AppState.scaccountData_0.ID))
+								if (!source.Contains(AppState.AccountData.ID))
 								{
-									HelperUtils.smethod_55("您不在上级允许的清单中！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+									HelperUtils.ShowMessage("您不在上级允许的清单中！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 									return;
 								}
 								else
@@ -653,31 +653,31 @@ namespace IntelligentPlanning
 									string data = "";
 									if (!FollowPlanHelper.TryGetShareSchemeCount(decodeShareCode, text, ref data, ref num3, ref num4))
 									{
-										HelperUtils.smethod_55(data, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+										HelperUtils.ShowMessage(data, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 										return;
 									}
 									else
 									{
-										bool clearSchemes = AppState.scaccountData_0.SchemeDic.Count + AppState.list_7.Count > 0 && HelperUtils.smethod_56("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+										bool clearSchemes = AppState.AccountData.SchemeDic.Count + AppState.BTFNNameList.Count > 0 && HelperUtils.ShowConfirm("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 										int num5 = 0;
 										int num6 = 0;
 										long maximumPosition2 = (long)(num3 + num4);
-										if (HelperUtils.smethod_56(HelperUtils.smethod_147("是否要下载上级共享的", num3, num4, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+										if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要下载上级共享的", num3, num4, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 										{
 											if (clearSchemes)
 											{
 												this.ClearAllSchemes();
 											}
-											HelperUtils.smethod_51(this, "", maximumPosition2, 2);
+											HelperUtils.ShowProgress(this, "", maximumPosition2, 2);
 											bool flag2 = false;
 											for (int i = 0; i < num3; i++)
 											{
-												if (HelperUtils.smethod_52(ref flag2))
+												if (HelperUtils.StepProgress(ref flag2))
 												{
 													break;
 												}
 												string text2 = "";
-												if (FollowPlanHelper.TryGetShareSchemeList(AppState.configurationStatus_0.Lottery.GroupString, decodeShareCode, i, ref data, ref text2))
+												if (FollowPlanHelper.TryGetShareSchemeList(AppState.Config.Lottery.GroupString, decodeShareCode, i, ref data, ref text2))
 												{
 													XmlDocument xmlDocument = new XmlDocument();
 													xmlDocument.XmlResolver = null;
@@ -689,10 +689,10 @@ namespace IntelligentPlanning
 													ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(innerText2, innerText);
 													if (schemeByFileValue != null && this.IsPlainFileName(innerText) && this.IsPlainFileName(schemeByFileValue.CHType))
 													{
-														AppState.scaccountData_0.SchemeDic[innerText] = schemeByFileValue;
-														if (!AppState.list_8.Contains(innerText))
+														AppState.AccountData.SchemeDic[innerText] = schemeByFileValue;
+														if (!AppState.SchemeNameList.Contains(innerText))
 														{
-															AppState.list_8.Add(innerText);
+															AppState.SchemeNameList.Add(innerText);
 														}
 														num5++;
 													}
@@ -700,7 +700,7 @@ namespace IntelligentPlanning
 											}
 											for (int j = 0; j < num4; j++)
 											{
-												if (HelperUtils.smethod_52(ref flag2))
+												if (HelperUtils.StepProgress(ref flag2))
 												{
 													break;
 												}
@@ -717,27 +717,27 @@ namespace IntelligentPlanning
 													ConfigurationStatus.GJBTScheme bTFNByFileValue = ConfigurationStatus.GJBTScheme.GetBTFNByFileValue(innerText4);
 													if (bTFNByFileValue != null && this.IsPlainFileName(innerText3))
 													{
-														AppState.dictionary_15[innerText3] = bTFNByFileValue;
-														if (!AppState.list_7.Contains(innerText3))
+														AppState.GJBTSchemeDic[innerText3] = bTFNByFileValue;
+														if (!AppState.BTFNNameList.Contains(innerText3))
 														{
-															AppState.list_7.Add(innerText3);
+															AppState.BTFNNameList.Add(innerText3);
 														}
 														num6++;
 													}
 												}
 											}
-											HelperUtils.smethod_53();
+											HelperUtils.CloseProgress();
 											if (num3 != num5 || num4 != num6)
 											{
-												HelperUtils.smethod_55("方案没有全部下载，请重新下载！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+												HelperUtils.ShowMessage("方案没有全部下载，请重新下载！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 											}
 											else
 											{
-												HelperUtils.smethod_55(HelperUtils.smethod_147("成功下载", num5, num6, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+												HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功下载", num5, num6, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 											}
 											this.ExportAllSchemes("");
 											this.method_149(false, "");
-											HelperUtils.smethod_329(AppState.list_8);
+											HelperUtils.SortNames(AppState.SchemeNameList);
 											this.RefreshSchemeViews();
 											this.UpdateSchemeButtons();
 											this.Egv_SchemeList_CellClick(null, null);
@@ -751,7 +751,7 @@ namespace IntelligentPlanning
 				catch
 				{
 				}
-				HelperUtils.smethod_53();
+				HelperUtils.CloseProgress();
 			}
 		}
 		private bool IsPlainFileName(string name)
@@ -826,10 +826,10 @@ namespace IntelligentPlanning
 				true,
 				true
 			};
-			this.Egv_LSDataList.method_0(widthList, names, columnWidthList, autoSizeMode, isReadOnly, null);
+			this.Egv_LSDataList.BuildColumns(widthList, names, columnWidthList, autoSizeMode, isReadOnly, null);
 			this.Egv_LSDataList.MultiSelect = false;
 			this.Egv_LSDataList.VirtualMode = true;
-			HelperUtils.smethod_395(this.Egv_LSDataList, 9);
+			HelperUtils.SetGridFontSize(this.Egv_LSDataList, 9);
 			this.Egv_LSDataList.Columns[1].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
 			this.Egv_LSDataList.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.Egv_LSDataList_CellValueNeeded);
 			List<string> list = new List<string>
@@ -870,12 +870,12 @@ namespace IntelligentPlanning
 					}
 					else if (e.ColumnIndex == 2)
 					{
-						dataGridViewCell.Style.SelectionForeColor = (dataGridViewCell.Style.ForeColor = (lSDataView.IsBJ ? AppState.smethod_4() : AppState.smethod_0()));
+						dataGridViewCell.Style.SelectionForeColor = (dataGridViewCell.Style.ForeColor = (lSDataView.IsBJ ? AppState.GetGainColor() : AppState.GetLossColor()));
 						value = lSDataView.LZExpect;
 					}
 					else if (e.ColumnIndex == 3)
 					{
-						value = lSDataView.string_0;
+						value = lSDataView.LastLZExpect;
 					}
 					else if (e.ColumnIndex == 4)
 					{
@@ -900,7 +900,7 @@ namespace IntelligentPlanning
 					e.Value = value;
 					if (e.ColumnIndex != 2)
 					{
-						dataGridViewCell.Style.ForeColor = (dataGridViewCell.Style.SelectionForeColor = (lSDataView.IsBJ ? AppState.smethod_4() : AppState.color_2));
+						dataGridViewCell.Style.ForeColor = (dataGridViewCell.Style.SelectionForeColor = (lSDataView.IsBJ ? AppState.GetGainColor() : AppState.LSTextColor));
 					}
 				}
 			}
@@ -911,7 +911,7 @@ namespace IntelligentPlanning
 		private void ResizeLSDataGrid()
 		{
 			int rowsCount = this.lsDataViews.Count;
-			HelperUtils.smethod_397(this.Egv_LSDataList, rowsCount);
+			HelperUtils.SetGridRowCount(this.Egv_LSDataList, rowsCount);
 			this.Egv_LSDataList.AutoResizeColumns();
 		}
 		private void Ckb_LSBJ_CheckedChanged(object sender, System.EventArgs e)

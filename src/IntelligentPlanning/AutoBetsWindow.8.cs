@@ -19,7 +19,7 @@ namespace IntelligentPlanning
             Nm_LSBJExpect.Enabled = Rdb_LSBJExpect.Checked && Rdb_LSBJExpect.Enabled;
         }
 
-        private void BindLSSchemeCombo() { HelperUtils.smethod_386(Cbb_LSFN, AppState.list_8); }
+        private void BindLSSchemeCombo() { HelperUtils.FillCombo(Cbb_LSFN, AppState.SchemeNameList); }
         
         private void Cbb_LSFN_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -31,7 +31,7 @@ namespace IntelligentPlanning
         {
             string selectLSFN = GetSelectLSFN();
             ConfigurationStatus.Scheme scheme = GetSchemeOrSelected(selectLSFN);
-            Lbl_LSPlayValue.Text = scheme.fnbase_0.ViewPlay;
+            Lbl_LSPlayValue.Text = scheme.FNInfo.ViewPlay;
             Lbl_LSPlayValue.Visible = true;
         }
 
@@ -50,9 +50,9 @@ namespace IntelligentPlanning
                 ConfigurationStatus.LSData lsdata = BuildLSData();
                 lsdata.SchemeInfo = GetSchemeOrSelected(selectLSFN);
                 // A combination scheme cannot be replayed by this calculation.
-                if (lsdata.SchemeInfo.Boolean_0)
+                if (lsdata.SchemeInfo.IsZHFN)
                 {
-                    HelperUtils.smethod_55("【" + selectLSFN + "】属于组合方案类型，无法计算！", true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.ShowMessage("【" + selectLSFN + "】属于组合方案类型，无法计算！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 lsdata.RefreshControl = true;
@@ -61,9 +61,9 @@ namespace IntelligentPlanning
                 Pnl_LSDataRight.Visible = true;
                 // A background thread does not keep the process alive on exit. Results come back
                 // to the form through Invoke.
-                AppState.ThreadHolder.thread_6 = (new Thread(new ParameterizedThreadStart(AppState.refreshLSDataDelegate_0.Invoke)));
-                AppState.ThreadHolder.thread_6.IsBackground = true;
-                AppState.ThreadHolder.thread_6.Start(lsdata);
+                AppState.ThreadHolder.LSThread = (new Thread(new ParameterizedThreadStart(AppState.RefreshLSData.Invoke)));
+                AppState.ThreadHolder.LSThread.IsBackground = true;
+                AppState.ThreadHolder.LSThread.Start(lsdata);
 
             }
             catch
@@ -76,7 +76,7 @@ namespace IntelligentPlanning
         {
             ConfigurationStatus.LSData lsdata = new ConfigurationStatus.LSData();
             lsdata.LotteryName = Lbl_LSLotteryValue.Text;
-            lsdata.LotteryID =  AppState.dictionary_8[lsdata.LotteryName];
+            lsdata.LotteryID =  AppState.LotteryIDDic[lsdata.LotteryName];
             lsdata.IsBJ = Ckb_LSBJ.Checked;
             lsdata.Date = Dtp_LSDataRange.Value.Date;
             lsdata.LSBJTypeIndex = Cbb_LSBJType.SelectedIndex;
@@ -88,13 +88,13 @@ namespace IntelligentPlanning
         //停止刷新
         private void Ckb_LSStop_Click(object sender, EventArgs e)
         {
-            Thread Workthread = AppState.ThreadHolder.thread_6;
+            Thread Workthread = AppState.ThreadHolder.LSThread;
             if (Workthread.ThreadState != System.Threading.ThreadState.Stopped)
             {
                 // Aborting skips the worker's final Invoke, because ThreadAbortException is
                 // rethrown after its catch. The UI reset is therefore invoked here instead.
                 Workthread.Abort();
-                Invoke(AppState.refreshLSDataLaterDelegate_0);
+                Invoke(AppState.RefreshLSDataLater);
             }
         }
 
@@ -114,17 +114,17 @@ namespace IntelligentPlanning
                 ConfigurationStatus.BetsScheme betsScheme = new ConfigurationStatus.BetsScheme();
                 ConfigurationStatus.AutoBets autoBets = new ConfigurationStatus.AutoBets();
                 betsScheme.SchemeInfo = scheme;
-                if (betsScheme.SchemeInfo.fnbase_0.CheckCount(betsScheme, ref autoBets.ErrorState))
+                if (betsScheme.SchemeInfo.FNInfo.CheckCount(betsScheme, ref autoBets.ErrorState))
                 {
                     int count = openDatas.Count;
-                    // Caps how many draws are replayed. For example, 500 draws in list_0 and a
+                    // Caps how many draws are replayed. For example, 500 draws in OpenDataList and a
                     // string_3 of length 5 allow at most 494.
-                    int maxCount = AppState.list_0.Count - scheme.fnbase_0.string_3.Length - 1;
+                    int maxCount = AppState.OpenDataList.Count - scheme.FNInfo.string_3.Length - 1;
                     if (count > maxCount) count = maxCount;
                     Dictionary<string, ConfigurationStatus.BetsCode> nextBetsDic = new Dictionary<string, ConfigurationStatus.BetsCode>();
                     string openDate = "";
                     // Replays the selected draws from oldest to newest, since GetRecentOpenData
-                    // keeps list_0's newest-first order. The final pass with i == -1 has no draw
+                    // keeps OpenDataList's newest-first order. The final pass with i == -1 has no draw
                     // to score; it only asks the scheme what it would bet on the next issue.
                     for (int i = count - 1; i >= -1; i--)
                     {
@@ -134,9 +134,9 @@ namespace IntelligentPlanning
                         {
                             openData = openDatas[i];
                             openDataIndex = GetOpenDataIndexByExpect(openData.Expect, null);
-                            // A draw with no older entry after it in list_0 has nothing to count
+                            // A draw with no older entry after it in OpenDataList has nothing to count
                             // bets from, so it is skipped.
-                            if ((openDataIndex + 1) >= AppState.list_0.Count)
+                            if ((openDataIndex + 1) >= AppState.OpenDataList.Count)
                             {
                                 continue;
                             }
@@ -158,8 +158,8 @@ namespace IntelligentPlanning
                         // Bets for a draw are counted from index openDataIndex + 1 onward, the
                         // draws older than it. On the i == -1 pass that start index is 0, so every
                         // known draw feeds the next-issue bet.
-                        Dictionary<string, ConfigurationStatus.BetsCode> betsDic = scheme.fnbase_0.CountNumber(betsScheme, AppState.list_0, openDataIndex + 1);
-                        if (!betsScheme.SchemeInfo.fnbase_0.IsBetsZJ) RebuildCodeLists(ref betsDic, betsScheme.SchemeInfo.fnbase_0);
+                        Dictionary<string, ConfigurationStatus.BetsCode> betsDic = scheme.FNInfo.CountNumber(betsScheme, AppState.OpenDataList, openDataIndex + 1);
+                        if (!betsScheme.SchemeInfo.FNInfo.IsBetsZJ) RebuildCodeLists(ref betsDic, betsScheme.SchemeInfo.FNInfo);
                         ConfigurationStatus.FNBase.AddFNBTIndex(betsDic, betsScheme.FNBTIndexDic);
                         
                         //这里计算他会下什么注
@@ -176,7 +176,7 @@ namespace IntelligentPlanning
                                         ConfigurationStatus.BetsCode betsCode = betsDic[zuKey];
                                         //计算他会不会赢 ,处理类型
                                         ConfigurationStatus.FBType fbType = betsScheme.FBInfo;
-                                        List<List<int>> sumList = HelperUtils.smethod_293(betsScheme.PlayType, betsScheme.PlayName, betsScheme.RXWZ, betsCode.CodeList);
+                                        List<List<int>> sumList = HelperUtils.GetPositionGroups(betsScheme.PlayType, betsScheme.PlayName, betsScheme.RXWZ, betsCode.CodeList);
                                         string viewOpenCode = "";
                                         string strState;
                                         int winCount = HelperUtils.VerificationCode(betsScheme.Play, sumList, codeList, betsCode.CodeList, ref viewOpenCode, out strState);
@@ -185,7 +185,7 @@ namespace IntelligentPlanning
                                         // recorded below.
                                         if ("撤".Equals(strState)) betsCode.IsCancel = true; else
                                         {
-                                            betsCode.IsWin = HelperUtils.smethod_297(winCount, betsScheme.Play, (scheme.fnbase_0).RXZJList);
+                                            betsCode.IsWin = HelperUtils.CountsAsWin(winCount, betsScheme.Play, (scheme.FNInfo).RXZJList);
                                             if (betsCode.IsWin)
                                             {
 
@@ -230,7 +230,7 @@ namespace IntelligentPlanning
                                                         break;
                                                 }
                                             }
-                                            if (!betsCode.IsCancel) betsScheme.SchemeInfo.fnbase_0.CountZuKeyList(zuKey, betsScheme, betsCode.IsWin);
+                                            if (!betsCode.IsCancel) betsScheme.SchemeInfo.FNInfo.CountZuKeyList(zuKey, betsScheme, betsCode.IsWin);
                                         }
                                     ConfigurationStatus.ExpectCount item = new ConfigurationStatus.ExpectCount(expect, missCountDic[zuKey], openDate);
                                     if (!(expectCountDic).ContainsKey(zuKey)) (expectCountDic)[zuKey] = new List<ConfigurationStatus.ExpectCount>() { item }; else (expectCountDic)[zuKey].Add(item);
@@ -252,7 +252,7 @@ namespace IntelligentPlanning
                     if (nextBetsDic.ContainsKey(key))
                     {
                         ConfigurationStatus.BetsCode betsCode = nextBetsDic[key];
-                        lsdataView.Value = HelperUtils.smethod_276(betsCode.CodeList, scheme.fnbase_0.Play);
+                        lsdataView.Value = HelperUtils.GetBetsCodeText(betsCode.CodeList, scheme.FNInfo.Play);
                     }
                     if (expectCountDic.ContainsKey(key))
                     {
@@ -316,7 +316,7 @@ namespace IntelligentPlanning
                                 break;
                             }
                         }
-                        lsdataView.string_0 = lastExpect.ToString();
+                        lsdataView.LastLZExpect = lastExpect.ToString();
 
                         lsdataView.TodayExpect = GetStreakText(expectList, dateTime, 0);
                         lsdataView.YesterdayExpect = GetStreakText(expectList, dateTime, 1);
@@ -329,11 +329,11 @@ namespace IntelligentPlanning
             }
             catch (Exception exception)
             {
-                ErrorLogger.smethod_5(exception, "");
+                ErrorLogger.LogException(exception, "");
             }
             // Placed outside the try so the button and hint are restored even after an error. It
             // runs only for button-started refreshes.
-            if (lsData.RefreshControl) this.Invoke(AppState.refreshLSDataLaterDelegate_0);
+            if (lsData.RefreshControl) this.Invoke(AppState.RefreshLSDataLater);
         }
 
         private void ResetLSRefreshState()
@@ -349,12 +349,12 @@ namespace IntelligentPlanning
         {
             List<ConfigurationStatus.OpenData> openDatas = new List<ConfigurationStatus.OpenData>();
             // The range runs from 31 days before the selected day through the selected day, 32
-            // calendar days in all. The break below relies on list_0 being ordered newest first.
+            // calendar days in all. The break below relies on OpenDataList being ordered newest first.
             DateTime dateTime = date.AddDays(-31).Date;
             DateTime dateTime2 = date.Date;
-            for (int i = 0; i < AppState.list_0.Count; i++)
+            for (int i = 0; i < AppState.OpenDataList.Count; i++)
             {
-                ConfigurationStatus.OpenData openData = AppState.list_0[i];
+                ConfigurationStatus.OpenData openData = AppState.OpenDataList[i];
                 DateTime item = openData.Time.Date;
                 if (item >= dateTime && item <= dateTime2)
                     openDatas.Add(openData);
@@ -510,10 +510,10 @@ namespace IntelligentPlanning
             for (int i = 0; i < 11; i++) flagList1.Add(true);
             List<bool> flagList2 = new List<bool>();
             for (int i = 0; i < 11; i++) flagList2.Add(true);
-            Egv_TJDataList1.method_0(styleList, headerList, widthList, flagList1, flagList2, null);
+            Egv_TJDataList1.BuildColumns(styleList, headerList, widthList, flagList1, flagList2, null);
             Egv_TJDataList1.MultiSelect = false;
             Egv_TJDataList1.VirtualMode = true;
-            HelperUtils.smethod_395(Egv_TJDataList1, 9);
+            HelperUtils.SetGridFontSize(Egv_TJDataList1, 9);
             // The last column, 炸人凶手, fills the remaining width and is left-aligned.
             Egv_TJDataList1.Columns[Egv_TJDataList1.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Egv_TJDataList1.Columns[Egv_TJDataList1.Columns.Count - 1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -532,12 +532,12 @@ namespace IntelligentPlanning
                 DataGridViewCell cell = Egv_TJDataList1.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 ConfigurationStatus.TJDataView1 view = list_9[e.RowIndex];
                 string strValue = "";
-                if (e.ColumnIndex == 0) strValue = view.Date;else if (e.ColumnIndex == 1) strValue = view.BetsCount.ToString();else if (e.ColumnIndex == 2) strValue = view.YesCount.ToString();else if (e.ColumnIndex == 3) strValue = view.NoCount.ToString();else if (e.ColumnIndex == 4) strValue = HelperUtils.smethod_254(view.MaxYL, true);else if (e.ColumnIndex == 5) strValue =HelperUtils.smethod_254(view.MaxKS, true);else if (e.ColumnIndex == 6) strValue = HelperUtils.smethod_254(view.XZMoney, true);else if (e.ColumnIndex == 7)
+                if (e.ColumnIndex == 0) strValue = view.Date;else if (e.ColumnIndex == 1) strValue = view.BetsCount.ToString();else if (e.ColumnIndex == 2) strValue = view.YesCount.ToString();else if (e.ColumnIndex == 3) strValue = view.NoCount.ToString();else if (e.ColumnIndex == 4) strValue = HelperUtils.FormatMoney(view.MaxYL, true);else if (e.ColumnIndex == 5) strValue =HelperUtils.FormatMoney(view.MaxKS, true);else if (e.ColumnIndex == 6) strValue = HelperUtils.FormatMoney(view.XZMoney, true);else if (e.ColumnIndex == 7)
                 {
-                    strValue = HelperUtils.smethod_254(view.Gain, true);
+                    strValue = HelperUtils.FormatMoney(view.Gain, true);
                     DataGridViewCellStyle stlye = cell.Style;
                     // Same colouring as the gain columns of the second grid.
-                    Color color = cell.Style.ForeColor = Convert.ToDouble(strValue) > 0 ? AppState.smethod_4() : AppState.smethod_0();
+                    Color color = cell.Style.ForeColor = Convert.ToDouble(strValue) > 0 ? AppState.GetGainColor() : AppState.GetLossColor();
                     stlye.SelectionForeColor = color;
                 }
                 else if (e.ColumnIndex == 8) strValue = view.MaxLC.ToString();
@@ -585,15 +585,15 @@ namespace IntelligentPlanning
                 flagList1.Add(true);
                 flagList2.Add(true);
             }
-            headerList = HelperUtils.smethod_69(headerList, planHeaders);
-            headerList = HelperUtils.smethod_69(headerList, gainHeaders);
-            widthList = HelperUtils.smethod_69(widthList, planWidths);
-            widthList = HelperUtils.smethod_69(widthList, gainWidths);
-            Egv_TJDataList2.method_0(styleList, headerList, widthList, flagList1, flagList2, null);
+            headerList = HelperUtils.MergeLists(headerList, planHeaders);
+            headerList = HelperUtils.MergeLists(headerList, gainHeaders);
+            widthList = HelperUtils.MergeLists(widthList, planWidths);
+            widthList = HelperUtils.MergeLists(widthList, gainWidths);
+            Egv_TJDataList2.BuildColumns(styleList, headerList, widthList, flagList1, flagList2, null);
             Egv_TJDataList2.SelectionMode = DataGridViewSelectionMode.CellSelect;
             Egv_TJDataList2.MultiSelect = true;
             Egv_TJDataList2.VirtualMode = true;
-            HelperUtils.smethod_395(Egv_TJDataList2, 9);
+            HelperUtils.SetGridFontSize(Egv_TJDataList2, 9);
             Egv_TJDataList2.RowTemplate.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             Egv_TJDataList2.CellValueNeeded += new DataGridViewCellValueEventHandler(Egv_TJDataList2_CellValueNeeded);
             for (int i = 0; i < Egv_TJDataList2.ColumnCount; i++) Egv_TJDataList2.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -619,15 +619,15 @@ namespace IntelligentPlanning
                 {
                     // The gain columns are told apart by header text rather than by index.
                     string header = Egv_TJDataList2.Columns[e.ColumnIndex].HeaderText;
-                    if (header.Contains("当期")) strValue = HelperUtils.smethod_254(view.Gain1, true);
-                    else if (header.Contains("当日")) strValue = HelperUtils.smethod_254(view.Gain2, true);
-                    else if (header.Contains("累计")) strValue = HelperUtils.smethod_254(view.Gain3, true);
+                    if (header.Contains("当期")) strValue = HelperUtils.FormatMoney(view.Gain1, true);
+                    else if (header.Contains("当日")) strValue = HelperUtils.FormatMoney(view.Gain2, true);
+                    else if (header.Contains("累计")) strValue = HelperUtils.FormatMoney(view.Gain3, true);
                     // 颜色
                     DataGridViewCellStyle style = cell.Style;
-                    // Positive values use the smethod_4 colour, while zero and negative values use
-                    // smethod_0. If the text fails to parse, the catch leaves this cell with no
+                    // Positive values use the GetGainColor colour, while zero and negative values use
+                    // GetLossColor. If the text fails to parse, the catch leaves this cell with no
                     // value.
-                    Color color = cell.Style.ForeColor = Convert.ToDouble(strValue) > 0 ? AppState.smethod_4() : AppState.smethod_0();
+                    Color color = cell.Style.ForeColor = Convert.ToDouble(strValue) > 0 ? AppState.GetGainColor() : AppState.GetLossColor();
                     style.SelectionForeColor = color;
                 }
                 else
@@ -637,7 +637,7 @@ namespace IntelligentPlanning
                     if (view.ValueDic.ContainsKey("0"))
                     {
                         ConfigurationStatus.SCPlan plan = view.ValueDic["0"];
-                        if (e.ColumnIndex == 8) strValue = plan.ViewFNAutoNumbe;
+                        if (e.ColumnIndex == 8) strValue = plan.ViewFNAutoNumber;
                         else if (e.ColumnIndex == 9) strValue = plan.ViewFNAutoTimes;
                         else if (e.ColumnIndex == 10) strValue = plan.ViewFNBTIndex;
                         else if (e.ColumnIndex == 11) strValue = plan.BetAmount;
@@ -651,16 +651,16 @@ namespace IntelligentPlanning
                             else
                                 strValue = plan.ViewFNNumberString;
                         }
-                        else if (e.ColumnIndex == 13) strValue = plan.String_6;
+                        else if (e.ColumnIndex == 13) strValue = plan.ViewFNState;
                         else if (e.ColumnIndex == 14)
                         {
                             strValue = plan.TJBZCountString;
 
-                            cell.Style.ForeColor = AppState.color_1;
+                            cell.Style.ForeColor = AppState.WhiteColor;
 
                             // The error cell is highlighted only when its text is non-empty after
                             // line breaks are removed.
-                            cell.Style.BackColor = strValue.Replace("\r\n", "") == "" ? AppState.color_1 : AppState.color_6;
+                            cell.Style.BackColor = strValue.Replace("\r\n", "") == "" ? AppState.WhiteColor : AppState.AlertBackColor;
 
                         }
                         if (e.ColumnIndex != 14)
@@ -669,7 +669,7 @@ namespace IntelligentPlanning
                             DataGridViewCellStyle style = cell.Style;
                             // Both fore and selection colours are set so a selected cell keeps the
                             // win or loss colour. A cancelled bet overrides it with gray.
-                            Color color = plan.IsWin ? AppState.smethod_4() : AppState.smethod_0();
+                            Color color = plan.IsWin ? AppState.GetGainColor() : AppState.GetLossColor();
                             style.ForeColor = color;
                             selectionStyle.SelectionForeColor = color;
                             //撤单
@@ -681,7 +681,7 @@ namespace IntelligentPlanning
                              
                         }
                     }
-                    else if (e.ColumnIndex == 14) cell.Style.BackColor = AppState.color_1;
+                    else if (e.ColumnIndex == 14) cell.Style.BackColor = AppState.WhiteColor;
                 }
                 e.Value = strValue;
             }
@@ -703,7 +703,7 @@ namespace IntelligentPlanning
             return result;
         }
 
-        private void BindTJSchemeCombo() { HelperUtils.smethod_386(Cbb_TJFN, AppState.list_8); }
+        private void BindTJSchemeCombo() { HelperUtils.FillCombo(Cbb_TJFN, AppState.SchemeNameList); }
 
         private void Cbb_TJFN_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -713,7 +713,7 @@ namespace IntelligentPlanning
         {
             string selectTJFN = GetSelectTJFN();
             ConfigurationStatus.Scheme scheme = GetSchemeOrSelected(selectTJFN);
-            Lbl_TJPlayValue.Text = scheme.fnbase_0.ViewPlay;
+            Lbl_TJPlayValue.Text = scheme.FNInfo.ViewPlay;
             Lbl_TJPlayValue.Visible = true;
             LoadTJPrize();
         }
@@ -732,13 +732,13 @@ namespace IntelligentPlanning
             string key = Nm_TJFindXS.Value.ToString();
             if (!selectedView.ZRDic.ContainsKey(key))
             {
-                HelperUtils.smethod_55("没有找到符合的凶手！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("没有找到符合的凶手！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             // The third '|'-separated field is a row range. range[0] is the first row selected and
             // range[1] is an exclusive end, so 12 and 15 select rows 12 to 14 in the plan columns
             // 8 to 14.
-            List<int> range = HelperUtils.smethod_88(selectedView.ZRDic[key].Split(new char[] { '|' })[2], "-");
+            List<int> range = HelperUtils.SplitInts(selectedView.ZRDic[key].Split(new char[] { '|' })[2], "-");
             List<int> columns = new List<int>() { 8, 9, 10, 11, 12, 13, 14 };
             // Mono scrolls to the current cell only; it is set before the cells are selected.
             Egv_TJDataList2.CurrentCell = Egv_TJDataList2.Rows[range[0]].Cells[columns[0]];
@@ -768,11 +768,11 @@ namespace IntelligentPlanning
                 string selectFn = GetSelectTJFN();
                 // Loads only with a scheme chosen, platform loading selected and the platform
                 // logged in. Otherwise the current text stays.
-                if (selectFn == "" || selectPrizeType != 0 || !AppState.ptbase_0.PTLoginStatus)
+                if (selectFn == "" || selectPrizeType != 0 || !AppState.CurrentPT.PTLoginStatus)
                     return;
 
                 ConfigurationStatus.Scheme scheme = GetSchemeOrSelected(selectFn);
-                string prizeValue = AppState.ptbase_0.GetPrize(AppState.configurationStatus_0.Lottery.Type, scheme.fnbase_0.Play);
+                string prizeValue = AppState.CurrentPT.GetPrize(AppState.Config.Lottery.Type, scheme.FNInfo.Play);
                 Txt_TJPrize.Text = prizeValue;
                
             }
@@ -789,12 +789,12 @@ namespace IntelligentPlanning
             try
             {
                 string lotteryName = Lbl_TJLotteryValue.Text;
-                string lotteryID = AppState.dictionary_8[lotteryName];
+                string lotteryID = AppState.LotteryIDDic[lotteryName];
                 string selectFN = GetSelectTJFN();
                 //验证
                 if (selectFN == "")
                 {
-                    HelperUtils.smethod_55("请选择一个方案进行统计！", true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.ShowMessage("请选择一个方案进行统计！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 ShowTJPlayValue();
@@ -804,14 +804,14 @@ namespace IntelligentPlanning
                 tjdata.FNName = selectFN;
                 if (Txt_TJPrize.Text == "")
                 {
-                    HelperUtils.smethod_55("请输入一个奖金！" , true,MessageBoxIcon.Asterisk, "");
+                    HelperUtils.ShowMessage("请输入一个奖金！" , true,MessageBoxIcon.Asterisk, "");
                     Txt_TJPrize.Focus();
                     return;
                 }
                 ConfigurationStatus.Scheme scheme = GetSchemeOrSelected(selectFN);
-                if (scheme.Boolean_0)
+                if (scheme.IsZHFN)
                 {
-                    HelperUtils.smethod_55("【" + selectFN + "】属于组合方案类型，无法统计！", true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.ShowMessage("【" + selectFN + "】属于组合方案类型，无法统计！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 // A non-numeric prize throws here, and the empty catch ends the click without
@@ -824,17 +824,17 @@ namespace IntelligentPlanning
                 tjdata.StartTime = Dtp_TJTimeRange1.Value.ToShortTimeString();
                 tjdata.EndTime =Dtp_TJTimeRange2.Value.ToShortTimeString();
                 tjdata.TimeSelect = Ckb_TJTimeRange.Checked;
-                tjdata.lsdata_0 = BuildLSData();
+                tjdata.LSDataInfo = BuildLSData();
                 // This copy has RefreshControl false so the calculation writes to its own ViewList
                 // and never resets the LS panel.
                 ConfigurationStatus.LSData lsdata = BuildLSData();
                 lsdata.RefreshControl = false;
-                tjdata.lsdata_0 = lsdata;
+                tjdata.LSDataInfo = lsdata;
                 Btn_TJRefresh.Enabled = false;
                 Pnl_TJRight3.Visible = true;
-                AppState.ThreadHolder.thread_7 = (new Thread(new ParameterizedThreadStart(AppState.refreshTJDataDelegate_0.Invoke)));
-                AppState.ThreadHolder.thread_7.IsBackground = true;
-                AppState.ThreadHolder.thread_7.Start(tjdata);
+                AppState.ThreadHolder.TJThread = (new Thread(new ParameterizedThreadStart(AppState.RefreshTJData.Invoke)));
+                AppState.ThreadHolder.TJThread.IsBackground = true;
+                AppState.ThreadHolder.TJThread.Start(tjdata);
             }
             catch
             {

@@ -20,10 +20,10 @@ namespace IntelligentPlanning
             }
             // Values are joined with ',' in ShowTaps order and stored under "ShowTapData". A value
             // containing ',' would split into extra entries when read back as a list.
-            var showTapData = HelperUtils.smethod_95(list, ",");
+            var showTapData = HelperUtils.JoinList(list, ",");
 
             //保存方案列表选中 - 保存方案列表数据
-            HelperUtils.smethod_13(ConfigFilePath, "ShowTapData", showTapData);
+            HelperUtils.WriteRegValue(ConfigFilePath, "ShowTapData", showTapData);
         }
 
         private void SetTabSelected(string tabName, bool selected, bool save = true)
@@ -149,7 +149,7 @@ namespace IntelligentPlanning
             try
             {
                 this.Txt_FNName.Text = scheme.Name;
-                HelperUtils.smethod_385(this.Cbb_FNCHType, scheme.CHType);
+                HelperUtils.SelectComboText(this.Cbb_FNCHType, scheme.CHType);
 
                 // At most one scheme panel is shown, the one matching FNCHType. NZJH has no panel
                 // here and only shows the encrypt label below.
@@ -222,7 +222,7 @@ namespace IntelligentPlanning
 
             internal void ShowErrorCount(object sender, EventArgs e)
             {
-                HelperUtils.smethod_397(Owner.egv_ExecutionHistory, AppStatus.ErrorMessage.Count());
+                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
             }
         }
 
@@ -265,14 +265,14 @@ namespace IntelligentPlanning
 
             /// <summary>
             /// Returns pre2 - pre1, which sorts in descending order. Lotteries missing from
-            /// dictionary_11 count as 0. Extend counts break ties only when the base priorities are
+            /// LotteryExpectCountDic count as 0. Extend counts break ties only when the base priorities are
             /// equal. For example, with both at 5 and extends of 2 and 0, it returns -2, so
             /// lottery1 comes first.
             /// </summary>
             internal int CompareByExpectCount(string lottery1, string lottery2)
             {
-                int pre1 = AppState.dictionary_11.ContainsKey(lottery1) ? AppState.dictionary_11[lottery1] : 0;
-                int pre2 = AppState.dictionary_11.ContainsKey(lottery2) ? AppState.dictionary_11[lottery2] : 0;
+                int pre1 = AppState.LotteryExpectCountDic.ContainsKey(lottery1) ? AppState.LotteryExpectCountDic[lottery1] : 0;
+                int pre2 = AppState.LotteryExpectCountDic.ContainsKey(lottery2) ? AppState.LotteryExpectCountDic[lottery2] : 0;
 
                 if (pre1 == pre2)
                 {
@@ -460,17 +460,17 @@ namespace IntelligentPlanning
 
             internal void OnExecutionCountClick(object sender, EventArgs e)
             {
-                HelperUtils.smethod_397(Owner.egv_ExecutionHistory, AppStatus.ErrorMessage.Count());
+                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
             }
 
             internal void OnExecutionCountChanged(object sender, EventArgs e)
             {
-                HelperUtils.smethod_397(Owner.egv_ExecutionHistory, AppStatus.ErrorMessage.Count());
+                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
             }
 
             internal void OnExecutionCountRefresh(object sender, EventArgs e)
             {
-                HelperUtils.smethod_397(Owner.egv_ExecutionHistory, AppStatus.ErrorMessage.Count());
+                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
             }
 
             internal void AddExpectIfMissing(BetsScheme t)

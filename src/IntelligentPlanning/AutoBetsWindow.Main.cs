@@ -81,12 +81,12 @@ namespace IntelligentPlanning
             // A new scheme takes the pick method shown; the first one until a scheme is shown.
             Cbb_FNCHType.SelectedIndex = 0;
             PlanPathList = new List<string>();
-            AppState.betsMainDelegate_0 = ApplyBetsSettings;
-            AppState.autoBetsMainDelegate_0 = ToggleAutoBets;
-            AppState.betsRefreshDelegate_0 = RefreshBetsView;
-            AppState.refreshLSDataDelegate_0 = CalculateLSResults;
-            AppState.refreshLSDataLaterDelegate_0 = ResetLSRefreshState;
-            AppState.refreshTJDataDelegate_0 = CalculateTJResults;
+            AppState.BetsMain = ApplyBetsSettings;
+            AppState.AutoBetsMain = ToggleAutoBets;
+            AppState.BetsRefresh = RefreshBetsView;
+            AppState.RefreshLSData = CalculateLSResults;
+            AppState.RefreshLSDataLater = ResetLSRefreshState;
+            AppState.RefreshTJData = CalculateTJResults;
             AppState.SpeedLineLater = RefreshLineGrid;
             AppConfig();
         }
@@ -105,7 +105,7 @@ namespace IntelligentPlanning
                 InitDataGrid();
                 InitBTFNGrid();
                 InitShowTapGrid();
-                AppState.class23_0.dataGridView_0 = egv_ExecutionHistory;
+                AppState.HistoryGrid.Grid = egv_ExecutionHistory;
             });
             // The advanced multiplier schemes come first: the scheme editors list them.
             RunStep(delegate
@@ -148,16 +148,16 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_5(ex, "");
+                ErrorLogger.LogException(ex, "");
             }
         }
 
         /// <summary> 开奖数据线程 </summary>
         private void StartOpenData()
         {
-            Class14 class14 = AppState.ThreadHolder.class14_0;
-            class14.control_0 = this;
-            class14.refreshDataDelegate_0 = RefreshData;
+            OpenDataFeed class14 = AppState.ThreadHolder.OpenDataFeed;
+            class14.Window = this;
+            class14.RefreshData = RefreshData;
             Thread thread = new Thread(class14.GetOpenDataMain);
             thread.IsBackground = true;
             thread.Start();
@@ -175,7 +175,7 @@ namespace IntelligentPlanning
             RunStep(StopAllAutoBets);
             RunStep(delegate { SaveBetsPlans(true); });
             RunStep(StopSpeedThreads);
-            AppState.ThreadHolder.class14_0.Stop();
+            AppState.ThreadHolder.OpenDataFeed.Stop();
             RunStep(SaveControlInfoByReg);
             TrayIcon.Visible = false;
         }
@@ -217,16 +217,16 @@ namespace IntelligentPlanning
             IsLoadingSettings = false;
             try
             {
-                if (IsBetsRunning() || AppState.bool_7)
+                if (IsBetsRunning() || AppState.IsLoggingIn)
                 {
-                    HelperUtils.smethod_385(Cbb_LoginPT, StatusMessage);
-                    HelperUtils.smethod_55("投注正在进行中，无法设置！", true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.SelectComboText(Cbb_LoginPT, StatusMessage);
+                    HelperUtils.ShowMessage("投注正在进行中，无法设置！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 RunStep(delegate { SaveBetsPlans(true); });
                 string text = Cbb_Lottery.Text;
                 ReloadLoginData(Cbb_LoginPT.Text);
-                HelperUtils.smethod_385(Cbb_Lottery, text);
+                HelperUtils.SelectComboText(Cbb_Lottery, text);
                 ReloadLotterySettings();
                 Lbl_LoginHint.Text = "";
                 LoadBalanceTypes();
@@ -234,7 +234,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_5(ex, "");
+                ErrorLogger.LogException(ex, "");
             }
             finally
             {
@@ -248,16 +248,16 @@ namespace IntelligentPlanning
             string pw = Txt_PW.Text.Trim();
             if (id == "" || pw == "")
             {
-                HelperUtils.smethod_55("请输入" + Lbl_ID.Text.TrimEnd('：') + "和" + PasswordLabel.Text.TrimEnd('：') + "！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("请输入" + Lbl_ID.Text.TrimEnd('：') + "和" + PasswordLabel.Text.TrimEnd('：') + "！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
-            PTBase pt = AppState.ptbase_0;
-            if (pt == null || AppState.bool_7)
+            PTBase pt = AppState.CurrentPT;
+            if (pt == null || AppState.IsLoggingIn)
             {
                 return;
             }
             SavePTInfoByReg();
-            AppState.bool_7 = true;
+            AppState.IsLoggingIn = true;
             Ckb_Login.Enabled = Ckb_RefreshUser.Enabled = false;
             Lbl_LoginHint.ForeColor = AppState.GetDefaultColor();
             Lbl_LoginHint.Text = "登录中...";
@@ -272,7 +272,7 @@ namespace IntelligentPlanning
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.smethod_5(ex, "");
+                    ErrorLogger.LogException(ex, "");
                 }
                 try
                 {
@@ -289,10 +289,10 @@ namespace IntelligentPlanning
 
         private void LoginEnd(PTBase pt, string id, string pw, bool success, string hint)
         {
-            AppState.bool_7 = false;
+            AppState.IsLoggingIn = false;
             Ckb_Login.Enabled = Ckb_RefreshUser.Enabled = true;
             // The platform was changed while logging in.
-            if (pt != AppState.ptbase_0)
+            if (pt != AppState.CurrentPT)
             {
                 return;
             }
@@ -302,21 +302,21 @@ namespace IntelligentPlanning
                 Lbl_LoginHint.ForeColor = AppState.myRed;
                 Lbl_LoginHint.Text = hint;
                 ShowUserInfo();
-                AppStatus.AddErrorMessage(new ExecutionHistory { Type = AppStatus.ProcessLogText, Message = "登录失败(" + hint + ")" });
-                AppState.class23_0.method_1();
+                AppStatus.AddExecutionHistory(new ExecutionHistory { Type = AppStatus.ProcessLogText, Message = "登录失败(" + hint + ")" });
+                AppState.HistoryGrid.RefreshRowCount();
                 return;
             }
-            AppState.scaccountData_0.ID = id;
-            AppState.scaccountData_0.PW = pw;
-            AppState.scaccountData_0.PTID = pt.PTID;
+            AppState.AccountData.ID = id;
+            AppState.AccountData.PW = pw;
+            AppState.AccountData.PTID = pt.PTID;
             // The share service knows the user by the login ID; sharing is offered once logged in.
-            AppState.scaccountData_0.SendUserID = id;
+            AppState.AccountData.SendUserID = id;
             UpdateShareControls();
             UpdateBetsShareControls();
-            Lbl_LoginHint.ForeColor = AppState.smethod_4();
+            Lbl_LoginHint.ForeColor = AppState.GetGainColor();
             Lbl_LoginHint.Text = "登录成功";
-            AppStatus.AddErrorMessage(new ExecutionHistory { Type = AppStatus.ProcessLogText, Message = "登录【" + pt.PTName + "】成功" });
-            AppState.class23_0.method_1();
+            AppStatus.AddExecutionHistory(new ExecutionHistory { Type = AppStatus.ProcessLogText, Message = "登录【" + pt.PTName + "】成功" });
+            AppState.HistoryGrid.RefreshRowCount();
             if (Cbb_BalanceType.Items.Count == 0)
             {
                 LoadBalanceTypes();
@@ -332,7 +332,7 @@ namespace IntelligentPlanning
                 });
             }
             // The draws are shown only while logged in.
-            if (AppState.list_0.Count > 0)
+            if (AppState.OpenDataList.Count > 0)
             {
                 FilterOpenData();
                 RefreshNewData();
@@ -345,9 +345,9 @@ namespace IntelligentPlanning
         /// <summary> 账号和余额 </summary>
         private void ShowUserInfo()
         {
-            bool login = AppState.ptbase_0 != null && AppState.ptbase_0.PTLoginStatus;
-            Lbl_IDValue.Text = login ? AppState.scaccountData_0.ID : "";
-            Lbl_BankBalanceValue.Text = login ? HelperUtils.smethod_254(AppState.scaccountData_0.BankBalance, true) : "0";
+            bool login = AppState.CurrentPT != null && AppState.CurrentPT.PTLoginStatus;
+            Lbl_IDValue.Text = login ? AppState.AccountData.ID : "";
+            Lbl_BankBalanceValue.Text = login ? HelperUtils.FormatMoney(AppState.AccountData.BankBalance, true) : "0";
             Tsp_LoginValue.Text = login ? "已登录" : "未登录";
         }
 
@@ -358,9 +358,9 @@ namespace IntelligentPlanning
 
         private void Ckb_RefreshUser_Click(object sender, EventArgs e)
         {
-            if (AppState.ptbase_0 == null || !AppState.ptbase_0.PTLoginStatus)
+            if (AppState.CurrentPT == null || !AppState.CurrentPT.PTLoginStatus)
             {
-                HelperUtils.smethod_55("请先登录平台！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("请先登录平台！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             Ckb_RefreshUser.Enabled = false;
@@ -384,12 +384,12 @@ namespace IntelligentPlanning
         {
             try
             {
-                AppState.ptbase_0.GetAccountsMem(AppState.configurationStatus_0.Lottery.Type, AppState.scaccountData_0);
+                AppState.CurrentPT.GetAccountsMem(AppState.Config.Lottery.Type, AppState.AccountData);
                 BeginInvoke((MethodInvoker)ShowUserInfo);
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_5(ex, "");
+                ErrorLogger.LogException(ex, "");
             }
         }
 
@@ -405,7 +405,7 @@ namespace IntelligentPlanning
 
         private void LoadBalanceTypes()
         {
-            Dictionary<string, string> dictionary = (AppState.ptbase_0 == null) ? new Dictionary<string, string>() : AppState.ptbase_0.GetBalanceTypeDic();
+            Dictionary<string, string> dictionary = (AppState.CurrentPT == null) ? new Dictionary<string, string>() : AppState.CurrentPT.GetBalanceTypeDic();
             if (dictionary.Count == 0)
             {
                 Cbb_BalanceType.Items.Clear();
@@ -417,13 +417,13 @@ namespace IntelligentPlanning
 
         private void Cbb_BalanceType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (AppState.ptbase_0 == null)
+            if (AppState.CurrentPT == null)
             {
                 return;
             }
             string text = Cbb_BalanceType.Text;
-            AppStatus.BalanceType = AppState.ptbase_0.GetBalanceTypeDic().FirstOrDefault(t => t.Value == text).Key ?? "";
-            if (IsLoadingSettings && AppState.ptbase_0.PTLoginStatus)
+            AppStatus.BalanceType = AppState.CurrentPT.GetBalanceTypeDic().FirstOrDefault(t => t.Value == text).Key ?? "";
+            if (IsLoadingSettings && AppState.CurrentPT.PTLoginStatus)
             {
                 Thread thread = new Thread(RefreshAccountsMem);
                 thread.IsBackground = true;
@@ -454,7 +454,7 @@ namespace IntelligentPlanning
         /// <summary> 本机记录的使用次数："名称|次数,..."，服务没有给出的名称才用它 </summary>
         private void ReadLoginCounts(string pName, Dictionary<string, int> pCounts)
         {
-            string text = HelperUtils.smethod_10(ConfigFilePath, pName, "");
+            string text = HelperUtils.ReadRegValue(ConfigFilePath, pName, "");
             foreach (string item in text.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int index = item.LastIndexOf('|');
@@ -473,14 +473,14 @@ namespace IntelligentPlanning
             {
                 list = pCounts.Select(t => t.Key + "|" + t.Value).ToList();
             }
-            HelperUtils.smethod_13(ConfigFilePath, pName, HelperUtils.smethod_95(list, ","));
+            HelperUtils.WriteRegValue(ConfigFilePath, pName, HelperUtils.JoinList(list, ","));
         }
 
         /// <summary> 投注成功后：平台和彩种的使用次数每天加一次，并上报平台 </summary>
         private void SetPTLoginCountData()
         {
-            string ptName = AppState.ptbase_0.PTName;
-            string lotteryName = AppState.configurationStatus_0.Lottery.Name;
+            string ptName = AppState.CurrentPT.PTName;
+            string lotteryName = AppState.Config.Lottery.Name;
             string stamp = DateTime.Now.ToString("yyyyMMdd") + "|" + ptName + "|" + lotteryName;
             lock (LoginCountStamps)
             {
@@ -516,13 +516,13 @@ namespace IntelligentPlanning
             foreach (string item in PlanPathList)
             {
                 string text = item.Split(new char[] { ',', ';' })[0];
-                ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0.LotteryDic.Values.FirstOrDefault(t => t.ID == text || t.Name == text);
+                ConfigurationStatus.LotteryConfig lottery = AppState.Config.LotteryDic.Values.FirstOrDefault(t => t.ID == text || t.Name == text);
                 if (lottery != null && !list.Contains(lottery.Name))
                 {
                     list.Add(lottery.Name);
                 }
             }
-            HelperUtils.smethod_386(Cbb_Lottery, list);
+            HelperUtils.FillCombo(Cbb_Lottery, list);
             if (Cbb_Lottery.SelectedIndex == -1 && Cbb_Lottery.Items.Count > 0)
             {
                 Cbb_Lottery.SelectedIndex = 0;
@@ -533,7 +533,7 @@ namespace IntelligentPlanning
         /// <summary> 当前彩种取下拉框选中的彩种 </summary>
         private void method_21()
         {
-            ConfigurationStatus configurationStatus = AppState.configurationStatus_0;
+            ConfigurationStatus configurationStatus = AppState.Config;
             string text = GetSelectLotteryID();
             if (text != "" && configurationStatus.LotteryDic.ContainsKey(text))
             {
@@ -549,7 +549,7 @@ namespace IntelligentPlanning
         private void ReloadLotterySettings()
         {
             method_21();
-            ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config.Lottery;
             if (lottery == null)
             {
                 return;
@@ -558,9 +558,9 @@ namespace IntelligentPlanning
             if (lottery.ID != OpenDataLotteryID)
             {
                 OpenDataLotteryID = lottery.ID;
-                AppState.list_0 = new List<ConfigurationStatus.OpenData>();
-                AppState.list_1.Clear();
-                HelperUtils.smethod_397(Egv_DataList, 0);
+                AppState.OpenDataList = new List<ConfigurationStatus.OpenData>();
+                AppState.RecentOpenDataList.Clear();
+                HelperUtils.SetGridRowCount(Egv_DataList, 0);
                 ClearMNYZControl();
                 lottery.IsLoadServerData = false;
                 Lbl_CurrentExpect.Text = lottery.Name + " 最新开奖号码";
@@ -572,7 +572,7 @@ namespace IntelligentPlanning
             LoadSchemesFromFolder(SchemePath, true);
             autoBetsByName.Clear();
             expectsSorted.Clear();
-            AppState.dictionary_13.Clear();
+            AppState.QSGainDic.Clear();
             LoadBetsPlans();
             RefreshBetsView(true);
             ResetTime();
@@ -585,7 +585,7 @@ namespace IntelligentPlanning
             {
                 return;
             }
-            ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config.Lottery;
             string text = GetSelectLotteryID();
             if (text == "" || (lottery != null && lottery.ID == text))
             {
@@ -596,8 +596,8 @@ namespace IntelligentPlanning
             {
                 if (IsBetsRunning())
                 {
-                    HelperUtils.smethod_385(Cbb_Lottery, lottery.Name);
-                    HelperUtils.smethod_55("投注正在进行中，无法设置！", true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.SelectComboText(Cbb_Lottery, lottery.Name);
+                    HelperUtils.ShowMessage("投注正在进行中，无法设置！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 RunStep(delegate { SaveBetsPlans(true); });
@@ -606,7 +606,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_5(ex, "");
+                ErrorLogger.LogException(ex, "");
             }
             finally
             {
@@ -616,9 +616,9 @@ namespace IntelligentPlanning
 
         private void InitDataGrid()
         {
-            Egv_DataList.method_0(new List<int> { 1, 1 }, new List<string> { "期号", "开奖号码" }, new List<int> { 120, 150 }, new List<bool> { true, true }, new List<bool> { true, true }, null);
+            Egv_DataList.BuildColumns(new List<int> { 1, 1 }, new List<string> { "期号", "开奖号码" }, new List<int> { 120, 150 }, new List<bool> { true, true }, new List<bool> { true, true }, null);
             Egv_DataList.VirtualMode = true;
-            HelperUtils.smethod_395(Egv_DataList, 9);
+            HelperUtils.SetGridFontSize(Egv_DataList, 9);
             Egv_DataList.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Egv_DataList.CellValueNeeded += Egv_DataList_CellValueNeeded;
             for (int i = 0; i < Egv_DataList.ColumnCount; i++)
@@ -629,7 +629,7 @@ namespace IntelligentPlanning
 
         private void Egv_DataList_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            List<ConfigurationStatus.OpenData> list = AppState.list_1;
+            List<ConfigurationStatus.OpenData> list = AppState.RecentOpenDataList;
             if (e.RowIndex >= list.Count)
             {
                 return;
@@ -640,23 +640,23 @@ namespace IntelligentPlanning
 
         private ConfigurationStatus.OpenData GetOpenDataByExpect(string pExpect, List<ConfigurationStatus.OpenData> pList = null)
         {
-            return (pList ?? AppState.list_0).FirstOrDefault(t => t.Expect == pExpect);
+            return (pList ?? AppState.OpenDataList).FirstOrDefault(t => t.Expect == pExpect);
         }
 
         private int GetOpenDataIndexByExpect(string pExpect, List<ConfigurationStatus.OpenData> pList = null)
         {
-            return (pList ?? AppState.list_0).FindIndex(t => t.Expect == pExpect);
+            return (pList ?? AppState.OpenDataList).FindIndex(t => t.Expect == pExpect);
         }
 
         /// <summary> 腾讯分分彩重号：与上一期号码相同的一期，平台撤单 </summary>
         private bool CheckTXFFCIsCH(string pExpect, List<ConfigurationStatus.OpenData> pList = null)
         {
-            ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config.Lottery;
             if (lottery == null || lottery.Type != ConfigurationStatus.LotteryType.TXFFC)
             {
                 return false;
             }
-            List<ConfigurationStatus.OpenData> list = pList ?? AppState.list_0;
+            List<ConfigurationStatus.OpenData> list = pList ?? AppState.OpenDataList;
             int index = GetOpenDataIndexByExpect(pExpect, list);
             return index >= 0 && index + 1 < list.Count && list[index].Code == list[index + 1].Code;
         }
@@ -664,14 +664,14 @@ namespace IntelligentPlanning
         /// <summary> 下期期号 </summary>
         private void method_24(string pExpect, bool pIsOpenExpect)
         {
-            string text = pIsOpenExpect ? HelperUtils.smethod_285(pExpect, AppState.configurationStatus_0.Lottery.ID) : pExpect;
+            string text = pIsOpenExpect ? HelperUtils.GetNextExpect(pExpect, AppState.Config.Lottery.ID) : pExpect;
             Lbl_NextExpect.Text = (text == "") ? "" : ("第 " + text + " 期");
         }
 
         /// <summary> 开奖倒计时 </summary>
         private void method_42()
         {
-            TimeSpan timeSpan = AppState.dateTime_0 - DateTime.Now;
+            TimeSpan timeSpan = AppState.NextOpenTime - DateTime.Now;
             if (timeSpan < TimeSpan.Zero)
             {
                 timeSpan = TimeSpan.Zero;
@@ -681,7 +681,7 @@ namespace IntelligentPlanning
 
         private void timer_0_Tick(object sender, EventArgs e)
         {
-            if (DateTime.Now >= AppState.dateTime_0)
+            if (DateTime.Now >= AppState.NextOpenTime)
             {
                 ResetTime();
             }
@@ -695,7 +695,7 @@ namespace IntelligentPlanning
             {
                 return;
             }
-            string text = string.Format("{0} 第 {1} 期开奖：{2}", AppState.configurationStatus_0.Lottery.Name, pData.Expect, pData.Code);
+            string text = string.Format("{0} 第 {1} 期开奖：{2}", AppState.Config.Lottery.Name, pData.Expect, pData.Code);
             HintValueLabel.Text = text;
             try
             {
@@ -708,7 +708,7 @@ namespace IntelligentPlanning
 
         private void Ckb_DownMore_Click(object sender, EventArgs e)
         {
-            DownloadOpenData(AppState.ThreadHolder.class14_0.DataCount + 1000);
+            DownloadOpenData(AppState.ThreadHolder.OpenDataFeed.DataCount + 1000);
         }
 
         private void Ckb_DownMore1_Click(object sender, EventArgs e)
@@ -726,22 +726,22 @@ namespace IntelligentPlanning
                 {
                     return;
                 }
-                List<string> list = HelperUtils.smethod_41(dlg.FileName);
-                AppState.bool_17 = true;
-                RefreshData(list, AppState.configurationStatus_0.Lottery.Type, list.Count);
+                List<string> list = HelperUtils.ReadFileLines(dlg.FileName);
+                AppState.ShowImportHint = true;
+                RefreshData(list, AppState.Config.Lottery.Type, list.Count);
             }
         }
 
         /// <summary> 下载更多历史开奖，以后的开奖数据也按这个期数获取 </summary>
         private void DownloadOpenData(int pCount)
         {
-            ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config.Lottery;
             if (lottery == null)
             {
                 return;
             }
             Ckb_DownMore.Enabled = Ckb_DownMore1.Enabled = false;
-            AppState.ThreadHolder.class14_0.DataCount = Math.Max(AppState.ThreadHolder.class14_0.DataCount, pCount);
+            AppState.ThreadHolder.OpenDataFeed.DataCount = Math.Max(AppState.ThreadHolder.OpenDataFeed.DataCount, pCount);
             Thread thread = new Thread(delegate ()
             {
                 List<string> list = new List<string>();
@@ -752,18 +752,18 @@ namespace IntelligentPlanning
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.smethod_5(ex, "");
+                    ErrorLogger.LogException(ex, "");
                 }
                 try
                 {
                     BeginInvoke((MethodInvoker)delegate
                     {
-                        if (list.Count == 0 || AppState.configurationStatus_0.Lottery != lottery)
+                        if (list.Count == 0 || AppState.Config.Lottery != lottery)
                         {
                             Ckb_DownMore.Enabled = Ckb_DownMore1.Enabled = true;
                             return;
                         }
-                        AppState.bool_16 = true;
+                        AppState.ShowDownloadHint = true;
                         RefreshData(list, lottery.Type, list.Count);
                     });
                 }
@@ -787,10 +787,10 @@ namespace IntelligentPlanning
         /// <summary> 开奖后结算前的检查：有开奖数据和投注 </summary>
         private bool ReadyCodingBetsTradeCycle(bool pShowHint)
         {
-            bool ready = AppState.configurationStatus_0.Lottery != null && GetOpenDataFirstExpect != null && autoBetsByName.Count > 0;
+            bool ready = AppState.Config.Lottery != null && GetOpenDataFirstExpect != null && autoBetsByName.Count > 0;
             if (!ready && pShowHint)
             {
-                HelperUtils.smethod_55("没有开奖数据！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("没有开奖数据！", true, MessageBoxIcon.Asterisk, "");
             }
             return ready;
         }
@@ -812,15 +812,15 @@ namespace IntelligentPlanning
         private bool method_44(bool pShowHint)
         {
             string text = "";
-            if (AppState.ptbase_0 == null || !AppState.ptbase_0.PTLoginStatus)
+            if (AppState.CurrentPT == null || !AppState.CurrentPT.PTLoginStatus)
             {
                 text = "请先登录平台！";
             }
-            else if (AppState.list_0.Count == 0)
+            else if (AppState.OpenDataList.Count == 0)
             {
                 text = "还没有开奖数据，请稍后再开启投注！";
             }
-            else if ((!AppState.bool_14 || Rdb_CGBets.Checked) && !AppState.list_8.Any(t => AppState.scaccountData_0.SchemeDic.ContainsKey(t) && AppState.scaccountData_0.SchemeDic[t].Selected))
+            else if ((!AppState.IsShareBetsShown || Rdb_CGBets.Checked) && !AppState.SchemeNameList.Any(t => AppState.AccountData.SchemeDic.ContainsKey(t) && AppState.AccountData.SchemeDic[t].Selected))
             {
                 text = "请先勾选要投注的方案！";
             }
@@ -828,7 +828,7 @@ namespace IntelligentPlanning
             {
                 if (pShowHint)
                 {
-                    HelperUtils.smethod_55(text, true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.ShowMessage(text, true, MessageBoxIcon.Asterisk, "");
                 }
                 return false;
             }
@@ -838,8 +838,8 @@ namespace IntelligentPlanning
         /// <summary> 一注的金额：平台以 1 元为一注时是单位金额，否则是 2 元的单位金额 </summary>
         private decimal GetBetMoney(ConfigurationStatus.SCUnitType pUnitType)
         {
-            decimal unitMoney = AppState.ptbase_0.GetUnitMoney(pUnitType);
-            return AppState.ptbase_0.IsBetsMoney1(pUnitType) ? unitMoney : (unitMoney * 2m);
+            decimal unitMoney = AppState.CurrentPT.GetUnitMoney(pUnitType);
+            return AppState.CurrentPT.IsBetsMoney1(pUnitType) ? unitMoney : (unitMoney * 2m);
         }
 
         /// <summary>
@@ -851,17 +851,17 @@ namespace IntelligentPlanning
             {
                 return true;
             }
-            if (AppState.ptbase_0.BetsMain(plan, ref autoBets.PTState))
+            if (AppState.CurrentPT.BetsMain(plan, ref autoBets.PTState))
             {
                 return true;
             }
-            string hint = AppState.ptbase_0.ParseBetResponse(autoBets.PTState);
+            string hint = AppState.CurrentPT.ParseBetResponse(autoBets.PTState);
             autoBets.ErrorState = "投注失败(" + hint + ")";
             string message = string.Format("第{0}期【{1}】投注失败({2})", plan.CurrentExpect, plan.FNName, hint);
-            if (!AppStatus.ErrorMessage.Select(t => t.Message).Contains(message))
+            if (!AppStatus.ExecutionHistoryList.Select(t => t.Message).Contains(message))
             {
-                AppStatus.AddErrorMessage(new ExecutionHistory { Type = "自动投注", Message = message });
-                BeginInvoke((MethodInvoker)AppState.class23_0.method_1);
+                AppStatus.AddExecutionHistory(new ExecutionHistory { Type = "自动投注", Message = message });
+                BeginInvoke((MethodInvoker)AppState.HistoryGrid.RefreshRowCount);
             }
             return false;
         }
@@ -884,7 +884,7 @@ namespace IntelligentPlanning
             else if (autoBets.IsBetsYes)
             {
                 text = "投注成功";
-                color = AppState.smethod_4();
+                color = AppState.GetGainColor();
             }
             else if (autoBets.ErrorState != "无")
             {
@@ -898,7 +898,7 @@ namespace IntelligentPlanning
             Lbl_BetsValue.Text = text;
             Lbl_BetsValue.ForeColor = color;
             Lbl_BetsExpectValue.Text = autoBets.PlanRun ? autoBets.Expect : "";
-            Lbl_BetsHint.Text = (autoBets.PTState == "" || AppState.ptbase_0 == null) ? "" : AppState.ptbase_0.ParseBetResponse(autoBets.PTState);
+            Lbl_BetsHint.Text = (autoBets.PTState == "" || AppState.CurrentPT == null) ? "" : AppState.CurrentPT.ParseBetResponse(autoBets.PTState);
         }
 
         /// <summary> 共享投注、跟单投注的状态 </summary>
@@ -930,7 +930,7 @@ namespace IntelligentPlanning
         private bool SetBetsSchemeInfo(ConfigurationStatus.AutoBets autoBets, ConfigurationStatus.BetsScheme betsScheme)
         {
             string text = "";
-            if (!betsScheme.SchemeInfo.fnbase_0.CheckCount(betsScheme, ref text) || !PrepareMultiplier(betsScheme, ref text) || !ValidateTimesJumps(betsScheme, ref text))
+            if (!betsScheme.SchemeInfo.FNInfo.CheckCount(betsScheme, ref text) || !PrepareMultiplier(betsScheme, ref text) || !ValidateTimesJumps(betsScheme, ref text))
             {
                 autoBets.ErrorState = text;
                 return false;
@@ -959,7 +959,7 @@ namespace IntelligentPlanning
         /// <summary> 盈亏走势：按期汇总投注记录，打开或刷新走势窗口 </summary>
         private void RefreshQSGain(bool pAutoRefresh)
         {
-            FrmQSGain frmQSGain = AppState.frmQSGain_0 as FrmQSGain;
+            FrmQSGain frmQSGain = AppState.QSGainForm as FrmQSGain;
             if (pAutoRefresh && frmQSGain == null)
             {
                 return;
@@ -968,7 +968,7 @@ namespace IntelligentPlanning
             List<string> list = new List<string>();
             foreach (ConfigurationStatus.SCPlan plan in GetOrCreateAutoBets("").PlanList)
             {
-                if (plan.IsWait || plan.method_0("", true) != AppState.bool_19)
+                if (plan.IsWait || plan.SkipBets("", true) != AppState.IsMNBets)
                 {
                     continue;
                 }
@@ -993,10 +993,10 @@ namespace IntelligentPlanning
                 dictionary[expect].TotalGain = totalGain;
             }
             // Newest first, as the chart window reads it.
-            AppState.dictionary_13.Clear();
+            AppState.QSGainDic.Clear();
             for (int i = list.Count - 1; i >= 0; i--)
             {
-                AppState.dictionary_13[list[i]] = dictionary[list[i]];
+                AppState.QSGainDic[list[i]] = dictionary[list[i]];
             }
             if (frmQSGain != null && !frmQSGain.IsDisposed)
             {
@@ -1008,7 +1008,7 @@ namespace IntelligentPlanning
                 return;
             }
             frmQSGain = new FrmQSGain();
-            AppState.frmQSGain_0 = frmQSGain;
+            AppState.QSGainForm = frmQSGain;
             frmQSGain.Show(this);
         }
 
@@ -1018,18 +1018,18 @@ namespace IntelligentPlanning
 
         private string GetSelectLSFN()
         {
-            return AppState.list_8.Contains(Cbb_LSFN.Text) ? Cbb_LSFN.Text : "";
+            return AppState.SchemeNameList.Contains(Cbb_LSFN.Text) ? Cbb_LSFN.Text : "";
         }
 
         private string GetSelectTJFN()
         {
-            return AppState.list_8.Contains(Cbb_TJFN.Text) ? Cbb_TJFN.Text : "";
+            return AppState.SchemeNameList.Contains(Cbb_TJFN.Text) ? Cbb_TJFN.Text : "";
         }
 
         private string GetDefultSchemeName()
         {
             int i = 1;
-            while (AppState.list_8.Contains(string.Format("方案{0}", i)))
+            while (AppState.SchemeNameList.Contains(string.Format("方案{0}", i)))
             {
                 i++;
             }
@@ -1041,7 +1041,7 @@ namespace IntelligentPlanning
         {
             if (scheme.IsViewFNEncrypt)
             {
-                HelperUtils.smethod_55("【" + scheme.Name + "】" + Lbl_FNEncrypt.Text, true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("【" + scheme.Name + "】" + Lbl_FNEncrypt.Text, true, MessageBoxIcon.Asterisk, "");
                 return true;
             }
             return false;

@@ -16,7 +16,7 @@ namespace IntelligentPlanning
         {
             // bool_8 is cleared by QuickOpen or by any listed app type, and is never set back to
             // true here.
-            if (AppState.scaccountData_0.Configuration.QuickOpen || AppState.appType_0 == ConfigurationStatus.AppType.CXGGJ || AppState.appType_0 == ConfigurationStatus.AppType.YFENG || AppState.appType_0 == ConfigurationStatus.AppType.DPCGJ || AppState.appType_0 == ConfigurationStatus.AppType.BNGJ || AppState.appType_0 == ConfigurationStatus.AppType.BMGJ || AppState.appType_0 == ConfigurationStatus.AppType.QQTGJ || AppState.appType_0 == ConfigurationStatus.AppType.NBGJ || AppState.appType_0 == ConfigurationStatus.AppType.YSENGJ || AppState.appType_0 == ConfigurationStatus.AppType.NRLM || AppState.appType_0 == ConfigurationStatus.AppType.YRYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.TAGJ || AppState.appType_0 == ConfigurationStatus.AppType.YDGJ || AppState.appType_0 == ConfigurationStatus.AppType.BKCGJ || AppState.appType_0 == ConfigurationStatus.AppType.HZGJ || AppState.appType_0 == ConfigurationStatus.AppType.ZXGJ || AppState.appType_0 == ConfigurationStatus.AppType.UT8GJ || AppState.appType_0 == ConfigurationStatus.AppType.MZCGJ || AppState.appType_0 == ConfigurationStatus.AppType.DQGJ || AppState.appType_0 == ConfigurationStatus.AppType.FEICGJ || AppState.appType_0 == ConfigurationStatus.AppType.OEGJ || AppState.appType_0 == ConfigurationStatus.AppType.LMHGJ || AppState.appType_0 == ConfigurationStatus.AppType.HANYGJ || AppState.appType_0 == ConfigurationStatus.AppType.HUIY2GJ || AppState.appType_0 == ConfigurationStatus.AppType.CAIHGJ || AppState.appType_0 == ConfigurationStatus.AppType.SLTHGJ || AppState.appType_0 == ConfigurationStatus.AppType.LYSGJ || AppState.appType_0 == ConfigurationStatus.AppType.HENRGJ || AppState.appType_0 == ConfigurationStatus.AppType.RDYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.FLCGJ || AppState.appType_0 == ConfigurationStatus.AppType.CAITTGJ || AppState.appType_0 == ConfigurationStatus.AppType.QJCGJ || AppState.appType_0 == ConfigurationStatus.AppType.BWTGJ || AppState.appType_0 == ConfigurationStatus.AppType.WHCGJ || AppState.appType_0 == ConfigurationStatus.AppType.ZYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.CBLGJ || AppState.appType_0 == ConfigurationStatus.AppType.CLYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.LDYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.HKCGJ || AppState.appType_0 == ConfigurationStatus.AppType.SYYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.MTYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.DAZGJ || AppState.appType_0 == ConfigurationStatus.AppType.HDYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.ALGJGJ || AppState.appType_0 == ConfigurationStatus.AppType.KYYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.GJYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.CTXGJ || AppState.appType_0 == ConfigurationStatus.AppType.KXYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.JCXGJ || AppState.appType_0 == ConfigurationStatus.AppType.ZLJGJ || AppState.appType_0 == ConfigurationStatus.AppType.HCYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.SSHCGJ || AppState.appType_0 == ConfigurationStatus.AppType.HCZXGJ || AppState.appType_0 == ConfigurationStatus.AppType.BHGJ || AppState.appType_0 == ConfigurationStatus.AppType.XDBGJ || AppState.appType_0 == ConfigurationStatus.AppType.DYGJ || AppState.appType_0 == ConfigurationStatus.AppType.HONDGJ || AppState.appType_0 == ConfigurationStatus.AppType.QFGJ || AppState.appType_0 == ConfigurationStatus.AppType.XINCGJ || AppState.appType_0 == ConfigurationStatus.AppType.CYYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.BLGJ || AppState.appType_0 == ConfigurationStatus.AppType.WCGJ || AppState.appType_0 == ConfigurationStatus.AppType.XHHCGJ || AppState.appType_0 == ConfigurationStatus.AppType.MCGJ || AppState.appType_0 == ConfigurationStatus.AppType.YHSGGJ || AppState.appType_0 == ConfigurationStatus.AppType.QQGJ || AppState.appType_0 == ConfigurationStatus.AppType.XGLLGJ || AppState.appType_0 == ConfigurationStatus.AppType.HENDGJ || AppState.appType_0 == ConfigurationStatus.AppType.XTYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.TYGJ || AppState.appType_0 == ConfigurationStatus.AppType.XWYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.TIYUGJ || AppState.appType_0 == ConfigurationStatus.AppType.ZBYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.FNYXGJ || AppState.appType_0 == ConfigurationStatus.AppType.QFZXGJ || AppState.appType_0 == ConfigurationStatus.AppType.ZBEIGJ || AppState.appType_0 == ConfigurationStatus.AppType.JXINGJ || AppState.appType_0 == ConfigurationStatus.AppType.XQYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.JLGJ || AppState.appType_0 == ConfigurationStatus.AppType.VBYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.DF2GJ || AppState.appType_0 == ConfigurationStatus.AppType.HTXGJ || AppState.appType_0 == ConfigurationStatus.AppType.FXYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.NHMEIGJ || AppState.appType_0 == ConfigurationStatus.AppType.MSYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.FCGJ || AppState.appType_0 == ConfigurationStatus.AppType.TTYGJ || AppState.appType_0 == ConfigurationStatus.AppType.GNYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.BHYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.JDYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.CHYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.BYYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.HHYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.JCZXGJ || AppState.appType_0 == ConfigurationStatus.AppType.GJUEGJ || AppState.appType_0 == ConfigurationStatus.AppType.ZDZXGJ || AppState.appType_0 == ConfigurationStatus.AppType.HYUNGJ || AppState.appType_0 == ConfigurationStatus.AppType.HMEIGJ || AppState.appType_0 == ConfigurationStatus.AppType.TAIYGJ || AppState.appType_0 == ConfigurationStatus.AppType.CXCPGJ || AppState.appType_0 == ConfigurationStatus.AppType.LYYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.LINDGJ || AppState.appType_0 == ConfigurationStatus.AppType.XGANGJ || AppState.appType_0 == ConfigurationStatus.AppType.JBPGJ || AppState.appType_0 == ConfigurationStatus.AppType.JINDGJ || AppState.appType_0 == ConfigurationStatus.AppType.HCAIGJ || AppState.appType_0 == ConfigurationStatus.AppType.BLMGJ || AppState.appType_0 == ConfigurationStatus.AppType.YGYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.EHZGJ || AppState.appType_0 == ConfigurationStatus.AppType.BMYXGJ || AppState.appType_0 == ConfigurationStatus.AppType.FHYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.HMIGJ || AppState.appType_0 == ConfigurationStatus.AppType.MJYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.WFYLGJ || AppState.appType_0 == ConfigurationStatus.AppType.SYAOGJ)
+            if (AppState.AccountData.Configuration.QuickOpen || AppState.AppType == ConfigurationStatus.AppType.CXGGJ || AppState.AppType == ConfigurationStatus.AppType.YFENG || AppState.AppType == ConfigurationStatus.AppType.DPCGJ || AppState.AppType == ConfigurationStatus.AppType.BNGJ || AppState.AppType == ConfigurationStatus.AppType.BMGJ || AppState.AppType == ConfigurationStatus.AppType.QQTGJ || AppState.AppType == ConfigurationStatus.AppType.NBGJ || AppState.AppType == ConfigurationStatus.AppType.YSENGJ || AppState.AppType == ConfigurationStatus.AppType.NRLM || AppState.AppType == ConfigurationStatus.AppType.YRYLGJ || AppState.AppType == ConfigurationStatus.AppType.TAGJ || AppState.AppType == ConfigurationStatus.AppType.YDGJ || AppState.AppType == ConfigurationStatus.AppType.BKCGJ || AppState.AppType == ConfigurationStatus.AppType.HZGJ || AppState.AppType == ConfigurationStatus.AppType.ZXGJ || AppState.AppType == ConfigurationStatus.AppType.UT8GJ || AppState.AppType == ConfigurationStatus.AppType.MZCGJ || AppState.AppType == ConfigurationStatus.AppType.DQGJ || AppState.AppType == ConfigurationStatus.AppType.FEICGJ || AppState.AppType == ConfigurationStatus.AppType.OEGJ || AppState.AppType == ConfigurationStatus.AppType.LMHGJ || AppState.AppType == ConfigurationStatus.AppType.HANYGJ || AppState.AppType == ConfigurationStatus.AppType.HUIY2GJ || AppState.AppType == ConfigurationStatus.AppType.CAIHGJ || AppState.AppType == ConfigurationStatus.AppType.SLTHGJ || AppState.AppType == ConfigurationStatus.AppType.LYSGJ || AppState.AppType == ConfigurationStatus.AppType.HENRGJ || AppState.AppType == ConfigurationStatus.AppType.RDYLGJ || AppState.AppType == ConfigurationStatus.AppType.FLCGJ || AppState.AppType == ConfigurationStatus.AppType.CAITTGJ || AppState.AppType == ConfigurationStatus.AppType.QJCGJ || AppState.AppType == ConfigurationStatus.AppType.BWTGJ || AppState.AppType == ConfigurationStatus.AppType.WHCGJ || AppState.AppType == ConfigurationStatus.AppType.ZYLGJ || AppState.AppType == ConfigurationStatus.AppType.CBLGJ || AppState.AppType == ConfigurationStatus.AppType.CLYLGJ || AppState.AppType == ConfigurationStatus.AppType.LDYLGJ || AppState.AppType == ConfigurationStatus.AppType.HKCGJ || AppState.AppType == ConfigurationStatus.AppType.SYYLGJ || AppState.AppType == ConfigurationStatus.AppType.MTYLGJ || AppState.AppType == ConfigurationStatus.AppType.DAZGJ || AppState.AppType == ConfigurationStatus.AppType.HDYLGJ || AppState.AppType == ConfigurationStatus.AppType.ALGJGJ || AppState.AppType == ConfigurationStatus.AppType.KYYLGJ || AppState.AppType == ConfigurationStatus.AppType.GJYLGJ || AppState.AppType == ConfigurationStatus.AppType.CTXGJ || AppState.AppType == ConfigurationStatus.AppType.KXYLGJ || AppState.AppType == ConfigurationStatus.AppType.JCXGJ || AppState.AppType == ConfigurationStatus.AppType.ZLJGJ || AppState.AppType == ConfigurationStatus.AppType.HCYLGJ || AppState.AppType == ConfigurationStatus.AppType.SSHCGJ || AppState.AppType == ConfigurationStatus.AppType.HCZXGJ || AppState.AppType == ConfigurationStatus.AppType.BHGJ || AppState.AppType == ConfigurationStatus.AppType.XDBGJ || AppState.AppType == ConfigurationStatus.AppType.DYGJ || AppState.AppType == ConfigurationStatus.AppType.HONDGJ || AppState.AppType == ConfigurationStatus.AppType.QFGJ || AppState.AppType == ConfigurationStatus.AppType.XINCGJ || AppState.AppType == ConfigurationStatus.AppType.CYYLGJ || AppState.AppType == ConfigurationStatus.AppType.BLGJ || AppState.AppType == ConfigurationStatus.AppType.WCGJ || AppState.AppType == ConfigurationStatus.AppType.XHHCGJ || AppState.AppType == ConfigurationStatus.AppType.MCGJ || AppState.AppType == ConfigurationStatus.AppType.YHSGGJ || AppState.AppType == ConfigurationStatus.AppType.QQGJ || AppState.AppType == ConfigurationStatus.AppType.XGLLGJ || AppState.AppType == ConfigurationStatus.AppType.HENDGJ || AppState.AppType == ConfigurationStatus.AppType.XTYLGJ || AppState.AppType == ConfigurationStatus.AppType.TYGJ || AppState.AppType == ConfigurationStatus.AppType.XWYLGJ || AppState.AppType == ConfigurationStatus.AppType.TIYUGJ || AppState.AppType == ConfigurationStatus.AppType.ZBYLGJ || AppState.AppType == ConfigurationStatus.AppType.FNYXGJ || AppState.AppType == ConfigurationStatus.AppType.QFZXGJ || AppState.AppType == ConfigurationStatus.AppType.ZBEIGJ || AppState.AppType == ConfigurationStatus.AppType.JXINGJ || AppState.AppType == ConfigurationStatus.AppType.XQYLGJ || AppState.AppType == ConfigurationStatus.AppType.JLGJ || AppState.AppType == ConfigurationStatus.AppType.VBYLGJ || AppState.AppType == ConfigurationStatus.AppType.DF2GJ || AppState.AppType == ConfigurationStatus.AppType.HTXGJ || AppState.AppType == ConfigurationStatus.AppType.FXYLGJ || AppState.AppType == ConfigurationStatus.AppType.NHMEIGJ || AppState.AppType == ConfigurationStatus.AppType.MSYLGJ || AppState.AppType == ConfigurationStatus.AppType.FCGJ || AppState.AppType == ConfigurationStatus.AppType.TTYGJ || AppState.AppType == ConfigurationStatus.AppType.GNYLGJ || AppState.AppType == ConfigurationStatus.AppType.BHYLGJ || AppState.AppType == ConfigurationStatus.AppType.JDYLGJ || AppState.AppType == ConfigurationStatus.AppType.CHYLGJ || AppState.AppType == ConfigurationStatus.AppType.BYYLGJ || AppState.AppType == ConfigurationStatus.AppType.HHYLGJ || AppState.AppType == ConfigurationStatus.AppType.JCZXGJ || AppState.AppType == ConfigurationStatus.AppType.GJUEGJ || AppState.AppType == ConfigurationStatus.AppType.ZDZXGJ || AppState.AppType == ConfigurationStatus.AppType.HYUNGJ || AppState.AppType == ConfigurationStatus.AppType.HMEIGJ || AppState.AppType == ConfigurationStatus.AppType.TAIYGJ || AppState.AppType == ConfigurationStatus.AppType.CXCPGJ || AppState.AppType == ConfigurationStatus.AppType.LYYLGJ || AppState.AppType == ConfigurationStatus.AppType.LINDGJ || AppState.AppType == ConfigurationStatus.AppType.XGANGJ || AppState.AppType == ConfigurationStatus.AppType.JBPGJ || AppState.AppType == ConfigurationStatus.AppType.JINDGJ || AppState.AppType == ConfigurationStatus.AppType.HCAIGJ || AppState.AppType == ConfigurationStatus.AppType.BLMGJ || AppState.AppType == ConfigurationStatus.AppType.YGYLGJ || AppState.AppType == ConfigurationStatus.AppType.EHZGJ || AppState.AppType == ConfigurationStatus.AppType.BMYXGJ || AppState.AppType == ConfigurationStatus.AppType.FHYLGJ || AppState.AppType == ConfigurationStatus.AppType.HMIGJ || AppState.AppType == ConfigurationStatus.AppType.MJYLGJ || AppState.AppType == ConfigurationStatus.AppType.WFYLGJ || AppState.AppType == ConfigurationStatus.AppType.SYAOGJ)
             {
                 AppState.bool_8 = false;
             }
@@ -24,24 +24,24 @@ namespace IntelligentPlanning
             AppState.bool_10 = true;
             // Several types appear in both lists and get both settings. bool_9 is only ever raised
             // here, so an earlier true value remains.
-            if (AppState.appType_0 == ConfigurationStatus.AppType.CSCGJ || AppState.appType_0 == ConfigurationStatus.AppType.ZZJT || AppState.appType_0 == ConfigurationStatus.AppType.LHLM || AppState.appType_0 == ConfigurationStatus.AppType.NRLM || AppState.appType_0 == ConfigurationStatus.AppType.HRCP || AppState.appType_0 == ConfigurationStatus.AppType.MDLM || AppState.appType_0 == ConfigurationStatus.AppType.JDGJ || AppState.appType_0 == ConfigurationStatus.AppType.SIJIGJ || AppState.appType_0 == ConfigurationStatus.AppType.JCLM3 || AppState.appType_0 == ConfigurationStatus.AppType.YDGJ || AppState.appType_0 == ConfigurationStatus.AppType.BNGJ || AppState.appType_0 == ConfigurationStatus.AppType.BMGJ || AppState.appType_0 == ConfigurationStatus.AppType.YFENG || AppState.appType_0 == ConfigurationStatus.AppType.DPCGJ)
+            if (AppState.AppType == ConfigurationStatus.AppType.CSCGJ || AppState.AppType == ConfigurationStatus.AppType.ZZJT || AppState.AppType == ConfigurationStatus.AppType.LHLM || AppState.AppType == ConfigurationStatus.AppType.NRLM || AppState.AppType == ConfigurationStatus.AppType.HRCP || AppState.AppType == ConfigurationStatus.AppType.MDLM || AppState.AppType == ConfigurationStatus.AppType.JDGJ || AppState.AppType == ConfigurationStatus.AppType.SIJIGJ || AppState.AppType == ConfigurationStatus.AppType.JCLM3 || AppState.AppType == ConfigurationStatus.AppType.YDGJ || AppState.AppType == ConfigurationStatus.AppType.BNGJ || AppState.AppType == ConfigurationStatus.AppType.BMGJ || AppState.AppType == ConfigurationStatus.AppType.YFENG || AppState.AppType == ConfigurationStatus.AppType.DPCGJ)
             {
                 AppState.bool_9 = true;
             }
-            if (AppState.imkmxNjwOq() && !AppState.scaccountData_0.IsDL)
+            if (AppState.IsOnlyLogin() && !AppState.AccountData.IsDL)
             {
                 // The list is reset to the current platform alone, then skip names are removed. If
                 // that platform is in the skip list, the list ends empty.
-                AppState.scaccountData_0.Configuration.list_0 = new List<string>() { LotteryPT };
-                if (AppState.scaccountData_0.Configuration.SkipPTNameList.Count > 0)
+                AppState.AccountData.Configuration.LoginPTList = new List<string>() { LotteryPT };
+                if (AppState.AccountData.Configuration.SkipPTNameList.Count > 0)
                 {
-                    foreach (string item in AppState.scaccountData_0.Configuration.SkipPTNameList)
+                    foreach (string item in AppState.AccountData.Configuration.SkipPTNameList)
                     {
-                        AppState.scaccountData_0.Configuration.list_0.Remove(item);
+                        AppState.AccountData.Configuration.LoginPTList.Remove(item);
                     }
                 }
             }
-            Pnl_AppName.Visible = AppState.scaccountData_0.Configuration.ViewAppName;
+            Pnl_AppName.Visible = AppState.AccountData.Configuration.ViewAppName;
         }
         /// <summary>
         /// 根据注册表设置控件信息
@@ -59,12 +59,12 @@ namespace IntelligentPlanning
             ControlsPrimary = new List<Control>() { this, Txt_KSStopBets, Txt_YLStopBets, Dtp_BetsBeginTime, Dtp_BetsEndTime,  Ckb_MN1, Ckb_MN2, Ckb_MN3, Ckb_MN4, Txt_MN1, Txt_MN2, Txt_MN3, Txt_MN4, Ckb_PlaySound, Ckb_LSBJ, Rdb_LSBJType, Rdb_LSBJExpect, Nm_LSBJExpect, Ckb_LSAutoRefresh, Nm_BetsTime,  Txt_TJPrize, Ckb_TJReset, Ckb_TJTimeRange, Dtp_TJTimeRange1, Dtp_TJTimeRange2, Nm_TJFindXS, Ckb_PlanShowHide, Ckb_BetsSort, Ckb_RrfreshPT, Ckb_Data, Ckb_OpenHint, Ckb_CloseMin, Nm_BTFNEdit, Ckb_BTFNEditSkip, SingleTargetCheckBox, Ckb_DQStopBets, Ckb_SBStopBets, Ckb_DeleteExpect, Nm_DeleteExpect, Rdb_ShareBets, Rdb_CGBets, Ckb_ZTTimes, Nm_ZTTimes, Ckb_ZTYLHT, Txt_ZTYLHT, Ckb_SLTT, Txt_SLTT, Ckb_FNZJHT, FnzjhtTextBox, Ckb_GBQKCK, Txt_GBQKCK, Ckb_ZTCJHT, ZhfnchNumTextBox, Ckb_CombinaBets, Nm_MTTZExpect, Ckb_MTTZExpect, Dtp_MTTZTime, Ckb_SaveLog, Tab_PlanListExTop, Ckb_LHBT, Ckb_DFNYLHT, Ckb_DQYLHT, Ckb_BDHT, Txt_DFNYLHT, Txt_DQYLHT, Ckb_BQKJ, Ckb_BDQKCK, Ckb_MultiDevice, rb_currency_rmb, rb_currency_usd};
             ControlsSecondary = new List<Control>() { Cbb_Lottery, Cbb_LSBJType, Cbb_BetsEndType, Cbb_TJPrize, Cbb_BTFNEdit, Cbb_ZTTimes, Cbb_MNBets };
           
-            HelperUtils.smethod_116();
+            HelperUtils.UseAppDirectory();
             ReloadLoginData("");
             method_159();
             // The defaults below apply only after the stored values are restored, so a saved
             // choice is never overwritten by them.
-            HelperUtils.smethod_1(ControlsPrimary, ConfigFilePath);
+            HelperUtils.LoadControlValues(ControlsPrimary, ConfigFilePath);
             // If neither bet mode was stored, normal betting is the default.
             if (!(Rdb_CGBets.Checked || Rdb_ShareBets.Checked))
             {
@@ -75,7 +75,7 @@ namespace IntelligentPlanning
             {
                 rb_currency_usd.Checked = true;
             }
-            HelperUtils.smethod_3(ControlsSecondary, ConfigFilePath);
+            HelperUtils.LoadComboValues(ControlsSecondary, ConfigFilePath);
             SetPTLoginCountInfo();
             SetLotteryLoginCountInfo();
             // -1 means the stored text matched no item, or nothing was stored. Falling back to 0
@@ -89,13 +89,13 @@ namespace IntelligentPlanning
                 Cbb_ZTTimes.SelectedIndex = 0;
             }
             // These app types override the restored bet time and stop option on every start.
-            if (AppState.appType_0 == ConfigurationStatus.AppType.YHGJ || AppState.appType_0 == ConfigurationStatus.AppType.YBGJ)
+            if (AppState.AppType == ConfigurationStatus.AppType.YHGJ || AppState.AppType == ConfigurationStatus.AppType.YBGJ)
             {
                 Nm_BetsTime.Value = 2M;
                 Ckb_DQStopBets.Checked = false;
-                if (AppState.appType_0 == ConfigurationStatus.AppType.YBGJ)
+                if (AppState.AppType == ConfigurationStatus.AppType.YBGJ)
                 {
-                    HelperUtils.smethod_385(Cbb_Lottery, AppState.configurationStatus_0.LotteryDic["TXFFC"].Name);
+                    HelperUtils.SelectComboText(Cbb_Lottery, AppState.Config.LotteryDic["TXFFC"].Name);
                 }
             }
             // Forced on every start regardless of the saved value; the combo must hold at least
@@ -112,11 +112,11 @@ namespace IntelligentPlanning
         public void SaveControlInfoByReg()
         {
             // Uses the same lists and key as the restore, so the two stay symmetric.
-            HelperUtils.smethod_0(ControlsPrimary, ConfigFilePath);
-            HelperUtils.smethod_2(ControlsSecondary, ConfigFilePath);
+            HelperUtils.SaveControlValues(ControlsPrimary, ConfigFilePath);
+            HelperUtils.SaveComboValues(ControlsSecondary, ConfigFilePath);
             // The platform name is stored under its own value name, separate from the control
             // lists.
-            HelperUtils.smethod_13(ConfigFilePath, "PTNameValue", Cbb_LoginPT.Text);
+            HelperUtils.WriteRegValue(ConfigFilePath, "PTNameValue", Cbb_LoginPT.Text);
             BT_Main.SaveControlInfoByReg();
             TB_Main.SaveControlInfoByReg();
             HJFG_Main.SaveControlInfoByReg();
@@ -136,8 +136,8 @@ namespace IntelligentPlanning
         {
             // Values are keyed by StatusMessage plus the control name, so each StatusMessage value
             // has its own ID and password. An empty string is the default.
-            Txt_ID.Text = HelperUtils.smethod_10(ConfigFilePath, StatusMessage + Txt_ID.Name, "");
-            Txt_PW.Text = HelperUtils.smethod_10(ConfigFilePath, StatusMessage + Txt_PW.Name, "");
+            Txt_ID.Text = HelperUtils.ReadRegValue(ConfigFilePath, StatusMessage + Txt_ID.Name, "");
+            Txt_PW.Text = HelperUtils.ReadRegValue(ConfigFilePath, StatusMessage + Txt_PW.Name, "");
         }
         /// <summary>
         /// 保存平台信息
@@ -146,8 +146,8 @@ namespace IntelligentPlanning
         {
             // Must build the key the same way as SetPTInfoByReg, or the saved values will not be
             // read back.
-            HelperUtils.smethod_13(ConfigFilePath, StatusMessage + Txt_ID.Name, Txt_ID.Text);
-            HelperUtils.smethod_13(ConfigFilePath, StatusMessage + Txt_PW.Name, Txt_PW.Text);
+            HelperUtils.WriteRegValue(ConfigFilePath, StatusMessage + Txt_ID.Name, Txt_ID.Text);
+            HelperUtils.WriteRegValue(ConfigFilePath, StatusMessage + Txt_PW.Name, Txt_PW.Text);
         }
         /// <summary>
         /// 刷新最新开奖信息
@@ -155,22 +155,22 @@ namespace IntelligentPlanning
         public void RefreshNewData()
         {
             // Nothing is shown for missing or empty data. Index 0 is treated as the latest draw.
-            if (AppState.list_0 == null || AppState.list_0.Count() == 0)
+            if (AppState.OpenDataList == null || AppState.OpenDataList.Count() == 0)
             {
                 return;
             }
             // Hidden first so that only the PK6 branch can show it.
             Pnl_PK6OpenCode.Visible = false;
-            ConfigurationStatus.OpenData openData = AppState.list_0[0];
-            Console.WriteLine("RefreshNewData " + JsonConvert.SerializeObject(AppState.list_0));
+            ConfigurationStatus.OpenData openData = AppState.OpenDataList[0];
+            Console.WriteLine("RefreshNewData " + JsonConvert.SerializeObject(AppState.OpenDataList));
             // A draw number longer than 10 characters gets an 8-point font so it fits.
             if (openData.Expect.Length > 10)
             {
                 Lbl_CurrentExpect.Font = new Font(Lbl_CurrentExpect.Font.FontFamily, 8);
             }
-            Lbl_CurrentExpect.Text = AppState.configurationStatus_0.Lottery.Name + @" 第 " + openData.Expect + " 期开奖号码";
+            Lbl_CurrentExpect.Text = AppState.Config.Lottery.Name + @" 第 " + openData.Expect + " 期开奖号码";
             List<string> codeList = openData.CodeList;
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 // Each branch swallows its own errors. If the code list is shorter than expected,
                 // labels set before the failure take new text and the rest keep the previous draw.
@@ -183,7 +183,7 @@ namespace IntelligentPlanning
                 }
                 catch { }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
             {
                 try
                 {
@@ -195,7 +195,7 @@ namespace IntelligentPlanning
                 }
                 catch { }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 try
                 {
@@ -220,7 +220,7 @@ namespace IntelligentPlanning
                 }
                 catch { }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.LuckyHash || AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.LuckyDragonTiger || AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.TailBigSmall || AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.TailSingleDouble)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.LuckyHash || AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.LuckyDragonTiger || AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.TailBigSmall || AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.TailSingleDouble)
             {
                 try
                 {
@@ -229,7 +229,7 @@ namespace IntelligentPlanning
                 }
                 catch { }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D || AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SumSingleDouble || AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.Lucky28)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D || AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SumSingleDouble || AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.Lucky28)
             {
                 try
                 {
@@ -264,7 +264,7 @@ namespace IntelligentPlanning
             // These steps still run when a display branch failed.
             method_24(openData.Expect, true);
             ResetTime();
-            AppState.configurationStatus_0.Lottery.IsLoadServerData = true;
+            AppState.Config.Lottery.IsLoadServerData = true;
             // A warning message takes priority over the configured scroll text and is shown in
             // red.
             if (!string.IsNullOrEmpty(AppStatus.WarnMessage))
@@ -274,11 +274,11 @@ namespace IntelligentPlanning
             }
             else
             {
-                Sct_Notice.ScrollText = AppState.scaccountData_0.Configuration.ScrollText;
-                Sct_Notice.ForeColor = AppState.duTmTxKopf();
+                Sct_Notice.ScrollText = AppState.AccountData.Configuration.ScrollText;
+                Sct_Notice.ForeColor = AppState.GetHintColor();
             }
             // The execution history grid gets one row per error message.
-            HelperUtils.smethod_397(this.egv_ExecutionHistory, AppStatus.ErrorMessage.Count());
+            HelperUtils.SetGridRowCount(this.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
         }
         /// <summary>
         /// 获取当前选择彩种ID
@@ -291,7 +291,7 @@ namespace IntelligentPlanning
             string Lottery = Cbb_Lottery.Text;
             try
             {
-                return AppState.dictionary_8[Lottery];
+                return AppState.LotteryIDDic[Lottery];
             }
             catch (Exception ex)
             {
@@ -305,18 +305,18 @@ namespace IntelligentPlanning
         {
             // Keeps at most the first 120 loaded draws: 500 draws gives 120, and 80 draws gives
             // 80. The grid row count follows.
-            AppState.list_1.Clear();
+            AppState.RecentOpenDataList.Clear();
             int num = 120;
-            if (num > AppState.list_0.Count)
+            if (num > AppState.OpenDataList.Count)
             {
-                num = AppState.list_0.Count;
+                num = AppState.OpenDataList.Count;
             }
             for (int i = 0; i < num; i++)
             {
-                AppState.list_1.Add(AppState.list_0[i]);
+                AppState.RecentOpenDataList.Add(AppState.OpenDataList[i]);
             }
-            int count = AppState.list_1.Count;
-            HelperUtils.smethod_397(this.Egv_DataList, count);
+            int count = AppState.RecentOpenDataList.Count;
+            HelperUtils.SetGridRowCount(this.Egv_DataList, count);
         }
         /// <summary>
         /// 刷新开奖数据
@@ -328,7 +328,7 @@ namespace IntelligentPlanning
                 this.LoadDataList(pList);
                 // The bet processing and view refreshes run only when not in this mode and when
                 // draws exist. Any error is logged, not rethrown.
-                if (!AppState.bool_20 && AppState.list_0.Count > 0)
+                if (!AppState.IsMNYZ && AppState.OpenDataList.Count > 0)
                 {
                     if (Ckb_OpenHint.Checked)
                     {
@@ -337,7 +337,7 @@ namespace IntelligentPlanning
                     ProcessAutoBets();
                     SaveBetsPlans();
                     LoadBetsTime();
-                    TV_Main.Tgv_TrendList_CellMouseClick(null, null);
+                    TV_Main.RefreshTrend(null, null);
                     RefreshBetsView(true);
                     RefreshQSGain(true);
                     if (Ckb_LSAutoRefresh.Checked)
@@ -348,7 +348,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_5(ex, "");
+                ErrorLogger.LogException(ex, "");
             }
         }
         /// <summary>
@@ -360,14 +360,14 @@ namespace IntelligentPlanning
             int count = pList.Count;
             // Cleared before parsing so it holds only entries from this load; it is passed by ref
             // to the parser.
-            AppState.dictionary_6.Clear();
+            AppState.OpenDataDic.Clear();
             for (int i = 0; i < count; i++)
             {
                 // Empty lines are skipped, and lines the parser returns null for are dropped.
                 if (!(pList[i] == ""))
                 {
                     string pStr = pList[i];
-                    ConfigurationStatus.OpenData openData = HelperUtils.smethod_320(pStr, AppState.configurationStatus_0.Lottery.ID, ref AppState.dictionary_6);
+                    ConfigurationStatus.OpenData openData = HelperUtils.ParseOpenData(pStr, AppState.Config.Lottery.ID, ref AppState.OpenDataDic);
                     if (openData != null)
                     {
                         list.Add(openData);
@@ -375,38 +375,38 @@ namespace IntelligentPlanning
                 }
             }
             // The list is replaced as a whole, not appended to.
-            AppState.list_0 = list;
+            AppState.OpenDataList = list;
             // The display is refreshed only while the platform login is active.
-            if (AppState.list_0.Count > 0 && AppState.ptbase_0.PTLoginStatus)
+            if (AppState.OpenDataList.Count > 0 && AppState.CurrentPT.PTLoginStatus)
             {
                 FilterOpenData();
                 RefreshNewData();
                 RefreshMNYZControl();
             }
-            if (!AppState.bool_7)
+            if (!AppState.IsLoggingIn)
             {
                 Ckb_Login.Enabled = true;
             }
             CheckBox ckb_DownMore = Ckb_DownMore;
             bool flag;
-            Ckb_DownMore1.Visible = flag = AppState.scaccountData_0.Configuration.DownMore;
+            Ckb_DownMore1.Visible = flag = AppState.AccountData.Configuration.DownMore;
             ckb_DownMore.Visible = flag;
             // One-shot flag: the message shows once, then the flag is cleared. The last draw
             // number is empty when nothing was loaded.
-            if (AppState.bool_16)
+            if (AppState.ShowDownloadHint)
             {
                 this.Ckb_DownMore.Enabled = (this.Ckb_DownMore1.Enabled = true);
-                string text = (AppState.list_0.Count > 0) ? AppState.list_0[AppState.list_0.Count - 1].Expect : "";
-                HelperUtils.smethod_55("下载历史开奖号码成功！\r\n最后一期的期号为【" + text + "】。", true, MessageBoxIcon.Asterisk, "");
-                AppState.bool_16 = false;
+                string text = (AppState.OpenDataList.Count > 0) ? AppState.OpenDataList[AppState.OpenDataList.Count - 1].Expect : "";
+                HelperUtils.ShowMessage("下载历史开奖号码成功！\r\n最后一期的期号为【" + text + "】。", true, MessageBoxIcon.Asterisk, "");
+                AppState.ShowDownloadHint = false;
             }
             // One-shot flag for the import message, handled the same way.
-            if (AppState.bool_17)
+            if (AppState.ShowImportHint)
             {
                 Ckb_ImportCXG.Enabled = true;
-                string text2 = (AppState.list_0.Count > 0) ? AppState.list_0[AppState.list_0.Count - 1].Expect : "";
-                HelperUtils.smethod_55(string.Format("成功导入开奖数据【{0}】条！\r\n最后一期的期号为【{1}】。", AppState.list_0.Count, text2), true, MessageBoxIcon.Asterisk, "");
-                AppState.bool_17 = false;
+                string text2 = (AppState.OpenDataList.Count > 0) ? AppState.OpenDataList[AppState.OpenDataList.Count - 1].Expect : "";
+                HelperUtils.ShowMessage(string.Format("成功导入开奖数据【{0}】条！\r\n最后一期的期号为【{1}】。", AppState.OpenDataList.Count, text2), true, MessageBoxIcon.Asterisk, "");
+                AppState.ShowImportHint = false;
             }
         }
         /// <summary>
@@ -416,25 +416,25 @@ namespace IntelligentPlanning
         {
             List<string> list = new List<string>();
             List<string> list2 = new List<string>();
-            AppState.dictionary_12.Clear();
-            for (int i = 0; i < AppState.list_0.Count; i++)
+            AppState.ExpectIndexDic.Clear();
+            for (int i = 0; i < AppState.OpenDataList.Count; i++)
             {
-                ConfigurationStatus.OpenData openData = AppState.list_0[i];
+                ConfigurationStatus.OpenData openData = AppState.OpenDataList[i];
                 string expect = openData.Expect;
                 if (i < 9)
                 {
                     list2.Add(expect);
                 }
-                if (i >= AppState.list_0.Count - 10)
+                if (i >= AppState.OpenDataList.Count - 10)
                 {
                     list.Add(expect);
                 }
                 // Maps each draw number to its position, where 0 is the newest. If a draw number
                 // appears twice, the later position wins.
-                AppState.dictionary_12[expect] = i;
+                AppState.ExpectIndexDic[expect] = i;
             }
             // The lookup is rebuilt even in this mode, but the combos are left untouched.
-            if (AppState.bool_20)
+            if (AppState.IsMNYZ)
             {
                 return;
             }
@@ -443,8 +443,8 @@ namespace IntelligentPlanning
             {
                 // The lists are rebuilt only when the oldest loaded draw has changed or either
                 // combo is empty, so the user's selection survives a normal refresh. The caller
-                // must ensure list_0 is not empty here.
-                if (Cbb_MNYZExpect1.Items[0].ToString() != AppState.list_0[AppState.list_0.Count - 1].Expect)
+                // must ensure OpenDataList is not empty here.
+                if (Cbb_MNYZExpect1.Items[0].ToString() != AppState.OpenDataList[AppState.OpenDataList.Count - 1].Expect)
                 {
                     flag = true;
                 }
@@ -455,11 +455,11 @@ namespace IntelligentPlanning
                 // first. The end list holds the 9 newest, with "最新一期" placed in front.
                 list.Reverse();
                 list2.Insert(0, "最新一期");
-                HelperUtils.smethod_386(Cbb_MNYZExpect1, list);
-                HelperUtils.smethod_386(Cbb_MNYZExpect2, list2);
-                string text = HelperUtils.jpOqFxjNur(GetOpenDataFirstExpectString, 0);
+                HelperUtils.FillCombo(Cbb_MNYZExpect1, list);
+                HelperUtils.FillCombo(Cbb_MNYZExpect2, list2);
+                string text = HelperUtils.GetFirstExpect(GetOpenDataFirstExpectString, 0);
                 // The computed draw is applied only when it is one of the loaded draws.
-                if (AppState.dictionary_12.ContainsKey(text))
+                if (AppState.ExpectIndexDic.ContainsKey(text))
                 {
                     Cbb_MNYZExpect1.Text = text;
                 }
@@ -482,10 +482,10 @@ namespace IntelligentPlanning
             }
             // Returns null, and leaves the count label unchanged, when either selection is not a
             // loaded draw.
-            if (AppState.dictionary_12.ContainsKey(text) && AppState.dictionary_12.ContainsKey(text2))
+            if (AppState.ExpectIndexDic.ContainsKey(text) && AppState.ExpectIndexDic.ContainsKey(text2))
             {
-                int num = AppState.dictionary_12[text];
-                int num2 = AppState.dictionary_12[text2];
+                int num = AppState.ExpectIndexDic[text];
+                int num2 = AppState.ExpectIndexDic[text2];
                 // Start minus end plus one, because index 0 is the newest draw. With the start at
                 // index 99 and the end at index 0 this gives 100 draws. A start newer than the end
                 // gives zero or less.
@@ -497,7 +497,7 @@ namespace IntelligentPlanning
         }
         public void ClearMNYZControl()
         {
-            AppState.dictionary_12.Clear();
+            AppState.ExpectIndexDic.Clear();
             Cbb_MNYZExpect1.Items.Clear();
             Cbb_MNYZExpect2.Items.Clear();
         }
@@ -517,7 +517,7 @@ namespace IntelligentPlanning
         {
             // ThreadStart must have run before this; runProgress is not checked for null.
             runProgress.Close();
-            HelperUtils.smethod_167();
+            HelperUtils.DoEvents();
             HelperUtils.SetForegroundWindow(this.Handle);
         }
         //跳转到智能投注
@@ -529,7 +529,7 @@ namespace IntelligentPlanning
             {
                 string value = scheme.Name;
                 SetTabSelected(this.Tap_BTCount.Tag.ToString(), true, true);
-                HelperUtils.smethod_403(this.Tab_Main, this.Tap_BTCount.Text);
+                HelperUtils.SelectTab(this.Tab_Main, this.Tap_BTCount.Text);
                 BT_Main.SetSelectBTFN(value, pValue);
             }
         }
@@ -538,7 +538,7 @@ namespace IntelligentPlanning
         {
             if (!IsRefreshing)
             {
-                HelperUtils.smethod_387(this.Egv_SchemeList, pFNName, 1);
+                HelperUtils.SelectGridRowByText(this.Egv_SchemeList, pFNName, 1);
                 if (GetSelectedSchemeName() != pFNName)
                 {
                     return;
@@ -549,7 +549,7 @@ namespace IntelligentPlanning
             if (IsRefreshing && scheme != null)
             {
                 SetTabSelected(this.Tap_Scheme.Tag.ToString(), true, true);
-                HelperUtils.smethod_403(this.Tab_Main, this.Tap_Scheme.Text);
+                HelperUtils.SelectTab(this.Tab_Main, this.Tap_Scheme.Text);
                 ApplyBTPlanValue(scheme, pValue);
             }
         }
@@ -560,11 +560,11 @@ namespace IntelligentPlanning
             // Refused while a plan is running, so the active bets are not changed under it.
             if (autoBets.PlanRun)
             {
-                HelperUtils.smethod_55("投注正在进行中，无法设置！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("投注正在进行中，无法设置！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             SetTabSelected(this.Tap_ZDBets.Tag.ToString(), true, true);
-            HelperUtils.smethod_403(this.Tab_Main, this.Tap_ZDBets.Text);
+            HelperUtils.SelectTab(this.Tab_Main, this.Tap_ZDBets.Text);
             // The follow dialog opens only when the radio's caption equals "跟单投注".
             if (this.Rdb_ShareBets.Text == "跟单投注")
             {
@@ -584,14 +584,14 @@ namespace IntelligentPlanning
                 int pAutoSec;
                 // A non-numeric value leaves pAutoSec at 0.
                 int.TryParse(this.Nm_fixSec.Text, out pAutoSec);
-                string text = AppState.configurationStatus_0.CheckTimeInOpenTime(ref num, pAutoSec);
-                // The result must be "H:M:S". Any parse error leaves dateTime_0 unchanged, because
+                string text = AppState.Config.CountNextOpenTime(ref num, pAutoSec);
+                // The result must be "H:M:S". Any parse error leaves NextOpenTime unchanged, because
                 // the catch is empty.
                 int hour = Convert.ToInt32(text.Split(':')[0]);
                 int minute = Convert.ToInt32(text.Split(':')[1]);
                 int second = Convert.ToInt32(text.Split(':')[2]);
                 // The time is placed on today's date.
-                AppState.dateTime_0 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hour, minute, second);
+                AppState.NextOpenTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hour, minute, second);
             }
             catch (Exception)
             {

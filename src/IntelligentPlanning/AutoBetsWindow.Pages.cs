@@ -13,15 +13,15 @@ namespace IntelligentPlanning
 
         private void InitBTFNGrid()
         {
-            Egv_BTFNMain.method_0(new List<int> { 1 }, new List<string> { "倍投方案" }, new List<int> { 200 }, new List<bool> { true }, new List<bool> { true }, null);
+            Egv_BTFNMain.BuildColumns(new List<int> { 1 }, new List<string> { "倍投方案" }, new List<int> { 200 }, new List<bool> { true }, new List<bool> { true }, null);
             Egv_BTFNMain.VirtualMode = true;
-            HelperUtils.smethod_395(Egv_BTFNMain, 9);
+            HelperUtils.SetGridFontSize(Egv_BTFNMain, 9);
             Egv_BTFNMain.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Egv_BTFNMain.CellValueNeeded += Egv_BTFNMain_CellValueNeeded;
             Egv_BTFNMain.SelectionChanged += Egv_BTFNMain_SelectionChanged;
-            Egv_BTFNTimesList.method_0(new List<int> { 1, 1, 1, 1, 1, 1 }, new List<string> { "局数", "倍数", "中后跳转", "挂后跳转", "盈利跳转", "亏损跳转" }, new List<int> { 60, 90, 90, 90, 110, 110 }, new List<bool> { true, true, true, true, true, true }, new List<bool> { true, true, true, true, true, true }, null);
+            Egv_BTFNTimesList.BuildColumns(new List<int> { 1, 1, 1, 1, 1, 1 }, new List<string> { "局数", "倍数", "中后跳转", "挂后跳转", "盈利跳转", "亏损跳转" }, new List<int> { 60, 90, 90, 90, 110, 110 }, new List<bool> { true, true, true, true, true, true }, new List<bool> { true, true, true, true, true, true }, null);
             Egv_BTFNTimesList.VirtualMode = true;
-            HelperUtils.smethod_395(Egv_BTFNTimesList, 9);
+            HelperUtils.SetGridFontSize(Egv_BTFNTimesList, 9);
             Egv_BTFNTimesList.CellValueNeeded += Egv_BTFNTimesList_CellValueNeeded;
             foreach (DataGridViewColumn column in Egv_BTFNMain.Columns.Cast<DataGridViewColumn>().Concat(Egv_BTFNTimesList.Columns.Cast<DataGridViewColumn>()))
             {
@@ -31,9 +31,9 @@ namespace IntelligentPlanning
 
         private void Egv_BTFNMain_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (e.RowIndex < AppState.list_7.Count)
+            if (e.RowIndex < AppState.BTFNNameList.Count)
             {
-                e.Value = AppState.list_7[e.RowIndex];
+                e.Value = AppState.BTFNNameList[e.RowIndex];
             }
         }
 
@@ -75,17 +75,17 @@ namespace IntelligentPlanning
 
         private string GetSelectedBTFNName()
         {
-            if (Egv_BTFNMain.SelectedRows.Count == 0 || Egv_BTFNMain.SelectedRows[0].Index >= AppState.list_7.Count)
+            if (Egv_BTFNMain.SelectedRows.Count == 0 || Egv_BTFNMain.SelectedRows[0].Index >= AppState.BTFNNameList.Count)
             {
                 return "";
             }
-            return AppState.list_7[Egv_BTFNMain.SelectedRows[0].Index];
+            return AppState.BTFNNameList[Egv_BTFNMain.SelectedRows[0].Index];
         }
 
         private ConfigurationStatus.GJBTScheme GetSelectedBTFN()
         {
             string text = GetSelectedBTFNName();
-            return AppState.dictionary_15.ContainsKey(text) ? AppState.dictionary_15[text] : null;
+            return AppState.GJBTSchemeDic.ContainsKey(text) ? AppState.GJBTSchemeDic[text] : null;
         }
 
         private int GetSelectedTimesIndex()
@@ -103,15 +103,15 @@ namespace IntelligentPlanning
                 ConfigurationStatus.GJBTScheme gJBTScheme = ConfigurationStatus.GJBTScheme.GetBTFNByFileValue(HelperUtils.ReadFileText(fileInfo.FullName));
                 if (gJBTScheme != null)
                 {
-                    AppState.dictionary_15[text] = gJBTScheme;
-                    if (!AppState.list_7.Contains(text))
+                    AppState.GJBTSchemeDic[text] = gJBTScheme;
+                    if (!AppState.BTFNNameList.Contains(text))
                     {
-                        AppState.list_7.Add(text);
+                        AppState.BTFNNameList.Add(text);
                     }
                     num++;
                 }
             }
-            HelperUtils.smethod_329(AppState.list_7);
+            HelperUtils.SortNames(AppState.BTFNNameList);
             method_150(true, false);
             return num;
         }
@@ -123,17 +123,17 @@ namespace IntelligentPlanning
             {
                 pPath = BTFNPath;
             }
-            HelperUtils.smethod_129(pPath);
-            foreach (string text in AppState.list_7)
+            HelperUtils.CreateFolder(pPath);
+            foreach (string text in AppState.BTFNNameList)
             {
-                if (AppState.dictionary_15.ContainsKey(text))
+                if (AppState.GJBTSchemeDic.ContainsKey(text))
                 {
-                    HelperUtils.WriteFileText(pPath + text + ".txt", AppState.dictionary_15[text].GetFileValue());
+                    HelperUtils.WriteFileText(pPath + text + ".txt", AppState.GJBTSchemeDic[text].GetFileValue());
                 }
             }
             if (pShowHint)
             {
-                HelperUtils.smethod_55("保存成功！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("保存成功！", true, MessageBoxIcon.Asterisk, "");
             }
         }
 
@@ -142,10 +142,10 @@ namespace IntelligentPlanning
         {
             if (pRefreshList)
             {
-                HelperUtils.smethod_397(Egv_BTFNMain, AppState.list_7.Count);
+                HelperUtils.SetGridRowCount(Egv_BTFNMain, AppState.BTFNNameList.Count);
                 if (pSelectLast)
                 {
-                    HelperUtils.smethod_400(Egv_BTFNMain, AppState.list_7.Count - 1);
+                    HelperUtils.SelectGridRow(Egv_BTFNMain, AppState.BTFNNameList.Count - 1);
                 }
                 // The scheme editors list the advanced multiplier schemes.
                 if (!IsRefreshing && IsLoadingSettings)
@@ -154,7 +154,7 @@ namespace IntelligentPlanning
                 }
             }
             ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
-            HelperUtils.smethod_397(Egv_BTFNTimesList, (gJBTScheme == null) ? 0 : gJBTScheme.TimesSchemeList.Count);
+            HelperUtils.SetGridRowCount(Egv_BTFNTimesList, (gJBTScheme == null) ? 0 : gJBTScheme.TimesSchemeList.Count);
             Pnl_TimesBottom.Enabled = gJBTScheme != null;
         }
 
@@ -167,12 +167,12 @@ namespace IntelligentPlanning
         public void QHBTFN(string pName)
         {
             SetTabSelected(Tap_BTFN.Tag.ToString(), true, true);
-            HelperUtils.smethod_403(Tab_Main, Tap_BTFN.Text);
+            HelperUtils.SelectTab(Tab_Main, Tap_BTFN.Text);
             method_150(true, false);
-            int index = AppState.list_7.IndexOf(pName);
+            int index = AppState.BTFNNameList.IndexOf(pName);
             if (index >= 0)
             {
-                HelperUtils.smethod_400(Egv_BTFNMain, index);
+                HelperUtils.SelectGridRow(Egv_BTFNMain, index);
             }
             method_150(false, false);
         }
@@ -182,26 +182,26 @@ namespace IntelligentPlanning
             string text;
             while (true)
             {
-                int i = AppState.list_7.Count + 1;
-                while (AppState.list_7.Contains("倍投" + i))
+                int i = AppState.BTFNNameList.Count + 1;
+                while (AppState.BTFNNameList.Contains("倍投" + i))
                 {
                     i++;
                 }
-                text = HelperUtils.smethod_57("请输入倍投方案的名称", "倍投" + i, "", false, "");
+                text = HelperUtils.ShowInput("请输入倍投方案的名称", "倍投" + i, "", false, "");
                 if (text == "")
                 {
                     return;
                 }
-                if (!AppState.list_7.Contains(text) && IsPlainFileName(text))
+                if (!AppState.BTFNNameList.Contains(text) && IsPlainFileName(text))
                 {
                     break;
                 }
-                HelperUtils.smethod_55("倍投方案【" + text + "】已存在或名称不正确，请重新输入！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("倍投方案【" + text + "】已存在或名称不正确，请重新输入！", true, MessageBoxIcon.Asterisk, "");
             }
             ConfigurationStatus.GJBTScheme gJBTScheme = new ConfigurationStatus.GJBTScheme();
             gJBTScheme.TimesSchemeList.Add(new ConfigurationStatus.TimesScheme { ID = 1, Times = 1.0, YesAfter = 1, NoAfter = 1 });
-            AppState.dictionary_15[text] = gJBTScheme;
-            AppState.list_7.Add(text);
+            AppState.GJBTSchemeDic[text] = gJBTScheme;
+            AppState.BTFNNameList.Add(text);
             method_149(false, "");
             method_150(true, true);
         }
@@ -209,20 +209,20 @@ namespace IntelligentPlanning
         private void Ckb_DeleteBTFN_Click(object sender, EventArgs e)
         {
             string text = GetSelectedBTFNName();
-            if (text == "" || !HelperUtils.smethod_56("是否要删除【" + text + "】？", true, MessageBoxIcon.Asterisk, ""))
+            if (text == "" || !HelperUtils.ShowConfirm("是否要删除【" + text + "】？", true, MessageBoxIcon.Asterisk, ""))
             {
                 return;
             }
             File.Delete(BTFNPath + text + ".txt");
-            AppState.dictionary_15.Remove(text);
-            AppState.list_7.Remove(text);
+            AppState.GJBTSchemeDic.Remove(text);
+            AppState.BTFNNameList.Remove(text);
             method_150(true, false);
         }
 
         /// <summary> 输入一局："倍数,中后跳转局数,挂后跳转局数" </summary>
         private bool InputTimesScheme(ConfigurationStatus.TimesScheme pTimes, string pDefault)
         {
-            string text = HelperUtils.smethod_57("请输入第" + pTimes.ID + "局的 倍数,中后跳转局数,挂后跳转局数", pDefault, "", false, "");
+            string text = HelperUtils.ShowInput("请输入第" + pTimes.ID + "局的 倍数,中后跳转局数,挂后跳转局数", pDefault, "", false, "");
             if (text == "")
             {
                 return false;
@@ -233,7 +233,7 @@ namespace IntelligentPlanning
             int noAfter;
             if (array.Length != 3 || !double.TryParse(array[0].Trim(), out times) || times <= 0.0 || !int.TryParse(array[1].Trim(), out yesAfter) || yesAfter < 1 || !int.TryParse(array[2].Trim(), out noAfter) || noAfter < 1)
             {
-                HelperUtils.smethod_55("输入格式不正确！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("输入格式不正确！", true, MessageBoxIcon.Asterisk, "");
                 return false;
             }
             pTimes.Times = times;
@@ -256,7 +256,7 @@ namespace IntelligentPlanning
             {
                 list.Add(timesScheme);
                 method_150(false, false);
-                HelperUtils.smethod_400(Egv_BTFNTimesList, list.Count - 1);
+                HelperUtils.SelectGridRow(Egv_BTFNTimesList, list.Count - 1);
             }
         }
 
@@ -296,7 +296,7 @@ namespace IntelligentPlanning
         private void Ckb_ClearTimes_Click(object sender, EventArgs e)
         {
             ConfigurationStatus.GJBTScheme gJBTScheme = GetSelectedBTFN();
-            if (gJBTScheme != null && HelperUtils.smethod_56("是否要清空【" + GetSelectedBTFNName() + "】的全部局数？", true, MessageBoxIcon.Asterisk, ""))
+            if (gJBTScheme != null && HelperUtils.ShowConfirm("是否要清空【" + GetSelectedBTFNName() + "】的全部局数？", true, MessageBoxIcon.Asterisk, ""))
             {
                 gJBTScheme.TimesSchemeList.Clear();
                 method_150(false, false);
@@ -312,7 +312,7 @@ namespace IntelligentPlanning
             }
             if (gJBTScheme.TimesSchemeList.Count == 0)
             {
-                HelperUtils.smethod_55("请先添加局数！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("请先添加局数！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             method_155(gJBTScheme.TimesSchemeList);
@@ -347,7 +347,7 @@ namespace IntelligentPlanning
         private void method_159()
         {
             Dictionary<string, ConfigurationStatus.ShowTap> dictionary = new Dictionary<string, ConfigurationStatus.ShowTap>();
-            foreach (string item in HelperUtils.smethod_10(ConfigFilePath, "ShowTapData", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string item in HelperUtils.ReadRegValue(ConfigFilePath, "ShowTapData", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 try
                 {
@@ -364,15 +364,15 @@ namespace IntelligentPlanning
                 string text = AllTabPages[i].Tag.ToString();
                 ShowTaps.Add(dictionary.ContainsKey(text) ? dictionary[text] : new ConfigurationStatus.ShowTap(text, i, true));
             }
-            HelperUtils.smethod_397(Egv_ShowTapList, ShowTaps.Count);
-            Egv_ShowTapList.method_15();
+            HelperUtils.SetGridRowCount(Egv_ShowTapList, ShowTaps.Count);
+            Egv_ShowTapList.RefreshHeaderCheckState();
         }
 
         private void InitShowTapGrid()
         {
-            Egv_ShowTapList.method_0(new List<int> { 0, 1 }, new List<string> { "选项卡" }, new List<int> { 24, 200 }, new List<bool> { false, true }, new List<bool> { true, true }, null);
+            Egv_ShowTapList.BuildColumns(new List<int> { 0, 1 }, new List<string> { "选项卡" }, new List<int> { 24, 200 }, new List<bool> { false, true }, new List<bool> { true, true }, null);
             Egv_ShowTapList.VirtualMode = true;
-            HelperUtils.smethod_395(Egv_ShowTapList, 9);
+            HelperUtils.SetGridFontSize(Egv_ShowTapList, 9);
             Egv_ShowTapList.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Egv_ShowTapList.CellValueNeeded += Egv_ShowTapList_CellValueNeeded;
             Egv_ShowTapList.CellValuePushed += Egv_ShowTapList_CellValuePushed;
@@ -415,7 +415,7 @@ namespace IntelligentPlanning
 
         private void Ckb_TJStop_Click(object sender, EventArgs e)
         {
-            Thread thread = AppState.ThreadHolder.thread_7;
+            Thread thread = AppState.ThreadHolder.TJThread;
             if (thread != null && thread.IsAlive)
             {
                 thread.Abort();
@@ -425,8 +425,8 @@ namespace IntelligentPlanning
 
         private void ResetTJRefreshState()
         {
-            HelperUtils.smethod_397(Egv_TJDataList1, list_9.Count);
-            HelperUtils.smethod_397(Egv_TJDataList2, list_10.Count);
+            HelperUtils.SetGridRowCount(Egv_TJDataList1, list_9.Count);
+            HelperUtils.SetGridRowCount(Egv_TJDataList2, list_10.Count);
             Egv_TJDataList1.AutoResizeColumns();
             Btn_TJRefresh.Enabled = true;
             Pnl_TJRight3.Visible = false;
@@ -461,8 +461,8 @@ namespace IntelligentPlanning
             string error = "";
             try
             {
-                ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic[tjData.FNName];
-                ConfigurationStatus.FNBase fnBase = scheme.fnbase_0;
+                ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic[tjData.FNName];
+                ConfigurationStatus.FNBase fnBase = scheme.FNInfo;
                 ConfigurationStatus.BetsScheme betsScheme = new ConfigurationStatus.BetsScheme();
                 betsScheme.SchemeInfo = scheme;
                 if (fnBase.CheckCount(betsScheme, ref error) && PrepareMultiplier(betsScheme, ref error) && ValidateTimesJumps(betsScheme, ref error))
@@ -470,7 +470,7 @@ namespace IntelligentPlanning
                     ConfigurationStatus.AutoBets autoBets = new ConfigurationStatus.AutoBets("自动统计");
                     autoBets.BetsSchemeDic[scheme.Name] = betsScheme;
                     ConfigurationStatus.SCTimesCount times = betsScheme.Times;
-                    List<ConfigurationStatus.OpenData> openList = AppState.list_0;
+                    List<ConfigurationStatus.OpenData> openList = AppState.OpenDataList;
                     TimeSpan beginTime = tjData.TimeSelect ? DateTime.Parse(tjData.StartTime).TimeOfDay : TimeSpan.Zero;
                     TimeSpan endTime = tjData.TimeSelect ? DateTime.Parse(tjData.EndTime).TimeOfDay : TimeSpan.FromDays(1.0);
                     ConfigurationStatus.TJDataView1 day = null;
@@ -478,7 +478,7 @@ namespace IntelligentPlanning
                     double totalGain = 0.0;
                     int loseCount = 0;
                     int cycleBegin = -1;
-                    // list_0 is newest first, so the replay walks it backwards.
+                    // OpenDataList is newest first, so the replay walks it backwards.
                     for (int index = openList.Count - 2; index >= 0; index--)
                     {
                         ConfigurationStatus.OpenData openData = openList[index];
@@ -526,15 +526,15 @@ namespace IntelligentPlanning
                         // The prize is that of a 2-yuan bet, so the bets are priced at 2 yuan.
                         plan.Mode = tjData.Prize / Math.Pow(10.0, plan.Unit - 1);
                         plan.Money = 2.0 / Math.Pow(10.0, plan.Unit - 1);
-                        betsScheme.dictionary_1 = codeDic;
-                        betsScheme.dictionary_2 = betsScheme.ConvertFNBetsCode(autoBets, plan, betsScheme, codeDic);
+                        betsScheme.BetsCodeDic = codeDic;
+                        betsScheme.BetsNumberDic = betsScheme.ConvertFNBetsCode(autoBets, plan, betsScheme, codeDic);
                         plan.NumberList = betsScheme.GetPTNumberList;
                         if (plan.NumberList.Count > 0)
                         {
                             int row = expectList.Count;
                             ConfigurationStatus.SCPlan lastPlan = autoBets.GetLastPlan;
                             plan.Number = HelperUtils.GetBetsCodeCount(plan.NumberList, plan.Play, plan.RXWZ);
-                            HelperUtils.smethod_295(betsScheme, plan, openData.CodeList);
+                            HelperUtils.SettlePlan(betsScheme, plan, openData.CodeList);
                             plan.Code = openData.Code;
                             plan.TotalMoney = plan.FNAutoTotalMoney;
                             if (lastPlan != null)
@@ -543,11 +543,11 @@ namespace IntelligentPlanning
                                 plan.FNMoneyString = lastPlan.FNMoneyString;
                             }
                             double gain;
-                            plan.dictionary_0.TryGetValue(scheme.Name, out gain);
-                            plan.dictionary_0[scheme.Name] = gain + plan.Gain;
+                            plan.FNGainDic.TryGetValue(scheme.Name, out gain);
+                            plan.FNGainDic[scheme.Name] = gain + plan.Gain;
                             double money;
-                            plan.dictionary_2.TryGetValue(scheme.Name, out money);
-                            plan.dictionary_2[scheme.Name] = money + plan.TotalMoney;
+                            plan.FNMoneyDic.TryGetValue(scheme.Name, out money);
+                            plan.FNMoneyDic[scheme.Name] = money + plan.TotalMoney;
                             autoBets.PlanList.Add(plan);
                             autoBets.CountAutoTimes(plan);
                             view.ValueDic["0"] = plan;
@@ -579,7 +579,7 @@ namespace IntelligentPlanning
                             {
                                 day.ZRCount++;
                                 day.ZRValue += ((day.ZRValue == "") ? "" : ",") + openData.Expect;
-                                day.ZRDic[day.ZRCount.ToString()] = string.Format("{0}|{1}|{2}-{3}", openData.Expect, HelperUtils.smethod_254(plan.Gain, true), cycleBegin, row + 1);
+                                day.ZRDic[day.ZRCount.ToString()] = string.Format("{0}|{1}|{2}-{3}", openData.Expect, HelperUtils.FormatMoney(plan.Gain, true), cycleBegin, row + 1);
                                 cycleBegin = -1;
                             }
                             view.Gain1 = plan.Gain;
@@ -596,7 +596,7 @@ namespace IntelligentPlanning
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_5(ex, "");
+                ErrorLogger.LogException(ex, "");
             }
             Invoke((MethodInvoker)delegate
             {
@@ -605,7 +605,7 @@ namespace IntelligentPlanning
                 ResetTJRefreshState();
                 if (error != "")
                 {
-                    HelperUtils.smethod_55(error, true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.ShowMessage(error, true, MessageBoxIcon.Asterisk, "");
                 }
             });
         }

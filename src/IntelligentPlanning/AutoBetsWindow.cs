@@ -428,26 +428,26 @@ namespace IntelligentPlanning
         /// <summary>
         /// Every path here ends in a backslash, so callers can append a file name directly.
         /// </summary>
-        public static string VerifyCodePath { get { return HelperUtils.smethod_58() + @"\VerifyCode\"; } }
+        public static string VerifyCodePath { get { return HelperUtils.GetAppDirectory() + @"\VerifyCode\"; } }
 
         public static string VerifyCodeFile { get { return AutoBetsWindow.VerifyCodePath + @"VerifyCode.png"; } }
 
         public static string VerifyCodeErrorPath { get { return AutoBetsWindow.VerifyCodePath + @"\ErrorList\"; } }
 
-        public static string BTFNPath { get { return HelperUtils.smethod_58() + @"\GJBTScheme\"; } }
+        public static string BTFNPath { get { return HelperUtils.GetAppDirectory() + @"\GJBTScheme\"; } }
 
         /// <summary>
-        /// Returns the upcoming issue number. When AppState.bool_20 is set it comes from
-        /// mnyz_0; otherwise it is read back from the label text.
+        /// Returns the upcoming issue number. When AppState.IsMNYZ is set it comes from
+        /// MNYZ; otherwise it is read back from the label text.
         /// </summary>
         public string NextExpect
         {
             get
             {
                 string s = "";
-                if (AppState.bool_20)
+                if (AppState.IsMNYZ)
                 {
-                    s = AppState.mnyz_0.CurrentExpect;
+                    s = AppState.MNYZ.CurrentExpect;
                 }
                 else
                 {
@@ -482,7 +482,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary>
-        /// Returns the draw record at GetOpenDataFirstExpectIndex. It returns null when list_0 is
+        /// Returns the draw record at GetOpenDataFirstExpectIndex. It returns null when OpenDataList is
         /// empty or shorter than that index, so callers must check for null.
         /// </summary>
         public ConfigurationStatus.OpenData GetOpenDataFirstExpect
@@ -493,25 +493,25 @@ namespace IntelligentPlanning
 
                 // The index from GetOpenDataFirstExpectIndex can run past the list, so it is
                 // checked against Count before the list is read.
-                if (AppState.list_0.Count <= getOpenDataFirstExpectIndex)
+                if (AppState.OpenDataList.Count <= getOpenDataFirstExpectIndex)
                     return null;
 
-                return AppState.list_0[getOpenDataFirstExpectIndex];
+                return AppState.OpenDataList[getOpenDataFirstExpectIndex];
             }
         }
 
         /// <summary>
-        /// Index into AppState.list_0 used as the first draw. It is 0 by default.
+        /// Index into AppState.OpenDataList used as the first draw. It is 0 by default.
         /// </summary>
         public int GetOpenDataFirstExpectIndex
         {
             get
             {
                 var index = 0;
-                // mnyz_0.CurrentIndex is used only when bool_20 is set and mnyz_0 exists. A value
+                // MNYZ.CurrentIndex is used only when IsMNYZ is set and MNYZ exists. A value
                 // of -1 counts as unset and falls back to 0.
-                if (AppState.bool_20 && AppState.mnyz_0 != null  && AppState.mnyz_0.CurrentIndex != -1)
-                    index = AppState.mnyz_0.CurrentIndex;
+                if (AppState.IsMNYZ && AppState.MNYZ != null  && AppState.MNYZ.CurrentIndex != -1)
+                    index = AppState.MNYZ.CurrentIndex;
                 return index;
             }
         }
@@ -520,13 +520,13 @@ namespace IntelligentPlanning
         /// Plan lists are kept per platform, lottery and account:
         /// &lt;root&gt;\BetsPlanList\&lt;PTID&gt;\&lt;Lottery.ID&gt;\&lt;account ID&gt;\. Switching
         /// any of the three points to a different folder. This throws NullReferenceException if
-        /// ptbase_0, configurationStatus_0 or scaccountData_0 is null.
+        /// CurrentPT, Config or AccountData is null.
         /// </summary>
         public string BetsPlanListPath
         {
             get
             {
-                return HelperUtils.smethod_58() + @"\BetsPlanList\" + AppState.ptbase_0.PTID + @"\" + AppState.configurationStatus_0.Lottery.ID + @"\" + AppState.scaccountData_0.ID + @"\";
+                return HelperUtils.GetAppDirectory() + @"\BetsPlanList\" + AppState.CurrentPT.PTID + @"\" + AppState.Config.Lottery.ID + @"\" + AppState.AccountData.ID + @"\";
             }
 
         }
@@ -539,20 +539,20 @@ namespace IntelligentPlanning
         {
             get
             {
-                return HelperUtils.smethod_58() + @"\Scheme\";
+                return HelperUtils.GetAppDirectory() + @"\Scheme\";
             }
         }
 
         /// <summary>
         /// Schemes are grouped by Lottery.GroupString, not by lottery ID, so lotteries that share a
-        /// group string read and write the same folder. This needs configurationStatus_0 and its
+        /// group string read and write the same folder. This needs Config and its
         /// Lottery to be set.
         /// </summary>
         public string SchemePath
         {
             get
             {
-                return HelperUtils.smethod_58() + @"\Scheme\" + AppState.configurationStatus_0.Lottery.GroupString + @"\";
+                return HelperUtils.GetAppDirectory() + @"\Scheme\" + AppState.Config.Lottery.GroupString + @"\";
             }
         }
 
@@ -569,7 +569,7 @@ namespace IntelligentPlanning
             string errorFile = errorDir + string.Format("VerifyCode_{0}.png", DateTime.Now.ToOADate());
             // Called on the target folder before the move, because File.Move does not create
             // missing directories.
-            HelperUtils.smethod_129(errorDir);
+            HelperUtils.CreateFolder(errorDir);
             File.Move(pFile, errorFile);
         }
 

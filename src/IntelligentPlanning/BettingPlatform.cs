@@ -13,7 +13,7 @@ namespace IntelligentPlanning
 		{
 			get
 			{
-				return AppState.scaccountData_0.Configuration.EncryptKey;
+				return AppState.AccountData.Configuration.EncryptKey;
 			}
 		}
 
@@ -88,7 +88,7 @@ namespace IntelligentPlanning
 			string pURL = GetQuitPTLine();
 			string pReferer = GetIndexLine();
 			string text = "";
-			HttpHelper.GetResponse6(ref text, pURL, "GET", string.Empty, pReferer, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref text, pURL, "GET", string.Empty, pReferer, 10000, "UTF-8", true);
 		}
 
 		public override bool CheckReturn(string pResponseText, bool pIsChange)
@@ -109,9 +109,9 @@ namespace IntelligentPlanning
 		public override string ParseBetResponse(string pResponseText)
 		{
 			string text = "";
-			if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (pResponseText.Contains("{") && AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
-				return HelperUtils.smethod_195(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
+				return HelperUtils.UnescapeUnicode(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
 			}
 			if (CheckReturn(pResponseText, false))
 			{
@@ -135,17 +135,17 @@ namespace IntelligentPlanning
 
 		public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
 		{
-			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				base.Prize = CgHelper.GetCgPrize(GetBetsLotteryID(pType));
 				return base.Prize;
 			}
-			string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+			string key = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
 			bool prizeRead = false;
 			try
 			{
 				string prize;
-				if (AppState.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown && PrizeStorage.TryGetValue(key, out prize))
+				if (AppState.Config.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown && PrizeStorage.TryGetValue(key, out prize))
 				{
 					if (prize.Contains(":"))
 					{
@@ -164,13 +164,13 @@ namespace IntelligentPlanning
 					base.Rebate = HelperUtils.GetBetween(text, "\"UserReturnPoint\":", ",", 0);
 					double num = System.Convert.ToDouble(base.Rebate);
 					string value = "1800";
-					if (AppState.scaccountData_0.Configuration.BasePrize != "")
+					if (AppState.AccountData.Configuration.BasePrize != "")
 					{
-						value = AppState.scaccountData_0.Configuration.BasePrize;
+						value = AppState.AccountData.Configuration.BasePrize;
 					}
-					if (AppState.scaccountData_0.Configuration.MaxRebateDic.ContainsKey(AppState.ptbase_0.PTID))
+					if (AppState.AccountData.Configuration.MaxRebateDic.ContainsKey(AppState.CurrentPT.PTID))
 					{
-						value = AppState.scaccountData_0.Configuration.MaxRebateDic[AppState.ptbase_0.PTID];
+						value = AppState.AccountData.Configuration.MaxRebateDic[AppState.CurrentPT.PTID];
 					}
 					string betsLotteryID = this.GetBetsLotteryID(pType);
 					string pURL2 = string.Format("{0}/api/Bet/GameInfo/{1}", GetLine(), betsLotteryID);
@@ -230,7 +230,7 @@ namespace IntelligentPlanning
 		private bool GetMixPrize(ConfigurationStatus.LotteryType pType, string playName, string prize, out string mixPrize)
 		{
 			mixPrize = string.Empty;
-			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
 			{
 				if (playName.Contains("龙虎") && !playName.Contains("新"))
 				{
@@ -261,7 +261,7 @@ namespace IntelligentPlanning
 				string pPostdata = "";
 				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", pPostdata, indexLine, 10000, "UTF-8", true, false, "");
 				string text = s;
-				AppState.scaccountData_0.BankBalance = System.Convert.ToDouble(text);
+				AppState.AccountData.BankBalance = System.Convert.ToDouble(text);
 			}
 			catch
 			{
@@ -279,16 +279,16 @@ namespace IntelligentPlanning
 			{
 				return false;
 			}
-			if (AppState.configurationStatus_0.Lottery.Name.Contains("涨跌"))
+			if (AppState.Config.Lottery.Name.Contains("涨跌"))
 			{
 				string text = string.Empty;
 				DdCgLoginRequest ddCgLoginRequest = new DdCgLoginRequest
 				{
-					gameCode = GetCgGameId(AppState.configurationStatus_0.Lottery.Type),
+					gameCode = GetCgGameId(AppState.Config.Lottery.Type),
 					gameType = "68"
 				};
 				string data = JsonConvert.SerializeObject(ddCgLoginRequest);
-				HttpHelper.GetResponse1(ref text, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", data, this.GetLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref text, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", data, this.GetLine(), 10000, "UTF-8", true, "", false);
 				DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(text);
 				if (ddCgLoginResponse?.Success == true)
 				{
@@ -308,7 +308,7 @@ namespace IntelligentPlanning
 			string pReferer = "";
 			string text = this.GetLine() + "/auth?url=%2F";
 			string text2 = "";
-			HttpHelper.GetResponse6(ref text2, text, "GET", string.Empty, pReferer, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref text2, text, "GET", string.Empty, pReferer, 10000, "UTF-8", true);
 			HttpHelper.ConvertCookie(text, this.GetHostLine());
 			return true;
 		}
@@ -343,7 +343,7 @@ namespace IntelligentPlanning
 				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + key);
 				string pPostdata = string.Format("(\"LoginId\":{0},\"Password\":{1},\"AuthCode\":\"" + text3 + "\")", JsonConvert.ToString(pID), JsonConvert.ToString(pW));
 				pPostdata = this.ReplacePostdataChar(pPostdata);
-				HttpHelper.GetResponse1(ref text2, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
+				HttpHelper.GetJsonResponse(ref text2, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
 				if (!(result = text2.Contains("\"Result\":0")))
 				{
 					pHint = HelperUtils.GetBetween(text2, "\"Result\":", "}", 0);
@@ -377,7 +377,7 @@ namespace IntelligentPlanning
 			{
 				string pURL = GetLine() + "/api/Token/Refresh";
 				string pResultHTML = string.Empty;
-				HttpHelper.GetResponse1(ref pResultHTML, pURL, "GET", string.Empty, GetIndexLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref pResultHTML, pURL, "GET", string.Empty, GetIndexLine(), 10000, "UTF-8", true, "", false);
 				if (pResultHTML.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
@@ -399,7 +399,7 @@ namespace IntelligentPlanning
 				{
 					return false;
 				}
-				string text = HttpHelper.GetHttpHelperCookieString(GetUrlLine(), null);
+				string text = HttpHelper.GetCookieString(GetUrlLine(), null);
 				HttpHelper.SaveCookies(text, GetVRHostLine());
 				if (!VerifyVRPage(pType, pVRData))
 				{
@@ -415,7 +415,7 @@ namespace IntelligentPlanning
 			string pReferer = this.GetIndexLine();
 			string url = string.Format("{0}/Home/VR?id={1}", GetLine(),GetBetsLotteryID(pType));
 			string text = "";
-			HttpHelper.GetResponse(ref text, url, "GET", string.Empty, pReferer, AppState.int_5, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, url, "GET", string.Empty, pReferer, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			bool result;
 			if (result = text.Contains("url="))
 			{
@@ -429,15 +429,15 @@ namespace IntelligentPlanning
 		{
 			string pReferer = "";
 			string text = "";
-			HttpHelper.GetResponse(ref text, pVRData, "GET", string.Empty, pReferer, AppState.int_5, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, pVRData, "GET", string.Empty, pReferer, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			return text.Contains("VR GAMING");
 		}
 
 		public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
 		{
-			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
-				return CgHelper.Bet(GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type), base.Prize, planList, ref pHint);
+				return CgHelper.Bet(GetBetsLotteryID(AppState.Config.Lottery.Type), base.Prize, planList, ref pHint);
 			}
 			List<object> list = new List<object>();
 			try
@@ -454,13 +454,13 @@ namespace IntelligentPlanning
 					{
 						continue;
 					}
-					Dictionary<string, Dictionary<string, List<string>>> numberGroups = plan.Dictionary_0;
+					Dictionary<string, Dictionary<string, List<string>>> numberGroups = plan.PTNumberListDic;
 					foreach (string key in numberGroups.Keys)
 					{
 						Dictionary<string, List<string>> dictionary = numberGroups[key];
 						foreach (string key2 in dictionary.Keys)
 						{
-							if (!plan.method_0(key2, true))
+							if (!plan.SkipBets(key2, true))
 							{
 								List<string> pTNumberList = plan.GetPTNumberList(dictionary[key2]);
 								BetItem2<string, string, bool, string, double, int, int> value = new BetItem2<string, string, bool, string, double, int, int>(GetPlayMethodID(plan.Type, plan.Play), GetNumberList1(pTNumberList, plan.Play), false, GetRXWZString(plan.RXWZ), plan.Money, Convert.ToInt32(plan.AutoTimes(key2, true)), 0);
@@ -477,22 +477,22 @@ namespace IntelligentPlanning
 					pHint = "投注成功";
 					return true;
 				}
-				HttpHelper.GetResponse1(ref pResultHTML, VerPTLine(), "POST", "", this.GetLotteryLine(pType, true), AppState.int_5, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref pResultHTML, VerPTLine(), "POST", "", this.GetLotteryLine(pType, true), AppState.DefaultTimeout, "UTF-8", true, "", false);
 				string pUserGUID = HelperUtils.GetBetween(pResultHTML, "uid\":\"", "\"", 0);
 				BetSubmission<string, string, bool, string, string, string, List<object>> data = new BetSubmission<string, string, bool, string, string, string, List<object>>(pLotteryId, item, false, Guid.NewGuid().ToString(), pUserGUID, "0", list);
-				HttpHelper.GetResponse1(ref pResultHTML, pURL, "POST", JsonConvert.SerializeObject(data), pURL, AppState.int_7, "UTF-8", true, "", true);
+				HttpHelper.GetJsonResponse(ref pResultHTML, pURL, "POST", JsonConvert.SerializeObject(data), pURL, AppState.BetsTimeout, "UTF-8", true, "", true);
 				bool flag3 = CheckReturn(pResultHTML, true);
 				pHint = GetReturn(pResultHTML);
 				if (!flag3 && CheckBreakConnect(pResultHTML))
 				{
-					AppState.ptbase_0.NeedsRelogin = true;
+					AppState.CurrentPT.NeedsRelogin = true;
 				}
 				return flag3;
 			}
 			catch (Exception ex)
 			{
 				WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(list) + " " + ex.StackTrace);
-				ErrorLogger.smethod_6(ex.ToString(), "");
+				ErrorLogger.LogError(ex.ToString(), "");
 				return false;
 			}
 		}
@@ -506,9 +506,9 @@ namespace IntelligentPlanning
 		public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
 		{
 			string result = "";
-			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
 			{
-				if (HelperUtils.smethod_258(playName))
+				if (HelperUtils.IsCompoundPlay(playName))
 				{
 					List<string> list = new List<string>();
 					for (int i = 0; i < pNumberList.Count; i++)
@@ -516,12 +516,12 @@ namespace IntelligentPlanning
 						string item = pNumberList[i];
 						list.Add(item);
 					}
-					result = HelperUtils.smethod_95(list, ",");
+					result = HelperUtils.JoinList(list, ",");
 					result = result.Replace("*", "");
 				}
 				else if (playName.Contains("不定位") || playName.Contains("一帆风顺") || playName.Contains("好事成双"))
 				{
-					result = HelperUtils.rbriGeXpnX(pNumberList);
+					result = HelperUtils.ConcatList(pNumberList);
 				}
 				else if (playName.EndsWith("组选6") || playName.EndsWith("组选24") || playName.EndsWith("组选120"))
 				{
@@ -538,55 +538,55 @@ namespace IntelligentPlanning
 				}
 				else if (!playName.Contains("定位胆"))
 				{
-					result = ((!HelperUtils.smethod_266(playName)) ? (HelperUtils.smethod_273(playName) ? (playName.Contains("复式") ? HelperUtils.rbriGeXpnX(pNumberList) : HelperUtils.smethod_95(pNumberList, ",")) : HelperUtils.smethod_95(pNumberList, ",")) : HelperUtils.smethod_95(pNumberList, ","));
+					result = ((!HelperUtils.IsDragonTigerPlay(playName)) ? (HelperUtils.IsGroupPlay(playName) ? (playName.Contains("复式") ? HelperUtils.ConcatList(pNumberList) : HelperUtils.JoinList(pNumberList, ",")) : HelperUtils.JoinList(pNumberList, ",")) : HelperUtils.JoinList(pNumberList, ","));
 				}
 				else
 				{
-					int value = AppState.dictionary_1[playName[3].ToString()];
+					int value = AppState.PositionIndexMap[playName[3].ToString()];
 					List<string> list2 = new List<string>();
 					for (int j = 0; j < 5; j++)
 					{
 						string text = "*";
 						if (j == value)
 						{
-							text = HelperUtils.rbriGeXpnX(pNumberList);
+							text = HelperUtils.ConcatList(pNumberList);
 						}
 						list2.Add(text);
 					}
-					result = HelperUtils.smethod_95(list2, ",");
+					result = HelperUtils.JoinList(list2, ",");
 					result = result.Replace("*", "");
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
 			{
-				if (HelperUtils.smethod_259(playName))
+				if (HelperUtils.IsSinglePlay(playName))
 				{
-					result = HelperUtils.smethod_95(pNumberList, ",");
+					result = HelperUtils.JoinList(pNumberList, ",");
 				}
-				else if (HelperUtils.smethod_258(playName))
+				else if (HelperUtils.IsCompoundPlay(playName))
 				{
-					result = HelperUtils.smethod_95(pNumberList, " ");
+					result = HelperUtils.JoinList(pNumberList, " ");
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
 			{
-				if (HelperUtils.smethod_259(playName))
+				if (HelperUtils.IsSinglePlay(playName))
 				{
-					result = HelperUtils.smethod_95(pNumberList, ",");
+					result = HelperUtils.JoinList(pNumberList, ",");
 				}
-				else if (HelperUtils.smethod_258(playName))
+				else if (HelperUtils.IsCompoundPlay(playName))
 				{
-					result = HelperUtils.smethod_95(pNumberList, ",");
+					result = HelperUtils.JoinList(pNumberList, ",");
 					result = result.Replace("*", "");
 				}
-				else if (HelperUtils.smethod_257(playName))
+				else if (HelperUtils.IsSumPlay(playName))
 				{
-					result = HelperUtils.smethod_95(pNumberList, ",");
+					result = HelperUtils.JoinList(pNumberList, ",");
 				}
 				else
 				{
 					int num = -1;
-					num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.smethod_298(playName) - 1)));
+					num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
 					List<string> list3 = new List<string>();
 					int num2 = (playName == "猜冠军猜冠军") ? 1 : 10;
 					for (int k = 0; k < num2; k++)
@@ -594,23 +594,23 @@ namespace IntelligentPlanning
 						string text2 = "*";
 						if (k == num)
 						{
-							text2 = HelperUtils.smethod_95(pNumberList, " ");
+							text2 = HelperUtils.JoinList(pNumberList, " ");
 						}
 						list3.Add(text2);
 					}
-					result = HelperUtils.smethod_95(list3, ",");
+					result = HelperUtils.JoinList(list3, ",");
 					result = result.Replace("*", "");
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
 			{
-				if (HelperUtils.smethod_259(playName))
+				if (HelperUtils.IsSinglePlay(playName))
 				{
-					result = HelperUtils.smethod_95(pNumberList, ",");
+					result = HelperUtils.JoinList(pNumberList, ",");
 				}
 				else if (playName.Contains("复式") || playName.Equals("定位胆定位胆"))
 				{
-					result = HelperUtils.smethod_95(pNumberList, ",");
+					result = HelperUtils.JoinList(pNumberList, ",");
 					result = result.Replace("*", "");
 				}
 				else if (playName.Contains("龙虎"))
@@ -647,7 +647,7 @@ namespace IntelligentPlanning
 				else
 				{
 					int num3 = -1;
-					num3 = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.smethod_298(playName) - 1)));
+					num3 = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
 					List<string> list4 = new List<string>();
 					int num4 = (playName == "猜冠军猜冠军") ? 1 : 6;
 					for (int l = 0; l < num4; l++)
@@ -655,11 +655,11 @@ namespace IntelligentPlanning
 						string text3 = "*";
 						if (l == num3)
 						{
-							text3 = HelperUtils.smethod_95(pNumberList, " ");
+							text3 = HelperUtils.JoinList(pNumberList, " ");
 						}
 						list4.Add(text3);
 					}
-					result = HelperUtils.smethod_95(list4, ",");
+					result = HelperUtils.JoinList(list4, ",");
 					result = result.Replace("*", "");
 				}
 			}
@@ -676,7 +676,7 @@ namespace IntelligentPlanning
 				{
 					list.Add(pRXWZ[i] + 1);
 				}
-				result = HelperUtils.smethod_99(list, ",");
+				result = HelperUtils.JoinInts(list, ",");
 			}
 			return result;
 		}
@@ -684,7 +684,7 @@ namespace IntelligentPlanning
 		public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
 		{
 			string result = "";
-			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
 			{
 				switch (playName)
 				{
@@ -1065,7 +1065,7 @@ namespace IntelligentPlanning
 					break;
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
 			{
 				switch (playName)
 				{
@@ -1107,7 +1107,7 @@ namespace IntelligentPlanning
 					break;
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
 			{
 				switch (playName)
 				{
@@ -1152,11 +1152,11 @@ namespace IntelligentPlanning
 					break;
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				result = "1";
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
 			{
 				if (playName.Contains("定位胆"))
 				{
@@ -1217,7 +1217,7 @@ namespace IntelligentPlanning
 		public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
 		{
 			string result = string.Empty;
-			AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
+			AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
 			return result;
 		}
 

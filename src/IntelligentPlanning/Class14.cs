@@ -9,35 +9,35 @@ namespace IntelligentPlanning
     /// <summary>
     /// 开奖数据：按当前彩种的开奖周期从服务取最新开奖号码（新的在前），交给窗口刷新。
     /// </summary>
-    public class Class14
+    public class OpenDataFeed
     {
         public delegate void RefreshDataDelegate(List<string> pList, ConfigurationStatus.LotteryType pLottery, int pDataCount);
 
         /// <summary> 窗口，刷新在它的线程上执行 </summary>
-        public Control control_0;
+        public Control Window;
 
         /// <summary> 窗口的开奖数据刷新方法 </summary>
-        public RefreshDataDelegate refreshDataDelegate_0;
+        public RefreshDataDelegate RefreshData;
 
         /// <summary> 每次取的开奖期数 </summary>
         public int DataCount = 500;
 
         public bool IsStop;
 
-        private readonly object object_0 = new object();
+        private readonly object lockObject = new object();
 
-        // The draw lines of string_0, newest first.
-        private List<string> list_0 = new List<string>();
+        // The draw lines of drawLotteryID, newest first.
+        private List<string> drawLines = new List<string>();
 
-        private string string_0 = "";
+        private string drawLotteryID = "";
 
-        // Whether the window has been handed the current list_0.
-        private bool bool_0;
+        // Whether the window has been handed the current drawLines.
+        private bool windowRefreshed;
 
         /// <summary> 当前平台 </summary>
-        public PTBase ptbase_0
+        public PTBase CurrentPT
         {
-            get { return AppState.ptbase_0; }
+            get { return AppState.CurrentPT; }
         }
 
         /// <summary>
@@ -54,12 +54,12 @@ namespace IntelligentPlanning
                 {
                     if (lotteryID != "")
                     {
-                        next = RefreshOpenData(AppState.configurationStatus_0.Lottery);
+                        next = RefreshOpenData(AppState.Config.Lottery);
                     }
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.smethod_5(ex, "");
+                    ErrorLogger.LogException(ex, "");
                 }
                 while (!IsStop && DateTime.Now < next && GetLotteryID() == lotteryID)
                 {
@@ -78,7 +78,7 @@ namespace IntelligentPlanning
         /// </summary>
         public void SetOpenCode(string pOpenCode)
         {
-            ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0?.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config?.Lottery;
             if (lottery == null || string.IsNullOrEmpty(pOpenCode))
             {
                 return;
@@ -87,20 +87,20 @@ namespace IntelligentPlanning
             {
                 pOpenCode += "\t" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
-            lock (object_0)
+            lock (lockObject)
             {
-                if (string_0 != lottery.ID)
+                if (drawLotteryID != lottery.ID)
                 {
-                    list_0 = new List<string>();
-                    string_0 = lottery.ID;
+                    drawLines = new List<string>();
+                    drawLotteryID = lottery.ID;
                 }
                 string expect = GetExpect(pOpenCode);
-                if (list_0.Exists(t => GetExpect(t) == expect))
+                if (drawLines.Exists(t => GetExpect(t) == expect))
                 {
                     return;
                 }
-                list_0.Insert(0, pOpenCode);
-                bool_0 = false;
+                drawLines.Insert(0, pOpenCode);
+                windowRefreshed = false;
             }
             RefreshWindow(lottery);
         }
@@ -114,53 +114,53 @@ namespace IntelligentPlanning
                 return DateTime.Now.AddSeconds(5);
             }
             bool changed;
-            lock (object_0)
+            lock (lockObject)
             {
                 string expect = GetExpect(lines[0]);
-                changed = string_0 != lottery.ID || !list_0.Exists(t => GetExpect(t) == expect);
+                changed = drawLotteryID != lottery.ID || !drawLines.Exists(t => GetExpect(t) == expect);
                 if (changed)
                 {
-                    list_0 = lines;
-                    string_0 = lottery.ID;
-                    bool_0 = false;
+                    drawLines = lines;
+                    drawLotteryID = lottery.ID;
+                    windowRefreshed = false;
                 }
             }
-            if (!bool_0)
+            if (!windowRefreshed)
             {
                 RefreshWindow(lottery);
             }
             // The next draw is one interval after the newest; the interval is read off the two
             // newest draws, or taken from the lottery settings.
-            DateTime time0, time1;
-            if (!TryGetTime(lines[0], out time0))
+            DateTime newestTime, previousTime;
+            if (!TryGetTime(lines[0], out newestTime))
             {
                 return DateTime.Now.AddSeconds(5);
             }
             TimeSpan interval = TimeSpan.FromMinutes(Math.Max(1, lottery.GetInterval));
-            if (lines.Count > 1 && TryGetTime(lines[1], out time1) && time0 > time1)
+            if (lines.Count > 1 && TryGetTime(lines[1], out previousTime) && newestTime > previousTime)
             {
-                interval = time0 - time1;
+                interval = newestTime - previousTime;
             }
-            DateTime next = time0 + interval + TimeSpan.FromSeconds(2);
+            DateTime next = newestTime + interval + TimeSpan.FromSeconds(2);
             return next > DateTime.Now ? next : DateTime.Now.AddSeconds(5);
         }
 
         private void RefreshWindow(ConfigurationStatus.LotteryConfig lottery)
         {
-            RefreshDataDelegate refresh = refreshDataDelegate_0;
+            RefreshDataDelegate refresh = RefreshData;
             if (refresh == null)
             {
                 return;
             }
             List<string> lines;
-            lock (object_0)
+            lock (lockObject)
             {
-                lines = new List<string>(list_0);
-                bool_0 = true;
+                lines = new List<string>(drawLines);
+                windowRefreshed = true;
             }
-            if (control_0 != null && control_0.InvokeRequired)
+            if (Window != null && Window.InvokeRequired)
             {
-                control_0.Invoke(refresh, new object[] { lines, lottery.Type, lines.Count });
+                Window.Invoke(refresh, new object[] { lines, lottery.Type, lines.Count });
             }
             else
             {
@@ -170,7 +170,7 @@ namespace IntelligentPlanning
 
         private static string GetLotteryID()
         {
-            ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0?.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config?.Lottery;
             return lottery == null ? "" : lottery.ID;
         }
 

@@ -6,14 +6,14 @@ namespace IntelligentPlanning
     /// <summary>
     /// 执行记录表：记录增加后刷新表格的行数。
     /// </summary>
-    public class Class23
+    public class ExecutionHistoryGrid
     {
         /// <summary> 执行记录表格 </summary>
-        public DataGridView dataGridView_0;
+        public DataGridView Grid;
 
-        public void method_1()
+        public void RefreshRowCount()
         {
-            DataGridView grid = dataGridView_0;
+            DataGridView grid = Grid;
             if (grid == null || grid.IsDisposed)
             {
                 return;
@@ -24,11 +24,11 @@ namespace IntelligentPlanning
             {
                 if (form.IsHandleCreated)
                 {
-                    form.BeginInvoke((MethodInvoker)method_1);
+                    form.BeginInvoke((MethodInvoker)RefreshRowCount);
                 }
                 return;
             }
-            HelperUtils.smethod_397(grid, AppStatus.ErrorMessage.Count());
+            HelperUtils.SetGridRowCount(grid, AppStatus.ExecutionHistoryList.Count());
         }
     }
 }

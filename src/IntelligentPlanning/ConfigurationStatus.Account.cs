@@ -32,7 +32,7 @@ namespace IntelligentPlanning
         {
             public MoreAppData moreAppData;
 
-            public bool ahz(MoreAppData d)
+            public bool HasSameName(MoreAppData d)
             {
                 return d.Name == moreAppData.Name;
             }

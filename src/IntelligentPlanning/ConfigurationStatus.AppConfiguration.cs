@@ -157,7 +157,7 @@ namespace IntelligentPlanning
             public string XZTPUrl = "";
             public string ZBJHint = "";
             public string ZBJUrl = "";
-            public string string_1 = "";
+            public string XYPTNotice = "";
 
             public bool BTPTUser;
             public bool Beautify;
@@ -190,12 +190,12 @@ namespace IntelligentPlanning
             public bool StopLogin;
             public bool ViewAppName;
             public bool YJDate;
-            public bool bool_0;
-            public bool bool_1;
-            public bool bool_2;
-            public bool bool_3;
-            public bool bool_4;
-            public bool bool_5;
+            public bool IsPTLogin;
+            public bool ViewQQPhone;
+            public bool EditPTLine;
+            public bool FNPHExtra;
+            public bool DeleteQQG;
+            public bool IsJoinFNPH;
 
             public int DownMoreMonth = 0;
             public int FNUsed = 0;
@@ -205,7 +205,7 @@ namespace IntelligentPlanning
             public int HidePTLoginCount = -1;
             public int MaxSharePlanCount = -1;
 
-            public double double_0 = 0.0;
+            public double LHHZFactor = 0.0;
 
             public List<string> CXGLMNameList = new List<string>();
             public List<string> FNEncrypIDList = new List<string>();
@@ -217,7 +217,7 @@ namespace IntelligentPlanning
             public List<string> TJPTNameList = new List<string>();
             public List<string> XYLotteryNameList = new List<string>();
             public List<string> XYPTNameList = new List<string>();
-            public List<string> list_0 = new List<string>();
+            public List<string> LoginPTList = new List<string>();
 
             public Dictionary<string, string> DownloadLinkDic = new Dictionary<string, string>();
             public Dictionary<string, string> FNPHImageLinkDic = new Dictionary<string, string>();

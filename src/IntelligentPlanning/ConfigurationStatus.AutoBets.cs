@@ -28,24 +28,24 @@ namespace IntelligentPlanning
             public string ErrorState = "无";
             public string PTState = "";
 
-            public Dictionary<string, FNPHRange> dictionary_0 = new Dictionary<string, FNPHRange>();
-            public double double_0;
-            public bool bool_0;
-            public bool bool_1;
-            public bool bool_3;
-            public int int_0;
-            public int int_1;
-            public int int_2;
-            public int int_3;
-            public int int_4;
-            public int int_5;
-            public int int_6;
-            public int int_7;
-            public string string_0 = "";
-            public string string_1 = "";
-            public string string_2 = "";
-            public string string_3 = "";
-            public string string_4 = "";
+            public Dictionary<string, FNPHRange> FNPHRangeDic = new Dictionary<string, FNPHRange>();
+            public double LastExpectGain;
+            public bool SBStopBets;
+            public bool DQStopBets;
+            public bool IsQKCK;
+            public int ZTYLHTCount;
+            public int ZTCJHTCount;
+            public int FNZJHTCount;
+            public int BetsPlanCount;
+            public int GBQKCKCount;
+            public int MTTZExpectCount;
+            public int DQYLHTCount;
+            public int BDHTCount;
+            public string YLStopMoney = "";
+            public string KSStopMoney = "";
+            public string ZTYLHTMoney = "";
+            public string ZTCJHTMoney = "";
+            public string FNZJHTString = "";
             private string expect = "";
 
             // 每天停投：当天 MTTZ 时间以后投注的期号
@@ -127,13 +127,13 @@ namespace IntelligentPlanning
             public double Gain(bool isMN)
             {
                 SCPlan plan = GetLastPlan;
-                return plan == null ? 0.0 : (isMN ? plan.dictionary_1 : plan.dictionary_0).Values.Sum();
+                return plan == null ? 0.0 : (isMN ? plan.FNMNGainDic : plan.FNGainDic).Values.Sum();
             }
 
             public double Money(bool isMN)
             {
                 SCPlan plan = GetLastPlan;
-                return plan == null ? 0.0 : (isMN ? plan.FNMNMoneyDic : plan.dictionary_2).Values.Sum();
+                return plan == null ? 0.0 : (isMN ? plan.FNMNMoneyDic : plan.FNMoneyDic).Values.Sum();
             }
 
             public int ExpectCount()
@@ -168,17 +168,17 @@ namespace IntelligentPlanning
                 return max;
             }
 
-            public int Int32_0 { get { return MaxStreak(true); } }
-            public int Int32_1 { get { return MaxStreak(false); } }
+            public int MaxLZ { get { return MaxStreak(true); } }
+            public int MaxLG { get { return MaxStreak(false); } }
 
-            public List<int> List_0
+            public List<int> FNZJHTList
             {
                 get
                 {
-                    if (string_4 == "")
+                    if (FNZJHTString == "")
                         return null;
                     List<int> list = new List<int>();
-                    foreach (string item in string_4.Split(new char[] { ',', ';', '，' }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (string item in FNZJHTString.Split(new char[] { ',', ';', '，' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         int value;
                         if (int.TryParse(item.Trim(), out value))
@@ -188,8 +188,8 @@ namespace IntelligentPlanning
                 }
             }
 
-            public double GetZTYLHTMoney { get { return ToMoney(string_2); } }
-            public double GetZTCJHTMoney { get { return ToMoney(string_3); } }
+            public double GetZTYLHTMoney { get { return ToMoney(ZTYLHTMoney); } }
+            public double GetZTCJHTMoney { get { return ToMoney(ZTCJHTMoney); } }
             public double GetDFNYLHTMoney { get { return ToMoney(DFNYLHTMoney); } }
             public double NextZTYLHTGain { get { return ZTYLHTGainSave + GetZTYLHTMoney; } }
 
@@ -201,8 +201,8 @@ namespace IntelligentPlanning
             }
 
             /// <summary>
-            /// The run-level stop rules: profit stop (string_0), loss stop (string_1), volume stop
-            /// (SLTTMoneyList), the daily expect count (int_5 after MTTZTimeString) and the end
+            /// The run-level stop rules: profit stop (YLStopMoney), loss stop (KSStopMoney), volume stop
+            /// (SLTTMoneyList), the daily expect count (MTTZExpectCount after MTTZTimeString) and the end
             /// time when its type is not AddFN. An amount of 0 or less is off.
             /// </summary>
             public bool IsOutLoop
@@ -210,8 +210,8 @@ namespace IntelligentPlanning
                 get
                 {
                     double gain = Gain(IsSelectMN);
-                    double ylStop = ToMoney(string_0);
-                    double ksStop = ToMoney(string_1);
+                    double ylStop = ToMoney(YLStopMoney);
+                    double ksStop = ToMoney(KSStopMoney);
                     if (ylStop > 0.0 && gain >= ylStop)
                         return true;
                     if (ksStop > 0.0 && gain < 0.0 && Math.Abs(gain) >= ksStop)
@@ -219,7 +219,7 @@ namespace IntelligentPlanning
                     double money = Money(IsSelectMN);
                     if (SLTTMoneyList.Exists(t => t > 0.0 && money >= t))
                         return true;
-                    if (int_5 > 0 && mttzDate == DateTime.Now.ToShortDateString() && mttzExpectList.Count >= int_5)
+                    if (MTTZExpectCount > 0 && mttzDate == DateTime.Now.ToShortDateString() && mttzExpectList.Count >= MTTZExpectCount)
                         return true;
                     DateTime endTime;
                     if (EndTime != "" && EndType != StopBetsType.AddFN && DateTime.TryParse(EndTime, out endTime) && DateTime.Now >= endTime)
@@ -231,7 +231,7 @@ namespace IntelligentPlanning
             public void AddMTTZExpect(SCPlan plan)
             {
                 DateTime time;
-                if (int_5 <= 0 || MTTZTimeString == "" || !DateTime.TryParse(MTTZTimeString, out time) || DateTime.Now < time)
+                if (MTTZExpectCount <= 0 || MTTZTimeString == "" || !DateTime.TryParse(MTTZTimeString, out time) || DateTime.Now < time)
                     return;
                 string date = DateTime.Now.ToShortDateString();
                 if (mttzDate != date)
@@ -244,7 +244,7 @@ namespace IntelligentPlanning
             }
 
             public string FNCountRange { get { return minFNCount < 0 ? "" : minFNCount + "-" + maxFNCount; } }
-            public string BetsMoneyRange { get { return minBetsMoney < 0.0 ? "" : HelperUtils.smethod_254(minBetsMoney, true) + "-" + HelperUtils.smethod_254(maxBetsMoney, true); } }
+            public string BetsMoneyRange { get { return minBetsMoney < 0.0 ? "" : HelperUtils.FormatMoney(minBetsMoney, true) + "-" + HelperUtils.FormatMoney(maxBetsMoney, true); } }
 
             public void AnalysisFNPHFNCount(int count)
             {
@@ -275,9 +275,9 @@ namespace IntelligentPlanning
                 foreach (string name in names.Distinct())
                 {
                     double value;
-                    if (plan.dictionary_0.TryGetValue(name, out value))
+                    if (plan.FNGainDic.TryGetValue(name, out value))
                         gain += value;
-                    if (plan.dictionary_1.TryGetValue(name, out value))
+                    if (plan.FNMNGainDic.TryGetValue(name, out value))
                         gain += value;
                 }
                 return gain;
@@ -308,8 +308,8 @@ namespace IntelligentPlanning
                     scheme.FNBTIndexDic[key] = scheme.NextBTIndex(data.Index, win, gain, plan.GetTimesList(key), plan.GetFBType(key), out bz);
                     data.IsBZ = bz;
                     burst |= bz;
-                    if (scheme.SchemeInfo != null && scheme.SchemeInfo.fnbase_0 != null)
-                        scheme.SchemeInfo.fnbase_0.CountZuKeyList(key, scheme, win);
+                    if (scheme.SchemeInfo != null && scheme.SchemeInfo.FNInfo != null)
+                        scheme.SchemeInfo.FNInfo.CountZuKeyList(key, scheme, win);
                 }
                 scheme.IsBurst = burst;
             }
@@ -317,9 +317,9 @@ namespace IntelligentPlanning
             /// <summary> 方案的盈利回头 / 亏损回头：跳到设定的局数 </summary>
             public void YLHTMain(BetsScheme scheme, string fnName)
             {
-                if (scheme.SchemeInfo == null || scheme.SchemeInfo.fnbase_0 == null)
+                if (scheme.SchemeInfo == null || scheme.SchemeInfo.FNInfo == null)
                     return;
-                FNBase fnBase = scheme.SchemeInfo.fnbase_0;
+                FNBase fnBase = scheme.SchemeInfo.FNInfo;
                 double total = FNGain(fnName);
                 double gain = total - scheme.YLHTGainSave;
                 double ylMoney = ToMoney(fnBase.GetYLHTMoney);
@@ -337,7 +337,7 @@ namespace IntelligentPlanning
             }
 
             /// <summary> 单个方案重新开始（组合方案连同子方案） </summary>
-            public void method_0(string fnName)
+            public void RestartFN(string fnName)
             {
                 BetsScheme scheme;
                 if (BetsSchemeDic.TryGetValue(fnName, out scheme))
@@ -349,7 +349,7 @@ namespace IntelligentPlanning
             }
 
             /// <summary> 全部方案重新开始 </summary>
-            public void method_1()
+            public void RestartAllFN()
             {
                 foreach (BetsScheme scheme in AllSchemes)
                     scheme.ResetBTIndex();
@@ -369,8 +369,8 @@ namespace IntelligentPlanning
                         scheme.StreakDic.Clear();
                         scheme.ExpectList.Clear();
                         scheme.ExpectCountDic.Clear();
-                        scheme.dictionary_0.Clear();
-                        scheme.dictionary_1 = new Dictionary<string, BetsCode>();
+                        scheme.ZHFNZJCountDic.Clear();
+                        scheme.BetsCodeDic = new Dictionary<string, BetsCode>();
                         scheme.IsStopAddFN = false;
                         scheme.DSJEndBetsTime = DateTime.MinValue;
                     }
@@ -379,7 +379,7 @@ namespace IntelligentPlanning
 
             /// <summary>
             /// false: the state of one pass (error, bet count, schemes' bet flags). true: also the
-            /// options, the restart saves and the schemes; outside a clear-and-reopen (bool_3) it
+            /// options, the restart saves and the schemes; outside a clear-and-reopen (IsQKCK) it
             /// also stops the run and zeroes its counters.
             /// </summary>
             public void DefaultOption(bool full)
@@ -397,31 +397,31 @@ namespace IntelligentPlanning
                 IsSleepTime = false;
                 FirstLoad = true;
                 LastExpectFNZJCount = 0;
-                double_0 = 0.0;
+                LastExpectGain = 0.0;
                 ZTYLHTGainSave = 0.0;
                 DFNYLHTGainSaveDic.Clear();
-                string_2 = string_3 = string_4 = "";
+                ZTYLHTMoney = ZTCJHTMoney = FNZJHTString = "";
                 DFNYLHTMoney = "";
                 ZSBetsMoney1 = ZSBetsMoney2 = MNBetsMoney1 = MNBetsMoney2 = "";
                 EndTime = "";
                 MTTZTimeString = "";
-                int_5 = 0;
+                MTTZExpectCount = 0;
                 mttzDate = "";
                 mttzExpectList.Clear();
                 DQYLHTMoneyList.Clear();
                 GBQKCKMoneyList.Clear();
                 SLTTMoneyList.Clear();
                 DefaultTimes(true);
-                if (bool_3)
+                if (IsQKCK)
                     return;
                 PlanRun = false;
                 StartBets = false;
-                int_0 = int_1 = int_2 = int_3 = int_4 = int_6 = int_7 = 0;
+                ZTYLHTCount = ZTCJHTCount = FNZJHTCount = BetsPlanCount = GBQKCKCount = DQYLHTCount = BDHTCount = 0;
                 DFNYLHTCount = 0;
                 GBQKCKGainSave = 0.0;
                 minFNCount = maxFNCount = -1;
                 minBetsMoney = maxBetsMoney = -1.0;
-                dictionary_0.Clear();
+                FNPHRangeDic.Clear();
             }
         }
 
@@ -456,20 +456,20 @@ namespace IntelligentPlanning
                 return index < parts.Length ? parts[index] : "";
             }
 
-            public string string_2 { get { return KeyPart(0); } }
-            public string string_0 { get { return KeyPart(1); } }
-            public string string_1 { get { return KeyPart(2); } }
+            public string FNPHUser { get { return KeyPart(0); } }
+            public string FNPHAppName { get { return KeyPart(1); } }
+            public string FNPHPTID { get { return KeyPart(2); } }
             public string FNPHLotteryID { get { return KeyPart(3); } }
             public string FNDSServerSqlUrl { get { return KeyPart(4); } }
 
             /// <summary> 上级在同一个平台投注 </summary>
-            public bool Boolean_0 { get { return string_1 != "" && AppState.ptbase_0 != null && string_1 == AppState.ptbase_0.PTID; } }
+            public bool IsSamePT { get { return FNPHPTID != "" && AppState.CurrentPT != null && FNPHPTID == AppState.CurrentPT.PTID; } }
 
             /// <summary> 用户ID -> 共享码（UTF-8 十六进制加一字节校验）；空 = 当前用户 </summary>
             public static string GetEncodeShareCode(string userId)
             {
                 if (string.IsNullOrEmpty(userId))
-                    userId = AppState.scaccountData_0.SendUserID;
+                    userId = AppState.AccountData.SendUserID;
                 byte[] bytes = Encoding.UTF8.GetBytes(userId ?? "");
                 int sum = bytes.Sum(t => (int)t) & 0xFF;
                 return string.Concat(bytes.Select(t => t.ToString("X2"))) + sum.ToString("X2");

@@ -10,10 +10,10 @@ namespace IntelligentPlanning
         /// <summary> 投注中的一个方案 </summary>
         public class BetsScheme
         {
-            public Dictionary<string, int> dictionary_0 = new Dictionary<string, int>();
-            public Dictionary<string, BetsCode> dictionary_1 = new Dictionary<string, BetsCode>();
-            public Dictionary<string, List<string>> dictionary_2 = new Dictionary<string, List<string>>();
-            public LSData lsdata_0;
+            public Dictionary<string, int> ZHFNZJCountDic = new Dictionary<string, int>();
+            public Dictionary<string, BetsCode> BetsCodeDic = new Dictionary<string, BetsCode>();
+            public Dictionary<string, List<string>> BetsNumberDic = new Dictionary<string, List<string>>();
+            public LSData LSDataInfo;
 
             // 组号 -> 连中（正数）/ 连挂（负数）
             internal Dictionary<string, int> StreakDic = new Dictionary<string, int>();
@@ -34,12 +34,12 @@ namespace IntelligentPlanning
             public double ZSBetsGainSave { get; set; }
             public DateTime DSJEndBetsTime { get; set; } = DateTime.MinValue;
 
-            private FNBase FN { get { return SchemeInfo == null ? null : SchemeInfo.fnbase_0; } }
+            private FNBase FN { get { return SchemeInfo == null ? null : SchemeInfo.FNInfo; } }
 
             public bool IsZHFNChildren { get { return !string.IsNullOrEmpty(ParentFNName); } }
 
             /// <summary> 方案名；组合方案的子方案用全名 </summary>
-            public string String_0
+            public string FNName
             {
                 get
                 {
@@ -55,7 +55,7 @@ namespace IntelligentPlanning
             public string BTFNName { get { return FN == null ? "" : FN.BTFNName; } }
             public List<int> RXWZ { get { return FN == null ? null : FN.RXWZList; } }
             public string RXZJ { get { return FN == null || FN.RXZJList == null ? "" : string.Join(",", FN.RXZJList); } }
-            public List<string> List_0 { get { return FN == null ? new List<string>() : FN.list_0; } }
+            public List<string> BTPlanList { get { return FN == null ? new List<string>() : FN.list_0; } }
             public FBType FBInfo { get { return FN == null ? default(FBType) : FN.FBInfo; } }
 
             /// <summary> 顺投：投注算出的号码；反投：投注其余的号码 </summary>
@@ -83,7 +83,7 @@ namespace IntelligentPlanning
 
             public List<string> GetPTNumberList
             {
-                get { return dictionary_2 == null ? new List<string>() : dictionary_2.Values.SelectMany(t => t).ToList(); }
+                get { return BetsNumberDic == null ? new List<string>() : BetsNumberDic.Values.SelectMany(t => t).ToList(); }
             }
 
             /// <summary> 组号的号码 -> 投注号码；没有号码（或只有 "*"）的组号不投 </summary>
@@ -117,15 +117,15 @@ namespace IntelligentPlanning
             internal int NextBTIndex(int index, bool win, double gain, List<double> timesList, FBType fbType, out bool burst)
             {
                 burst = false;
-                if (Times != null && Times.BTType == SCTimesType.FN && Times.list_0.Count > 0)
+                if (Times != null && Times.BTType == SCTimesType.FN && Times.TimesSchemeList.Count > 0)
                 {
-                    TimesScheme timesScheme = Times.list_0.FirstOrDefault(t => t.ID == index + 1) ?? Times.list_0[0];
+                    TimesScheme timesScheme = Times.TimesSchemeList.FirstOrDefault(t => t.ID == index + 1) ?? Times.TimesSchemeList[0];
                     int target;
                     if (win)
                         target = timesScheme.IsYLTZ && timesScheme.GetYLAfterList.Count > 0 ? PickAfter(timesScheme.GetYLAfterList, gain > 0.0) : timesScheme.YesAfter;
                     else
                         target = timesScheme.IsKSTZ && timesScheme.GetKSAfterList.Count > 0 ? PickAfter(timesScheme.GetKSAfterList, gain < 0.0) : timesScheme.NoAfter;
-                    burst = !win && timesScheme.ID == Times.list_0.Max(t => t.ID);
+                    burst = !win && timesScheme.ID == Times.TimesSchemeList.Max(t => t.ID);
                     return Math.Max(target - 1, 0);
                 }
                 int count = timesList == null ? 0 : timesList.Count;
@@ -143,7 +143,7 @@ namespace IntelligentPlanning
             public void CountAutoTimes(AutoBets autoBets, bool isZJ)
             {
                 List<string> keys = new List<string>(FNBTIndexDic.Keys);
-                foreach (BetsScheme child in autoBets.BetsSchemeDic.Values.Where(t => t.ParentFNName == String_0))
+                foreach (BetsScheme child in autoBets.BetsSchemeDic.Values.Where(t => t.ParentFNName == FNName))
                     keys.AddRange(child.FNBTIndexDic.Keys);
                 if (keys.Count == 0)
                     keys.Add("0");
@@ -180,7 +180,7 @@ namespace IntelligentPlanning
             public string FNName { get; set; } = "";
             public Dictionary<string, List<double>> TimesList { get; } = new Dictionary<string, List<double>>();
             public Dictionary<string, FBType> FBList { get; } = new Dictionary<string, FBType>();
-            public List<TimesScheme> list_0 { get; set; } = new List<TimesScheme>();
+            public List<TimesScheme> TimesSchemeList { get; set; } = new List<TimesScheme>();
 
             /// <summary> 计划用的倍数（副本） </summary>
             public Dictionary<string, List<double>> GetBetsTimesList
@@ -188,7 +188,7 @@ namespace IntelligentPlanning
                 get { return TimesList.ToDictionary(t => t.Key, t => new List<double>(t.Value)); }
             }
 
-            public List<double> GetFNTimesList { get { return list_0.Select(t => t.Times).ToList(); } }
+            public List<double> GetFNTimesList { get { return TimesSchemeList.Select(t => t.Times).ToList(); } }
         }
 
         /// <summary> 高级倍投 </summary>

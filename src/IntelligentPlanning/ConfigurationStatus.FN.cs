@@ -81,10 +81,10 @@ namespace IntelligentPlanning
                 get
                 {
                     List<int> list = new List<int>();
-                    if (!HelperUtils.smethod_260(PlayType ?? ""))
+                    if (!HelperUtils.IsRXPlayType(PlayType ?? ""))
                         return list;
                     foreach (string item in (RXZJ ?? "").Split(new char[] { ',', '，', ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                        foreach (string value in HelperUtils.smethod_75(item))
+                        foreach (string value in HelperUtils.ExpandRange(item))
                             list.Add(Convert.ToInt32(value));
                     return list;
                 }
@@ -190,18 +190,18 @@ namespace IntelligentPlanning
             {
                 if (PlayType == "" || PlayName == "")
                     return "请选择玩法！";
-                PlayBase playBase = HelperUtils.smethod_289(PlayType, PlayName);
+                PlayBase playBase = HelperUtils.GetPlayBase(PlayType, PlayName);
                 if (playBase == null)
                     return "玩法【" + Play + "】不存在！";
-                if (BetsJKSelect && (string_3 == "" || !HelperUtils.smethod_107(string_3, "01")))
+                if (BetsJKSelect && (string_3 == "" || !HelperUtils.ContainsOnly(string_3, "01")))
                     return "监控形态只能输入0或1！";
-                if (HelperUtils.smethod_261(Play) && (RXWZList == null || RXWZList.Count < playBase.IndexList.Count))
+                if (HelperUtils.NeedsRXWZ(Play) && (RXWZList == null || RXWZList.Count < playBase.IndexList.Count))
                     return string.Format("【{0}】至少要选择{1}个位置！", Play, playBase.IndexList.Count);
-                if (HelperUtils.smethod_260(PlayType) && RXZJList.Count == 0)
+                if (HelperUtils.IsRXPlayType(PlayType) && RXZJList.Count == 0)
                     return "任选中奖个数输入错误！";
                 string[] moneyList = new string[] { GetZSBetsMoney1, GetZSBetsMoney2, GetMNBetsMoney1, GetMNBetsMoney2, GetYLHTMoney, GetKSHTMoney, GetYLStopMoney, GetKSStopMoney };
                 foreach (string money in moneyList)
-                    if (money != "" && !HelperUtils.smethod_182(money))
+                    if (money != "" && !HelperUtils.IsNumber(money))
                         return "金额【" + money + "】输入错误，只能输入数字！";
                 DateTime time;
                 foreach (string item in new string[] { GetFWBeginTime, GetFWEndTime, GetDJSEndTime })
@@ -359,11 +359,11 @@ namespace IntelligentPlanning
 
             private bool IsWin(List<string> pCodeList, OpenData pData)
             {
-                List<List<int>> sumList = HelperUtils.smethod_293(PlayType, PlayName, RXWZList, pCodeList);
+                List<List<int>> sumList = HelperUtils.GetPositionGroups(PlayType, PlayName, RXWZList, pCodeList);
                 string viewCode = "";
                 string state;
                 int winCount = HelperUtils.VerificationCode(Play, sumList, pData.CodeList, pCodeList, ref viewCode, out state);
-                return !"撤".Equals(state) && HelperUtils.smethod_297(winCount, Play, RXZJList);
+                return !"撤".Equals(state) && HelperUtils.CountsAsWin(winCount, Play, RXZJList);
             }
             #endregion
 
@@ -375,20 +375,20 @@ namespace IntelligentPlanning
             {
                 if (RXWZList != null && RXWZList.Count > 0)
                     return new List<int>(RXWZList);
-                PlayBase playBase = HelperUtils.smethod_289(PlayType, PlayName);
+                PlayBase playBase = HelperUtils.GetPlayBase(PlayType, PlayName);
                 if (playBase != null && playBase.IndexList != null && playBase.IndexList.Count > 0)
                     return new List<int>(playBase.IndexList);
                 List<int> list = new List<int>();
                 string name = PlayName ?? "";
                 for (int i = 0; i < PositionChars.Length; i++)
-                    if (name.Contains(PositionChars[i] + "位") || (HelperUtils.smethod_266(Play) && name.Contains(PositionChars[i])))
+                    if (name.Contains(PositionChars[i] + "位") || (HelperUtils.IsDragonTigerPlay(Play) && name.Contains(PositionChars[i])))
                         list.Add(i);
                 if (list.Count == 0 && name.Contains("冠军"))
                     list.Add(0);
                 else if (list.Count == 0 && name.Contains("亚军"))
                     list.Add(1);
-                else if (list.Count == 0 && name.Contains("第") && HelperUtils.smethod_298(name) > 0)
-                    list.Add(HelperUtils.smethod_298(name) - 1);
+                else if (list.Count == 0 && name.Contains("第") && HelperUtils.GetRank(name) > 0)
+                    list.Add(HelperUtils.GetRank(name) - 1);
                 if (list.Count == 0)
                     list.Add(0);
                 return list;
@@ -404,7 +404,7 @@ namespace IntelligentPlanning
             {
                 List<string> values = GetDrawValues(pData);
                 string play = Play;
-                if (HelperUtils.smethod_266(play))
+                if (HelperUtils.IsDragonTigerPlay(play))
                 {
                     if (values.Count < 2)
                         return new List<string>();
@@ -413,7 +413,7 @@ namespace IntelligentPlanning
                 }
                 if (play.Contains("大小单双"))
                 {
-                    int max = HelperUtils.smethod_247(CombinaType.ZX, 1, -1, -1).Max(t => ToNumber(t));
+                    int max = HelperUtils.GetCombinaCodes(CombinaType.ZX, 1, -1, -1).Max(t => ToNumber(t));
                     List<string> list = new List<string>();
                     foreach (string value in values)
                     {
@@ -423,7 +423,7 @@ namespace IntelligentPlanning
                     }
                     return list.Distinct().ToList();
                 }
-                if (HelperUtils.smethod_257(play))
+                if (HelperUtils.IsSumPlay(play))
                     return new List<string> { values.Sum(t => ToNumber(t)).ToString() };
                 return values.Distinct().ToList();
             }
@@ -432,15 +432,15 @@ namespace IntelligentPlanning
             internal List<string> GetAllCodes()
             {
                 string play = Play;
-                if (HelperUtils.smethod_266(play))
-                    return HelperUtils.smethod_105("龙虎和");
+                if (HelperUtils.IsDragonTigerPlay(play))
+                    return HelperUtils.SplitChars("龙虎和");
                 if (play.Contains("大小单双"))
-                    return HelperUtils.smethod_105("大小单双");
+                    return HelperUtils.SplitChars("大小单双");
                 if (play.Contains("涨跌"))
-                    return HelperUtils.smethod_105("涨跌");
-                if (HelperUtils.smethod_257(play))
-                    return HelperUtils.smethod_247(CombinaType.HZ, GetPositionList().Count, -1, -1);
-                return HelperUtils.smethod_247(CombinaType.ZX, 1, -1, -1);
+                    return HelperUtils.SplitChars("涨跌");
+                if (HelperUtils.IsSumPlay(play))
+                    return HelperUtils.GetCombinaCodes(CombinaType.HZ, GetPositionList().Count, -1, -1);
+                return HelperUtils.GetCombinaCodes(CombinaType.ZX, 1, -1, -1);
             }
 
             /// <summary> 把选出的单个号码排成本玩法的投注号码 </summary>
@@ -449,21 +449,21 @@ namespace IntelligentPlanning
                 string play = Play;
                 List<string> all = GetAllCodes();
                 List<string> codes = all.Where(t => pCodeList.Contains(t)).ToList();
-                if (HelperUtils.smethod_258(play))
+                if (HelperUtils.IsCompoundPlay(play))
                 {
                     bool twoDigit = all.Count > 0 && all[0].Length > 1;
                     string value = string.Join(twoDigit ? " " : "", codes);
                     if (codes.Count == 0)
                         return new List<string>();
-                    if (play.StartsWith("任选") || HelperUtils.smethod_273(play))
+                    if (play.StartsWith("任选") || HelperUtils.IsGroupPlay(play))
                         return new List<string> { value };
                     return GetPositionList().Select(t => value).ToList();
                 }
-                if (HelperUtils.smethod_259(play))
+                if (HelperUtils.IsSinglePlay(play))
                 {
-                    PlayBase playBase = HelperUtils.smethod_289(PlayType, PlayName);
+                    PlayBase playBase = HelperUtils.GetPlayBase(PlayType, PlayName);
                     int count = (playBase != null && playBase.CodeCount > 0) ? playBase.CodeCount : GetPositionList().Count;
-                    return HelperUtils.smethod_247(HelperUtils.smethod_373(play), count, -1, -1).Where(t => SplitCode(t).All(c => codes.Contains(c))).ToList();
+                    return HelperUtils.GetCombinaCodes(HelperUtils.GetCombinaType(play), count, -1, -1).Where(t => SplitCode(t).All(c => codes.Contains(c))).ToList();
                 }
                 return codes;
             }
@@ -473,14 +473,14 @@ namespace IntelligentPlanning
             {
                 if (string.IsNullOrEmpty(pText))
                     return new List<string>();
-                if (HelperUtils.smethod_258(Play))
+                if (HelperUtils.IsCompoundPlay(Play))
                     return pText.Split(new char[] { ',', '，' }).Select(t => t.Trim()).ToList();
                 return pText.Split(new char[] { ' ', ',', '，', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             }
 
             private static List<string> SplitCode(string pCode)
             {
-                return pCode.Contains(" ") ? pCode.Split(' ').ToList() : HelperUtils.smethod_105(pCode);
+                return pCode.Contains(" ") ? pCode.Split(' ').ToList() : HelperUtils.SplitChars(pCode);
             }
 
             internal static int ToNumber(string pValue)

@@ -26,7 +26,7 @@ namespace IntelligentPlanning
             {
                 List<int> list = new List<int>();
                 foreach (string item in ZHFNZJ.Split(new char[] { ',', '，', ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                    foreach (string value in HelperUtils.smethod_75(item))
+                    foreach (string value in HelperUtils.ExpandRange(item))
                         list.Add(Convert.ToInt32(value));
                 if (list.Count == 0)
                 {
@@ -62,7 +62,7 @@ namespace IntelligentPlanning
                 // 按期号顺序重放组合方案每期中奖的子方案个数，算出现在轮到的子方案。
                 ZuKeyInfo info = new ZuKeyInfo();
                 List<int> zjList = GetZHFNZJList(pBetsScheme);
-                Dictionary<string, int> zjDic = pBetsScheme == null ? null : pBetsScheme.dictionary_0;
+                Dictionary<string, int> zjDic = pBetsScheme == null ? null : pBetsScheme.ZHFNZJCountDic;
                 if (zjDic != null)
                 {
                     foreach (string expect in zjDic.Keys.OrderBy(t => t, StringComparer.Ordinal))

@@ -16,7 +16,7 @@ namespace IntelligentPlanning
 
         public static string LotteryConfigFile
         {
-            get { return HelperUtils.smethod_58() + "\\Data\\LotteryConfig.xml"; }
+            get { return HelperUtils.GetAppDirectory() + "\\Data\\LotteryConfig.xml"; }
         }
 
         /// <summary>
@@ -28,12 +28,12 @@ namespace IntelligentPlanning
             Dictionary<string, LotteryConfig> lotteryConfig = LoadLotteryConfig(LotteryConfigFile);
             foreach (string item in openList)
             {
-                string text = item.Split(new char[] { ',', ';' })[0];
-                LotteryConfig lottery = lotteryConfig.Values.FirstOrDefault(t => t.ID == text || t.Name == text);
+                string nameOrID = item.Split(new char[] { ',', ';' })[0];
+                LotteryConfig lottery = lotteryConfig.Values.FirstOrDefault(t => t.ID == nameOrID || t.Name == nameOrID);
                 if (lottery != null)
                 {
                     LotteryDic[lottery.ID] = lottery;
-                    AppState.dictionary_8[lottery.Name] = lottery.ID;
+                    AppState.LotteryIDDic[lottery.Name] = lottery.ID;
                 }
             }
             Lottery = LotteryDic.Values.FirstOrDefault();
@@ -48,21 +48,21 @@ namespace IntelligentPlanning
             Dictionary<string, XmlNode> groupDic = new Dictionary<string, XmlNode>();
             foreach (XmlNode node in xmlDocument.DocumentElement.SelectNodes("Group"))
             {
-                groupDic[HelperUtils.smethod_162(node, "Name", "")] = node;
+                groupDic[HelperUtils.GetXmlAttribute(node, "Name", "")] = node;
             }
             foreach (XmlNode node in xmlDocument.DocumentElement.SelectNodes("Lottery"))
             {
-                string id = HelperUtils.smethod_162(node, "ID", "");
+                string id = HelperUtils.GetXmlAttribute(node, "ID", "");
                 if (!Enum.IsDefined(typeof(LotteryType), id))
                     continue;
                 LotteryConfig lottery = new LotteryConfig();
                 lottery.ID = id;
                 lottery.Type = (LotteryType)Enum.Parse(typeof(LotteryType), id);
-                lottery.Name = HelperUtils.smethod_162(node, "Name", id);
-                lottery.Group = (LotteryGroup)Enum.Parse(typeof(LotteryGroup), HelperUtils.smethod_162(node, "Group", ""));
-                lottery.OpenInterval = Convert.ToDouble(HelperUtils.smethod_162(node, "Interval", "1"), CultureInfo.InvariantCulture);
-                lottery.BeginTime = TimeSpan.Parse(HelperUtils.smethod_162(node, "Begin", "00:00"), CultureInfo.InvariantCulture);
-                lottery.EndTime = TimeSpan.Parse(HelperUtils.smethod_162(node, "End", "00:00"), CultureInfo.InvariantCulture);
+                lottery.Name = HelperUtils.GetXmlAttribute(node, "Name", id);
+                lottery.Group = (LotteryGroup)Enum.Parse(typeof(LotteryGroup), HelperUtils.GetXmlAttribute(node, "Group", ""));
+                lottery.OpenInterval = Convert.ToDouble(HelperUtils.GetXmlAttribute(node, "Interval", "1"), CultureInfo.InvariantCulture);
+                lottery.BeginTime = TimeSpan.Parse(HelperUtils.GetXmlAttribute(node, "Begin", "00:00"), CultureInfo.InvariantCulture);
+                lottery.EndTime = TimeSpan.Parse(HelperUtils.GetXmlAttribute(node, "End", "00:00"), CultureInfo.InvariantCulture);
                 XmlNode playNode;
                 if (groupDic.TryGetValue(lottery.GroupString, out playNode))
                     lottery.XmlPlayNode = playNode;
@@ -75,7 +75,7 @@ namespace IntelligentPlanning
         /// Returns the next draw time of the current lottery as "HH:mm:ss" and its distance in
         /// seconds through pSec. pAutoSec delays every draw by that many seconds.
         /// </summary>
-        public string CheckTimeInOpenTime(ref int pSec, int pAutoSec)
+        public string CountNextOpenTime(ref int pSec, int pAutoSec)
         {
             DateTime now = DateTime.Now;
             DateTime openTime = Lottery.GetNextOpenTime(now.AddSeconds(-pAutoSec)).AddSeconds(pAutoSec);
@@ -165,7 +165,7 @@ namespace IntelligentPlanning
         {
             string id = pType.ToString();
             ConfigurationStatus.LotteryConfig lottery;
-            if (AppState.configurationStatus_0 != null && AppState.configurationStatus_0.LotteryDic.TryGetValue(id, out lottery))
+            if (AppState.Config != null && AppState.Config.LotteryDic.TryGetValue(id, out lottery))
                 return lottery.Name;
             if (ConfigurationStatus.LoadLotteryConfig(ConfigurationStatus.LotteryConfigFile).TryGetValue(id, out lottery))
                 return lottery.Name;

@@ -30,9 +30,9 @@ namespace IntelligentPlanning
 
             internal Dictionary<string, KeyData> KeyDic = new Dictionary<string, KeyData>();
 
-            public Dictionary<string, double> dictionary_0 = new Dictionary<string, double>();
-            public Dictionary<string, double> dictionary_1 = new Dictionary<string, double>();
-            public Dictionary<string, double> dictionary_2 = new Dictionary<string, double>();
+            public Dictionary<string, double> FNGainDic = new Dictionary<string, double>();
+            public Dictionary<string, double> FNMNGainDic = new Dictionary<string, double>();
+            public Dictionary<string, double> FNMoneyDic = new Dictionary<string, double>();
             public Dictionary<string, double> FNMNMoneyDic = new Dictionary<string, double>();
 
             public BetsScheme SchemeInfo { get; set; }
@@ -108,7 +108,7 @@ namespace IntelligentPlanning
                         return EndExpect;
                     string expect = BeginExpect;
                     for (int i = 1; i < CurrentCycle; i++)
-                        expect = HelperUtils.smethod_285(expect, "");
+                        expect = HelperUtils.GetNextExpect(expect, "");
                     return expect;
                 }
             }
@@ -119,10 +119,10 @@ namespace IntelligentPlanning
             public bool IsWin { get { return KeyDic.Values.Any(t => t.State == "中"); } }
             public bool IsCancel { get { return KeyDic.Count > 0 && KeyDic.Values.All(t => t.State == "撤"); } }
 
-            public PlayBase PlayInfo { get { return HelperUtils.smethod_289(PlayType, PlayName); } }
+            public PlayBase PlayInfo { get { return HelperUtils.GetPlayBase(PlayType, PlayName); } }
 
             /// <summary> 组号 -> (组号 -> 号码)，各平台按组号下注 </summary>
-            public Dictionary<string, Dictionary<string, List<string>>> Dictionary_0
+            public Dictionary<string, Dictionary<string, List<string>>> PTNumberListDic
             {
                 get
                 {
@@ -138,7 +138,7 @@ namespace IntelligentPlanning
 
             /// <summary>
             /// All numbers of the plan. Setting it takes the numbers per group and the multiplier
-            /// round of each group from SchemeInfo (dictionary_2 and FNBTIndexDic) as they are at
+            /// round of each group from SchemeInfo (BetsNumberDic and FNBTIndexDic) as they are at
             /// bet time; without them the list becomes the single group "0".
             /// </summary>
             public List<string> NumberList
@@ -147,13 +147,13 @@ namespace IntelligentPlanning
                 set
                 {
                     KeyDic.Clear();
-                    if (SchemeInfo != null && SchemeInfo.dictionary_2 != null && SchemeInfo.dictionary_2.Count > 0)
+                    if (SchemeInfo != null && SchemeInfo.BetsNumberDic != null && SchemeInfo.BetsNumberDic.Count > 0)
                     {
-                        foreach (string key in SchemeInfo.dictionary_2.Keys)
+                        foreach (string key in SchemeInfo.BetsNumberDic.Keys)
                         {
                             int index;
                             SchemeInfo.FNBTIndexDic.TryGetValue(key, out index);
-                            KeyDic[key] = new KeyData { Numbers = new List<string>(SchemeInfo.dictionary_2[key]), Index = index };
+                            KeyDic[key] = new KeyData { Numbers = new List<string>(SchemeInfo.BetsNumberDic[key]), Index = index };
                         }
                     }
                     else if (value != null && value.Count > 0)
@@ -191,10 +191,10 @@ namespace IntelligentPlanning
             }
 
             /// <summary> 组号的倍数；flag 为 true 时，没有号码的组号倍数为 0 </summary>
-            public double AutoTimes(string key, bool flag = false)
+            public double AutoTimes(string key, bool zeroIfEmpty = false)
             {
                 KeyData data;
-                if (!KeyDic.TryGetValue(key, out data) || (flag && data.Numbers.Count == 0))
+                if (!KeyDic.TryGetValue(key, out data) || (zeroIfEmpty && data.Numbers.Count == 0))
                     return 0.0;
                 List<double> list = GetTimesList(key);
                 if (list == null || list.Count == 0)
@@ -202,26 +202,26 @@ namespace IntelligentPlanning
                 return list[data.Index % list.Count];
             }
 
-            public double AutoMoney(string key, bool flag = false)
+            public double AutoMoney(string key, bool zeroIfEmpty = false)
             {
-                return AutoTimes(key, flag) * Money;
+                return AutoTimes(key, zeroIfEmpty) * Money;
             }
 
             /// <summary> 组号的投注金额；不是本计划组号的 key 得到整个计划的金额 </summary>
-            public double AutoTotalMoney(string key, bool flag = false)
+            public double AutoTotalMoney(string key, bool zeroIfEmpty = false)
             {
                 if (KeyDic.ContainsKey(key))
-                    return AutoMoney(key, flag) * BetCount(key);
+                    return AutoMoney(key, zeroIfEmpty) * BetCount(key);
                 double money = 0.0;
                 foreach (string item in KeyDic.Keys)
-                    money += AutoMoney(item, flag) * BetCount(item);
+                    money += AutoMoney(item, zeroIfEmpty) * BetCount(item);
                 return money;
             }
 
             public double FNAutoTotalMoney { get { return AutoTotalMoney("", true); } }
 
             /// <summary> true = 跳过：模拟投注的计划，或者倍数为 0 / 没有号码的组号 </summary>
-            public bool method_0(string key, bool flag = false)
+            public bool SkipBets(string key, bool flag = false)
             {
                 if (IsMNBets)
                     return true;
@@ -269,17 +269,17 @@ namespace IntelligentPlanning
                 return string.Join(separator, KeyDic.Select(t => func(t.Key, t.Value)));
             }
 
-            public string ViewFNAutoNumbe { get { return JoinKeys((k, d) => BetCount(k).ToString()); } }
+            public string ViewFNAutoNumber { get { return JoinKeys((k, d) => BetCount(k).ToString()); } }
             public string ViewFNAutoTimes { get { return JoinKeys((k, d) => AutoTimes(k).ToString(CultureInfo.CurrentCulture)); } }
             public string ViewFNBTIndex { get { return JoinKeys((k, d) => FNNumber(k).ToString()); } }
-            public string ViewFNNumberString { get { return JoinKeys((k, d) => HelperUtils.smethod_276(d.Numbers, Play), "\r\n"); } }
-            public string BetAmount { get { return HelperUtils.smethod_254(FNAutoTotalMoney, true); } }
-            public string BetGain { get { return IsWait ? "" : HelperUtils.smethod_254(Gain, true); } }
+            public string ViewFNNumberString { get { return JoinKeys((k, d) => HelperUtils.GetBetsCodeText(d.Numbers, Play), "\r\n"); } }
+            public string BetAmount { get { return HelperUtils.FormatMoney(FNAutoTotalMoney, true); } }
+            public string BetGain { get { return IsWait ? "" : HelperUtils.FormatMoney(Gain, true); } }
             public string BetsState { get { return IsMNBets ? "模拟投注" : "真实投注"; } }
-            public Color FNAutoGainForeColor { get { return Gain > 0.0 ? AppState.smethod_4() : AppState.smethod_0(); } }
-            public string String_0 { get { return IsWait ? "" : JoinKeys((k, d) => d.LG.ToString()); } }
-            public string String_1 { get { return IsWait ? "" : JoinKeys((k, d) => d.LZ.ToString()); } }
-            public string String_6 { get { return JoinKeys((k, d) => d.State); } }
+            public Color FNAutoGainForeColor { get { return Gain > 0.0 ? AppState.GetGainColor() : AppState.GetLossColor(); } }
+            public string ViewFNLG { get { return IsWait ? "" : JoinKeys((k, d) => d.LG.ToString()); } }
+            public string ViewFNLZ { get { return IsWait ? "" : JoinKeys((k, d) => d.LZ.ToString()); } }
+            public string ViewFNState { get { return JoinKeys((k, d) => d.State); } }
             public string TJBZCountString
             {
                 get
@@ -295,7 +295,7 @@ namespace IntelligentPlanning
                 get
                 {
                     double gain;
-                    (method_0("", true) ? dictionary_1 : dictionary_0).TryGetValue(FNName ?? "", out gain);
+                    (SkipBets("", true) ? FNMNGainDic : FNGainDic).TryGetValue(FNName ?? "", out gain);
                     return (decimal)gain;
                 }
             }
@@ -351,9 +351,9 @@ namespace IntelligentPlanning
                 }
             }
 
-            public string FNGainString { get { return DicText(dictionary_0); } set { ReadDic(value, dictionary_0); } }
-            public string FNMNGainString { get { return DicText(dictionary_1); } set { ReadDic(value, dictionary_1); } }
-            public string FNMoneyString { get { return DicText(dictionary_2); } set { ReadDic(value, dictionary_2); } }
+            public string FNGainString { get { return DicText(FNGainDic); } set { ReadDic(value, FNGainDic); } }
+            public string FNMNGainString { get { return DicText(FNMNGainDic); } set { ReadDic(value, FNMNGainDic); } }
+            public string FNMoneyString { get { return DicText(FNMoneyDic); } set { ReadDic(value, FNMoneyDic); } }
             public string FNMNMoneyString { get { return DicText(FNMNMoneyDic); } set { ReadDic(value, FNMNMoneyDic); } }
 
             private string GetText(bool share)

@@ -37,26 +37,26 @@ namespace IntelligentPlanning
             public string Name;
             public string CHType;
             /// <summary> 备注，组合方案运行时带给子方案 </summary>
-            public string String_1;
+            public string Remark;
             /// <summary> 加密方案（上级共享），不能查看和修改号码 </summary>
             public bool IsViewFNEncrypt;
             public string SchemeCreator;
-            public FNBase fnbase_0;
+            public FNBase FNInfo;
 
             /// <summary> 新方案：出号设置为该出号方式的默认值，再用给出的玩法和选项 </summary>
-            public Scheme(bool pSelected, string pName, string pCHType, string pString1, bool pIsViewFNEncrypt, bool pVisibleMore, bool pBetsJKSelect, string pPlayType, string pPlayName, string pCreator)
+            public Scheme(bool pSelected, string pName, string pCHType, string pRemark, bool pIsViewFNEncrypt, bool pVisibleMore, bool pBetsJKSelect, string pPlayType, string pPlayName, string pCreator)
             {
                 Selected = pSelected;
                 Name = pName;
                 CHType = pCHType;
-                String_1 = pString1;
+                Remark = pRemark;
                 IsViewFNEncrypt = pIsViewFNEncrypt;
                 SchemeCreator = pCreator;
-                fnbase_0 = FNBase.CreateFN(FNCHType);
-                fnbase_0.VisibleMore = pVisibleMore;
-                fnbase_0.BetsJKSelect = pBetsJKSelect;
-                fnbase_0.PlayType = pPlayType;
-                fnbase_0.PlayName = pPlayName;
+                FNInfo = FNBase.CreateFN(FNCHType);
+                FNInfo.VisibleMore = pVisibleMore;
+                FNInfo.BetsJKSelect = pBetsJKSelect;
+                FNInfo.PlayType = pPlayType;
+                FNInfo.PlayName = pPlayName;
             }
 
             public SchemeCHType FNCHType
@@ -74,7 +74,7 @@ namespace IntelligentPlanning
             }
 
             /// <summary> 组合方案 </summary>
-            public bool Boolean_0
+            public bool IsZHFN
             {
                 get { return FNCHType == SchemeCHType.ZHFNCH || FNCHType == SchemeCHType.ZHFNLT; }
             }
@@ -84,7 +84,7 @@ namespace IntelligentPlanning
                 get { return IsViewFNEncrypt ? Name + "(密)" : Name; }
             }
 
-            public string String_0
+            public string ViewCHType
             {
                 get { return CHType; }
             }
@@ -93,9 +93,9 @@ namespace IntelligentPlanning
             {
                 get
                 {
-                    if (fnbase_0 is FNZHFNCH)
-                        return string.Join(",", ((FNZHFNCH)fnbase_0).ZHFNList);
-                    return fnbase_0.ViewPlay;
+                    if (FNInfo is FNZHFNCH)
+                        return string.Join(",", ((FNZHFNCH)FNInfo).ZHFNList);
+                    return FNInfo.ViewPlay;
                 }
             }
 
@@ -108,9 +108,9 @@ namespace IntelligentPlanning
                     new XAttribute("CHType", CHType ?? ""),
                     new XAttribute("Selected", Selected && !pShare),
                     new XAttribute("IsViewFNEncrypt", IsViewFNEncrypt || pShare),
-                    new XAttribute("String_1", String_1 ?? ""),
+                    new XAttribute("String_1", Remark ?? ""),
                     new XAttribute("SchemeCreator", SchemeCreator ?? ""),
-                    fnbase_0.GetValue(pFull));
+                    FNInfo.GetValue(pFull));
                 // 换行写成字符引用，读回时号码中的换行不变。
                 StringBuilder builder = new StringBuilder();
                 XmlWriterSettings settings = new XmlWriterSettings { OmitXmlDeclaration = true, Indent = true, NewLineHandling = NewLineHandling.Entitize };
@@ -129,7 +129,7 @@ namespace IntelligentPlanning
                     if (element.Name != "Scheme" || chType == "")
                         return null;
                     Scheme scheme = new Scheme((bool?)element.Attribute("Selected") ?? false, pName, chType, (string)element.Attribute("String_1") ?? "", (bool?)element.Attribute("IsViewFNEncrypt") ?? false, false, false, "", "", (string)element.Attribute("SchemeCreator") ?? "");
-                    scheme.fnbase_0.SetValue(element.Element("FN"));
+                    scheme.FNInfo.SetValue(element.Element("FN"));
                     return scheme;
                 }
                 catch

@@ -29,7 +29,7 @@ namespace IntelligentPlanning
             public string LZExpect = "";
             public string LGExpect = "";
             public string PerExpect = "";
-            public string string_0 = "";
+            public string LastLZExpect = "";
             public string TodayExpect = "";
             public string YesterdayExpect = "";
             public string WeekExpect = "";
@@ -56,7 +56,7 @@ namespace IntelligentPlanning
             public string StartTime = "";
             public string EndTime = "";
             public bool TimeSelect;
-            public LSData lsdata_0;
+            public LSData LSDataInfo;
         }
 
         /// <summary> 自动统计（按日） </summary>
@@ -106,7 +106,7 @@ namespace IntelligentPlanning
 
         /// <summary>
         /// 模拟验证：从 pBegin 期走到 pEnd 期。CurrentIndex is the index of CurrentExpect in
-        /// AppState.list_0 (newest first), -1 when the draw is not loaded.
+        /// AppState.OpenDataList (newest first), -1 when the draw is not loaded.
         /// </summary>
         public class MNYZ
         {
@@ -120,7 +120,7 @@ namespace IntelligentPlanning
                 CurrentExpect = pBegin;
                 EndExpect = pEnd;
                 Count = pCount;
-                CurrentIndex = AppState.list_0.FindIndex(t => t.Expect == pBegin);
+                CurrentIndex = AppState.OpenDataList.FindIndex(t => t.Expect == pBegin);
             }
 
             /// <summary> 下一期（列表中更新的一期） </summary>
@@ -129,7 +129,7 @@ namespace IntelligentPlanning
                 if (CurrentIndex > 0)
                 {
                     CurrentIndex--;
-                    CurrentExpect = AppState.list_0[CurrentIndex].Expect;
+                    CurrentExpect = AppState.OpenDataList[CurrentIndex].Expect;
                 }
             }
         }
@@ -159,8 +159,8 @@ namespace IntelligentPlanning
             public string BetsMoneyRange = "";
             public string BetsGain = "";
             public string BetsMoney = "";
-            public string string_0 = "";
-            public string string_1 = "";
+            public string YLStopMoney = "";
+            public string KSStopMoney = "";
             public string MaxLZ = "";
             public string MaxLG = "";
             public string BetsCount = "";
@@ -168,11 +168,11 @@ namespace IntelligentPlanning
 
             public FNPH(AutoBets pAutoBets)
             {
-                AppName = AppState.scaccountData_0.AppName;
-                UserID = AppState.scaccountData_0.ID;
-                Password = AppState.scaccountData_0.PW;
-                PTName = AppState.ptbase_0.PTName;
-                PTID = AppState.ptbase_0.PTID;
+                AppName = AppState.AccountData.AppName;
+                UserID = AppState.AccountData.ID;
+                Password = AppState.AccountData.PW;
+                PTName = AppState.CurrentPT.PTName;
+                PTID = AppState.CurrentPT.PTID;
                 LotteryName = pAutoBets.LotteryName;
                 LotteryID = pAutoBets.LotteryID;
                 LastExpect = pAutoBets.Expect;
@@ -181,10 +181,10 @@ namespace IntelligentPlanning
                 BetsMoneyRange = pAutoBets.BetsMoneyRange;
                 BetsGain = Math.Round(pAutoBets.Gain(false), 3).ToString();
                 BetsMoney = Math.Round(pAutoBets.Money(false), 3).ToString();
-                string_0 = pAutoBets.string_0;
-                string_1 = pAutoBets.string_1;
-                MaxLZ = pAutoBets.Int32_0.ToString();
-                MaxLG = pAutoBets.Int32_1.ToString();
+                YLStopMoney = pAutoBets.YLStopMoney;
+                KSStopMoney = pAutoBets.KSStopMoney;
+                MaxLZ = pAutoBets.MaxLZ.ToString();
+                MaxLG = pAutoBets.MaxLG.ToString();
                 BetsCount = pAutoBets.ExpectCount().ToString();
                 ZQL = pAutoBets.ZQL;
             }

@@ -74,7 +74,7 @@ namespace IntelligentPlanning
                             FreeDay = Convert.ToInt32(pDic[k]);
                             break;
                         case SkipUrlString:
-                            SkipUrlList = HelperUtils.smethod_86(pDic[k], ";", -1);
+                            SkipUrlList = HelperUtils.SplitText(pDic[k], ";", -1);
                             break;
                         case IsWJAppString:
                             IsWJApp = Convert.ToBoolean(pDic[k]);
@@ -84,8 +84,8 @@ namespace IntelligentPlanning
                             break;
                         case MoreAppString:
                             {
-                                List<string> appList = HelperUtils.smethod_86(pDic[k], ";", -1);
-                                string appPath = HelperUtils.smethod_58();
+                                List<string> appList = HelperUtils.SplitText(pDic[k], ";", -1);
+                                string appPath = HelperUtils.GetAppDirectory();
                                 foreach (string app in appList)
                                 {
                                     MoreAppEntry entry = new MoreAppEntry();
@@ -98,10 +98,10 @@ namespace IntelligentPlanning
                                     entry.moreAppData.Name = parts[0];
                                     string appDir = appPath + "\\" + entry.moreAppData.Name;
                                     // An app is added only when its folder already exists under
-                                    // the smethod_58 path and MoreAppList has no match for the
+                                    // the GetAppDirectory path and MoreAppList has no match for the
                                     // entry's predicate. MoreAppList is never cleared here, so
                                     // calling this again only adds apps not already matched.
-                                    if (Directory.Exists(appDir) && !MoreAppList.Exists(new Predicate<MoreAppData>(entry.ahz)))
+                                    if (Directory.Exists(appDir) && !MoreAppList.Exists(new Predicate<MoreAppData>(entry.HasSameName)))
                                     {
                                         entry.moreAppData.File = appDir + "\\" + parts[1] + ".exe";
                                         entry.moreAppData.Remark = parts[2];
@@ -117,10 +117,10 @@ namespace IntelligentPlanning
                             ImageLink = pDic[k];
                             break;
                         case IsPTLoginString:
-                            bool_0 = Convert.ToBoolean(pDic[k]);
+                            IsPTLogin = Convert.ToBoolean(pDic[k]);
                             break;
                         case FNPHExtraString:
-                            bool_3 = Convert.ToBoolean(pDic[k]);
+                            FNPHExtra = Convert.ToBoolean(pDic[k]);
                             break;
                         case HidePhoneString:
                             HidePhone = Convert.ToBoolean(pDic[k]);
@@ -138,7 +138,7 @@ namespace IntelligentPlanning
                             FNEncryptKey = pDic[k].Split('-')[0];
                             if (FNEncryptKey.Count() > 0 && pDic[k].Contains("-"))
                             {
-                                FNEncrypIDList = HelperUtils.smethod_86(pDic[k].Split('-')[1], ";", -1);
+                                FNEncrypIDList = HelperUtils.SplitText(pDic[k].Split('-')[1], ";", -1);
                             }
                             break;
                         case BackColorString:
@@ -151,7 +151,7 @@ namespace IntelligentPlanning
                             StopLogin = Convert.ToBoolean(pDic[k]);
                             break;
                         case DeleteQQGString:
-                            bool_4 = Convert.ToBoolean(pDic[k]);
+                            DeleteQQG = Convert.ToBoolean(pDic[k]);
                             break;
                         case BasePrizeString:
                             BasePrize = pDic[k];
@@ -205,10 +205,10 @@ namespace IntelligentPlanning
                             OpenHMBG = Convert.ToBoolean(pDic[k]);
                             break;
                         case LoginPTListString:
-                            list_0 = HelperUtils.smethod_86(pDic[k], "|", -1);
+                            LoginPTList = HelperUtils.SplitText(pDic[k], "|", -1);
                             break;
                         case ViewQQPhoneString:
-                            bool_1 = Convert.ToBoolean(pDic[k]);
+                            ViewQQPhone = Convert.ToBoolean(pDic[k]);
                             break;
                         case ViewAppNameString:
                             ViewAppName = Convert.ToBoolean(pDic[k]);
@@ -240,10 +240,10 @@ namespace IntelligentPlanning
                             FixAppText = Convert.ToBoolean(pDic[k]);
                             break;
                         case LHHZFactorString:
-                            double_0 = Convert.ToDouble(pDic[k]);
+                            LHHZFactor = Convert.ToDouble(pDic[k]);
                             break;
                         case EditPTLineString:
-                            bool_2 = Convert.ToBoolean(pDic[k]);
+                            EditPTLine = Convert.ToBoolean(pDic[k]);
                             break;
                         case UpdateHintString:
                             UpdateHint = pDic[k];
@@ -255,21 +255,21 @@ namespace IntelligentPlanning
                             ScrollText = pDic[k];
                             break;
                         case XYPTNoticeString:
-                            string_1 = pDic[k];
+                            XYPTNotice = pDic[k];
                             break;
                         case IsJoinFNPHString:
-                            bool_5 = Convert.ToBoolean(pDic[k]);
+                            IsJoinFNPH = Convert.ToBoolean(pDic[k]);
                             break;
                         case "EncryptKey":
-                            // The stored key is the result of smethod_201 with the salt, not the
+                            // The stored key is the result of ComputeSaltedHash with the salt, not the
                             // raw table value.
-                            EncryptKey = HelperUtils.smethod_201(pDic[k], AppInfo.EncryptHashSalt);
+                            EncryptKey = HelperUtils.ComputeSaltedHash(pDic[k], AppInfo.EncryptHashSalt);
                             break;
                         case TJPTNameListString:
-                            TJPTNameList = HelperUtils.smethod_86(pDic[k], ";", -1);
+                            TJPTNameList = HelperUtils.SplitText(pDic[k], ";", -1);
                             break;
                         case XYPTNameListString:
-                            XYPTNameList = HelperUtils.smethod_86(pDic[k], ";", -1);
+                            XYPTNameList = HelperUtils.SplitText(pDic[k], ";", -1);
                             break;
                         case GetTXFFCByPTString:
                             GetTXFFCByPT = Convert.ToBoolean(pDic[k]);
@@ -310,7 +310,7 @@ namespace IntelligentPlanning
                             DLShowFNPHID = Convert.ToBoolean(pDic[k]);
                             break;
                         case DownloadLinkString:
-                            DownloadLinkDic = HelperUtils.smethod_44(pDic[k], '-');
+                            DownloadLinkDic = HelperUtils.ParseKeyValues(pDic[k], '-');
                             break;
                         case MaxRebateDicString:
                             // Entries are merged into the existing dictionary, which is never
@@ -327,7 +327,7 @@ namespace IntelligentPlanning
                             UpdateWebUrl = pDic[k];
                             break;
                         case CXGLMNameListString:
-                            CXGLMNameList = HelperUtils.smethod_86(pDic[k], ";", -1);
+                            CXGLMNameList = HelperUtils.SplitText(pDic[k], ";", -1);
                             break;
                         case StopLoginHintString:
                             StopLoginHint = pDic[k];
@@ -345,7 +345,7 @@ namespace IntelligentPlanning
                             LoadDictionaryEntries(pDic, k, ref LotteryRenameDic);
                             break;
                         case SkipPTNameListString:
-                            SkipPTNameList = HelperUtils.smethod_86(pDic[k], ";", -1);
+                            SkipPTNameList = HelperUtils.SplitText(pDic[k], ";", -1);
                             break;
                         case OnlyLoginImageString:
                             OnlyLoginImage = pDic[k];
@@ -357,7 +357,7 @@ namespace IntelligentPlanning
                             LotteryMapping = parsingLotteryMappingSetting(pDic[k]);
                             break;
                         case SkipLotteryNameListString:
-                            SkipLotteryNameList = HelperUtils.smethod_86(pDic[k], ";", -1);
+                            SkipLotteryNameList = HelperUtils.SplitText(pDic[k], ";", -1);
                             break;
                         case RefreshAccountsTimeString:
                             RefreshAccountsTime = pDic[k];
@@ -386,7 +386,7 @@ namespace IntelligentPlanning
                             }
                             break;
                         case PTImageNameListString:
-                            PTImageNameList = HelperUtils.smethod_86(pDic[k], ";", -1);
+                            PTImageNameList = HelperUtils.SplitText(pDic[k], ";", -1);
                             break;
                         case LotteryLoginCountSortString:
                             LotteryLoginCountSort = Convert.ToBoolean(pDic[k]);
@@ -445,7 +445,7 @@ namespace IntelligentPlanning
                 // bool.ToString gives "True" or "False", which Convert.ToBoolean reads back when
                 // the file is loaded again.
                 pDic[OnlyLoginString] = OnlyLogin.ToString();
-                HelperUtils.smethod_48(pFile, pDic);
+                HelperUtils.WriteConfigFile(pFile, pDic);
             }
 
             /// <summary>
@@ -454,7 +454,7 @@ namespace IntelligentPlanning
             /// </summary>
             private Dictionary<string, string> parsingLotteryMappingSetting(string setting)
             {
-                var mappingDirectory = new Dictionary<string, string>();
+                var mappingDic = new Dictionary<string, string>();
                 // An item with no colon throws inside the loop. The pairs read before it are kept
                 // and the rest are dropped, so callers may get a partial or empty mapping instead
                 // of an exception.
@@ -464,7 +464,7 @@ namespace IntelligentPlanning
                     foreach(var item in tmpList)
                     {
                         var mapping = item.Split(':');
-                        mappingDirectory[mapping[0]] = mapping[1];
+                        mappingDic[mapping[0]] = mapping[1];
                     }
                 }
                 catch(Exception e)
@@ -473,7 +473,7 @@ namespace IntelligentPlanning
                     // was parsed.
                     Console.WriteLine(e.Message);
                 }
-                return mappingDirectory;
+                return mappingDic;
             }
 
             /// <summary>
@@ -482,7 +482,7 @@ namespace IntelligentPlanning
             /// </summary>
             private void LoadDictionaryEntries(Dictionary<string, string> pDic, string key, ref Dictionary<string, string> targetDic)
             {
-                List<string> list = HelperUtils.smethod_86(pDic[key], ";", -1);
+                List<string> list = HelperUtils.SplitText(pDic[key], ";", -1);
                 foreach (string str in list)
                     if (str.Contains("-")) targetDic[str.Split('-')[0]] = str.Split('-')[1];
             }

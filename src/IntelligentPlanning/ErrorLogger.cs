@@ -9,27 +9,27 @@ namespace IntelligentPlanning
     /// </summary>
     public static class ErrorLogger
     {
-        private static readonly object object_0 = new object();
+        private static readonly object lockObject = new object();
 
-        private static string string_0 = "";
+        private static string lastBetsFailure = "";
 
         private static string LogDirectory
         {
-            get { return HelperUtils.smethod_58() + "\\Log"; }
+            get { return HelperUtils.GetAppDirectory() + "\\Log"; }
         }
 
         /// <summary> 记录异常，并在执行记录中显示异常信息 </summary>
-        public static void smethod_5(Exception ex, string pHint)
+        public static void LogException(Exception ex, string pHint)
         {
-            smethod_6(ex.ToString(), pHint);
-            AppStatus.AddErrorMessage(new ExecutionHistory
+            LogError(ex.ToString(), pHint);
+            AppStatus.AddExecutionHistory(new ExecutionHistory
             {
                 Type = "错误",
                 Message = (pHint == "" ? "" : pHint + "：") + ex.Message
             });
             try
             {
-                AppState.class23_0.method_1();
+                AppState.HistoryGrid.RefreshRowCount();
             }
             catch
             {
@@ -37,26 +37,26 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 记录错误文字 </summary>
-        public static void smethod_6(string pText, string pHint)
+        public static void LogError(string pText, string pHint)
         {
             WriteLog("Error", (pHint == "" ? "" : pHint + "\r\n") + pText);
         }
 
         /// <summary> 保存日志时记录投注失败的一期，同样的内容只记一次 </summary>
-        public static void smethod_2(ConfigurationStatus.AutoBets autoBets)
+        public static void LogBetsFailure(ConfigurationStatus.AutoBets autoBets)
         {
-            if (!AppState.bool_1)
+            if (!AppState.IsSaveLog)
             {
                 return;
             }
             string text = string.Format("{0} 第{1}期投注失败：{2}", autoBets.LotteryID, autoBets.Expect, autoBets.ErrorState);
-            lock (object_0)
+            lock (lockObject)
             {
-                if (text == string_0)
+                if (text == lastBetsFailure)
                 {
                     return;
                 }
-                string_0 = text;
+                lastBetsFailure = text;
             }
             WriteLog("Bets", text);
         }
@@ -65,7 +65,7 @@ namespace IntelligentPlanning
         {
             try
             {
-                lock (object_0)
+                lock (lockObject)
                 {
                     Directory.CreateDirectory(LogDirectory);
                     string file = string.Format("{0}\\{1}_{2:yyyyMMdd}.txt", LogDirectory, pName, DateTime.Now);

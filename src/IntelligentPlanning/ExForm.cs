@@ -38,14 +38,14 @@ namespace IntelligentPlanning
         {
             if (!DesignMode)
             {
-                HelperUtils.smethod_1(ControlList, RegConfigPath);
-                HelperUtils.smethod_3(SpecialControlList, RegConfigPath);
+                HelperUtils.LoadControlValues(ControlList, RegConfigPath);
+                HelperUtils.LoadComboValues(SpecialControlList, RegConfigPath);
                 // A list with nothing stored starts on its first item.
                 foreach (Control control in SpecialControlList)
                     if (control is ComboBox comboBox && comboBox.SelectedIndex == -1 && comboBox.Items.Count > 0)
                         comboBox.SelectedIndex = 0;
-                HelperUtils.smethod_375(CheckBoxList);
-                HelperUtils.smethod_382(LabelList);
+                HelperUtils.ApplyCheckBoxStyles(CheckBoxList);
+                HelperUtils.ApplyLabelStyles(LabelList);
             }
             base.OnLoad(e);
         }
@@ -55,8 +55,8 @@ namespace IntelligentPlanning
             base.OnFormClosing(e);
             if (!e.Cancel && !DesignMode)
             {
-                HelperUtils.smethod_0(ControlList, RegConfigPath);
-                HelperUtils.smethod_2(SpecialControlList, RegConfigPath);
+                HelperUtils.SaveControlValues(ControlList, RegConfigPath);
+                HelperUtils.SaveComboValues(SpecialControlList, RegConfigPath);
             }
         }
     }

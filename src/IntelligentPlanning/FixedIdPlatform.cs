@@ -15,7 +15,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string text;
-            if (AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out text))
+            if (AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out text))
             {
                 return text;
             }

@@ -30,19 +30,19 @@ namespace IntelligentPlanning
         {
             InitializeComponent();
             // Encrypted schemes are neither listed nor changed.
-            foreach (string name in AppState.list_8)
+            foreach (string name in AppState.SchemeNameList)
             {
                 ConfigurationStatus.Scheme scheme;
-                if (AppState.scaccountData_0.SchemeDic.TryGetValue(name, out scheme) && !scheme.IsViewFNEncrypt)
+                if (AppState.AccountData.SchemeDic.TryGetValue(name, out scheme) && !scheme.IsViewFNEncrypt)
                     Ckl_Schemes.Items.Add(name, pScheme != null && name == pScheme.Name);
             }
             Cbb_Unit.SelectedIndex = 0;
             Txt_BTPlan.Text = "1";
             if (pScheme != null)
             {
-                ConfigurationStatus.FNBase info = pScheme.fnbase_0;
+                ConfigurationStatus.FNBase info = pScheme.FNInfo;
                 Cbb_Unit.SelectedIndex = (int)info.Unit;
-                Txt_BTPlan.Text = HelperUtils.smethod_95(info.list_0, ",");
+                Txt_BTPlan.Text = HelperUtils.JoinList(info.list_0, ",");
                 Txt_YLStop.Text = info.YLStopSelect ? info.string_6 : "";
                 Txt_KSStop.Text = info.KSStopSelect ? info.string_7 : "";
             }
@@ -155,7 +155,7 @@ namespace IntelligentPlanning
         private void Btn_OK_Click(object sender, EventArgs e)
         {
             string error = "";
-            List<string> btPlan = HelperUtils.smethod_86(Txt_BTPlan.Text.Replace("，", ","), ",", -1);
+            List<string> btPlan = HelperUtils.SplitText(Txt_BTPlan.Text.Replace("，", ","), ",", -1);
             if (Ckl_Schemes.CheckedItems.Count == 0)
                 error = "请勾选要修改的方案！";
             else if (!(Ckb_Unit.Checked || Ckb_BTPlan.Checked || Ckb_YLStop.Checked || Ckb_KSStop.Checked))
@@ -166,16 +166,16 @@ namespace IntelligentPlanning
                 error = "止盈止损金额输入错误！";
             if (error == "" && Ckb_BTPlan.Checked)
                 foreach (string item in btPlan)
-                    if (!HelperUtils.smethod_281(item, ref error))
+                    if (!HelperUtils.CheckTimes(item, ref error))
                         break;
             if (error != "")
             {
-                HelperUtils.smethod_55(error, true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage(error, true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             foreach (object item in Ckl_Schemes.CheckedItems)
             {
-                ConfigurationStatus.FNBase info = AppState.scaccountData_0.SchemeDic[item.ToString()].fnbase_0;
+                ConfigurationStatus.FNBase info = AppState.AccountData.SchemeDic[item.ToString()].FNInfo;
                 if (Ckb_Unit.Checked)
                     info.Unit = (ConfigurationStatus.SCUnitType)Cbb_Unit.SelectedIndex;
                 if (Ckb_BTPlan.Checked)

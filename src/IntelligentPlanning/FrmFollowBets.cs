@@ -27,19 +27,19 @@ namespace IntelligentPlanning
         {
             configPath = pConfigPath;
             InitializeComponent();
-            Rdb_FNPH.Enabled = AppState.scaccountData_0.Configuration.IsFNPH;
-            Rdb_FNDS.Enabled = AppState.scaccountData_0.Configuration.IsFNDS;
-            Txt_ShareCode.Text = HelperUtils.smethod_10(configPath, "ShareCode", "");
-            Txt_FNPHKey.Text = HelperUtils.smethod_10(configPath, "FollowFNPHKey", "");
-            Ckb_MaxBetsMoney.Checked = HelperUtils.smethod_8(configPath, "MaxBetsMoneySelect", "False");
-            Txt_MaxBetsMoney.Text = HelperUtils.smethod_10(configPath, "MaxBetsMoneyValue", "");
-            Txt_FNDSKey.Text = HelperUtils.smethod_10(configPath, "FollowFNDSKey", "");
-            Ckb_FNDSMaxBetsMoney.Checked = HelperUtils.smethod_8(configPath, "FNDSMaxBetsMoneySelect", "False");
-            Txt_FNDSMaxBetsMoney.Text = HelperUtils.smethod_10(configPath, "FNDSMaxBetsMoneyValue", "");
+            Rdb_FNPH.Enabled = AppState.AccountData.Configuration.IsFNPH;
+            Rdb_FNDS.Enabled = AppState.AccountData.Configuration.IsFNDS;
+            Txt_ShareCode.Text = HelperUtils.ReadRegValue(configPath, "ShareCode", "");
+            Txt_FNPHKey.Text = HelperUtils.ReadRegValue(configPath, "FollowFNPHKey", "");
+            Ckb_MaxBetsMoney.Checked = HelperUtils.ReadRegBool(configPath, "MaxBetsMoneySelect", "False");
+            Txt_MaxBetsMoney.Text = HelperUtils.ReadRegValue(configPath, "MaxBetsMoneyValue", "");
+            Txt_FNDSKey.Text = HelperUtils.ReadRegValue(configPath, "FollowFNDSKey", "");
+            Ckb_FNDSMaxBetsMoney.Checked = HelperUtils.ReadRegBool(configPath, "FNDSMaxBetsMoneySelect", "False");
+            Txt_FNDSMaxBetsMoney.Text = HelperUtils.ReadRegValue(configPath, "FNDSMaxBetsMoneyValue", "");
             // Same order as the bet settings read them: share code first, then the ranking, else custom follow.
-            if (HelperUtils.smethod_8(configPath, "FollowSelect", "True"))
+            if (HelperUtils.ReadRegBool(configPath, "FollowSelect", "True"))
                 Rdb_Follow.Checked = true;
-            else if (HelperUtils.smethod_8(configPath, "FNPHSelect", "False"))
+            else if (HelperUtils.ReadRegBool(configPath, "FNPHSelect", "False"))
                 Rdb_FNPH.Checked = true;
             else
                 Rdb_FNDS.Checked = true;
@@ -151,18 +151,18 @@ namespace IntelligentPlanning
                 error = "输入的投注金额上限错误，请重新输入！";
             if (error != "")
             {
-                HelperUtils.smethod_55(error, true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage(error, true, MessageBoxIcon.Asterisk, "");
                 return;
             }
-            HelperUtils.smethod_13(configPath, "FollowSelect", Rdb_Follow.Checked.ToString());
-            HelperUtils.smethod_13(configPath, "FNPHSelect", Rdb_FNPH.Checked.ToString());
-            HelperUtils.smethod_13(configPath, "ShareCode", Txt_ShareCode.Text.Trim());
-            HelperUtils.smethod_13(configPath, "FollowFNPHKey", Txt_FNPHKey.Text.Trim());
-            HelperUtils.smethod_13(configPath, "MaxBetsMoneySelect", Ckb_MaxBetsMoney.Checked.ToString());
-            HelperUtils.smethod_13(configPath, "MaxBetsMoneyValue", Txt_MaxBetsMoney.Text.Trim());
-            HelperUtils.smethod_13(configPath, "FollowFNDSKey", Txt_FNDSKey.Text.Trim());
-            HelperUtils.smethod_13(configPath, "FNDSMaxBetsMoneySelect", Ckb_FNDSMaxBetsMoney.Checked.ToString());
-            HelperUtils.smethod_13(configPath, "FNDSMaxBetsMoneyValue", Txt_FNDSMaxBetsMoney.Text.Trim());
+            HelperUtils.WriteRegValue(configPath, "FollowSelect", Rdb_Follow.Checked.ToString());
+            HelperUtils.WriteRegValue(configPath, "FNPHSelect", Rdb_FNPH.Checked.ToString());
+            HelperUtils.WriteRegValue(configPath, "ShareCode", Txt_ShareCode.Text.Trim());
+            HelperUtils.WriteRegValue(configPath, "FollowFNPHKey", Txt_FNPHKey.Text.Trim());
+            HelperUtils.WriteRegValue(configPath, "MaxBetsMoneySelect", Ckb_MaxBetsMoney.Checked.ToString());
+            HelperUtils.WriteRegValue(configPath, "MaxBetsMoneyValue", Txt_MaxBetsMoney.Text.Trim());
+            HelperUtils.WriteRegValue(configPath, "FollowFNDSKey", Txt_FNDSKey.Text.Trim());
+            HelperUtils.WriteRegValue(configPath, "FNDSMaxBetsMoneySelect", Ckb_FNDSMaxBetsMoney.Checked.ToString());
+            HelperUtils.WriteRegValue(configPath, "FNDSMaxBetsMoneyValue", Txt_FNDSMaxBetsMoney.Text.Trim());
             DialogResult = DialogResult.OK;
         }
     }

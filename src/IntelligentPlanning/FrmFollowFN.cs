@@ -19,7 +19,7 @@ namespace IntelligentPlanning
         {
             configPath = pConfigPath;
             InitializeComponent();
-            Txt_ShareCode.Text = HelperUtils.smethod_10(configPath, "ShareCode", "");
+            Txt_ShareCode.Text = HelperUtils.ReadRegValue(configPath, "ShareCode", "");
         }
 
         private void InitializeComponent()
@@ -71,15 +71,15 @@ namespace IntelligentPlanning
             string code = Txt_ShareCode.Text.Trim();
             if (code == "")
             {
-                HelperUtils.smethod_55("请输入上级发给你的共享码！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("请输入上级发给你的共享码！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             if (ConfigurationStatus.ShareBets.GetDecodeShareCode(code) == "")
             {
-                HelperUtils.smethod_55("您输入的共享码错误，请重新输入！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("您输入的共享码错误，请重新输入！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
-            HelperUtils.smethod_13(configPath, "ShareCode", code);
+            HelperUtils.WriteRegValue(configPath, "ShareCode", code);
             DialogResult = DialogResult.OK;
         }
     }

@@ -95,7 +95,7 @@ namespace IntelligentPlanning
         {
             if (Txt_JK.Text.Trim('0', '1') != "")
             {
-                HelperUtils.smethod_55("监控形态只能输入0或1！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("监控形态只能输入0或1！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             OutValue = Txt_JK.Text;

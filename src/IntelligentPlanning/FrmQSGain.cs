@@ -72,7 +72,7 @@ namespace IntelligentPlanning
             this.seriesTitles = new List<string>() { this.cMoneyString, this.cGainString, this.cTotalGainString, this.cFNCountString };
             this.seriesMembers = new List<string>() { this.cMoney, this.cGain, this.cTotalGain, this.cFNCount };
             this.seriesColorIndexes = new List<int>() { 2, 1, 0, 3 };
-            HelperUtils.smethod_386(this.Cbb_Series, this.seriesTitles);
+            HelperUtils.FillCombo(this.Cbb_Series, this.seriesTitles);
             this.ControlList = new List<Control>() { this, this.Ckb_AutoRefresh };
             this.SpecialControlList = new List<Control>() { this.Cbb_Series };
             this.CheckBoxList = new List<CheckBox>() { this.Ckb_RefreshFilte, this.Ckb_Top };
@@ -263,17 +263,17 @@ namespace IntelligentPlanning
             cellStyle.WrapMode = DataGridViewTriState.False;
             this.Egv_QSGainList.DefaultCellStyle = cellStyle;
             this.Egv_QSGainList.Dock = DockStyle.Fill;
-            this.Egv_QSGainList.Color_0 = Color.Silver;
-            this.Egv_QSGainList.Boolean_4 = true;
+            this.Egv_QSGainList.BorderColor = Color.Silver;
+            this.Egv_QSGainList.ShowHeaderCheckBox = true;
             this.Egv_QSGainList.GridColor = Color.Silver;
-            this.Egv_QSGainList.CheckState_0 = CheckState.Checked;
+            this.Egv_QSGainList.HeaderCheckState = CheckState.Checked;
             this.Egv_QSGainList.Location = new Point(0, 35);
-            this.Egv_QSGainList.Color_1 = SystemColors.Control;
-            this.Egv_QSGainList.Color_2 = Color.Black;
+            this.Egv_QSGainList.HeaderBackColor = SystemColors.Control;
+            this.Egv_QSGainList.HeaderForeColor = Color.Black;
             this.Egv_QSGainList.MultiSelect = false;
             this.Egv_QSGainList.Name = "Egv_QSGainList";
             this.Egv_QSGainList.RowHeadersVisible = false;
-            this.Egv_QSGainList.Int32_0 = 17;
+            this.Egv_QSGainList.MinColumnWidth = 17;
             rowStyle.BackColor = SystemColors.Window;
             rowStyle.SelectionBackColor = Color.FromArgb(222, 232, 252);
             rowStyle.SelectionForeColor = Color.Black;
@@ -433,7 +433,7 @@ namespace IntelligentPlanning
         private void FrmQSGain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Clears the shared reference so it no longer points at this closing form.
-            AppState.frmQSGain_0 = null;
+            AppState.QSGainForm = null;
         }
 
         private void InitControls()
@@ -441,14 +441,14 @@ namespace IntelligentPlanning
             this.toolTipController.ShowBeak = true;
             this.toolTipController.AutoPopDelay = 60000;
             this.toolTipController.SetToolTip(this.Ckb_Top, "隐藏");
-            HelperUtils.smethod_142(this.Err_Hint, this.Ckb_AutoRefresh, "开奖后统计数据和趋势图同步更新。");
+            HelperUtils.SetErrorHint(this.Err_Hint, this.Ckb_AutoRefresh, "开奖后统计数据和趋势图同步更新。");
             this.Cbb_FilteExpect1.SetSearchMode();
             this.Cbb_FilteExpect2.SetSearchMode();
         }
 
         private void RefreshLotteryName()
         {
-            this.Lbl_LotteryValue.Text = AppState.configurationStatus_0.Lottery.Name;
+            this.Lbl_LotteryValue.Text = AppState.Config.Lottery.Name;
         }
 
         public void RefreshAllData(bool pAutoRefresh)
@@ -505,7 +505,7 @@ namespace IntelligentPlanning
             List<string> pObjectList1 = new List<string>();
             List<string> pObjectList2 = new List<string>();
             this.expectPositionMap.Clear();
-            List<string> list = HelperUtils.smethod_187<QSGain>(AppState.dictionary_13);
+            List<string> list = HelperUtils.GetKeys<QSGain>(AppState.QSGainDic);
             for (int index = 0; index < list.Count; ++index)
             {
                 string pString = list[index];
@@ -527,8 +527,8 @@ namespace IntelligentPlanning
                 return;
             pObjectList1.Reverse();
             pObjectList2.Insert(0, "最新一期");
-            HelperUtils.smethod_386(this.Cbb_FilteExpect1, pObjectList1);
-            HelperUtils.smethod_386(this.Cbb_FilteExpect2, pObjectList2);
+            HelperUtils.FillCombo(this.Cbb_FilteExpect1, pObjectList1);
+            HelperUtils.FillCombo(this.Cbb_FilteExpect2, pObjectList2);
         }
 
         private void Ckb_RefreshFilte_Click(object sender, EventArgs e)
@@ -615,8 +615,8 @@ namespace IntelligentPlanning
                 else if (num1 > num2)
                     num1 = num2;
             }
-            this.Lbl_MaxValue.Text = HelperUtils.smethod_254(a, true);
-            this.Lbl_MinValue.Text = HelperUtils.smethod_254(num1, true);
+            this.Lbl_MaxValue.Text = HelperUtils.FormatMoney(a, true);
+            this.Lbl_MinValue.Text = HelperUtils.FormatMoney(num1, true);
         }
 
         private void InitDataTable()
@@ -634,7 +634,7 @@ namespace IntelligentPlanning
             this.chartTable.Clear();
             this.expectIndexMap.Clear();
             int num = 1;
-            List<string> list = HelperUtils.smethod_187<QSGain>(AppState.dictionary_13);
+            List<string> list = HelperUtils.GetKeys<QSGain>(AppState.QSGainDic);
             string lower = this.Cbb_FilteExpect1.Text;
             string upper = this.Cbb_FilteExpect2.Text;
             // With no periods, the table and map stay cleared.
@@ -654,8 +654,8 @@ namespace IntelligentPlanning
                 if (!this.Ckb_FilteExpect.Checked || string.Compare(key, upper) <= 0 && string.Compare(key, lower) >= 0)
                 {
                     this.expectIndexMap[num] = key;
-                    QSGain gain = AppState.dictionary_13[key];
-                    this.chartTable.Rows.Add(num, HelperUtils.smethod_254(gain.Money, true), HelperUtils.smethod_254(gain.Gain, true), HelperUtils.smethod_254(gain.TotalMoney, true), HelperUtils.smethod_254(gain.TotalGain, true), gain.FNCount);
+                    QSGain gain = AppState.QSGainDic[key];
+                    this.chartTable.Rows.Add(num, HelperUtils.FormatMoney(gain.Money, true), HelperUtils.FormatMoney(gain.Gain, true), HelperUtils.FormatMoney(gain.TotalMoney, true), HelperUtils.FormatMoney(gain.TotalGain, true), gain.FNCount);
                     ++num;
                 }
             }
@@ -678,9 +678,9 @@ namespace IntelligentPlanning
                 // The point argument is the period number, so it indexes expectIndexMap directly
                 // and selects grid row number - 1.
                 int pIndex = Convert.ToInt32(chartHitInfo.SeriesPoint.Argument);
-                HelperUtils.smethod_400(this.Egv_QSGainList, pIndex - 1);
+                HelperUtils.SelectGridRow(this.Egv_QSGainList, pIndex - 1);
                 string expectIndex = this.expectIndexMap[pIndex];
-                QSGain gain = AppState.dictionary_13[expectIndex];
+                QSGain gain = AppState.QSGainDic[expectIndex];
                 // Cumulative gain is labelled as "up to" the period, while other series are
                 // labelled per period.
                 this.toolTipController.ShowHint(name + "：" + chartHitInfo.SeriesPoint.Values[0], name == this.cTotalGainString ? "截止到第 " + expectIndex + " 期" : "第 " + expectIndex + " 期");
@@ -709,12 +709,12 @@ namespace IntelligentPlanning
             List<int> pWidths = new List<int>() { 100, 150, 150, 150, 150, 80 };
             List<bool> pList2 = new List<bool>() { true, true, true, true, true, true };
             List<bool> pList3 = new List<bool>() { true, true, true, true, true, true };
-            this.Egv_QSGainList.method_0(pList1, pHerderTexts, pWidths, pList2, pList3, null);
+            this.Egv_QSGainList.BuildColumns(pList1, pHerderTexts, pWidths, pList2, pList3, null);
             this.Egv_QSGainList.VirtualMode = true;
             this.Egv_QSGainList.MultiSelect = false;
             // Rows are served by position from expectIndexMap, so column sorting is turned off
             // below.
-            HelperUtils.smethod_395(this.Egv_QSGainList, 9);
+            HelperUtils.SetGridFontSize(this.Egv_QSGainList, 9);
             this.Egv_QSGainList.CellValueNeeded += new DataGridViewCellValueEventHandler(this.Egv_QSGainList_CellValueNeeded);
             for (int index = 0; index < this.Egv_QSGainList.ColumnCount; ++index)
                 this.Egv_QSGainList.Columns[index].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -727,27 +727,27 @@ namespace IntelligentPlanning
                 return;
             // Virtual mode: grid row n shows the period numbered n + 1 in expectIndexMap.
             string index = this.expectIndexMap[e.RowIndex + 1];
-            QSGain gain = AppState.dictionary_13[index];
+            QSGain gain = AppState.QSGainDic[index];
             DataGridViewCell cell = this.Egv_QSGainList.Rows[e.RowIndex].Cells[e.ColumnIndex];
             string str = "";
             if (e.ColumnIndex == 0)
                 str = index;
             else if (e.ColumnIndex == 1)
-                str = HelperUtils.smethod_254(gain.Money, true);
+                str = HelperUtils.FormatMoney(gain.Money, true);
             else if (e.ColumnIndex == 2)
             {
-                str = HelperUtils.smethod_254(gain.Gain, true);
+                str = HelperUtils.FormatMoney(gain.Gain, true);
                 // A zero gain takes the same colour as a loss. The selection colour is set to
                 // match so the colour stays when the row is selected.
-                Color color = cell.Style.ForeColor = gain.Gain > 0.0 ? AppState.smethod_4() : AppState.smethod_0();
+                Color color = cell.Style.ForeColor = gain.Gain > 0.0 ? AppState.GetGainColor() : AppState.GetLossColor();
                 cell.Style.SelectionForeColor = color;
             }
             else if (e.ColumnIndex == 3)
-                str = HelperUtils.smethod_254(gain.TotalMoney, true);
+                str = HelperUtils.FormatMoney(gain.TotalMoney, true);
             else if (e.ColumnIndex == 4)
             {
-                str = HelperUtils.smethod_254(gain.TotalGain, true);
-                Color color = cell.Style.ForeColor = gain.TotalGain > 0.0 ? AppState.smethod_4() : AppState.smethod_0();
+                str = HelperUtils.FormatMoney(gain.TotalGain, true);
+                Color color = cell.Style.ForeColor = gain.TotalGain > 0.0 ? AppState.GetGainColor() : AppState.GetLossColor();
                 cell.Style.SelectionForeColor = color;
             }
             else if (e.ColumnIndex == 5)
@@ -759,7 +759,7 @@ namespace IntelligentPlanning
         {
             int count = this.expectIndexMap.Count;
             // The period count sets the number of virtual rows.
-            HelperUtils.smethod_397(this.Egv_QSGainList, count);
+            HelperUtils.SetGridRowCount(this.Egv_QSGainList, count);
             this.Lbl_ExpectCountValue.Text = string.Format("{0}期", count);
         }
     }

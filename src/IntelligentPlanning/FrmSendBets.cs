@@ -33,9 +33,9 @@ namespace IntelligentPlanning
             InitializeComponent();
             Text = manageMode == ClientManageMode.CJEncrypt ? "加密内容查看管理" : betsMode ? "共享投注管理" : "共享方案管理";
             Lbl_UserList.Text = manageMode == ClientManageMode.CJEncrypt ? "可查看加密内容的用户ID：" : "允许跟单的用户ID：";
-            Ckb_JoinFNPH.Visible = betsMode && manageMode == ClientManageMode.Default && AppState.scaccountData_0.Configuration.bool_5;
-            Ckb_JoinFNPH.Checked = HelperUtils.smethod_8(configPath, "JoinFNPH", "False");
-            Txt_ShareCode.Text = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.scaccountData_0.SendUserID);
+            Ckb_JoinFNPH.Visible = betsMode && manageMode == ClientManageMode.Default && AppState.AccountData.Configuration.IsJoinFNPH;
+            Ckb_JoinFNPH.Checked = HelperUtils.ReadRegBool(configPath, "JoinFNPH", "False");
+            Txt_ShareCode.Text = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.AccountData.SendUserID);
         }
 
         private void InitializeComponent()
@@ -118,7 +118,7 @@ namespace IntelligentPlanning
 
         private void FrmSendBets_Load(object sender, EventArgs e)
         {
-            string users = manageMode == ClientManageMode.CJEncrypt ? FollowPlanHelper.getCJEncrypt("") : FollowPlanHelper.GetCurrentFollowUser();
+            string users = manageMode == ClientManageMode.CJEncrypt ? FollowPlanHelper.GetCJEncrypt("") : FollowPlanHelper.GetCurrentFollowUser();
             Lsb_UserList.Items.Clear();
             foreach (string item in users.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 if (item.Trim() != "" && !Lsb_UserList.Items.Contains(item.Trim()))
@@ -136,7 +136,7 @@ namespace IntelligentPlanning
             string id = Txt_UserID.Text.Trim();
             if (id == "" || id.Contains(","))
             {
-                HelperUtils.smethod_55("请输入正确的用户ID！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.ShowMessage("请输入正确的用户ID！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
             if (!Lsb_UserList.Items.Contains(id))
@@ -156,10 +156,10 @@ namespace IntelligentPlanning
             foreach (object item in Lsb_UserList.Items)
                 list.Add(item.ToString());
             string users = string.Join(",", list);
-            bool ok = manageMode == ClientManageMode.CJEncrypt ? FollowPlanHelper.updateCJEncrypt(users) : FollowPlanHelper.UpdateFollowUser(users);
+            bool ok = manageMode == ClientManageMode.CJEncrypt ? FollowPlanHelper.UpdateCJEncrypt(users) : FollowPlanHelper.UpdateFollowUser(users);
             if (Ckb_JoinFNPH.Visible)
-                HelperUtils.smethod_13(configPath, "JoinFNPH", Ckb_JoinFNPH.Checked.ToString());
-            HelperUtils.smethod_55(ok ? "保存成功！" : "保存失败，请重新保存！", true, MessageBoxIcon.Asterisk, "");
+                HelperUtils.WriteRegValue(configPath, "JoinFNPH", Ckb_JoinFNPH.Checked.ToString());
+            HelperUtils.ShowMessage(ok ? "保存成功！" : "保存失败，请重新保存！", true, MessageBoxIcon.Asterisk, "");
         }
     }
 }

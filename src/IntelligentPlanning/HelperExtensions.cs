@@ -13,9 +13,9 @@ namespace IntelligentPlanning
             return HelperUtils.GetBetween(s, start, end, startIndex);
         }
 
-        public static string Utf8String(this string s)
+        public static string UnescapeUnicode(this string s)
         {
-            return HelperUtils.smethod_195(s);
+            return HelperUtils.UnescapeUnicode(s);
         }
 
         public static string MD5(this string s)
@@ -25,52 +25,52 @@ namespace IntelligentPlanning
 
         public static string ConcatNumbers(this List<string> list)
         {
-            return HelperUtils.rbriGeXpnX(list);
+            return HelperUtils.ConcatList(list);
         }
 
-        public static string 继续去掉(this List<int> list, string separator)
+        public static string JoinInts(this List<int> list, string separator)
         {
-            return HelperUtils.smethod_99(list, separator);
+            return HelperUtils.JoinInts(list, separator);
         }
 
         public static bool IsCompoundPlay(this string playName)
         {
-            return HelperUtils.smethod_258(playName);
+            return HelperUtils.IsCompoundPlay(playName);
         }
 
         public static bool IsSinglePlay(this string playName)
         {
-            return HelperUtils.smethod_259(playName);
+            return HelperUtils.IsSinglePlay(playName);
         }
 
-        public static bool IsSpecialNumberPlay(this string playName)
+        public static bool IsSumPlay(this string playName)
         {
-            return HelperUtils.smethod_257(playName);
+            return HelperUtils.IsSumPlay(playName);
         }
 
-        public static int GetPrizeIndex(this string playName)
+        public static int GetRank(this string playName)
         {
-            return HelperUtils.smethod_298(playName);
+            return HelperUtils.GetRank(playName);
         }
 
-        public static bool IsSingleEntryPlay(this string playName)
+        public static bool IsDragonTigerPlay(this string playName)
         {
-            return HelperUtils.smethod_266(playName);
+            return HelperUtils.IsDragonTigerPlay(playName);
         }
 
-        public static bool IsSingleNumberPlay(this string playName)
+        public static bool IsConcatCodePlay(this string playName)
         {
-            return HelperUtils.smethod_267(playName);
+            return HelperUtils.IsConcatCodePlay(playName);
         }
 
-        public static bool IsNoPositionPlay(this string playName)
+        public static bool IsListedCodePlay(this string playName)
         {
-            return HelperUtils.smethod_274(playName);
+            return HelperUtils.IsListedCodePlay(playName);
         }
 
-        public static bool IsDirectPlay(this string playName)
+        public static bool IsGroupPlay(this string playName)
         {
-            return HelperUtils.smethod_273(playName);
+            return HelperUtils.IsGroupPlay(playName);
         }
 
         public static string ToJson(this object obj)

@@ -8,13 +8,13 @@ namespace IntelligentPlanning
     public static partial class HelperUtils
     {
         /// <summary> 金额取 3 位小数 </summary>
-        public static double smethod_253(double value)
+        public static double RoundMoney(double value)
         {
             return Math.Round(value, 3);
         }
 
         /// <summary> 金额文本，3 位小数；trim 时去掉末尾的 0 </summary>
-        public static string smethod_254(double value, bool trim)
+        public static string FormatMoney(double value, bool trim)
         {
             // Adding 0.0 turns a rounded -0 into 0, so it never shows as "-0".
             value = Math.Round(value, 3) + 0.0;
@@ -87,10 +87,10 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 一注要核对的位置组合：任选玩法是所选位置的全部组合，其余玩法是玩法的位置 </summary>
-        public static List<List<int>> smethod_293(string playType, string playName, List<int> rxwz, List<string> codes)
+        public static List<List<int>> GetPositionGroups(string playType, string playName, List<int> rxwz, List<string> codes)
         {
-            ConfigurationStatus.PlayBase playBase = smethod_289(playType, playName);
-            if (rxwz != null && rxwz.Count > 0 && smethod_260(playType))
+            ConfigurationStatus.PlayBase playBase = GetPlayBase(playType, playName);
+            if (rxwz != null && rxwz.Count > 0 && IsRXPlayType(playType))
             {
                 int count = ChineseCount(playType, "任", true);
                 if (count <= 0 && playBase != null)
@@ -113,7 +113,7 @@ namespace IntelligentPlanning
         {
             string sample = open[0];
             view = string.Join(",", open);
-            if (smethod_266(play))
+            if (IsDragonTigerPlay(play))
             {
                 int first = ToNumber(open[0]);
                 int last = ToNumber(open[open.Count - 1]);
@@ -147,7 +147,7 @@ namespace IntelligentPlanning
                 view = open[0];
                 return bets.Count(t => open.Contains(t));
             }
-            if (smethod_257(play))
+            if (IsSumPlay(play))
             {
                 int sum = open.Sum(t => ToNumber(t));
                 view = sum.ToString();
@@ -170,7 +170,7 @@ namespace IntelligentPlanning
             if (rx > 0 && open.Count >= 5)
             {
                 int drawn = open.Count;
-                if (smethod_259(play))
+                if (IsSinglePlay(play))
                 {
                     return bets.Count(t =>
                     {
@@ -188,18 +188,18 @@ namespace IntelligentPlanning
                     return 0;
                 if (play.Contains("包胆"))
                     return codes.Count(c => open.Any(o => SameCode(o, c)));
-                if (smethod_259(play) || play.Contains("混合"))
+                if (IsSinglePlay(play) || play.Contains("混合"))
                 {
                     string key = string.Join(",", open.Select(t => ToNumber(t)).OrderBy(t => t));
                     return bets.Count(t => string.Join(",", CodeTokens(t, sample).Select(c => ToNumber(c)).OrderBy(c => c)) == key);
                 }
                 return open.All(o => codes.Any(c => SameCode(c, o))) ? 1 : 0;
             }
-            if (smethod_259(play))
+            if (IsSinglePlay(play))
                 return bets.Count(t => SameSequence(CodeTokens(t, sample), open));
             if (positions.Count == 1)
                 return bets.Sum(t => CodeTokens(t, sample).Count(c => SameCode(c, open[0])));
-            if (smethod_258(play) || play.Contains("定位胆"))
+            if (IsCompoundPlay(play) || play.Contains("定位胆"))
             {
                 // One entry per position: either the play's positions in order, or all positions
                 // of the draw (任选 and 定位胆), picked by the absolute position.
@@ -212,9 +212,9 @@ namespace IntelligentPlanning
                 }
                 if (play.Contains("定位"))
                     return hit;
-                // 任选直选复式 without chosen positions: any smethod_298 of the positions.
+                // 任选直选复式 without chosen positions: any GetRank of the positions.
                 if (play.StartsWith("任") && !play.StartsWith("任选"))
-                    return CountCombination(hit, smethod_298(play));
+                    return CountCombination(hit, GetRank(play));
                 return hit == positions.Count ? 1 : 0;
             }
             return bets.Count(t => SameSequence(CodeTokens(t, sample), open));
@@ -234,7 +234,7 @@ namespace IntelligentPlanning
 
         /// <summary>
         /// 核对一注号码：返回中奖注数，state 为 中 / 挂；开奖号码不全（没有玩法的位置）时为 撤。
-        /// sumList 是 smethod_293 给出的位置组合，view 是开奖在玩法下的结果（龙虎、大小单双、和值）。
+        /// sumList 是 GetPositionGroups 给出的位置组合，view 是开奖在玩法下的结果（龙虎、大小单双、和值）。
         /// </summary>
         public static int VerificationCode(string play, List<List<int>> sumList, List<string> openList, List<string> betList, ref string view, out string state)
         {
@@ -257,7 +257,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 是否算中：设置了任选中奖个数时，中奖注数要在其中 </summary>
-        public static bool smethod_297(int winCount, string play, List<int> rxzjList)
+        public static bool CountsAsWin(int winCount, string play, List<int> rxzjList)
         {
             if (winCount <= 0)
                 return false;
@@ -276,13 +276,13 @@ namespace IntelligentPlanning
                 return plan.Mode;
             string[] prizes = plan.mixPrize.Split(':');
             int index;
-            if (!smethod_266(plan.Play) && smethod_273(plan.Play))
+            if (!IsDragonTigerPlay(plan.Play) && IsGroupPlay(plan.Play))
                 index = drawn.Distinct().Count() < drawn.Count ? 0 : 1;
             else
             {
-                string codeSet = smethod_266(plan.Play) ? "龙虎和" : (plan.Play.Contains("涨跌") ? "涨跌" : "大小单双");
+                string codeSet = IsDragonTigerPlay(plan.Play) ? "龙虎和" : (plan.Play.Contains("涨跌") ? "涨跌" : "大小单双");
                 string winCode = numbers.FirstOrDefault(t => t.Split('-').All(p => view.Contains(p)));
-                index = winCode == null ? 0 : smethod_105(codeSet).IndexOf(winCode.Split('-')[0]);
+                index = winCode == null ? 0 : SplitChars(codeSet).IndexOf(winCode.Split('-')[0]);
             }
             if (index < 0 || index >= prizes.Length)
                 index = 0;
@@ -295,7 +295,7 @@ namespace IntelligentPlanning
         /// 盈亏 = 赔率 × 倍数 × 中奖注数 − 单注金额 × 倍数 × 注数；撤单不计盈亏。
         /// betsScheme may be null; when given, its codes of the same group get IsWin / IsCancel.
         /// </summary>
-        public static void smethod_295(ConfigurationStatus.BetsScheme betsScheme, ConfigurationStatus.SCPlan plan, List<string> openList)
+        public static void SettlePlan(ConfigurationStatus.BetsScheme betsScheme, ConfigurationStatus.SCPlan plan, List<string> openList)
         {
             List<int> rxzjList = new List<int>();
             foreach (string item in (plan.RXZJ ?? "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -310,7 +310,7 @@ namespace IntelligentPlanning
                 ConfigurationStatus.SCPlan.KeyData data = item.Value;
                 string view = "";
                 string state;
-                List<List<int>> sumList = smethod_293(plan.PlayType, plan.PlayName, plan.RXWZ, data.Numbers);
+                List<List<int>> sumList = GetPositionGroups(plan.PlayType, plan.PlayName, plan.RXWZ, data.Numbers);
                 int winCount = VerificationCode(plan.Play, sumList, openList, data.Numbers, ref view, out state);
                 data.WinCount = winCount;
                 data.Gain = 0.0;
@@ -318,7 +318,7 @@ namespace IntelligentPlanning
                     data.State = state;
                 else
                 {
-                    bool isWin = smethod_297(winCount, plan.Play, rxzjList);
+                    bool isWin = CountsAsWin(winCount, plan.Play, rxzjList);
                     data.State = isWin ? "中" : "挂";
                     double times = plan.AutoTimes(item.Key, true);
                     double stake = times * plan.Money * plan.BetCount(item.Key);
@@ -328,7 +328,7 @@ namespace IntelligentPlanning
                 }
                 gain += data.Gain;
                 ConfigurationStatus.BetsCode betsCode;
-                if (betsScheme != null && betsScheme.dictionary_1 != null && betsScheme.dictionary_1.TryGetValue(item.Key, out betsCode))
+                if (betsScheme != null && betsScheme.BetsCodeDic != null && betsScheme.BetsCodeDic.TryGetValue(item.Key, out betsCode))
                 {
                     betsCode.IsWin = data.State == "中";
                     betsCode.IsCancel = data.State == "撤";

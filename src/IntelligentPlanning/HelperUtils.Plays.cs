@@ -12,7 +12,7 @@ namespace IntelligentPlanning
         /// <summary> 当前彩种是否两位号码（11选5、PK10、PK6），两位号码之间用空格分开且不会重复 </summary>
         private static bool IsTwoDigitLottery()
         {
-            ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0 == null ? null : AppState.configurationStatus_0.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config == null ? null : AppState.Config.Lottery;
             if (lottery == null)
                 return false;
             return lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5 || lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10 || lottery.Group == ConfigurationStatus.LotteryGroup.PK6;
@@ -21,7 +21,7 @@ namespace IntelligentPlanning
         /// <summary> 当前彩种的全部单个号码 </summary>
         private static List<string> GetCodeNumbers(int pMin, int pMax)
         {
-            ConfigurationStatus.LotteryConfig lottery = AppState.configurationStatus_0 == null ? null : AppState.configurationStatus_0.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config == null ? null : AppState.Config.Lottery;
             int min = 0, max = 9;
             if (lottery != null && lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
@@ -55,7 +55,7 @@ namespace IntelligentPlanning
                 return pCode.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             if (IsTwoDigitLottery())
                 return pCode == "" ? new List<string>() : new List<string> { pCode };
-            return smethod_105(pCode);
+            return SplitChars(pCode);
         }
 
         private static int Combination(int n, int k)
@@ -82,57 +82,57 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 和值玩法 </summary>
-        public static bool smethod_257(string pPlay)
+        public static bool IsSumPlay(string pPlay)
         {
             return pPlay.Contains("和值");
         }
 
         /// <summary> 复式玩法：号码按位置排列，每个位置一串号码；两位号码的彩种组选复式也按此处理 </summary>
-        public static bool smethod_258(string pPlay)
+        public static bool IsCompoundPlay(string pPlay)
         {
             if (!pPlay.Contains("复式"))
                 return false;
-            return !smethod_273(pPlay) || IsTwoDigitLottery();
+            return !IsGroupPlay(pPlay) || IsTwoDigitLottery();
         }
 
         /// <summary> 单式玩法 </summary>
-        public static bool smethod_259(string pPlay)
+        public static bool IsSinglePlay(string pPlay)
         {
             return pPlay.Contains("单式");
         }
 
         /// <summary> 任选玩法类型 </summary>
-        public static bool smethod_260(string pPlayType)
+        public static bool IsRXPlayType(string pPlayType)
         {
             return pPlayType.StartsWith("任");
         }
 
         /// <summary> 需要选择位置（万千百十个）的任选玩法 </summary>
-        public static bool smethod_261(string pPlay)
+        public static bool NeedsRXWZ(string pPlay)
         {
             return (pPlay.StartsWith("任二") || pPlay.StartsWith("任三") || pPlay.StartsWith("任四")) && !pPlay.Contains("直选复式");
         }
 
         /// <summary> 龙虎玩法 </summary>
-        public static bool smethod_266(string pPlay)
+        public static bool IsDragonTigerPlay(string pPlay)
         {
             return pPlay.Contains("龙虎");
         }
 
         /// <summary> 号码连写的玩法（包胆、跨度） </summary>
-        public static bool smethod_267(string pPlay)
+        public static bool IsConcatCodePlay(string pPlay)
         {
             return pPlay.Contains("包胆") || pPlay.Contains("跨度");
         }
 
         /// <summary> 组选玩法（组三、组六、组选） </summary>
-        public static bool smethod_273(string pPlay)
+        public static bool IsGroupPlay(string pPlay)
         {
             return pPlay.Contains("组三") || pPlay.Contains("组六") || pPlay.Contains("组选");
         }
 
         /// <summary> 号码逐个列出的玩法（和值、大小单双） </summary>
-        public static bool smethod_274(string pPlay)
+        public static bool IsListedCodePlay(string pPlay)
         {
             return pPlay.Contains("和值") || pPlay.Contains("大小单双");
         }
@@ -140,11 +140,11 @@ namespace IntelligentPlanning
         /// <summary> 号码较多、需要点击查看详细的玩法 </summary>
         public static bool IsDetailPlay(string pPlay)
         {
-            return smethod_259(pPlay) || pPlay.Contains("混合组选");
+            return IsSinglePlay(pPlay) || pPlay.Contains("混合组选");
         }
 
         /// <summary> 玩法中的名次或星数：“第三名”为3，“前二”为2，“冠军”为1，没有时为0 </summary>
-        public static int smethod_298(string pPlay)
+        public static int GetRank(string pPlay)
         {
             string text = pPlay;
             int index = text.IndexOf('第');
@@ -169,15 +169,15 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 号码组合方式 </summary>
-        public static ConfigurationStatus.CombinaType smethod_373(string pPlay)
+        public static ConfigurationStatus.CombinaType GetCombinaType(string pPlay)
         {
-            if (smethod_257(pPlay))
+            if (IsSumPlay(pPlay))
                 return ConfigurationStatus.CombinaType.HZ;
             if (pPlay.Contains("组三"))
                 return ConfigurationStatus.CombinaType.Zu3;
             if (pPlay.Contains("混合组选"))
                 return ConfigurationStatus.CombinaType.ZuHH;
-            if (smethod_273(pPlay) || pPlay.Contains("不定位") || pPlay.StartsWith("任选"))
+            if (IsGroupPlay(pPlay) || pPlay.Contains("不定位") || pPlay.StartsWith("任选"))
                 return ConfigurationStatus.CombinaType.ZuX;
             return ConfigurationStatus.CombinaType.ZX;
         }
@@ -186,7 +186,7 @@ namespace IntelligentPlanning
         /// 某种组合方式的全部号码：pCount 个号码一注，pMin、pMax 为号码范围（-1 为当前彩种的号码）。
         /// 一位号码连写，两位号码用空格分开；和值返回 pCount 个号码的全部和值。
         /// </summary>
-        public static List<string> smethod_247(ConfigurationStatus.CombinaType pType, int pCount, int pMin, int pMax)
+        public static List<string> GetCombinaCodes(ConfigurationStatus.CombinaType pType, int pCount, int pMin, int pMax)
         {
             List<string> numbers = GetCodeNumbers(pMin, pMax);
             bool twoDigit = IsTwoDigitLottery();
@@ -197,7 +197,7 @@ namespace IntelligentPlanning
                 int count = Math.Max(1, pCount);
                 int min = twoDigit ? values.Take(count).Sum() : values[0] * count;
                 int max = twoDigit ? values.Skip(values.Count - count).Sum() : values[values.Count - 1] * count;
-                return smethod_75(min + "-" + max);
+                return ExpandRange(min + "-" + max);
             }
             if (pCount <= 1)
                 return numbers;
@@ -237,11 +237,11 @@ namespace IntelligentPlanning
         {
             if (pCodeList == null || pCodeList.Count == 0)
                 return 0;
-            int rank = smethod_298(pPlay);
-            if (smethod_258(pPlay))
+            int rank = GetRank(pPlay);
+            if (IsCompoundPlay(pPlay))
             {
                 List<List<string>> parts = pCodeList.Select(SplitCodeTokens).ToList();
-                if (pPlay.StartsWith("任选") || smethod_273(pPlay))
+                if (pPlay.StartsWith("任选") || IsGroupPlay(pPlay))
                     return Combination(parts.SelectMany(t => t).Distinct().Count(), rank);
                 if (pPlay.StartsWith("任"))
                 {
@@ -252,9 +252,9 @@ namespace IntelligentPlanning
                 return CountTuples(parts, 0, new List<string>(), IsTwoDigitLottery());
             }
             int count;
-            if (smethod_259(pPlay))
+            if (IsSinglePlay(pPlay))
                 count = pCodeList.Count(t => t != "" && t != "*");
-            else if (smethod_257(pPlay))
+            else if (IsSumPlay(pPlay))
                 count = pCodeList.Sum(t => CountSum(t, pPlay, rank));
             else
             {
@@ -321,37 +321,37 @@ namespace IntelligentPlanning
             if (IsTwoDigitLottery() || pRank < 2 || !(pPlay.Contains("直选和值") || pPlay.Contains("组选和值")))
                 return 1;
             ConfigurationStatus.CombinaType type = pPlay.Contains("直选和值") ? ConfigurationStatus.CombinaType.ZX : ConfigurationStatus.CombinaType.ZuHH;
-            return smethod_247(type, pRank, 0, 9).Count(t => t.Sum(c => c - '0') == sum);
+            return GetCombinaCodes(type, pRank, 0, 9).Count(t => t.Sum(c => c - '0') == sum);
         }
 
         /// <summary> 显示投注号码：复式按位置用逗号分开，其他用空格分开 </summary>
-        public static string smethod_276(List<string> pCodeList, string pPlay)
+        public static string GetBetsCodeText(List<string> pCodeList, string pPlay)
         {
             if (pCodeList == null)
                 return "";
-            return string.Join(smethod_258(pPlay) ? "," : " ", pCodeList);
+            return string.Join(IsCompoundPlay(pPlay) ? "," : " ", pCodeList);
         }
 
         /// <summary> 玩法类型下的全部玩法名称 </summary>
-        public static List<string> smethod_288(string pPlayType)
+        public static List<string> GetPlayNames(string pPlayType)
         {
             List<ConfigurationStatus.PlayBase> list;
-            if (!AppState.dictionary_14.TryGetValue(pPlayType, out list))
+            if (!AppState.PlayDic.TryGetValue(pPlayType, out list))
                 return new List<string>();
             return list.Select(t => t.PlayName).ToList();
         }
 
         /// <summary> 玩法信息，找不到返回 null </summary>
-        public static ConfigurationStatus.PlayBase smethod_289(string pPlayType, string pPlayName)
+        public static ConfigurationStatus.PlayBase GetPlayBase(string pPlayType, string pPlayName)
         {
             List<ConfigurationStatus.PlayBase> list;
-            if (pPlayType == null || !AppState.dictionary_14.TryGetValue(pPlayType, out list))
+            if (pPlayType == null || !AppState.PlayDic.TryGetValue(pPlayType, out list))
                 return null;
             return list.FirstOrDefault(t => t.PlayName == pPlayName);
         }
 
         /// <summary> 范围“3-19”展开为 3,4,...,19；单个数字为它自己 </summary>
-        public static List<string> smethod_75(string pRange)
+        public static List<string> ExpandRange(string pRange)
         {
             List<string> list = new List<string>();
             string[] array = pRange.Split('-');
@@ -366,7 +366,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 拆成单个字符 </summary>
-        public static List<string> smethod_105(string pText)
+        public static List<string> SplitChars(string pText)
         {
             return pText.Select(c => c.ToString()).ToList();
         }

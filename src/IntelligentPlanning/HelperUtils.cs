@@ -28,7 +28,7 @@ namespace IntelligentPlanning
 
         #region 注册表
         /// <summary> 保存控件值到注册表 </summary>
-        public static void smethod_0(List<Control> pControlList, string pRegPath)
+        public static void SaveControlValues(List<Control> pControlList, string pRegPath)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(pRegPath))
             {
@@ -40,7 +40,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 从注册表恢复控件值 </summary>
-        public static void smethod_1(List<Control> pControlList, string pRegPath)
+        public static void LoadControlValues(List<Control> pControlList, string pRegPath)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(pRegPath))
             {
@@ -52,15 +52,15 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 保存下拉框的值到注册表 </summary>
-        public static void smethod_2(List<Control> pControlList, string pRegPath)
+        public static void SaveComboValues(List<Control> pControlList, string pRegPath)
         {
-            smethod_0(pControlList, pRegPath);
+            SaveControlValues(pControlList, pRegPath);
         }
 
         /// <summary> 从注册表恢复下拉框的值 </summary>
-        public static void smethod_3(List<Control> pControlList, string pRegPath)
+        public static void LoadComboValues(List<Control> pControlList, string pRegPath)
         {
-            smethod_1(pControlList, pRegPath);
+            LoadControlValues(pControlList, pRegPath);
         }
 
         private static void SaveControlValue(RegistryKey pKey, Control pControl)
@@ -113,7 +113,7 @@ namespace IntelligentPlanning
             string value = obj.ToString();
             if (pControl is Form form)
             {
-                List<int> list = smethod_88(value, ",");
+                List<int> list = SplitInts(value, ",");
                 if (list.Count == 4)
                 {
                     form.Bounds = new Rectangle(list[0], list[1], list[2], list[3]);
@@ -153,7 +153,7 @@ namespace IntelligentPlanning
             }
             else if (pControl is ComboBox comboBox)
             {
-                smethod_385(comboBox, value);
+                SelectComboText(comboBox, value);
             }
             else if (pControl is TextBoxBase)
             {
@@ -162,15 +162,15 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 读取注册表布尔值 </summary>
-        public static bool smethod_8(string pRegPath, string pName, string pDefault)
+        public static bool ReadRegBool(string pRegPath, string pName, string pDefault)
         {
             bool result;
-            bool.TryParse(smethod_10(pRegPath, pName, pDefault), out result);
+            bool.TryParse(ReadRegValue(pRegPath, pName, pDefault), out result);
             return result;
         }
 
         /// <summary> 读取注册表值 </summary>
-        public static string smethod_10(string pRegPath, string pName, string pDefault)
+        public static string ReadRegValue(string pRegPath, string pName, string pDefault)
         {
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(pRegPath))
             {
@@ -180,7 +180,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 写入注册表值 </summary>
-        public static void smethod_13(string pRegPath, string pName, string pValue)
+        public static void WriteRegValue(string pRegPath, string pName, string pValue)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(pRegPath))
             {
@@ -189,9 +189,9 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 加载配置前把当前目录设为程序目录，相对路径的文件都放在程序旁边 </summary>
-        public static void smethod_116()
+        public static void UseAppDirectory()
         {
-            Directory.SetCurrentDirectory(smethod_58());
+            Directory.SetCurrentDirectory(GetAppDirectory());
         }
         #endregion
 
@@ -208,37 +208,37 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 按行读取文件 </summary>
-        public static List<string> smethod_41(string pFile)
+        public static List<string> ReadFileLines(string pFile)
         {
             return File.ReadAllLines(pFile, Encoding.UTF8).ToList();
         }
 
         /// <summary> 按行写入文件 </summary>
-        public static void smethod_47(string pFile, List<string> pLineList)
+        public static void WriteFileLines(string pFile, List<string> pLineList)
         {
             CreateFileFolder(pFile);
             File.WriteAllLines(pFile, pLineList, Encoding.UTF8);
         }
 
         /// <summary> 写入 key=value 配置文件 </summary>
-        public static void smethod_48(string pFile, Dictionary<string, string> pDic)
+        public static void WriteConfigFile(string pFile, Dictionary<string, string> pDic)
         {
             List<string> list = new List<string>();
             foreach (string key in pDic.Keys)
             {
                 list.Add(key + "=" + pDic[key]);
             }
-            smethod_47(pFile, list);
+            WriteFileLines(pFile, list);
         }
 
         /// <summary> 程序目录 </summary>
-        public static string smethod_58()
+        public static string GetAppDirectory()
         {
             return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
         }
 
         /// <summary> 创建文件夹 </summary>
-        public static void smethod_129(string pPath)
+        public static void CreateFolder(string pPath)
         {
             if (!Directory.Exists(pPath))
             {
@@ -247,13 +247,13 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 复制文件夹下的文件（已有的文件不覆盖） </summary>
-        public static void smethod_143(string pSourcePath, string pTargetPath)
+        public static void CopyFolderFiles(string pSourcePath, string pTargetPath)
         {
             if (!Directory.Exists(pSourcePath))
             {
                 return;
             }
-            smethod_129(pTargetPath);
+            CreateFolder(pTargetPath);
             foreach (string file in Directory.GetFiles(pSourcePath))
             {
                 string target = Path.Combine(pTargetPath, Path.GetFileName(file));
@@ -269,7 +269,7 @@ namespace IntelligentPlanning
             string folder = Path.GetDirectoryName(pFile);
             if (!string.IsNullOrEmpty(folder))
             {
-                smethod_129(folder);
+                CreateFolder(folder);
             }
         }
 
@@ -280,7 +280,7 @@ namespace IntelligentPlanning
             {
                 return false;
             }
-            FileStream fileStream = new FileStream(smethod_58() + "\\Instance.lock", FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream fileStream = new FileStream(GetAppDirectory() + "\\Instance.lock", FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
             try
             {
                 fileStream.Lock(0L, 1L);
@@ -297,10 +297,10 @@ namespace IntelligentPlanning
 
         #region 配置文本
         /// <summary> 解析 "k-v;k-v" </summary>
-        public static Dictionary<string, string> smethod_44(string pText, char pSplit)
+        public static Dictionary<string, string> ParseKeyValues(string pText, char pSplit)
         {
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            foreach (string item in smethod_86(pText, ";", -1))
+            foreach (string item in SplitText(pText, ";", -1))
             {
                 int index = item.IndexOf(pSplit);
                 if (index > 0)
@@ -312,7 +312,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 分割字符串（-1 表示全部），空字符串返回空列表 </summary>
-        public static List<string> smethod_86(string pText, string pSplit, int pLimit)
+        public static List<string> SplitText(string pText, string pSplit, int pLimit)
         {
             if (string.IsNullOrEmpty(pText))
             {
@@ -322,37 +322,37 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 分割成整数 </summary>
-        public static List<int> smethod_88(string pText, string pSplit)
+        public static List<int> SplitInts(string pText, string pSplit)
         {
-            return smethod_86(pText, pSplit, -1).Where(s => s.Trim() != "").Select(s => Convert.ToInt32(s.Trim())).ToList();
+            return SplitText(pText, pSplit, -1).Where(s => s.Trim() != "").Select(s => Convert.ToInt32(s.Trim())).ToList();
         }
 
         /// <summary> 分割成小数 </summary>
-        public static List<double> CoWiqOocMs(string pText, string pSplit)
+        public static List<double> SplitDoubles(string pText, string pSplit)
         {
-            return smethod_86(pText, pSplit, -1).Where(s => s.Trim() != "").Select(s => Convert.ToDouble(s.Trim(), CultureInfo.InvariantCulture)).ToList();
+            return SplitText(pText, pSplit, -1).Where(s => s.Trim() != "").Select(s => Convert.ToDouble(s.Trim(), CultureInfo.InvariantCulture)).ToList();
         }
 
         /// <summary> 用分隔符连接 </summary>
-        public static string smethod_95(List<string> pList, string pSplit)
+        public static string JoinList(List<string> pList, string pSplit)
         {
             return string.Join(pSplit, pList);
         }
 
         /// <summary> 用分隔符连接整数 </summary>
-        public static string smethod_99(List<int> pList, string pSplit)
+        public static string JoinInts(List<int> pList, string pSplit)
         {
             return string.Join(pSplit, pList);
         }
 
         /// <summary> 直接连接 </summary>
-        public static string rbriGeXpnX(List<string> pList)
+        public static string ConcatList(List<string> pList)
         {
             return string.Concat(pList);
         }
 
         /// <summary> 合并两个列表 </summary>
-        public static List<T> smethod_69<T>(List<T> pList1, List<T> pList2)
+        public static List<T> MergeLists<T>(List<T> pList1, List<T> pList2)
         {
             List<T> list = new List<T>(pList1);
             list.AddRange(pList2);
@@ -360,7 +360,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 键的快照 </summary>
-        public static List<string> smethod_187<T>(Dictionary<string, T> pDic)
+        public static List<string> GetKeys<T>(Dictionary<string, T> pDic)
         {
             return new List<string>(pDic.Keys);
         }
@@ -371,7 +371,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 方案名排序（数字按大小） </summary>
-        public static void smethod_329(List<string> pList)
+        public static void SortNames(List<string> pList)
         {
             pList.Sort(CompareName);
         }
@@ -402,25 +402,25 @@ namespace IntelligentPlanning
         #endregion
 
         #region 对话框
-        public static void smethod_54(string pText, MessageBoxIcon pIcon, string pCaption)
+        public static void ShowMessageBox(string pText, MessageBoxIcon pIcon, string pCaption)
         {
-            smethod_55(pText, true, pIcon, pCaption);
+            ShowMessage(pText, true, pIcon, pCaption);
         }
 
         /// <summary> 消息框 </summary>
-        public static void smethod_55(string pText, bool bool_0, MessageBoxIcon pIcon, string pCaption)
+        public static void ShowMessage(string pText, bool pUnused, MessageBoxIcon pIcon, string pCaption)
         {
             MessageBox.Show(pText, (pCaption == "") ? "提示" : pCaption, MessageBoxButtons.OK, pIcon);
         }
 
         /// <summary> 确认框 </summary>
-        public static bool smethod_56(string pText, bool bool_0, MessageBoxIcon pIcon, string pCaption)
+        public static bool ShowConfirm(string pText, bool pUnused, MessageBoxIcon pIcon, string pCaption)
         {
             return MessageBox.Show(pText, (pCaption == "") ? "提示" : pCaption, MessageBoxButtons.OKCancel, pIcon) == DialogResult.OK;
         }
 
         /// <summary> 输入框，取消时返回空 </summary>
-        public static string smethod_57(string pPrompt, string pDefault, string pCaption, bool pPassword, string string_0)
+        public static string ShowInput(string pPrompt, string pDefault, string pCaption, bool pPassword, string pUnused)
         {
             using (Form form = new Form())
             {
@@ -441,7 +441,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 选择文件夹 </summary>
-        public static bool smethod_112(ref string pPath, string pOwnerName, string pDescription)
+        public static bool SelectFolder(ref string pPath, string pOwnerName, string pDescription)
         {
             using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
             {
@@ -465,16 +465,16 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 打开进度窗口 </summary>
-        public static void smethod_51(Form pOwner, string pText, long pMaximum, int pDecimals)
+        public static void ShowProgress(Form pOwner, string pText, long pMaximum, int pDecimals)
         {
-            smethod_53();
+            CloseProgress();
             runProgress = new RunProgressForm(pText, pMaximum, pDecimals);
             runProgress.Show(pOwner);
             Application.DoEvents();
         }
 
         /// <summary> 进度前进一步，返回是否已取消 </summary>
-        public static bool smethod_52(ref bool pCancel)
+        public static bool StepProgress(ref bool pCancel)
         {
             if (runProgress == null || runProgress.IsDisposed || runProgress.Cancelled)
             {
@@ -490,7 +490,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 关闭进度窗口 </summary>
-        public static void smethod_53()
+        public static void CloseProgress()
         {
             if (runProgress != null)
             {
@@ -504,7 +504,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 处理完窗口关闭后的消息 </summary>
-        public static void smethod_167()
+        public static void DoEvents()
         {
             Application.DoEvents();
         }
@@ -525,9 +525,9 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 提示音 </summary>
-        public static void smethod_168(string pName)
+        public static void PlayHintSound(string pName)
         {
-            if (!AppState.bool_0)
+            if (!AppState.IsPlaySound)
             {
                 return;
             }
@@ -549,12 +549,12 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 数量提示文字 </summary>
-        public static string smethod_147(string pText, int pCount1, int pCount2, bool pAsk)
+        public static string GetSchemeCountText(string pText, int pSchemeCount, int pBTFNCount, bool pAsk)
         {
-            string text = pText + pCount1 + "个方案";
-            if (pCount2 > 0)
+            string text = pText + pSchemeCount + "个方案";
+            if (pBTFNCount > 0)
             {
-                text = text + "和" + pCount2 + "个倍投方案";
+                text = text + "和" + pBTFNCount + "个倍投方案";
             }
             return text + (pAsk ? "？" : "！");
         }
@@ -562,7 +562,7 @@ namespace IntelligentPlanning
 
         #region 控件
         /// <summary> 控件提示图标 </summary>
-        public static void smethod_142(ErrorProvider pProvider, Control pControl, string pHint)
+        public static void SetErrorHint(ErrorProvider pProvider, Control pControl, string pHint)
         {
             pProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
             pProvider.SetIconAlignment(pControl, ErrorIconAlignment.MiddleRight);
@@ -571,7 +571,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 按文字选中下拉项 </summary>
-        public static void smethod_385(ComboBox pComboBox, string pText)
+        public static void SelectComboText(ComboBox pComboBox, string pText)
         {
             for (int i = 0; i < pComboBox.Items.Count; i++)
             {
@@ -588,33 +588,33 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 填充下拉项，原来选中的文字还在时保持选中 </summary>
-        public static void smethod_386(ComboBox pComboBox, List<string> pList)
+        public static void FillCombo(ComboBox pComboBox, List<string> pList)
         {
             string text = pComboBox.Text;
             pComboBox.Items.Clear();
             pComboBox.Items.AddRange(pList.ToArray());
             if (text != "" && pList.Contains(text))
             {
-                smethod_385(pComboBox, text);
+                SelectComboText(pComboBox, text);
             }
         }
 
         /// <summary> 选中某列文字相同的行 </summary>
-        public static void smethod_387(DataGridView pGrid, string pText, int pColumn)
+        public static void SelectGridRowByText(DataGridView pGrid, string pText, int pColumn)
         {
             for (int i = 0; i < pGrid.RowCount; i++)
             {
                 object value = pGrid.Rows[i].Cells[pColumn].Value;
                 if (value != null && value.ToString() == pText)
                 {
-                    smethod_400(pGrid, i);
+                    SelectGridRow(pGrid, i);
                     return;
                 }
             }
         }
 
         /// <summary> 表格字体大小 </summary>
-        public static void smethod_395(DataGridView pGrid, int pSize)
+        public static void SetGridFontSize(DataGridView pGrid, int pSize)
         {
             Font font = new Font(pGrid.Font.FontFamily, pSize);
             pGrid.DefaultCellStyle.Font = font;
@@ -623,7 +623,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 设置虚拟表格行数并重绘，pTop 时滚动到第一行 </summary>
-        public static void smethod_397(DataGridView pGrid, int pCount, bool pTop = false)
+        public static void SetGridRowCount(DataGridView pGrid, int pCount, bool pTop = false)
         {
             if (pGrid.RowCount != pCount)
             {
@@ -637,7 +637,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 选中并显示某行 </summary>
-        public static void smethod_400(DataGridView pGrid, int pRow)
+        public static void SelectGridRow(DataGridView pGrid, int pRow)
         {
             if (pRow < 0 || pRow >= pGrid.RowCount)
             {
@@ -652,7 +652,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 按标题选中标签页 </summary>
-        public static void smethod_403(TabControl pTab, string pText)
+        public static void SelectTab(TabControl pTab, string pText)
         {
             foreach (TabPage tabPage in pTab.TabPages)
             {
@@ -665,17 +665,17 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 按钮样式的复选框 </summary>
-        public static void smethod_375(List<CheckBox> pList)
+        public static void ApplyCheckBoxStyles(List<CheckBox> pList)
         {
             foreach (CheckBox checkBox in pList)
             {
                 checkBox.Cursor = Cursors.Hand;
                 checkBox.FlatAppearance.CheckedBackColor = checkBox.FlatAppearance.MouseOverBackColor = checkBox.FlatAppearance.MouseDownBackColor = Color.Transparent;
-                checkBox.ForeColor = AppState.color_1;
+                checkBox.ForeColor = AppState.WhiteColor;
             }
         }
 
-        public static void smethod_382(List<Label> pList)
+        public static void ApplyLabelStyles(List<Label> pList)
         {
             foreach (Label label in pList)
             {
@@ -684,9 +684,9 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 单位和换号规则下拉框：配置去掉厘时删除“厘” </summary>
-        public static void smethod_413(ComboBox pUnit, ComboBox pMode)
+        public static void SetupUnitCombos(ComboBox pUnit, ComboBox pMode)
         {
-            if (AppState.scaccountData_0.Configuration.DeleteLiUnit)
+            if (AppState.AccountData.Configuration.DeleteLiUnit)
             {
                 pUnit.Items.Remove("厘");
             }
@@ -704,7 +704,7 @@ namespace IntelligentPlanning
 
         #region 期号和开奖
         /// <summary> 解析一行开奖数据 "期号\t号码\t时间"，错误行返回 null </summary>
-        public static ConfigurationStatus.OpenData smethod_320(string pLine, string pLotteryID, ref Dictionary<string, ConfigurationStatus.OpenData> pDic)
+        public static ConfigurationStatus.OpenData ParseOpenData(string pLine, string pLotteryID, ref Dictionary<string, ConfigurationStatus.OpenData> pDic)
         {
             string[] array = pLine.Trim().Split('\t');
             if (array.Length < 3)
@@ -746,7 +746,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 期号所在日（偏移 pDays 天）的第一期，期号不带日期时返回空 </summary>
-        public static string jpOqFxjNur(string pExpect, int pDays)
+        public static string GetFirstExpect(string pExpect, int pDays)
         {
             DateTime date;
             Match match = MatchExpect(pExpect, out date);
@@ -758,13 +758,13 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 下一期期号：末尾序号加一；带日期的期号早于今天时为今天第一期 </summary>
-        public static string smethod_285(string pExpect, string pLotteryID)
+        public static string GetNextExpect(string pExpect, string pLotteryID)
         {
             DateTime date;
             Match match = MatchExpect(pExpect, out date);
             if (match.Success && date < DateTime.Today)
             {
-                return jpOqFxjNur(DateTime.Today.ToString("yyyyMMdd") + match.Groups[2].Value + match.Groups[3].Value, 0);
+                return GetFirstExpect(DateTime.Today.ToString("yyyyMMdd") + match.Groups[2].Value + match.Groups[3].Value, 0);
             }
             match = Regex.Match(pExpect ?? "", @"^(.*?)(\d+)$");
             if (!match.Success)
@@ -790,14 +790,14 @@ namespace IntelligentPlanning
 
         #region 文本
         /// <summary> 是否数字 </summary>
-        public static bool smethod_182(string pText)
+        public static bool IsNumber(string pText)
         {
             double num;
             return double.TryParse(pText, NumberStyles.Float, CultureInfo.InvariantCulture, out num);
         }
 
         /// <summary> 检查倍数 </summary>
-        public static bool smethod_281(string pText, ref string pError)
+        public static bool CheckTimes(string pText, ref string pError)
         {
             double num;
             if (!double.TryParse(pText, NumberStyles.Float, CultureInfo.InvariantCulture, out num) || num <= 0.0)
@@ -809,27 +809,27 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 倍数 </summary>
-        public static double smethod_282(string pText)
+        public static double ToTimes(string pText)
         {
             return Convert.ToDouble(pText, CultureInfo.InvariantCulture);
         }
 
         /// <summary> 是否只含允许的字符 </summary>
-        public static bool smethod_107(string pText, string pAllowed)
+        public static bool ContainsOnly(string pText, string pAllowed)
         {
             return pText.All(c => pAllowed.IndexOf(c) >= 0);
         }
 
-        public static string smethod_162(XmlNode pNode, string pName, string pDefault)
+        public static string GetXmlAttribute(XmlNode pNode, string pName, string pDefault)
         {
             XmlAttribute xmlAttribute = pNode.Attributes?[pName];
             return (xmlAttribute == null) ? pDefault : xmlAttribute.Value;
         }
 
-        public static int smethod_164(XmlNode pNode, string pName, int pDefault)
+        public static int GetXmlAttributeInt(XmlNode pNode, string pName, int pDefault)
         {
             int result;
-            return int.TryParse(smethod_162(pNode, pName, ""), out result) ? result : pDefault;
+            return int.TryParse(GetXmlAttribute(pNode, pName, ""), out result) ? result : pDefault;
         }
 
         /// <summary> 取两个标记之间的文字，找不到返回空 </summary>
@@ -854,7 +854,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 还原 \uXXXX </summary>
-        public static string smethod_195(string pText)
+        public static string UnescapeUnicode(string pText)
         {
             return Regex.Replace(pText ?? "", @"\\u([0-9a-fA-F]{4})", m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
         }
@@ -875,7 +875,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 加盐哈希 </summary>
-        public static string smethod_201(string pText, string pSalt)
+        public static string ComputeSaltedHash(string pText, string pSalt)
         {
             return ComputeHash(pText + pSalt);
         }
@@ -934,25 +934,25 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 加密一行投注计划 </summary>
-        public static string smethod_208(string pText, string pKey)
+        public static string EncryptPlanLine(string pText, string pKey)
         {
             return Encrypt(pText, pKey);
         }
 
         /// <summary> 解密一行投注计划 </summary>
-        public static string smethod_209(string pText, string pKey)
+        public static string DecryptPlanLine(string pText, string pKey)
         {
             return Decrypt(pText, pKey);
         }
 
         /// <summary> 共享服务请求的 userList：空时为当前账号 </summary>
-        public static string smethod_220(string pUser)
+        public static string GetUserList(string pUser)
         {
-            return string.IsNullOrEmpty(pUser) ? AppState.scaccountData_0.ID : pUser;
+            return string.IsNullOrEmpty(pUser) ? AppState.AccountData.ID : pUser;
         }
 
         /// <summary> 共享服务的回复是否成功 </summary>
-        public static bool smethod_178(string pResponse)
+        public static bool IsShareSuccess(string pResponse)
         {
             return !string.IsNullOrEmpty(pResponse) && !pResponse.Contains("【错误】") && !string.Equals(pResponse.Trim(), bool.FalseString, StringComparison.OrdinalIgnoreCase);
         }
@@ -962,29 +962,29 @@ namespace IntelligentPlanning
         {
             pLineDic = new Dictionary<string, PTLine>();
             List<string> list = new List<string>();
-            PTLine pTLine = null;
+            PTLine ptLine = null;
             foreach (string str in (pText ?? "").Split('\n'))
             {
                 string line = str.Trim();
                 if (line == "")
                 {
-                    pTLine = null;
+                    ptLine = null;
                 }
-                else if (pTLine == null)
+                else if (ptLine == null)
                 {
                     int index = line.IndexOf(' ');
-                    pTLine = new PTLine();
-                    pTLine.ID = (index < 0) ? line : line.Substring(0, index);
-                    pTLine.Name = (index < 0) ? line : line.Substring(index + 1).Trim();
-                    if (!pLineDic.ContainsKey(pTLine.Name))
+                    ptLine = new PTLine();
+                    ptLine.ID = (index < 0) ? line : line.Substring(0, index);
+                    ptLine.Name = (index < 0) ? line : line.Substring(index + 1).Trim();
+                    if (!pLineDic.ContainsKey(ptLine.Name))
                     {
-                        list.Add(pTLine.Name);
+                        list.Add(ptLine.Name);
                     }
-                    pLineDic[pTLine.Name] = pTLine;
+                    pLineDic[ptLine.Name] = ptLine;
                 }
                 else
                 {
-                    pTLine.LineList.Add(line);
+                    ptLine.LineList.Add(line);
                 }
             }
             return list;

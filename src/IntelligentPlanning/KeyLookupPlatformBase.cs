@@ -24,16 +24,16 @@ namespace IntelligentPlanning
         /// <returns></returns>
         public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
         {
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 this.Prize = CgHelper.GetCgPrize(GetBetsLotteryID(pType));
                 return this.Prize;
             }
-            string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+            string key = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
             try
             {
                 string storedPrize;
-                if (AppState.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown
+                if (AppState.Config.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown
                     && PrizeStorage.TryGetValue(key, out storedPrize))
                 {
                     return storedPrize;
@@ -48,23 +48,23 @@ namespace IntelligentPlanning
                     AllAward all = JsonConvert.DeserializeObject<AllAward>(responseText);
                     {
                         int CategoryID = 0;
-                        if (AppState.configurationStatus_0.Lottery.Name.Contains("币安"))
+                        if (AppState.Config.Lottery.Name.Contains("币安"))
                         {
                             CategoryID = 85;
                         }
-                        else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+                        else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                         {
                             CategoryID = 1;
                         }
-                        else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+                        else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                         {
                             CategoryID = 2;
                         }
-                        else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+                        else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
                         {
                             CategoryID = 4;
                         }
-                        else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                        else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                         {
                             CategoryID = 5;
                         }
@@ -89,7 +89,7 @@ namespace IntelligentPlanning
                                     PrizeStorage.Add(key, Prize);
                                     return this.Prize;
                                 }
-                                if (AppInfo.GetMixPrizeMethodList(AppState.configurationStatus_0.Lottery.Group).Exists(t => playName.Contains(t)))
+                                if (AppInfo.GetMixPrizeMethodList(AppState.Config.Lottery.Group).Exists(t => playName.Contains(t)))
                                 {
                                     string p;
                                     if (GetMixPrize(pType, playName, betType.Awards, out p))
@@ -115,7 +115,7 @@ namespace IntelligentPlanning
         private bool GetMixPrize(ConfigurationStatus.LotteryType pType, string playName, Dictionary<string, NewGdAward> prize, out string mixPrize)
         {
             mixPrize = string.Empty;
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (playName.Contains("龙虎") && !playName.Contains("新"))
                 {
@@ -212,9 +212,9 @@ namespace IntelligentPlanning
         // 获取平台返回到的信息
         public override string ParseBetResponse(string pResponseText)
         {
-            if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (pResponseText.Contains("{") && AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
-                return pResponseText.GetMidString("\"message\":\"", "\"").Utf8String();
+                return pResponseText.GetMidString("\"message\":\"", "\"").UnescapeUnicode();
             }
             if (CheckReturn(pResponseText, false))
             {
@@ -236,7 +236,7 @@ namespace IntelligentPlanning
                 string postData = "";
                 HttpHelper.GetResponse(ref responseText, line, "POST", postData, refererLine);
                 string text = responseText;
-                AppState.scaccountData_0.BankBalance = Convert.ToDouble(text);
+                AppState.AccountData.BankBalance = Convert.ToDouble(text);
             }
             catch
             {
@@ -269,7 +269,7 @@ namespace IntelligentPlanning
             string d = "";
             string b = GetLine() + "/auth?url=%2F";
             string c = "";
-            HttpHelper.GetResponse6(ref c, b, "GET", string.Empty, d);
+            HttpHelper.GetPageResponse(ref c, b, "GET", string.Empty, d);
             HttpHelper.ConvertCookie(b, GetHostLine());
             return true;
         }
@@ -299,9 +299,9 @@ namespace IntelligentPlanning
                     HttpHelper.BetsTokenValue = string.Format("Bearer {0}", responseText.GetMidString("\"access_token\":\"", "\""));
                     this.ExpireTime = DateTime.Now.AddSeconds(2599);
                     this.RefreshToken = responseText.GetMidString("\"refresh_token\":\"", "\"");
-                    if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+                    if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
                     {
-                        string postDataCg = "gameCode=" + GetCgGameId(AppState.configurationStatus_0.Lottery.Type) + "&gameType=59";
+                        string postDataCg = "gameCode=" + GetCgGameId(AppState.Config.Lottery.Type) + "&gameType=59";
                         responseText = string.Empty;
                         HttpHelper.GetResponse(ref responseText, GetLine() + "/ExternalGame/CreateOrLogin", "POST", postDataCg, refererLine);
                         var cgResponse = JsonConvert.DeserializeObject<CgLoginResponse>(responseText);
@@ -371,7 +371,7 @@ namespace IntelligentPlanning
                     {
                         return false;
                     }
-                    string cookies = HttpHelper.GetHttpHelperCookieString(GetUrlLine(), null);
+                    string cookies = HttpHelper.GetCookieString(GetUrlLine(), null);
                     HttpHelper.SaveCookies(cookies, GetVRHostLine());
                     if (!ValidateVRLogin(pType, pVRData))
                     {
@@ -416,9 +416,9 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
         {
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
-                return CgHelper.Bet(GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type), this.Prize, planList, ref pHint);
+                return CgHelper.Bet(GetBetsLotteryID(AppState.Config.Lottery.Type), this.Prize, planList, ref pHint);
             }
             else
             {
@@ -437,13 +437,13 @@ namespace IntelligentPlanning
                         {
                             continue;
                         }
-                        var dic1 = plan.Dictionary_0;
+                        var dic1 = plan.PTNumberListDic;
                         foreach (string key1 in dic1.Keys)
                         {
                             var dic2 = dic1[key1];
                             foreach (string key2 in dic2.Keys)
                             {
-                                if (plan.method_0(key2, true))
+                                if (plan.SkipBets(key2, true))
                                 {
                                     continue;
                                 }
@@ -479,14 +479,14 @@ namespace IntelligentPlanning
                         Plays = plays
                     };
                     var betLine = JsonConvert.SerializeObject(betLineStr);
-                    HttpHelper.GetResponse1(ref responseText, betsLine, "POST", betLine, betsLine, AppState.LongTimeout, "UTF-8", true, "");
+                    HttpHelper.GetJsonResponse(ref responseText, betsLine, "POST", betLine, betsLine, AppState.LongTimeout, "UTF-8", true, "");
                     bool result = CheckReturn(responseText, true);
                     pHint = GetReturn(responseText);
                     if (!result)
                     {
                         if (CheckBreakConnect(responseText))
                         {
-                            AppState.ptbase_0.NeedsRelogin = true;
+                            AppState.CurrentPT.NeedsRelogin = true;
                         }
                     }
                     return result;
@@ -494,7 +494,7 @@ namespace IntelligentPlanning
                 catch (Exception ex)
                 {
                     WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(plays) + " " + ex.StackTrace);
-                    ErrorLogger.smethod_6(ex.ToString(), "");
+                    ErrorLogger.LogError(ex.ToString(), "");
                     return false;
                 }
             }
@@ -503,7 +503,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string numberString = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (playName.Contains("组选24") || playName.Contains("组选120"))
                 {
@@ -533,19 +533,19 @@ namespace IntelligentPlanning
 
                 else if (!playName.Contains("定位胆"))
                 {
-                    if (playName.IsSingleEntryPlay())
+                    if (playName.IsDragonTigerPlay())
                     {
                         numberString = string.Join(",", pNumberList.ToArray());
                     }
-                    else if (playName.IsSingleNumberPlay())
+                    else if (playName.IsConcatCodePlay())
                     {
                         numberString = pNumberList.ConcatNumbers();
                     }
-                    else if (playName.IsNoPositionPlay())
+                    else if (playName.IsListedCodePlay())
                     {
                         numberString = string.Join(",", pNumberList.ToArray());
                     }
-                    else if (playName.IsDirectPlay())
+                    else if (playName.IsGroupPlay())
                     {
                         if (playName.Contains("复式"))
                         {
@@ -564,7 +564,7 @@ namespace IntelligentPlanning
                 else
                 {
                     //定位胆
-                    int bitIndex = AppState.dictionary_1[playName[3].ToString()];
+                    int bitIndex = AppState.PositionIndexMap[playName[3].ToString()];
                     List<string> tempList = new List<string>();
                     for (int i = 0; i < 5; i++)
                     {
@@ -579,7 +579,7 @@ namespace IntelligentPlanning
                     numberString = numberString.Replace("*", "");
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (playName.IsSinglePlay())
                 {
@@ -590,7 +590,7 @@ namespace IntelligentPlanning
                     numberString = string.Join(" ", pNumberList.ToArray());
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 if (playName.IsSinglePlay())
                 {
@@ -601,7 +601,7 @@ namespace IntelligentPlanning
                     numberString = string.Join(",", pNumberList.ToArray());
                     numberString = numberString.Replace("*", "");
                 }
-                else if (playName.IsSpecialNumberPlay())
+                else if (playName.IsSumPlay())
                 {
                     numberString = string.Join(",", pNumberList.ToArray());
                 }
@@ -618,7 +618,7 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        bitIndex = playName.GetPrizeIndex() - 1;
+                        bitIndex = playName.GetRank() - 1;
                     }
                     List<string> tempList = new List<string>();
                     int length = playName == "猜冠军猜冠军" ? 1 : 10;
@@ -647,14 +647,14 @@ namespace IntelligentPlanning
                 {
                     tempList.Add(pRXWZ[i] + 1);
                 }
-                rxwzString = tempList.继续去掉(",");
+                rxwzString = tempList.JoinInts(",");
             }
             return rxwzString;
         }
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string ruleIDString = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -939,7 +939,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -981,7 +981,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -1023,7 +1023,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
                 ruleIDString = "1";
             }
@@ -1032,7 +1032,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string lotteryIDString = string.Empty;
-            if (AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryIDString))
+            if (AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryIDString))
             {
                 return lotteryIDString;
             }

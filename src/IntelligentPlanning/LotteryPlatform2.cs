@@ -42,13 +42,13 @@ namespace IntelligentPlanning
                     {
                         continue;
                     }
-                    var infor = plan.Dictionary_0;
+                    var infor = plan.PTNumberListDic;
                     foreach (var key1 in infor.Keys)
                     {
                         var numberDic = infor[key1];
                         foreach (var key2 in numberDic.Keys)
                         {
-                            if (plan.method_0(key2, true))
+                            if (plan.SkipBets(key2, true))
                             {
                                 continue;
                             }
@@ -108,7 +108,7 @@ namespace IntelligentPlanning
                     is_share = false,
                     share_rate = 0
                 };
-                HttpHelper.GetResponse1(ref strJson, url, "POST", JsonConvert.SerializeObject(postData), url, AppState.int_7, "UTF-8", true, "", true);
+                HttpHelper.GetJsonResponse(ref strJson, url, "POST", JsonConvert.SerializeObject(postData), url, AppState.BetsTimeout, "UTF-8", true, "", true);
                 result = CheckReturn(strJson, true);
                 if (!result)
                 {
@@ -124,7 +124,7 @@ namespace IntelligentPlanning
             catch (Exception exception1)
             {
                 WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(projects) + " " + exception1.StackTrace);
-                ErrorLogger.smethod_6(exception1.ToString(), "");
+                ErrorLogger.LogError(exception1.ToString(), "");
                 pHint = exception1.Message;
             }
             return result;
@@ -153,7 +153,7 @@ namespace IntelligentPlanning
                 var out1 = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3BalanceData>>(balanceResp);
                 if (out1.status == 0)
                 {
-                    AppState.scaccountData_0.BankBalance = Convert.ToDouble(out1.data.balance);
+                    AppState.AccountData.BankBalance = Convert.ToDouble(out1.data.balance);
                 }
 
             }
@@ -169,7 +169,7 @@ namespace IntelligentPlanning
         }
 
         public override string GetPrize(LotteryType pType, string playName) {
-            string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+            string key = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
             try
             {
                 string val = null;
@@ -227,7 +227,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(LotteryType pType)
         {
             string tmpStr3;
-            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out tmpStr3);
+            AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out tmpStr3);
             return tmpStr3;
         }
 
@@ -256,7 +256,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             var numberList = "";
-            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == LotteryGroup.SSC)
             {
                 if (playName.Contains("大小单双"))
                 {
@@ -299,7 +299,7 @@ namespace IntelligentPlanning
         {
             var betLink = "";
 
-            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -745,16 +745,16 @@ namespace IntelligentPlanning
                 var postData = new { name = pID, password = pW, banknumber = bankName,emailcode=code};
                 string referer = GetLoginLine();
                 string text = JsonConvert.SerializeObject(postData);
-                HttpStatusCode responseStatus = HttpHelper.GetResponse1(ref url, referer, "POST", text, referer, 10000, "UTF-8", true, "", false);
+                HttpStatusCode responseStatus = HttpHelper.GetJsonResponse(ref url, referer, "POST", text, referer, 10000, "UTF-8", true, "", false);
                 var resp = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3LoginData>>(url);
                 if (resp.status == 3)
                 {
-                    code = HelperUtils.smethod_57(resp.msg, "", "", false, "");
+                    code = HelperUtils.ShowInput(resp.msg, "", "", false, "");
                     return InputWeb(pID, pW, bankName, code, ref pHint);
                 }
                 else if (resp.status > 0 && resp.msg.Contains("异地登录，请输入银行卡姓名"))
                 {
-                    bankName = HelperUtils.smethod_57(resp.msg, "", "", false, "");
+                    bankName = HelperUtils.ShowInput(resp.msg, "", "", false, "");
                     return InputWeb(pID, pW, bankName, code, ref pHint);
                 }
                 else if (resp.status == 0)

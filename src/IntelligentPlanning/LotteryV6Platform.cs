@@ -60,15 +60,15 @@ namespace IntelligentPlanning
         public override string GetIndexCode(LotteryType pType)
         {
             var indexCode = $"lottery_log";
-            if (AppState.configurationStatus_0.Lottery.Name.Contains("以太坊极速彩") || AppState.configurationStatus_0.Lottery.Name.Contains("以太极速赛车"))
+            if (AppState.Config.Lottery.Name.Contains("以太坊极速彩") || AppState.Config.Lottery.Name.Contains("以太极速赛车"))
             {
                 indexCode = $"eth_block_log";
             }
-            else if (AppState.configurationStatus_0.Lottery.Name.Contains("以太"))
+            else if (AppState.Config.Lottery.Name.Contains("以太"))
             {
                 indexCode = $"eth_lottery_log";
             }
-            else if (AppState.configurationStatus_0.Lottery.Name.Contains("币安"))
+            else if (AppState.Config.Lottery.Name.Contains("币安"))
             {
                 indexCode = $"bsc_lottery_log";
             }
@@ -101,8 +101,8 @@ namespace IntelligentPlanning
                     break;
                 default:
                 {
-                    var openInterval = AppState.configurationStatus_0.Lottery.OpenInterval;
-                    if (AppState.configurationStatus_0.Lottery.Name.Contains("波场"))
+                    var openInterval = AppState.Config.Lottery.OpenInterval;
+                    if (AppState.Config.Lottery.Name.Contains("波场"))
                     {
                         if (openInterval == 0.5)
                         {
@@ -121,8 +121,8 @@ namespace IntelligentPlanning
                             indexCode += $"503";
                         }
                     }
-                    else if (AppState.configurationStatus_0.Lottery.Name.Contains("以太") ||
-                             AppState.configurationStatus_0.Lottery.Name.Contains("币安"))
+                    else if (AppState.Config.Lottery.Name.Contains("以太") ||
+                             AppState.Config.Lottery.Name.Contains("币安"))
                     {
                         if (openInterval == 3)
                         {
@@ -160,7 +160,7 @@ namespace IntelligentPlanning
                     var uri = new Uri(GetLine());
                     var domain = uri.Host;
                     var urlEncrypt = GetLine() + $"/api/sites/info/{uri.Host}";
-                    var httCheckCode = HttpHelper.GetResponse1(ref rsg, urlEncrypt, "GET", "",
+                    var httCheckCode = HttpHelper.GetJsonResponse(ref rsg, urlEncrypt, "GET", "",
                         GetLine(), 10 * 1000, "UTF-8", true, "", false);
                     var header = JsonConvert.DeserializeObject<V6CheckResult>(rsg);
                     if (!string.IsNullOrEmpty(header.x_data))
@@ -175,7 +175,7 @@ namespace IntelligentPlanning
                 var urlCheckCode = "";
                 var url = GetLoginLine();
                 var completeHar =
-                    HttpHelper.GetResponse1(ref rsg, url, "POST", V6Helper.EncodeData(input.ToJson()),
+                    HttpHelper.GetJsonResponse(ref rsg, url, "POST", V6Helper.EncodeData(input.ToJson()),
                         urlCheckCode, 10 * 1000, "UTF-8", true, "", false);
 
                 V6LoginResult result;
@@ -193,7 +193,7 @@ namespace IntelligentPlanning
                 var verify = "";
                 if (result.code == "40045")
                 {
-                    verify = HelperUtils.smethod_57("请输入谷歌验证码", "", "", false, "");
+                    verify = HelperUtils.ShowInput("请输入谷歌验证码", "", "", false, "");
 
                     var info = new V6LoginInput
                     {
@@ -202,7 +202,7 @@ namespace IntelligentPlanning
                         password = pW
                     };
                     completeHar =
-                        HttpHelper.GetResponse1(ref rsg, url, "POST", V6Helper.EncodeData(info.ToJson()),
+                        HttpHelper.GetJsonResponse(ref rsg, url, "POST", V6Helper.EncodeData(info.ToJson()),
                             urlCheckCode, 10 * 1000, "UTF-8", true, "", false);
                 }
 
@@ -262,7 +262,7 @@ namespace IntelligentPlanning
             var urlCheckCode = "";
             var rsg = "";
             var completeHar =
-                HttpHelper.GetResponse1(ref rsg, url, "POST", V6Helper.EncodeData(input.ToJson()),
+                HttpHelper.GetJsonResponse(ref rsg, url, "POST", V6Helper.EncodeData(input.ToJson()),
                     urlCheckCode, 10 * 1000, "UTF-8", true, "", false);
 
             var result = new V6LoginResult();
@@ -301,7 +301,7 @@ namespace IntelligentPlanning
                 string MemData = "";
                 var text = GetAccountsMemLine(pType);
                 var indexLine = GetIndexLine();
-                var completeHar = HttpHelper.GetResponse1(ref MemData, text, "GET", string.Empty, indexLine, 10 * 1000, "UTF-8", true, "", false);
+                var completeHar = HttpHelper.GetJsonResponse(ref MemData, text, "GET", string.Empty, indexLine, 10 * 1000, "UTF-8", true, "", false);
                 var result = V6Helper.DecodeResult<V6MemberInfo>(MemData);
                 decimal balance = default;
                 switch (AppStatus.BalanceType)
@@ -317,7 +317,7 @@ namespace IntelligentPlanning
                         break;
                 }
 
-                AppState.scaccountData_0.BankBalance = (double)balance;
+                AppState.AccountData.BankBalance = (double)balance;
             }
             catch
             {
@@ -328,7 +328,7 @@ namespace IntelligentPlanning
         {
             try
             {
-                var key = $"{AppState.scaccountData_0.PTID}_{pType}_{playName}";
+                var key = $"{AppState.AccountData.PTID}_{pType}_{playName}";
                 if (PrizeStorage.TryGetValue(key, out var prize))
                 {
                     return prize;
@@ -336,7 +336,7 @@ namespace IntelligentPlanning
 
                 string rsg = string.Empty;
                 var url = GetLine() + "/api/games/new_lott?limit=299&page=1";
-                var completeHar = HttpHelper.GetResponse1(ref rsg, url, "GET", string.Empty, GetIndexLine(),
+                var completeHar = HttpHelper.GetJsonResponse(ref rsg, url, "GET", string.Empty, GetIndexLine(),
                     10 * 1000, "UTF-8", true, "", false);
 
                 var lotteryResult = V6Helper.DecodeResult<V6NewLottery>(rsg);
@@ -348,13 +348,13 @@ namespace IntelligentPlanning
                 var lottery = lotteryResult.data.FirstOrDefault(t => t.id.Equals(lotteryName));
 
                 url = GetLine() + "/api/agents/i/real/rate";
-                completeHar = HttpHelper.GetResponse1(ref rsg, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
+                completeHar = HttpHelper.GetJsonResponse(ref rsg, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
                     "UTF-8", true, "", false);
                 var rateResult = V6Helper.DecodeResult<V6RateResult>(rsg);
                 Prize = ((new decimal(2000) * (new decimal(98, 0, 0, false, 2) - lottery.pump_rate))  - (1960 - rateResult.data.lott_odds)).ToString();
 
                 url = GetLine() + "/api/games/rules";
-                completeHar = HttpHelper.GetResponse1(ref rsg, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
+                completeHar = HttpHelper.GetJsonResponse(ref rsg, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
                     "UTF-8", true, "", false);
                 var roomResult = V6Helper.DecodeResult<V6Rules>(rsg);
 
@@ -424,7 +424,7 @@ namespace IntelligentPlanning
         private string GetMixPrize(LotteryType pType, string playName, string prize)
         {
             var s = string.Empty;
-            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC && playName.Contains("龙虎") &&
+            if (AppState.Config.Lottery.Group == LotteryGroup.SSC && playName.Contains("龙虎") &&
                 !playName.Contains("新"))
             {
                 var array = prize.Split(':');
@@ -478,13 +478,13 @@ namespace IntelligentPlanning
                     {
                         lotteryId = GetBetsLotteryID(p.Type);
 
-                        var pTNumberListDic = p.Dictionary_0;
+                        var pTNumberListDic = p.PTNumberListDic;
                         foreach (var pGID in pTNumberListDic.Keys)
                         {
                             var dictionary = pTNumberListDic[pGID];
                             foreach (var dGID in dictionary.Keys)
                             {
-                                if (!p.method_0(dGID, true))
+                                if (!p.SkipBets(dGID, true))
                                 {
                                     var gameId = this.GetPlayMethodID(p.Type, p.Play);
                                     var numberList = p.GetPTNumberList(dictionary[dGID]);
@@ -496,7 +496,7 @@ namespace IntelligentPlanning
                                     var costMoney = openBettingRatio * (decimal)numberCount2 * unitMoney;
                                     var soloCount = 0;
                                     
-                                    var key = $"{AppState.scaccountData_0.PTID}_{p.Type}_{p.Play}";
+                                    var key = $"{AppState.AccountData.PTID}_{p.Type}_{p.Play}";
                                     SoloDic.TryGetValue(key, out soloCount);
                                     var isSolo = false;
                                     if (soloCount > 0)
@@ -506,7 +506,7 @@ namespace IntelligentPlanning
                                     }
 
                                     var content = GetNumberList1(numberList, p.Play);
-                                    if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC &&
+                                    if (AppState.Config.Lottery.Group == LotteryGroup.SSC &&
                                         p.Play.Contains("任") && !p.Play.Contains("直选复式"))
                                     {
                                         content = GetRXWZString(p.RXWZ) + "|" + content;
@@ -563,8 +563,8 @@ namespace IntelligentPlanning
                 };
                 var unsed = "";
                 completeHar =
-                    HttpHelper.GetResponse1(ref unsed, betsLine, "POST", V6Helper.EncodeData(betInput.ToJson()),
-                        betsLine, AppState.int_7, "UTF-8", true, "", true);
+                    HttpHelper.GetJsonResponse(ref unsed, betsLine, "POST", V6Helper.EncodeData(betInput.ToJson()),
+                        betsLine, AppState.BetsTimeout, "UTF-8", true, "", true);
                 V6BetResult result = null;
                 try
                 {
@@ -576,7 +576,7 @@ namespace IntelligentPlanning
 
                 if (completeHar == HttpStatusCode.Unauthorized)
                 {
-                    AgainLoginMain(AppState.configurationStatus_0.Lottery.Type, unsed, 10, false);
+                    AgainLoginMain(AppState.Config.Lottery.Type, unsed, 10, false);
                     return false;
                 }
 
@@ -586,7 +586,7 @@ namespace IntelligentPlanning
                     if (result != null)
                         message = result.message;
                     pHint = message;
-                    WebLogAgent.Error("投注报错: " + AppState.ptbase_0.Expect + " " + unsed);
+                    WebLogAgent.Error("投注报错: " + AppState.CurrentPT.Expect + " " + unsed);
                     return false;
                 }
 
@@ -600,7 +600,7 @@ namespace IntelligentPlanning
             }
             catch (Exception e)
             {
-                ErrorLogger.smethod_6(e.ToString(), "");
+                ErrorLogger.LogError(e.ToString(), "");
                 WebLogAgent.Error("投注报错: " + e.Message + " " + e.StackTrace);
                 pHint = e.Message;
                 return false;
@@ -610,9 +610,9 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             var value = "";
-            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == LotteryGroup.SSC)
             {
-                if (HelperUtils.smethod_258(playName))
+                if (HelperUtils.IsCompoundPlay(playName))
                 {
                     var list = new List<string>();
                     for (var i = 0; i < pNumberList.Count; i++)
@@ -622,7 +622,7 @@ namespace IntelligentPlanning
                         list.Add(number);
                     }
 
-                    value = HelperUtils.smethod_95(list, ",");
+                    value = HelperUtils.JoinList(list, ",");
                     value = value.Replace("*", "");
                 }
                 else if (playName.Contains("定位胆"))
@@ -653,26 +653,26 @@ namespace IntelligentPlanning
                     value = string.Join(",", pNumberList.ToArray());
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == LotteryGroup.GP11X5)
             {
-                if (HelperUtils.smethod_259(playName))
+                if (HelperUtils.IsSinglePlay(playName))
                 {
                     var c = pNumberList.Select(t => t.Replace(" ", ""));
                     value = string.Join(",", c.ToArray());
                 }
-                else if (HelperUtils.smethod_258(playName))
+                else if (HelperUtils.IsCompoundPlay(playName))
                 {
                     value = string.Join(",", pNumberList.ToArray());
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == LotteryGroup.GPPK10)
             {
-                if (HelperUtils.smethod_259(playName))
+                if (HelperUtils.IsSinglePlay(playName))
                 {
                     var c = pNumberList.Select(t => t.Replace(" ", ""));
                     value = string.Join(",", c.ToArray());
                 }
-                else if (HelperUtils.smethod_258(playName))
+                else if (HelperUtils.IsCompoundPlay(playName))
                 {
                     var c = pNumberList.Select(t => t.Replace(" ", ""));
                     value = string.Join(",", c.ToArray());
@@ -683,7 +683,7 @@ namespace IntelligentPlanning
                     value = string.Join(",", c.ToArray());
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP3D)
+            else if (AppState.Config.Lottery.Group == LotteryGroup.GP3D)
             {
                 value = string.Join(",", pNumberList.ToArray());
             }
@@ -694,7 +694,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             var text = "";
-            if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -984,7 +984,7 @@ namespace IntelligentPlanning
                     text = "13";
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -1029,7 +1029,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -1064,7 +1064,7 @@ namespace IntelligentPlanning
                     text = "201";
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == LotteryGroup.GP3D)
+            else if (AppState.Config.Lottery.Group == LotteryGroup.GP3D)
             {
                 switch (playName)
                 {
@@ -1094,7 +1094,7 @@ namespace IntelligentPlanning
 
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
-            var lotteryName = AppState.configurationStatus_0.Lottery.Name;
+            var lotteryName = AppState.Config.Lottery.Name;
 
             if (!LotteryNameMapping.TryGetValue(lotteryName, out var s))
             {
@@ -1104,7 +1104,7 @@ namespace IntelligentPlanning
             else if (V6LotteryMapping != null && V6LotteryMapping.TryGetValue(s, out var mappedId))
                 return mappedId;
 
-            AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out var text);
+            AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out var text);
             return text;
         }
     }

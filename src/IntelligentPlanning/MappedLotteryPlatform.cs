@@ -17,7 +17,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string LotteryID;
-            if (AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out LotteryID)) return LotteryID;
+            if (AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out LotteryID)) return LotteryID;
             // Built-in IDs for this platform, used only when no configured mapping exists.
             // SecondMappedLotteryPlatform repeats this table, so an edit here does not reach that
             // class.

@@ -79,7 +79,7 @@ namespace IntelligentPlanning
             {
                 type = typeof(PTBase);
             }
-            PTBase pt = AppState.ptbase_0;
+            PTBase pt = AppState.CurrentPT;
             if (pt == null || pt.GetType() != type || pt.PTName != pLine.Name)
             {
                 pt = (PTBase)Activator.CreateInstance(type);
@@ -153,7 +153,7 @@ namespace IntelligentPlanning
 
         public static List<string> GetSkipUrlList(List<string> pLineList, PTBase pPT)
         {
-            List<string> skipList = AppState.scaccountData_0.Configuration.SkipUrlList ?? new List<string>();
+            List<string> skipList = AppState.AccountData.Configuration.SkipUrlList ?? new List<string>();
             return pLineList.Where((string line) => !skipList.Exists((string skip) => skip != "" && line.Contains(skip))).ToList();
         }
 
@@ -269,15 +269,15 @@ namespace IntelligentPlanning
                     return false;
                 }
                 PTLoginStatus = true;
-                ConfigurationStatus.LotteryType type = AppState.configurationStatus_0.Lottery.Type;
+                ConfigurationStatus.LotteryType type = AppState.Config.Lottery.Type;
                 GetSite(type, "");
-                GetAccountsMem(type, AppState.scaccountData_0);
+                GetAccountsMem(type, AppState.AccountData);
                 VRWebLoginMain(type);
                 return true;
             }
             catch (Exception ex)
             {
-                ErrorLogger.smethod_6(ex.ToString(), "");
+                ErrorLogger.LogError(ex.ToString(), "");
                 pHint = "系统异常(exception)";
                 return false;
             }
@@ -388,7 +388,7 @@ namespace IntelligentPlanning
         public virtual string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string result;
-            if (!AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result))
+            if (!AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result))
             {
                 result = "";
             }
@@ -481,7 +481,7 @@ namespace IntelligentPlanning
             {
                 return "";
             }
-            ConfigurationStatus.LotteryGroup group = AppState.configurationStatus_0.Lottery.Group;
+            ConfigurationStatus.LotteryGroup group = AppState.Config.Lottery.Group;
             List<decimal> rateList = GetPrizeRateList(group, playName);
             if (rateList == null || rateList.Count == 0)
             {

@@ -67,16 +67,16 @@ namespace IntelligentPlanning
 
 		public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
 		{
-			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				this.Prize = CgHelper.GetCgPrize(this.GetBetsLotteryID(pType));
 				return this.Prize;
 			}
-			string text = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+			string text = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
 			bool prizeRead = false;
 			try
 			{
-				if (AppState.configurationStatus_0.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
+				if (AppState.Config.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
 				{
 					string prizeStorage;
 					if (this.PrizeStorage.TryGetValue(text, out prizeStorage))
@@ -99,13 +99,13 @@ namespace IntelligentPlanning
 					this.Rebate = HelperUtils.GetBetween(b, "\"UserReturnPoint\":", ",", 0);
 					double num = Convert.ToDouble(this.Rebate);
 					string text3 = "1800";
-					if (AppState.scaccountData_0.Configuration.BasePrize != "")
+					if (AppState.AccountData.Configuration.BasePrize != "")
 					{
-						text3 = AppState.scaccountData_0.Configuration.BasePrize;
+						text3 = AppState.AccountData.Configuration.BasePrize;
 					}
-					if (AppState.scaccountData_0.Configuration.MaxRebateDic.ContainsKey(AppState.ptbase_0.PTID))
+					if (AppState.AccountData.Configuration.MaxRebateDic.ContainsKey(AppState.CurrentPT.PTID))
 					{
-						text3 = AppState.scaccountData_0.Configuration.MaxRebateDic[AppState.ptbase_0.PTID];
+						text3 = AppState.AccountData.Configuration.MaxRebateDic[AppState.CurrentPT.PTID];
 					}
 					string betsLotteryID = this.GetBetsLotteryID(pType);
 					string betsLine = string.Format("{0}/api/Bet/GameInfo/{1}", this.GetLine(), betsLotteryID);
@@ -165,7 +165,7 @@ namespace IntelligentPlanning
 		private bool GetMixPrize(ConfigurationStatus.LotteryType pType, string playName, string prize, out string mixPrize)
 		{
 			mixPrize = string.Empty;
-			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
 			{
 				if (playName.Contains("龙虎") && !playName.Contains("新"))
 				{
@@ -191,7 +191,7 @@ namespace IntelligentPlanning
 			string betsLine = this.GetQuitPTLine();
 			string lotteryLine = this.GetIndexLine();
 			string text = "";
-			HttpHelper.GetResponse6(ref text, betsLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref text, betsLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true);
 		}
 
 		public override bool CheckReturn(string pResponseText, bool pIsChange)
@@ -211,9 +211,9 @@ namespace IntelligentPlanning
 
 		public override string ParseBetResponse(string pResponseText)
 		{
-			if (pResponseText.Contains("{") && AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			if (pResponseText.Contains("{") && AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
-				return HelperUtils.smethod_195(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
+				return HelperUtils.UnescapeUnicode(HelperUtils.GetBetween(pResponseText, "\"message\":\"", "\"", 0));
 			}
 			string text = "";
 			if (this.CheckReturn(pResponseText, false))
@@ -246,7 +246,7 @@ namespace IntelligentPlanning
 				string pBodyData = "";
 				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", pBodyData, lotteryLine, 10000, "UTF-8", true, false, "");
 				string value = s;
-				AppState.scaccountData_0.BankBalance = Convert.ToDouble(value);
+				AppState.AccountData.BankBalance = Convert.ToDouble(value);
 			}
 			catch
 			{
@@ -272,7 +272,7 @@ namespace IntelligentPlanning
 			string referer = "";
 			string betsLine = this.GetLine() + "/auth?url=%2F";
 			string pResponseResult = "";
-			HttpHelper.GetResponse6(ref pResponseResult, betsLine, "GET", string.Empty, referer, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref pResponseResult, betsLine, "GET", string.Empty, referer, 10000, "UTF-8", true);
 			HttpHelper.ConvertCookie(betsLine, this.GetHostLine());
 			return true;
 		}
@@ -298,7 +298,7 @@ namespace IntelligentPlanning
 				stringBuilder.Append("\"AuthCode\":\"" + text3 + "\"");
 				stringBuilder.Append("}");
 				string pBodyData = stringBuilder.ToString();
-				HttpHelper.GetResponse1(ref responseResult, text, "POST", pBodyData, lotteryLine, 10000, "UTF-8", true, pID, false);
+				HttpHelper.GetJsonResponse(ref responseResult, text, "POST", pBodyData, lotteryLine, 10000, "UTF-8", true, pID, false);
 				flag = responseResult.Contains("\"Result\":0");
 				if (!flag)
 				{
@@ -312,15 +312,15 @@ namespace IntelligentPlanning
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
 					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(responseResult, "\"access_token\":\"", "\"", 0));
-					if (AppState.configurationStatus_0.Lottery.Name.Contains("涨跌"))
+					if (AppState.Config.Lottery.Name.Contains("涨跌"))
 					{
 						responseResult = string.Empty;
 						DdCgLoginRequest ddCgLoginRequest = new DdCgLoginRequest
 						{
-							gameCode = QIYI.GetCgGameId(AppState.configurationStatus_0.Lottery.Type),
+							gameCode = QIYI.GetCgGameId(AppState.Config.Lottery.Type),
 							gameType = "68"
 						};
-						HttpHelper.GetResponse1(ref responseResult, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", JsonConvert.SerializeObject(ddCgLoginRequest), this.GetLine(), 10000, "UTF-8", true, "", false);
+						HttpHelper.GetJsonResponse(ref responseResult, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", JsonConvert.SerializeObject(ddCgLoginRequest), this.GetLine(), 10000, "UTF-8", true, "", false);
 						DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(responseResult);
 						if (ddCgLoginResponse?.Success == true)
 						{
@@ -353,7 +353,7 @@ namespace IntelligentPlanning
 			{
 				string text = this.GetLine() + "/api/Token/Refresh";
 				string responseResult = string.Empty;
-				HttpHelper.GetResponse1(ref responseResult, text, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref responseResult, text, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "", false);
 				if (responseResult.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
@@ -375,7 +375,7 @@ namespace IntelligentPlanning
 				{
 					return false;
 				}
-				string cookies = HttpHelper.GetHttpHelperCookieString(this.GetUrlLine(), null);
+				string cookies = HttpHelper.GetCookieString(this.GetUrlLine(), null);
 				HttpHelper.SaveCookies(cookies, this.GetVRHostLine());
 				if (!this.VerifyVRLogin(pType, vrData))
 				{
@@ -391,7 +391,7 @@ namespace IntelligentPlanning
 			string indexLine = this.GetIndexLine();
 			string text = this.GetLine() + "/Home/VR?id=" + this.GetBetsLotteryID(pType);
 			string s = "";
-			HttpHelper.GetResponse(ref s, text, "GET", string.Empty, indexLine, AppState.int_5, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref s, text, "GET", string.Empty, indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			bool result;
 			if (result = s.Contains("url="))
 			{
@@ -405,7 +405,7 @@ namespace IntelligentPlanning
 		{
 			string tempHost = "";
 			string s = "";
-			HttpHelper.GetResponse(ref s, pVRData, "GET", string.Empty, tempHost, AppState.int_5, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref s, pVRData, "GET", string.Empty, tempHost, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			return s.Contains("VR GAMING");
 		}
 
@@ -423,9 +423,9 @@ namespace IntelligentPlanning
 			List<object> list = new List<object>();
 			try
 			{
-				if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+				if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 				{
-					return CgHelper.Bet(this.GetBetsLotteryID(AppState.configurationStatus_0.Lottery.Type), this.Prize, planList, ref pHint);
+					return CgHelper.Bet(this.GetBetsLotteryID(AppState.Config.Lottery.Type), this.Prize, planList, ref pHint);
 				}
 				ConfigurationStatus.SCPlan scplan_ = planList[0];
 				string betsLine = this.GetBetsLine(scplan_.Type);
@@ -436,7 +436,7 @@ namespace IntelligentPlanning
 				{
 					if (!scplan.IsMNBets)
 					{
-						Dictionary<string, Dictionary<string, List<string>>> dictionary_ = scplan.Dictionary_0;
+						Dictionary<string, Dictionary<string, List<string>>> dictionary_ = scplan.PTNumberListDic;
 						using (Dictionary<string, Dictionary<string, List<string>>>.KeyCollection.Enumerator enumerator2 = dictionary_.Keys.GetEnumerator())
 						{
 							while (enumerator2.MoveNext())
@@ -448,7 +448,7 @@ namespace IntelligentPlanning
 									while (enumerator3.MoveNext())
 									{
 										string text3 = enumerator3.Current;
-										if (!scplan.method_0(text3, true))
+										if (!scplan.SkipBets(text3, true))
 										{
 											List<string> ptnumberList = scplan.GetPTNumberList(dictionary[text3]);
 											BetItem2<string, string, bool, string, double, int, int> item = new BetItem2<string, string, bool, string, double, int, int>(this.GetPlayMethodID(scplan.Type, scplan.Play), this.GetNumberList1(ptnumberList, scplan.Play, null), false, this.GetRXWZString(scplan.RXWZ), scplan.Money, Convert.ToInt32(scplan.AutoTimes(text3, true)), 0);
@@ -468,12 +468,12 @@ namespace IntelligentPlanning
 					return true;
 				}
 				BetRequest2<string, string, bool, string, string, List<object>> data = new BetRequest2<string, string, bool, string, string, List<object>>(text, text2, false, Guid.NewGuid().ToString(), "0", list);
-				HttpHelper.GetResponse1(ref a, betsLine, "POST", JsonConvert.SerializeObject(data), betsLine, AppState.int_7, "UTF-8", true, "", true);
+				HttpHelper.GetJsonResponse(ref a, betsLine, "POST", JsonConvert.SerializeObject(data), betsLine, AppState.BetsTimeout, "UTF-8", true, "", true);
 				bool result = this.CheckReturn(a, true);
 				pHint = this.GetReturn(a);
 				if (!result && this.CheckBreakConnect(a))
 				{
-					AppState.ptbase_0.NeedsRelogin = true;
+					AppState.CurrentPT.NeedsRelogin = true;
 				}
 				return result;
 			}
@@ -486,7 +486,7 @@ namespace IntelligentPlanning
 					" ",
 					ex.StackTrace
 				}));
-				ErrorLogger.smethod_6(ex.ToString(), "");
+				ErrorLogger.LogError(ex.ToString(), "");
 			}
 			return false;
 		}
@@ -494,7 +494,7 @@ namespace IntelligentPlanning
         public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string text = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (playName.Contains("后四组选24") || playName.Contains("五星组选120") || playName.Contains("不定位") || playName.Contains("一帆风顺") || playName.Contains("好事成双"))
                 {
@@ -505,7 +505,7 @@ namespace IntelligentPlanning
                     text = pNumberList.FirstOrDefault<string>();
                     text = text.Replace("-", ",");
                 }
-                else if (HelperUtils.smethod_258(playName))
+                else if (HelperUtils.IsCompoundPlay(playName))
                 {
                     List<string> list = new List<string>();
                     for (int i = 0; i < pNumberList.Count; i++)
@@ -513,70 +513,70 @@ namespace IntelligentPlanning
                         string item = pNumberList[i];
                         list.Add(item);
                     }
-                    text = HelperUtils.smethod_95(list, ",");
+                    text = HelperUtils.JoinList(list, ",");
                     text = text.Replace("*", "");
                 }
                 else if (playName.Contains("定位胆"))
                 {
-                    int value = AppState.dictionary_1[playName[3].ToString()];
+                    int value = AppState.PositionIndexMap[playName[3].ToString()];
                     List<string> list2 = new List<string>();
                     for (int j = 0; j < 5; j++)
                     {
                         string item2 = "*";
                         if (j == value)
                         {
-                            item2 = HelperUtils.rbriGeXpnX(pNumberList);
+                            item2 = HelperUtils.ConcatList(pNumberList);
                         }
                         list2.Add(item2);
                     }
-                    text = HelperUtils.smethod_95(list2, ",");
+                    text = HelperUtils.JoinList(list2, ",");
                     text = text.Replace("*", "");
                 }
-                else if (!HelperUtils.smethod_266(playName))
+                else if (!HelperUtils.IsDragonTigerPlay(playName))
                 {
-                    if (!HelperUtils.smethod_273(playName))
+                    if (!HelperUtils.IsGroupPlay(playName))
                     {
-                        text = HelperUtils.smethod_95(pNumberList, ",");
+                        text = HelperUtils.JoinList(pNumberList, ",");
                     }
                     else if (playName.Contains("复式"))
                     {
-                        text = HelperUtils.rbriGeXpnX(pNumberList);
+                        text = HelperUtils.ConcatList(pNumberList);
                     }
                     else
                     {
-                        text = HelperUtils.smethod_95(pNumberList, ",");
+                        text = HelperUtils.JoinList(pNumberList, ",");
                     }
                 }
                 else
                 {
-                    text = HelperUtils.smethod_95(pNumberList, ",");
+                    text = HelperUtils.JoinList(pNumberList, ",");
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
-                if (HelperUtils.smethod_259(playName))
+                if (HelperUtils.IsSinglePlay(playName))
                 {
-                    text = HelperUtils.smethod_95(pNumberList, ",");
+                    text = HelperUtils.JoinList(pNumberList, ",");
                 }
-                else if (HelperUtils.smethod_258(playName))
+                else if (HelperUtils.IsCompoundPlay(playName))
                 {
-                    text = HelperUtils.smethod_95(pNumberList, " ");
+                    text = HelperUtils.JoinList(pNumberList, " ");
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
-                if (HelperUtils.smethod_259(playName))
+                if (HelperUtils.IsSinglePlay(playName))
                 {
-                    text = HelperUtils.smethod_95(pNumberList, ",");
+                    text = HelperUtils.JoinList(pNumberList, ",");
                 }
-                else if (HelperUtils.smethod_258(playName))
+                else if (HelperUtils.IsCompoundPlay(playName))
                 {
-                    text = HelperUtils.smethod_95(pNumberList, ",");
+                    text = HelperUtils.JoinList(pNumberList, ",");
                     text = text.Replace("*", "");
                 }
-                else if (HelperUtils.smethod_257(playName))
+                else if (HelperUtils.IsSumPlay(playName))
                 {
-                    text = HelperUtils.smethod_95(pNumberList, ",");
+                    text = HelperUtils.JoinList(pNumberList, ",");
                 }
                 else
                 {
@@ -591,7 +591,7 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        num = HelperUtils.smethod_298(playName) - 1;
+                        num = HelperUtils.GetRank(playName) - 1;
                     }
                     List<string> list3 = new List<string>();
                     int num2 = (playName == "猜冠军猜冠军") ? 1 : 10;
@@ -600,11 +600,11 @@ namespace IntelligentPlanning
                         string item3 = "*";
                         if (k == num)
                         {
-                            item3 = HelperUtils.smethod_95(pNumberList, " ");
+                            item3 = HelperUtils.JoinList(pNumberList, " ");
                         }
                         list3.Add(item3);
                     }
-                    text = HelperUtils.smethod_95(list3, ",");
+                    text = HelperUtils.JoinList(list3, ",");
                     text = text.Replace("*", "");
                 }
             }
@@ -621,7 +621,7 @@ namespace IntelligentPlanning
 				{
 					list.Add(pRXWZ[i] + 1);
 				}
-				result = HelperUtils.smethod_99(list, ",");
+				result = HelperUtils.JoinInts(list, ",");
 			}
 			return result;
 		}
@@ -629,7 +629,7 @@ namespace IntelligentPlanning
 		public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
 		{
 			string result = "";
-			if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
 			{
 				switch (playName)
 				{
@@ -987,7 +987,7 @@ namespace IntelligentPlanning
 					break;
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
 			{
 				if (playName != null)
 				{
@@ -1073,7 +1073,7 @@ namespace IntelligentPlanning
 					}
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
 			{
 				if (playName != null)
 				{
@@ -1147,7 +1147,7 @@ namespace IntelligentPlanning
 					result = "3007";
 				}
 			}
-			else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
+			else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
 			{
 				result = "1";
 			}
@@ -1157,7 +1157,7 @@ namespace IntelligentPlanning
 		public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
 		{
 			string result;
-			AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
+			AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out result);
 			return result;
 		}
 

@@ -110,13 +110,13 @@ namespace IntelligentPlanning
         {
             try
             {
-                string sKey = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+                string sKey = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
                 if (PrizeStorage.TryGetValue(sKey, out string sPrize)) return sPrize;
                 string sLine = GetLine() + "/api/openapi/getBonus";
                 string sReferer = GetLotteryLine(pType);
                 string sResponse = "";
                 string sRequest = string.Format("(\"data\":\"{0}\")", GetBetsLotteryID(pType) + "-" + GetPlayMethodID(pType, playName)).Replace("(", "{").Replace(")", "}");
-                HttpHelper.GetResponse1(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
                 if (sResponse.Contains("奖金或赔率"))
                 {
                     string sPrizeValue = HelperUtils.GetBetween(sResponse, "\"data\":", ",");
@@ -138,9 +138,9 @@ namespace IntelligentPlanning
                     string sReferer = GetIndexLine();
                     string sResponse = "";
                     string sRequest = string.Format("(\"data\":\"{0}\")", UserID).Replace("(", "{").Replace(")", "}");
-                    HttpHelper.GetResponse1(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+                    HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
 
-                    AppState.scaccountData_0.BankBalance = Convert.ToDouble(HelperUtils.GetBetween(sResponse, "\"data\":", ","));
+                    AppState.AccountData.BankBalance = Convert.ToDouble(HelperUtils.GetBetween(sResponse, "\"data\":", ","));
                 }
             }
             catch { }
@@ -167,7 +167,7 @@ namespace IntelligentPlanning
             HttpHelper.BetsTokenKey = "token";
             HttpHelper.BetsTokenValue = pW;
 
-            HttpHelper.GetResponse1(ref sResponse, sBetsURL, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref sResponse, sBetsURL, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
 
 
             if (sResponse.Contains(@"""success"":true"))
@@ -194,7 +194,7 @@ namespace IntelligentPlanning
             {
                 string sVRData = "";
                 if (TryGetVRData(pType, ref sVRData) == false) return false;
-                string sCookies = HttpHelper.GetHttpHelperCookieString(this.GetUrlLine(), null);
+                string sCookies = HttpHelper.GetCookieString(this.GetUrlLine(), null);
                 HttpHelper.SaveCookies(sCookies, this.GetVRHostLine());
                 if (ValidateVRLogin(pType, sVRData) == false) return false;
                 this.IsLoginVR = true;
@@ -214,7 +214,7 @@ namespace IntelligentPlanning
             string sUrl = string.Format("{0}/api/vr/vrbet", GetLine());
             string sResponse = "";
             string sRequest = "{\"data\":\"" + "" + "\"}".Replace("(", "{").Replace(")", "}");
-            HttpHelper.GetResponse1(ref sResponse, sUrl, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref sResponse, sUrl, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
             bool isReturn = sResponse.Contains(@"data=");
             if (isReturn)
                 pVRData = HelperUtils.GetBetween(sResponse, "data=", "\"");
@@ -273,14 +273,14 @@ namespace IntelligentPlanning
                     if (scplan.IsMNBets)
                         continue;
                     //转换投注号码格式
-                    Dictionary<string, Dictionary<string, List<string>>> dicNumber = scplan.Dictionary_0;
+                    Dictionary<string, Dictionary<string, List<string>>> dicNumber = scplan.PTNumberListDic;
                     foreach (string nFNNumber in dicNumber.Keys)
                     {
                         Dictionary<string, List<string>> dicList = dicNumber[nFNNumber];
 
                         foreach (string number in dicList.Keys)
                         {
-                            if (scplan.method_0(number, true)) continue;
+                            if (scplan.SkipBets(number, true)) continue;
                             List<string> numberList = scplan.GetPTNumberList(dicList[number]);
 
                             int nPO = scplan.FNNumber(number);
@@ -325,18 +325,18 @@ namespace IntelligentPlanning
                 };
 
                 string requestStr = Newtonsoft.Json.JsonConvert.SerializeObject(request);
-                HttpHelper.GetResponse1(ref sResponse, sURL, "POST", requestStr, sReferer, AppState.int_7, "UTF-8", true, "", true);
+                HttpHelper.GetJsonResponse(ref sResponse, sURL, "POST", requestStr, sReferer, AppState.BetsTimeout, "UTF-8", true, "", true);
                 if (isSuccess = CheckReturn(sResponse, true))
                 {
                     string sMoney = HelperUtils.GetBetween(sResponse, "\"data\":", ",");
-                    AppState.scaccountData_0.BankBalance = Convert.ToDouble(sMoney);
+                    AppState.AccountData.BankBalance = Convert.ToDouble(sMoney);
                 }
                 pHint = GetReturn(sResponse);
             }
             catch (Exception e)
             {
                 WebLog.WebLogAgent.Error("投注报错:" + Newtonsoft.Json.JsonConvert.SerializeObject(content) + " " + e.StackTrace);
-                ErrorLogger.smethod_6(e.ToString(), "");
+                ErrorLogger.LogError(e.ToString(), "");
             }
 
             return isSuccess;
@@ -353,9 +353,9 @@ namespace IntelligentPlanning
 
             if (CheckLotteryIsVR(pType))
             {
-                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+                if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                 {
-                    if (HelperUtils.smethod_258(playName))//三星
+                    if (HelperUtils.IsCompoundPlay(playName))//三星
                     {
                         List<string> numList = new List<string>();
                         for (int i = 0; i < pNumberList.Count; i++)
@@ -363,53 +363,53 @@ namespace IntelligentPlanning
                             string val = pNumberList[i];
                             numList.Add(val);
                         }
-                        numbers = HelperUtils.smethod_95(numList, ",");
+                        numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                     else if (!playName.Contains("定位胆"))
                     {
-                        if (HelperUtils.smethod_273(playName) && playName.Contains("复式")) //两星
-                            numbers = HelperUtils.rbriGeXpnX(pNumberList);
+                        if (HelperUtils.IsGroupPlay(playName) && playName.Contains("复式")) //两星
+                            numbers = HelperUtils.ConcatList(pNumberList);
                         else
                         {
-                            numbers = HelperUtils.smethod_95(pNumberList, ",");
+                            numbers = HelperUtils.JoinList(pNumberList, ",");
                         }
                     }
                     else
                     {
-                        int nPS = AppState.dictionary_1[playName[3].ToString()];
+                        int nPS = AppState.PositionIndexMap[playName[3].ToString()];
                         List<string> numList = new List<string>();
                         for (int i = 0; i < 5; i++)
                         {
                             string nV = "*";
                             if (i == nPS)
-                                nV = HelperUtils.rbriGeXpnX(pNumberList);
+                                nV = HelperUtils.ConcatList(pNumberList);
                             numList.Add(nV);
                         }
-                        numbers = HelperUtils.smethod_95(numList, ",");
+                        numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                 }
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+                else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                 {
-                    if (HelperUtils.smethod_259(playName))
+                    if (HelperUtils.IsSinglePlay(playName))
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        numbers = HelperUtils.JoinList(pNumberList, ",");
                     }
-                    else if (HelperUtils.smethod_258(playName))
+                    else if (HelperUtils.IsCompoundPlay(playName))
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, " ");
+                        numbers = HelperUtils.JoinList(pNumberList, " ");
                     }
                 }
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                 {
-                    if (HelperUtils.smethod_259(playName))
+                    if (HelperUtils.IsSinglePlay(playName))
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        numbers = HelperUtils.JoinList(pNumberList, ",");
                     }
-                    else if (HelperUtils.smethod_258(playName))
+                    else if (HelperUtils.IsCompoundPlay(playName))
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        numbers = HelperUtils.JoinList(pNumberList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                     else
@@ -420,7 +420,7 @@ namespace IntelligentPlanning
                         else if (playName.Contains("亚军"))
                             num = 1;
                         else
-                            num = (HelperUtils.smethod_298(playName) - 1);
+                            num = (HelperUtils.GetRank(playName) - 1);
                         List<string> numList = new List<string>();
                         int k = 10;
                         if (playName == "猜冠军猜冠军")
@@ -429,21 +429,21 @@ namespace IntelligentPlanning
                         {
                             string nV = "*";
                             if (i == num)
-                                nV = HelperUtils.smethod_95(pNumberList, " ");
+                                nV = HelperUtils.JoinList(pNumberList, " ");
                             numList.Add(nV);
                         }
-                        numbers = HelperUtils.smethod_95(numList, ",");
+                        numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                 }
             }
             else
             {
-                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+                if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                 {
-                    if (HelperUtils.smethod_258(playName))//三星
+                    if (HelperUtils.IsCompoundPlay(playName))//三星
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        numbers = HelperUtils.JoinList(pNumberList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                     else if (playName.Contains("一帆风顺") || playName.Contains("好事成双"))
@@ -458,52 +458,52 @@ namespace IntelligentPlanning
                     else if (!playName.Contains("定位胆"))
                     {
 
-                        if (HelperUtils.smethod_273(playName)) //前二
-                            numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        if (HelperUtils.IsGroupPlay(playName)) //前二
+                            numbers = HelperUtils.JoinList(pNumberList, ",");
                         else if (playName.Contains("复式"))
                         {
-                            numbers = HelperUtils.smethod_95(pNumberList, ",");
+                            numbers = HelperUtils.JoinList(pNumberList, ",");
                         }
                         else
                         {
-                            numbers = HelperUtils.smethod_95(pNumberList, ",");
+                            numbers = HelperUtils.JoinList(pNumberList, ",");
                         }
                     }
                     else
                     {
-                        int nPS = AppState.dictionary_1[playName[3].ToString()];
+                        int nPS = AppState.PositionIndexMap[playName[3].ToString()];
                         List<string> numList = new List<string>();
                         for (int i = 0; i < 5; i++)
                         {
                             string nV = "*";
                             if (i == nPS)
-                                nV = HelperUtils.rbriGeXpnX(pNumberList);
+                                nV = HelperUtils.ConcatList(pNumberList);
                             numList.Add(nV);
                         }
-                        numbers = HelperUtils.smethod_95(numList, ",");
+                        numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                 }
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+                else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                 {
-                    if (HelperUtils.smethod_258(playName))
+                    if (HelperUtils.IsCompoundPlay(playName))
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        numbers = HelperUtils.JoinList(pNumberList, ",");
                     }
-                    else if (HelperUtils.smethod_259(playName))
+                    else if (HelperUtils.IsSinglePlay(playName))
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        numbers = HelperUtils.JoinList(pNumberList, ",");
                     }
                 }
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                 {
-                    if (HelperUtils.smethod_259(playName))
+                    if (HelperUtils.IsSinglePlay(playName))
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        numbers = HelperUtils.JoinList(pNumberList, ",");
                     }
-                    else if (HelperUtils.smethod_258(playName))
+                    else if (HelperUtils.IsCompoundPlay(playName))
                     {
-                        numbers = HelperUtils.smethod_95(pNumberList, ",");
+                        numbers = HelperUtils.JoinList(pNumberList, ",");
                         numbers = numbers.Replace("*", "");
                     }
                     else
@@ -514,7 +514,7 @@ namespace IntelligentPlanning
                         else if (playName.Contains("亚军"))
                             num = 1;
                         else
-                            num = HelperUtils.smethod_298(playName) - 1;
+                            num = HelperUtils.GetRank(playName) - 1;
                         List<string> numList = new List<string>();
                         int k = 10;
                         if (playName == "猜冠军猜冠军")
@@ -523,10 +523,10 @@ namespace IntelligentPlanning
                         {
                             string nV = "*";
                             if (i == num)
-                                nV = HelperUtils.smethod_95(pNumberList, " ");
+                                nV = HelperUtils.JoinList(pNumberList, " ");
                             numList.Add(nV);
                         }
-                        numbers = HelperUtils.smethod_95(numList, ",");
+                        numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
                         if (playName == "猜冠军猜冠军")
                             numbers = numbers.Replace(" ", ",");
@@ -547,7 +547,7 @@ namespace IntelligentPlanning
                     List<int> numlList = new List<int>();
                     for (int i = 0; i < pRXWZ.Count; i++)
                         numlList.Add(pRXWZ[i] + 1);
-                    lineStr = HelperUtils.smethod_99(numlList, ",");
+                    lineStr = HelperUtils.JoinInts(numlList, ",");
                 }
             }
             else
@@ -560,7 +560,7 @@ namespace IntelligentPlanning
                         string sw = AppState.PositionNameMap[pRXWZ[i]];
                         numlList.Add(sw);
                     }
-                    lineStr = HelperUtils.smethod_95(numlList, ",");
+                    lineStr = HelperUtils.JoinList(numlList, ",");
                 }
             }
             return lineStr;
@@ -573,7 +573,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string methodID = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -663,7 +663,7 @@ namespace IntelligentPlanning
                         #endregion
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -683,7 +683,7 @@ namespace IntelligentPlanning
                         #endregion
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -715,7 +715,7 @@ namespace IntelligentPlanning
         public override string GetPlayString(string playName)
         {
             string playNames = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -763,7 +763,7 @@ namespace IntelligentPlanning
                     #endregion
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -783,7 +783,7 @@ namespace IntelligentPlanning
                         #endregion
                 }
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -815,7 +815,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string sTypeID = string.Empty;
-            if (AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out sTypeID))
+            if (AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out sTypeID))
             {
                 return sTypeID;
             }
@@ -953,7 +953,7 @@ namespace IntelligentPlanning
         /// <returns></returns>
         public override string GetBetsExpect(string pExpect, string string_0 = "")
         {
-            string type = AppState.configurationStatus_0.Lottery.ID;
+            string type = AppState.Config.Lottery.ID;
 
             string expect = HelperUtils.ToMatchExpect(pExpect, type);
             if (type == "XJSSC" || type == "SD11X5" || type == "GD11X5" || type == "JX11X5" || type == "JS11X5" || type == "SH11X5")
@@ -965,7 +965,7 @@ namespace IntelligentPlanning
                 expect = expect.Replace("-", "");
             }
 
-            return GetAppExpect(AppState.configurationStatus_0.Lottery.Type, expect, true);
+            return GetAppExpect(AppState.Config.Lottery.Type, expect, true);
         }
 
         public override string GetAppExpect(ConfigurationStatus.LotteryType pType, string pExpect, bool pIsBets = false)

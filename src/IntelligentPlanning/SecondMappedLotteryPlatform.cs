@@ -17,7 +17,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string LotteryID;
-            if (AppState.scaccountData_0.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out LotteryID)) return LotteryID;
+            if (AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out LotteryID)) return LotteryID;
             // Fallback IDs, identical to the table in MappedLotteryPlatform. The two are kept
             // separately, so changing one leaves the other as it was.
             switch (pType)

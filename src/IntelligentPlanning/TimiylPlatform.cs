@@ -31,14 +31,14 @@ namespace IntelligentPlanning
                 {
                     if (!pl.IsMNBets)
                     {
-                        var keyList = pl.Dictionary_0;
+                        var keyList = pl.PTNumberListDic;
                         foreach (string s2 in keyList.Keys)
                         {
                             #region 生成数据
                             var oneStapList = keyList[s2];
                             foreach (var s3 in oneStapList.Keys)
                             {
-                                if (!pl.method_0(s3, true))
+                                if (!pl.SkipBets(s3, true))
                                 {
                                     string betstring = string.Empty;
                                     List<string> mList = oneStapList[s3];
@@ -92,8 +92,8 @@ namespace IntelligentPlanning
                     wager = 1,
                     betslip = string.Join(";", betsSlip.ToArray())
                 };
-                HttpHelper.GetResponse1(ref str2, str, "POST", Newtonsoft.Json.JsonConvert.SerializeObject(betsCode),
-                                      str, AppState.int_5, "UTF-8", true, "", true);
+                HttpHelper.GetJsonResponse(ref str2, str, "POST", Newtonsoft.Json.JsonConvert.SerializeObject(betsCode),
+                                      str, AppState.DefaultTimeout, "UTF-8", true, "", true);
                 returnValue = this.CheckReturn(str2, true);
 
                 if (returnValue)
@@ -108,7 +108,7 @@ namespace IntelligentPlanning
             catch (Exception expection)
             {
                 WebLogAgent.Error("投注报错:" + Newtonsoft.Json.JsonConvert.SerializeObject(betsSlip) + " " + expection.StackTrace);
-                ErrorLogger.smethod_6(expection.ToString(), "");
+                ErrorLogger.LogError(expection.ToString(), "");
                 return returnValue;
             }
             return returnValue;
@@ -133,7 +133,7 @@ namespace IntelligentPlanning
             {
                 var url = this.GetLine() + "/wps/session/touch";
                 string reponseText = "";
-                HttpHelper.GetResponse1(ref reponseText, url, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "");
+                HttpHelper.GetJsonResponse(ref reponseText, url, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "");
                 ExpireTime = DateTime.Now.AddMinutes(20);
             }
             catch (Exception)
@@ -148,11 +148,11 @@ namespace IntelligentPlanning
                 var url = this.GetAccountsMemLine(pType);
                 string details = this.GetIndexLine();
                 string responseText = "";
-                HttpHelper.GetResponse1(ref responseText, url, "GET", string.Empty, details, 10000, "UTF-8", true, "");
+                HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, details, 10000, "UTF-8", true, "");
                 var t = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylBalance>(responseText);
                 if (t.value != null)
                 {
-                    AppState.scaccountData_0.BankBalance = Convert.ToDouble(t.value.sumBalance);
+                    AppState.AccountData.BankBalance = Convert.ToDouble(t.value.sumBalance);
                 }
             }
             catch
@@ -174,7 +174,7 @@ namespace IntelligentPlanning
         public override string GetBetsLotteryID(ConfigurationStatus.LotteryType pType)
         {
             string betsLotteryID;
-            AppState.scaccountData_0.Configuration.
+            AppState.AccountData.Configuration.
                 LotteryPlatformMapping.TryGetValue(pType.ToString(), out betsLotteryID);
             return betsLotteryID;
         }
@@ -240,7 +240,7 @@ namespace IntelligentPlanning
                 from t in pNumberList
                 select (!dictionary.TryGetValue(t, out var t1) ? t : t1)).ToList<string>();
             string str = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (playName.Contains("任") && playName.Contains("直选单式"))
                 {
@@ -368,20 +368,20 @@ namespace IntelligentPlanning
                     str = this.GetRXWZString(pRXWZ) + "@" + str;
                 }
             }
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
-                if (HelperUtils.smethod_259(playName))
+                if (HelperUtils.IsSinglePlay(playName))
                 {
-                    str = HelperUtils.smethod_95(pNumberList, ",");
+                    str = HelperUtils.JoinList(pNumberList, ",");
                 }
-                else if (HelperUtils.smethod_258(playName))
+                else if (HelperUtils.IsCompoundPlay(playName))
                 {
-                    str = HelperUtils.smethod_95(pNumberList, ",");
+                    str = HelperUtils.JoinList(pNumberList, ",");
                     str = str.Replace("*", "");
                 }
-                else if (HelperUtils.smethod_257(playName))
+                else if (HelperUtils.IsSumPlay(playName))
                 {
-                    str = HelperUtils.smethod_95(pNumberList, ",");
+                    str = HelperUtils.JoinList(pNumberList, ",");
                 }
                 else
                 {
@@ -397,7 +397,7 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        index = HelperUtils.smethod_298(playName) - 1;
+                        index = HelperUtils.GetRank(playName) - 1;
                     }
 
                     List<string> list = new List<string>();
@@ -407,16 +407,16 @@ namespace IntelligentPlanning
                         string s = "*";
                         if (i == index)
                         {
-                            s = HelperUtils.smethod_95(pNumberList, " ");
+                            s = HelperUtils.JoinList(pNumberList, " ");
                         }
                         list.Add(s);
                     }
-                    str = HelperUtils.smethod_95(list, ",");
+                    str = HelperUtils.JoinList(list, ",");
                     str = str.Replace("*", "");
                 }
             }
 
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (playName.Contains("定位胆"))
                 {
@@ -433,7 +433,7 @@ namespace IntelligentPlanning
                     str = str.Replace(" ", "_");
                 }
             }
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 if (playName.Contains("三不同号") || playName.Contains("二不同号标准"))
                 {
@@ -441,7 +441,7 @@ namespace IntelligentPlanning
                 }
                 else
                 {
-                    str = HelperUtils.smethod_95(pNumberList, ",");
+                    str = HelperUtils.JoinList(pNumberList, ",");
                 }
             }
             return str;
@@ -450,7 +450,7 @@ namespace IntelligentPlanning
         public override string GetPlayMethodID(ConfigurationStatus.LotteryType pType, string playName)
         {
             string playMethod = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
@@ -734,7 +734,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 switch (playName)
                 {
@@ -773,7 +773,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 switch (playName)
                 {
@@ -804,7 +804,7 @@ namespace IntelligentPlanning
                         break;
                 }
             }
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 switch (playName)
                 {
@@ -856,19 +856,19 @@ namespace IntelligentPlanning
         public override void GetSite(ConfigurationStatus.LotteryType pType, string playName = "")
         {
             string responseText = "";
-            HttpHelper.GetResponse1(ref responseText, this.GetLine() + "/wps/relay/MCS2_lottoCustomersSeries?merchantCode=timiyl", "GET",
+            HttpHelper.GetJsonResponse(ref responseText, this.GetLine() + "/wps/relay/MCS2_lottoCustomersSeries?merchantCode=timiyl", "GET",
                                    string.Empty, this.GetLine(), 10000, "UTF-8", true, "");
             var ex = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylGameInfo>(responseText);
             string groupId = "SSC_1";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 groupId = "PK10_1";
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
             {
                 groupId = "K3_1";
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 groupId = "11X5_1";
             }
@@ -878,7 +878,7 @@ namespace IntelligentPlanning
 
         public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
         {
-            string key = string.Format("{0}_{1}_{2}", AppState.scaccountData_0.PTID, pType, playName);
+            string key = string.Format("{0}_{1}_{2}", AppState.AccountData.PTID, pType, playName);
             string bonusString = "";
             try
             {
@@ -899,19 +899,19 @@ namespace IntelligentPlanning
 
                 var info = Newtonsoft.Json.JsonConvert.DeserializeObject<List<TmylSeries>>(responseText2);
                 decimal Currentser = decimal.One;
-                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                 {
                     Currentser = decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("PK10")).maxBetSeries);
                 }
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
+                else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
                 {
                     Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("K3")).maxBetSeries);
                 }
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+                else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                 {
                     Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("11X5")).maxBetSeries);
                 }
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+                else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                 {
                     Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("SSC")).maxBetSeries);
                 }
@@ -1013,7 +1013,7 @@ namespace IntelligentPlanning
                 check = "2";
             }
 
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5 && plan.Play.Contains("单式")
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5 && plan.Play.Contains("单式")
                 && plan.Play.Contains("任选"))
             {
                 check = "2";
@@ -1032,7 +1032,7 @@ namespace IntelligentPlanning
         private string GetDig(string playName)
         {
             string playMethod = "";
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (playName.Contains("定位胆第一位"))
                 {
@@ -1108,7 +1108,7 @@ namespace IntelligentPlanning
                 var url = this.GetLoginLine();
                 string postData = Newtonsoft.Json.JsonConvert.SerializeObject(user);
 
-                HttpHelper.GetResponse1(ref responseText, url, "POST",
+                HttpHelper.GetJsonResponse(ref responseText, url, "POST",
                                    postData, url, 10000, "UTF-8", true, "");
                 returnValue = responseText.Contains("\"success\":true");
                 if (!returnValue)

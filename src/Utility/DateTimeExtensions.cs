@@ -6,11 +6,11 @@ namespace Utility
     {
         public static ulong ToUnixTimeSeconds(this DateTime dateTime)
         {
-            DateTime hktime = dateTime.ToUniversalTime();
+            DateTime utcTime = dateTime.ToUniversalTime();
 
             DateTime unixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            TimeSpan timeSpan = hktime - unixEpoch;
+            TimeSpan timeSpan = utcTime - unixEpoch;
             return (ulong)timeSpan.TotalSeconds;
         }
     }

@@ -4,7 +4,7 @@ namespace Utility
 {
     public class DateTimeUtility
     {
-        public static string GetUnixTime()
+        public static string GetUnixTimeMillis()
         {
             DateTime start = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             TimeSpan ts = DateTime.UtcNow - start;

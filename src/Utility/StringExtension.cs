@@ -2,7 +2,7 @@ namespace Utility
 {
     public static class StringExtension
     {
-        public static string ToDeicmalString(this string input, decimal rate = 1)
+        public static string ToDecimalString(this string input, decimal rate = 1)
         {
             try
             {

@@ -7,8 +7,8 @@ namespace Utility
     {
         public static string SortString(string input)
         {
-            List<char> listch = input.ToList();
-            var orderedList = listch.Select(t => t.ToString()).OrderBy(t => t);
+            List<char> chars = input.ToList();
+            var orderedList = chars.Select(t => t.ToString()).OrderBy(t => t);
             return string.Join("", orderedList.ToArray());
         }
     }

@@ -73,7 +73,7 @@ namespace Utility
         /// </summary>
         public static void Start(string line)
         {
-            AppState.ptbase_0.Expect = string.Empty;
+            AppState.CurrentPT.Expect = string.Empty;
             HelperUtils.NextExpect = string.Empty;
             // Only an open old socket is closed before the field is replaced; a socket in any
             // other state is simply dropped.
@@ -86,20 +86,20 @@ namespace Utility
             // Only the first host label is swapped and the rest of the domain is kept. For
             // example, "a.dev.b" becomes "hash-game-v8-ws.dev.b" and "a.b" becomes "ws.b". The
             // "dev" test matches anywhere in the string, not just a whole label.
-            string[] arr = line.Split('.');
-            arr[0] = "hash-game-v8-ws";
+            string[] hostLabels = line.Split('.');
+            hostLabels[0] = "hash-game-v8-ws";
             if (!line.Contains("dev"))
-                arr[0] = "ws";
+                hostLabels[0] = "ws";
             // Checked last, so a host containing "wind-api-v8-01" gets that label whether or not
             // it contains "dev".
             if (line.Contains("wind-api-v8-01"))
-                arr[0] = "wind-api-v8-01";
-            string wsdomain = string.Join(".", arr);
+                hostLabels[0] = "wind-api-v8-01";
+            string wsHost = string.Join(".", hostLabels);
 
             // The token travels in the query string. It is read at this moment, so a token
             // obtained after Start is not used until Start runs again.
-            string URI = $@"wss://{wsdomain}/?token={HttpHelper.BetsToken}";
-            Socket = new WebSocket(URI);
+            string uri = $@"wss://{wsHost}/?token={HttpHelper.BetsToken}";
+            Socket = new WebSocket(uri);
 
             // 設定 WebSocket 的 SSL 設定
             Socket.SslConfiguration.EnabledSslProtocols =
@@ -474,23 +474,23 @@ namespace Utility
                         if (socketMessage.message.bsc_lottery_log01 != null)
                         {
                             // 1 分快彩 幸運飛艇
-                            var type1 = ConfigurationStatus.LotteryType.BAPK10.ToString();
-                            expects.Add(type1);
-                            AddOrUpdate(type1, socketMessage.message.bsc_lottery_log01.next_periods);
-                            periods[type1] = socketMessage.message.bsc_lottery_log01.periods;
-                            next_periods[type1] = socketMessage.message.bsc_lottery_log01.next_periods;
-                            codeDoc[type1] = socketMessage.message.last_pk10_num;
+                            var type = ConfigurationStatus.LotteryType.BAPK10.ToString();
+                            expects.Add(type);
+                            AddOrUpdate(type, socketMessage.message.bsc_lottery_log01.next_periods);
+                            periods[type] = socketMessage.message.bsc_lottery_log01.periods;
+                            next_periods[type] = socketMessage.message.bsc_lottery_log01.next_periods;
+                            codeDoc[type] = socketMessage.message.last_pk10_num;
                         }
 
                         if (socketMessage.message.bsc_lottery_log05 != null)
                         {
                             // 5 分快彩 五分赛车
-                            var type2 = ConfigurationStatus.LotteryType.BA5FPK10.ToString();
-                            expects.Add(type2);
-                            AddOrUpdate(type2, socketMessage.message.bsc_lottery_log05.next_periods);
-                            periods[type2] = socketMessage.message.bsc_lottery_log05.periods;
-                            next_periods[type2] = socketMessage.message.bsc_lottery_log05.next_periods;
-                            codeDoc[type2] = socketMessage.message.last_pk10_num;
+                            var type = ConfigurationStatus.LotteryType.BA5FPK10.ToString();
+                            expects.Add(type);
+                            AddOrUpdate(type, socketMessage.message.bsc_lottery_log05.next_periods);
+                            periods[type] = socketMessage.message.bsc_lottery_log05.periods;
+                            next_periods[type] = socketMessage.message.bsc_lottery_log05.next_periods;
+                            codeDoc[type] = socketMessage.message.last_pk10_num;
                         }
                     }
 
@@ -612,12 +612,12 @@ namespace Utility
                 // A new draw is handed to the app only when this message carries a result for the
                 // currently selected game. This runs on a BackgroundWorker so the retry sleeps
                 // never block the socket's receive thread.
-                if (expects.Contains(AppState.configurationStatus_0.Lottery.Type.ToString()))
+                if (expects.Contains(AppState.Config.Lottery.Type.ToString()))
                 {
-                    BackgroundWorker myWorker = new BackgroundWorker();
-                    myWorker.DoWork += (object obj, DoWorkEventArgs args) =>
+                    BackgroundWorker openCodeWorker = new BackgroundWorker();
+                    openCodeWorker.DoWork += (object obj, DoWorkEventArgs args) =>
                     {
-                        // The result is handed over only while list_1 has no entry for the drawn
+                        // The result is handed over only while RecentOpenDataList has no entry for the drawn
                         // period, so a repeated broadcast is not applied twice. While an entry
                         // exists, the check repeats every 500 ms, up to 100 times (about 50 s). An
                         // exception counts as an attempt but retries with no pause.
@@ -628,19 +628,19 @@ namespace Utility
                             try
                             {
                                 // 寫開獎號碼
-                                var expect_next = V6Helper.FormatExpect(periods[AppState.configurationStatus_0.Lottery.Type.ToString()]);
+                                var drawnExpect = V6Helper.FormatExpect(periods[AppState.Config.Lottery.Type.ToString()]);
 
-                                if (!AppState.list_1.Any(t => t.Expect.Equals(expect_next)))
+                                if (!AppState.RecentOpenDataList.Any(t => t.Expect.Equals(drawnExpect)))
                                 {
                                     // The open-code line is "<period>\t<numbers>". For example,
                                     // drawn period P with numbers "123" gives "P\t123".
-                                    string codeDoc_item = expect_next + "\t" + codeDoc[AppState.configurationStatus_0.Lottery.Type.ToString()];
-                                    string expect = V6Helper.FormatExpect(next_periods[AppState.configurationStatus_0.Lottery.Type.ToString()]);
+                                    string openCodeLine = drawnExpect + "\t" + codeDoc[AppState.Config.Lottery.Type.ToString()];
+                                    string expect = V6Helper.FormatExpect(next_periods[AppState.Config.Lottery.Type.ToString()]);
                                     // Both holders of the current expect move to the following
                                     // period before the open code is delivered.
-                                    AppState.ptbase_0.Expect = expect;
-                                    HelperUtils.NextExpect = AppState.ptbase_0.Expect;
-                                    AppState.ThreadHolder.class14_0.SetOpenCode(codeDoc_item);
+                                    AppState.CurrentPT.Expect = expect;
+                                    HelperUtils.NextExpect = AppState.CurrentPT.Expect;
+                                    AppState.ThreadHolder.OpenDataFeed.SetOpenCode(openCodeLine);
 
                                     break;
                                 }
@@ -655,15 +655,15 @@ namespace Utility
                         }
 
                     };
-                    myWorker.RunWorkerAsync();
+                    openCodeWorker.RunWorkerAsync();
                 }
 
                 // 創建一個新的線程來寫入檔案
-                BackgroundWorker backgroundWorker = new BackgroundWorker();
+                BackgroundWorker saveWorker = new BackgroundWorker();
                 // Saves the whole period map to v6.txt after every lottery message, whether or not
                 // it concerns the selected game. A failed write is retried every 500 ms, up to 100
                 // times, and then dropped.
-                backgroundWorker.DoWork += (object obj, DoWorkEventArgs args) =>
+                saveWorker.DoWork += (object obj, DoWorkEventArgs args) =>
                 {
                     int count = 0;
                     int maxRetries = 100; // 最大重試次數
@@ -683,7 +683,7 @@ namespace Utility
                     }
 
                 };
-                backgroundWorker.RunWorkerAsync();
+                saveWorker.RunWorkerAsync();
             };
 
             // 當 WebSocket 出現錯誤時

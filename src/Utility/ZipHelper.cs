@@ -11,37 +11,37 @@ namespace Utility
     /// </summary>
     public class ZipHelper
     {
-        public static string Encoder(string str)
+        public static string Compress(string str)
         {
-            var _encoder = new SevenZip.Compression.LZMA.Encoder();
+            var encoder = new SevenZip.Compression.LZMA.Encoder();
             var buffer=Encoding.UTF8.GetBytes(str);
             using (MemoryStream inStream = new MemoryStream(buffer))
             {
                 using (MemoryStream outStream = new MemoryStream())
                 {
                     // The layout is 5 property bytes, then the input length as 8 bytes in machine
-                    // byte order, then the compressed data. Decoder reads these in the same order.
-                    _encoder.WriteCoderProperties(outStream);
+                    // byte order, then the compressed data. Decompress reads these in the same order.
+                    encoder.WriteCoderProperties(outStream);
                     outStream.Write(BitConverter.GetBytes(inStream.Length), 0, 8);
-                    _encoder.Code(inStream, outStream, inStream.Length, -1, null);
+                    encoder.Code(inStream, outStream, inStream.Length, -1, null);
 
-                    str = byteToHexStr(outStream.ToArray());
+                    str = ToHexString(outStream.ToArray());
                 }
             }
 
             return str;
         }
 
-        public static string Decoder(string str)
+        public static string Decompress(string str)
         {
-            byte[] buffer = hexStrToByteArray(str);
-            var _decoder = new SevenZip.Compression.LZMA.Decoder();
+            byte[] buffer = FromHexString(str);
+            var decoder = new SevenZip.Compression.LZMA.Decoder();
             MemoryStream inStream = new MemoryStream(buffer);
             MemoryStream outStream = new MemoryStream();
             byte[] properties = new byte[5];
             if (inStream.Read(properties, 0, 5) != 5)
                 throw (new Exception("input .lzma is too short"));
-            _decoder.SetDecoderProperties(properties);
+            decoder.SetDecoderProperties(properties);
             long outSize = 0;
 
             // Rebuilds the 8-byte length with the lowest byte first. For example, 0A 00 00 00 00
@@ -55,7 +55,7 @@ namespace Utility
             }
 
             long compressedSize = inStream.Length - inStream.Position;
-            _decoder.Code(inStream, outStream, compressedSize, outSize, null);
+            decoder.Code(inStream, outStream, compressedSize, outSize, null);
             str = Encoding.UTF8.GetString(outStream.ToArray());
             outStream.Close();
         
@@ -64,32 +64,32 @@ namespace Utility
 
 
 
-        private static string byteToHexStr(byte[] bytes)
+        private static string ToHexString(byte[] bytes)
         {
-            string returnStr = "";
+            string hex = "";
             if (bytes != null)
             {
                 for (int i = 0; i < bytes.Length; i++)
                 {
-                    returnStr += bytes[i].ToString("X2");
+                    hex += bytes[i].ToString("X2");
                 }
             }
-            return returnStr;
+            return hex;
         }
 
         /// <summary>
         /// Spaces are removed first. An odd length throws ArgumentException, and a non-hex pair
         /// makes Convert.ToByte throw. For example, "0A FF" gives bytes 0x0A, 0xFF.
         /// </summary>
-        private static byte[] hexStrToByteArray(string hexString)
+        private static byte[] FromHexString(string hexString)
         {
             hexString = hexString.Replace(" ", "");
             if ((hexString.Length % 2) != 0)
                 throw new System.ArgumentException("十六进制字符串长度不对");
-            byte[] returnBytes = new byte[hexString.Length / 2];
-            for (int i = 0; i < returnBytes.Length; i++)
-                returnBytes[i] = Convert.ToByte(hexString.Substring(i * 2, 2).Trim(), 16);
-            return returnBytes;
+            byte[] bytes = new byte[hexString.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
+                bytes[i] = Convert.ToByte(hexString.Substring(i * 2, 2).Trim(), 16);
+            return bytes;
         }
     }
 }

@@ -32,11 +32,11 @@ namespace WebLog
         /// <summary>
         /// 后台线程发送日志
         /// </summary>
-        public static void SendLog(string sLevel, string sMessage)
+        public static void SendLog(string level, string sMessage)
         {
             LogSender sender = new LogSender();
-            sender.sMessage = sMessage;
-            sender.sLevel = sLevel;
+            sender.Message = sMessage;
+            sender.Level = level;
             Thread thread = new Thread(new ThreadStart(sender.Send)) { IsBackground = true };
             thread.Start();
         }
@@ -48,13 +48,13 @@ namespace WebLog
 
         private sealed class LogSender
         {
-            public string sMessage;
-            public string sLevel;
+            public string Message;
+            public string Level;
 
             internal void Send()
             {
                 // Null or empty messages are dropped without a request.
-                if (string.IsNullOrEmpty(sMessage))
+                if (string.IsNullOrEmpty(Message))
                 {
                     return;
                 }
@@ -62,9 +62,9 @@ namespace WebLog
                 // "v", the app version and the PTID.
                 LogEntry<string, string, string, string> entry = new LogEntry<string, string, string, string>(
                     PROJECT_NAME,
-                    sLevel,
+                    Level,
                     string.Format(TAG, WebLogAgent.ProductName),
-                    "v" + AppInfo.AppVer + " " + AppState.scaccountData_0.PTID + " " + sMessage);
+                    "v" + AppInfo.AppVer + " " + AppState.AccountData.PTID + " " + Message);
                 // Any serialization or network failure is swallowed, and the entry is not retried.
                 try
                 {

@@ -76,41 +76,41 @@ namespace VendorServer
                     case "getFNPHSharePlan":
                         // The request names no user and no draw: the most plans a ranked user has
                         // shared, and never done, so the follower asks again till its user's come.
-                        return string.Format("{0}-False", fnph.Select(t => F(t, "UserID") + "|" + F(t, "LotteryID")).Where(planCounts.ContainsKey).Select(t => planCounts[t]).DefaultIfEmpty(0).Max());
+                        return string.Format("{0}-False", fnph.Select(t => Field(t, "UserID") + "|" + Field(t, "LotteryID")).Where(planCounts.ContainsKey).Select(t => planCounts[t]).DefaultIfEmpty(0).Max());
                     case "getAllSharePlanListCache":
                         return GetPlanList(r, false);
                     case "getAllFNPHSharePlanList":
-                        if (!fnph.Exists(t => F(t, "UserID") == F(r, "ShareUser") && F(t, "PTID") == F(r, "PTID") && F(t, "LotteryID") == F(r, "LotteryID")))
+                        if (!fnph.Exists(t => Field(t, "UserID") == Field(r, "ShareUser") && Field(t, "PTID") == Field(r, "PTID") && Field(t, "LotteryID") == Field(r, "LotteryID")))
                         {
                             return ErrorPrefix + "方案排行中没有该用户！";
                         }
                         return GetPlanList(r, true);
                     case "getFollowUser":
-                        return Lookup(followUsers, F(r, "UserID"));
+                        return Lookup(followUsers, Field(r, "UserID"));
                     case "updateFollowUser":
-                        followUsers[F(r, "SendUserID")] = (string)r["FollowUsers"] ?? "";
+                        followUsers[Field(r, "SendUserID")] = (string)r["FollowUsers"] ?? "";
                         return Ok;
                     case "getCJEncrypt":
-                        return Lookup(cjEncrypt, F(r, "UserID"));
+                        return Lookup(cjEncrypt, Field(r, "UserID"));
                     case "updateCJEncrypt":
-                        cjEncrypt[F(r, "UserID")] = (string)r["CJEncryptFollowList"] ?? "";
+                        cjEncrypt[Field(r, "UserID")] = (string)r["CJEncryptFollowList"] ?? "";
                         return Ok;
                     case "addShareScheme":
                         return AddScheme(r);
                     case "addShareSchemeState":
-                        schemeStates[F(r, "SendUserID") + "|" + F(r, "GroupString")] = r;
+                        schemeStates[Field(r, "SendUserID") + "|" + Field(r, "GroupString")] = r;
                         return Ok;
                     case "delShareSchemeRow":
                         {
-                            string user = F(r, "SendUserID");
-                            schemes.Remove(user + "|" + F(r, "GroupString"));
+                            string user = Field(r, "SendUserID");
+                            schemes.Remove(user + "|" + Field(r, "GroupString"));
                             schemes.Remove(user + "|BTFN");
-                            schemeStates.Remove(user + "|" + F(r, "GroupString"));
+                            schemeStates.Remove(user + "|" + Field(r, "GroupString"));
                             return Ok;
                         }
                     case "getShareSchemeCount":
                         {
-                            string user = F(r, "ShareUser"), group = F(r, "GroupString");
+                            string user = Field(r, "ShareUser"), group = Field(r, "GroupString");
                             int groupCount = Schemes(user, group).Count, btfnCount = Schemes(user, "BTFN").Count;
                             if (groupCount + btfnCount == 0)
                             {
@@ -120,7 +120,7 @@ namespace VendorServer
                         }
                     case "getShareSchemeList":
                         {
-                            List<JObject> list = Schemes(F(r, "ShareUser"), F(r, "SchemeType"));
+                            List<JObject> list = Schemes(Field(r, "ShareUser"), Field(r, "SchemeType"));
                             int index = (int?)r["Index"] ?? -1;
                             if (index < 0 || index >= list.Count)
                             {
@@ -132,25 +132,25 @@ namespace VendorServer
                                 new XElement("Play", (string)s["Play"]), new XElement("Value", (string)s["Value"]))).ToString(SaveOptions.DisableFormatting);
                         }
                     case "addFNPH":
-                        fnph.RemoveAll(t => F(t, "UserID") == F(r, "UserID") && F(t, "PTName") == F(r, "PTName") && F(t, "LotteryID") == F(r, "LotteryID"));
+                        fnph.RemoveAll(t => Field(t, "UserID") == Field(r, "UserID") && Field(t, "PTName") == Field(r, "PTName") && Field(t, "LotteryID") == Field(r, "LotteryID"));
                         fnph.Add(r);
                         return Ok;
                     case "getFNPHList":
-                        return new XElement("FNPH", fnph.Where(t => F(t, "LotteryID") == F(r, "LotteryID")).Select(t =>
+                        return new XElement("FNPH", fnph.Where(t => Field(t, "LotteryID") == Field(r, "LotteryID")).Select(t =>
                             new XElement("Item", t.Properties().Where(p => p.Name != "Password" && p.Name != "UserList").Select(p => new XElement(p.Name, (string)p.Value))))).ToString(SaveOptions.DisableFormatting);
                     case "getPTLoginCount":
                         return new XElement("PTLoginCount", ptLogins.Select(t =>
                             new XElement("Item", new XElement("PTName", t.Key), new XElement("LoginCount", t.Value)))).ToString(SaveOptions.DisableFormatting);
                     case "updatePTLoginCount":
                         {
-                            string pt = F(r, "PTName");
+                            string pt = Field(r, "PTName");
                             ptLogins[pt] = (ptLogins.ContainsKey(pt) ? ptLogins[pt] : 0) + 1;
                             return Ok;
                         }
                     case "getLotteryLoginCount":
                         // Counted from the ranking uploads: the users seen on each lottery of the platform.
-                        return new XElement("LotteryLoginCount", fnph.Where(t => F(t, "PTName") == F(r, "PTName")).GroupBy(t => F(t, "LotteryName")).Select(g =>
-                            new XElement("Item", new XElement("Lottery", g.Key), new XElement("LoginCount", g.Select(t => F(t, "UserID")).Distinct().Count())))).ToString(SaveOptions.DisableFormatting);
+                        return new XElement("LotteryLoginCount", fnph.Where(t => Field(t, "PTName") == Field(r, "PTName")).GroupBy(t => Field(t, "LotteryName")).Select(g =>
+                            new XElement("Item", new XElement("Lottery", g.Key), new XElement("LoginCount", g.Select(t => Field(t, "UserID")).Distinct().Count())))).ToString(SaveOptions.DisableFormatting);
                     default:
                         return ErrorPrefix + "未知的请求：" + endpoint;
                 }
@@ -176,7 +176,7 @@ namespace VendorServer
         {
             PlanCache cache = GetPlans(PlanKey(r, "ShareUser"), false);
             List<XElement> items = new List<XElement>();
-            foreach (string text in F(r, "IndexList").Split(','))
+            foreach (string text in Field(r, "IndexList").Split(','))
             {
                 int index;
                 if (cache != null && int.TryParse(text, out index) && index >= cache.Start && index < cache.Start + cache.Values.Count)
@@ -193,7 +193,7 @@ namespace VendorServer
 
         private string AddScheme(JObject r)
         {
-            string key = F(r, "SendUserID") + "|" + F(r, "SchemeType");
+            string key = Field(r, "SendUserID") + "|" + Field(r, "SchemeType");
             if (!schemes.ContainsKey(key))
             {
                 schemes[key] = new List<JObject>();
@@ -229,7 +229,7 @@ namespace VendorServer
 
         private static string PlanKey(JObject r, string userField)
         {
-            return F(r, userField) + "|" + F(r, "LotteryID") + "|" + F(r, "Expect");
+            return Field(r, userField) + "|" + Field(r, "LotteryID") + "|" + Field(r, "Expect");
         }
 
         private static string UserLottery(string planKey)
@@ -244,7 +244,7 @@ namespace VendorServer
         }
 
         // Identity fields; the rank requests send them URL-encoded.
-        private static string F(JObject r, string name)
+        private static string Field(JObject r, string name)
         {
             return HttpUtility.UrlDecode((string)r[name] ?? "");
         }

@@ -58,12 +58,12 @@ namespace Program.Tests
 
         private static string SchemeFile(string group)
         {
-            return HelperUtils.smethod_58() + "\\Scheme\\" + group + "\\" + SchemeName + "-定码轮换.txt";
+            return HelperUtils.GetAppDirectory() + "\\Scheme\\" + group + "\\" + SchemeName + "-定码轮换.txt";
         }
 
         private static void DeleteRecords()
         {
-            string path = HelperUtils.smethod_58() + "\\BetsPlanList";
+            string path = HelperUtils.GetAppDirectory() + "\\BetsPlanList";
             if (Directory.Exists(path))
             {
                 Directory.Delete(path, true);
@@ -72,12 +72,12 @@ namespace Program.Tests
 
         private void Open(string lottery = "腾讯分分彩")
         {
-            AppState.scaccountData_0.Configuration.LotteryList = new List<string> { lottery };
+            AppState.AccountData.Configuration.LotteryList = new List<string> { lottery };
             OpenWindow();
-            Assert.True(WaitFor(() => AppState.list_0.Count > 0, 20000), "no draws from the feed");
+            Assert.True(WaitFor(() => AppState.OpenDataList.Count > 0, 20000), "no draws from the feed");
             // From here the test pushes the draws; nobody is logged in yet.
-            AppState.ThreadHolder.class14_0.Stop();
-            AppState.ptbase_0.PTLoginStatus = false;
+            AppState.ThreadHolder.OpenDataFeed.Stop();
+            AppState.CurrentPT.PTLoginStatus = false;
             Reset();
         }
 
@@ -136,27 +136,27 @@ namespace Program.Tests
 
         private void Login(string name, PlatformFamily family, string user = AccountBook.DemoUser)
         {
-            HelperUtils.smethod_385(Get<ComboBox>("Cbb_LoginPT"), name);
-            Assert.Equal(name, AppState.ptbase_0.PTName);
-            AppState.ptbase_0.LineList = new List<string> { platform.GetLine(family) };
-            AppState.ptbase_0.LoginUrl = platform.GetLine(family);
+            HelperUtils.SelectComboText(Get<ComboBox>("Cbb_LoginPT"), name);
+            Assert.Equal(name, AppState.CurrentPT.PTName);
+            AppState.CurrentPT.LineList = new List<string> { platform.GetLine(family) };
+            AppState.CurrentPT.LoginUrl = platform.GetLine(family);
             Get<TextBox>("Txt_ID").Text = user;
             Get<TextBox>("Txt_PW").Text = AccountBook.DemoPassword;
             CheckBox login = Get<CheckBox>("Ckb_Login");
             Click(login);
-            Assert.True(WaitFor(() => login.Enabled && AppState.ptbase_0.PTLoginStatus), "login: " + Get<Label>("Lbl_LoginHint").Text);
+            Assert.True(WaitFor(() => login.Enabled && AppState.CurrentPT.PTLoginStatus), "login: " + Get<Label>("Lbl_LoginHint").Text);
         }
 
         private void Tick()
         {
             DataGridView grid = Get<DataGridView>("Egv_SchemeList");
-            grid.Rows[AppState.list_8.IndexOf(SchemeName)].Cells[0].Value = true;
-            Assert.True(AppState.scaccountData_0.SchemeDic[SchemeName].Selected);
+            grid.Rows[AppState.SchemeNameList.IndexOf(SchemeName)].Cells[0].Value = true;
+            Assert.True(AppState.AccountData.SchemeDic[SchemeName].Selected);
         }
 
         private static string Next(string expect)
         {
-            return HelperUtils.smethod_285(expect, AppState.configurationStatus_0.Lottery.ID);
+            return HelperUtils.GetNextExpect(expect, AppState.Config.Lottery.ID);
         }
 
         /// <summary>
@@ -165,11 +165,11 @@ namespace Program.Tests
         /// </summary>
         private string Draw(char first)
         {
-            string next = Next(AppState.list_0[0].Expect);
+            string next = Next(AppState.OpenDataList[0].Expect);
             string code = first + "," + string.Join(",", next.Substring(next.Length - 4).ToCharArray());
-            Thread feed = new Thread(() => AppState.ThreadHolder.class14_0.SetOpenCode(next + "\t" + code));
+            Thread feed = new Thread(() => AppState.ThreadHolder.OpenDataFeed.SetOpenCode(next + "\t" + code));
             feed.Start();
-            Assert.True(WaitFor(() => AppState.list_0[0].Expect == next));
+            Assert.True(WaitFor(() => AppState.OpenDataList[0].Expect == next));
             return next;
         }
 
@@ -182,7 +182,7 @@ namespace Program.Tests
 
         private string Start()
         {
-            string first = Next(AppState.list_0[0].Expect);
+            string first = Next(AppState.OpenDataList[0].Expect);
             Assert.Null(Answer(() => Click(Get<Button>("Btn_Bets"))));
             return first;
         }
@@ -201,10 +201,10 @@ namespace Program.Tests
             Assert.Equal("请先登录平台！", Answer(() => Click(start)));
             Login("DD演示1", PlatformFamily.DD);
             Assert.Equal("请先勾选要投注的方案！", Answer(() => Click(start)));
-            List<OpenData> draws = AppState.list_0;
-            AppState.list_0 = new List<OpenData>();
+            List<OpenData> draws = AppState.OpenDataList;
+            AppState.OpenDataList = new List<OpenData>();
             Assert.Equal("还没有开奖数据，请稍后再开启投注！", Answer(() => Click(start)));
-            AppState.list_0 = draws;
+            AppState.OpenDataList = draws;
             Assert.False(Bets.PlanRun);
             Assert.True(Get<CheckBox>("Ckb_MNBets").Enabled);
 
@@ -276,9 +276,9 @@ namespace Program.Tests
             Assert.Empty(Bets.PlanList);
             Assert.Equal("等待投注", Get<Label>("Lbl_BetsValue").Text);
             // A draw with no plan yet is settled without an error, the scheme reset being on.
-            int errors = AppStatus.ErrorMessage.Count(t => t.Type == "错误");
+            int errors = AppStatus.ExecutionHistoryList.Count(t => t.Type == "错误");
             Draw('1');
-            Assert.Equal(errors, AppStatus.ErrorMessage.Count(t => t.Type == "错误"));
+            Assert.Equal(errors, AppStatus.ExecutionHistoryList.Count(t => t.Type == "错误"));
             Get<DateTimePicker>("Dtp_BetsBeginTime").Value = DateTime.Today;
             WaitPlan(Next(first));
         }
@@ -335,7 +335,7 @@ namespace Program.Tests
             Draw('1');
             WaitPlan(Next(first));
             Assert.Equal(Next(first), platform.GetBook(PlatformFamily.DD).Bets.Last().Expect);
-            Assert.False(AppState.ptbase_0.NeedsRelogin);
+            Assert.False(AppState.CurrentPT.NeedsRelogin);
         }
 
         [Fact]
@@ -383,8 +383,8 @@ namespace Program.Tests
         {
             // Sharing is offered when the configuration names the account a sharer; the share
             // service is the one of the shipped settings. The sharer joins the ranking.
-            AppState.scaccountData_0.Configuration.IsSendUserID = AppState.scaccountData_0.Configuration.bool_5 = AppState.scaccountData_0.Configuration.IsFNPH = true;
-            FollowPlanHelper.ServiceBaseUrl = AppState.smethod_9();
+            AppState.AccountData.Configuration.IsSendUserID = AppState.AccountData.Configuration.IsJoinFNPH = AppState.AccountData.Configuration.IsFNPH = true;
+            FollowPlanHelper.ServiceBaseUrl = AppState.GetShareUrl();
             Open();
             // A new sharer each run: the service keeps the plans of a draw for some minutes.
             string sharer = "sharer" + DateTime.Now.Ticks;
@@ -396,7 +396,7 @@ namespace Program.Tests
             string code = null;
             Assert.Equal("共享投注管理", Answer(() => Click(Get<CheckBox>("Ckb_ShareBetsManage")), f => { code = Field<TextBox>(f, "Txt_ShareCode").Text; return DialogResult.Cancel; }));
             Assert.Equal(ShareBets.GetEncodeShareCode(sharer), code);
-            HelperUtils.smethod_13(window.ConfigFilePath, "JoinFNPH", "True");
+            HelperUtils.WriteRegValue(window.ConfigFilePath, "JoinFNPH", "True");
             string first = Start();
             SCPlan shared = WaitPlan(first);
             Assert.True(WaitFor(() => Get<Label>("Lbl_ShareBetsHint").Text == "已共享【1】个计划"), Get<Label>("Lbl_ShareBetsHint").Text);
@@ -411,7 +411,7 @@ namespace Program.Tests
             }
 
             // Another account follows by the share code and bets the shared plan of the same draw.
-            AppState.scaccountData_0.Configuration.IsSendUserID = false;
+            AppState.AccountData.Configuration.IsSendUserID = false;
             Login("DD演示1", PlatformFamily.DD, "follower");
             Assert.Equal("跟单投注", share.Text);
             Assert.Equal("跟单设置", Answer(() => Click(Get<CheckBox>("Ckb_ShareBetsManage")), f =>
@@ -438,7 +438,7 @@ namespace Program.Tests
             Answer(() => Click(Get<CheckBox>("Ckb_ShareBetsManage")), f =>
             {
                 Field<RadioButton>(f, "Rdb_FNPH").Checked = true;
-                Field<TextBox>(f, "Txt_FNPHKey").Text = string.Join("|", sharer, "", AppState.ptbase_0.PTID, Bets.LotteryID, "");
+                Field<TextBox>(f, "Txt_FNPHKey").Text = string.Join("|", sharer, "", AppState.CurrentPT.PTID, Bets.LotteryID, "");
                 Field<Button>(f, "Btn_OK").PerformClick();
                 return f.DialogResult;
             });
@@ -473,7 +473,7 @@ namespace Program.Tests
         public void EachPlatformFamilyTakesTheBet(string name, PlatformFamily family, string lottery)
         {
             // The mapping as the program reads it from the shipped AppConfig.txt.
-            AppState.scaccountData_0.Configuration.LotteryPlatformMapping = ((SCAccountData)typeof(AppState).GetMethod("LoadAccountData", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null)).Configuration.LotteryPlatformMapping;
+            AppState.AccountData.Configuration.LotteryPlatformMapping = ((SCAccountData)typeof(AppState).GetMethod("LoadAccountData", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null)).Configuration.LotteryPlatformMapping;
             Open(lottery);
             // A new account opens with the demo balance; the window reads it again after the bet.
             Login(name, family, "family" + Guid.NewGuid().ToString("N").Substring(0, 8));
@@ -485,7 +485,7 @@ namespace Program.Tests
             BetRecord bet = platform.GetBook(family).Bets.Last();
             Assert.Equal(family == PlatformFamily.V6 ? "current" : first, bet.Expect);
             Assert.Contains("5", bet.Numbers);
-            string balance = HelperUtils.smethod_254((double)(AccountBook.DemoBalance - bet.Stake), true);
+            string balance = HelperUtils.FormatMoney((double)(AccountBook.DemoBalance - bet.Stake), true);
             Assert.True(WaitFor(() => Get<Label>("Lbl_BankBalanceValue").Text == balance), Get<Label>("Lbl_BankBalanceValue").Text);
             if (lottery != "币安一分赛车")
             {
@@ -515,12 +515,12 @@ namespace Program.Tests
 
             // The verification replays the draws from the chosen one to the newest and stops by itself.
             Get<CheckBox>("SimulatedVerifyCheckBox").Checked = true;
-            Get<ComboBox>("Cbb_MNYZExpect1").Text = AppState.list_0[5].Expect;
+            Get<ComboBox>("Cbb_MNYZExpect1").Text = AppState.OpenDataList[5].Expect;
             Get<ComboBox>("Cbb_MNYZExpect2").Text = "最新一期";
             Assert.Equal("6期", Get<Label>("Lbl_MNYZCountValue").Text);
             Click(Get<Button>("Btn_Bets"));
             Assert.True(WaitFor(() => Bets.PlanList.Count == 6 && !Bets.PlanRun), "verification: " + Bets.PlanList.Count + " " + Bets.ErrorState);
-            Assert.Equal(AppState.list_0.Take(6).Select(t => t.Expect).Reverse(), Bets.PlanList.Select(t => t.CurrentExpect));
+            Assert.Equal(AppState.OpenDataList.Take(6).Select(t => t.Expect).Reverse(), Bets.PlanList.Select(t => t.CurrentExpect));
             Assert.All(Bets.PlanList, t => Assert.NotEqual("等待开奖", t.State));
             Assert.Equal(count, platform.GetBook(PlatformFamily.DD).Bets.Count);
             // Then the window follows the draws again.
@@ -535,15 +535,15 @@ namespace Program.Tests
         {
             AutoBets bets = new AutoBets("自动投注");
             SCPlan plan = new SCPlan { FNName = SchemeName, BeginExpect = "20240101-001", EndExpect = "20240101-001" };
-            plan.dictionary_0[SchemeName] = 30.0;
-            plan.dictionary_2[SchemeName] = 100.0;
+            plan.FNGainDic[SchemeName] = 30.0;
+            plan.FNMoneyDic[SchemeName] = 100.0;
             bets.PlanList.Add(plan);
             Assert.False(bets.IsOutLoop);
-            bets.string_0 = "31";
+            bets.YLStopMoney = "31";
             Assert.False(bets.IsOutLoop);
-            bets.string_0 = "30";
+            bets.YLStopMoney = "30";
             Assert.True(bets.IsOutLoop);
-            bets.string_0 = "";
+            bets.YLStopMoney = "";
             // 刷量停投: the bet volume reaches one of the marks.
             bets.SLTTMoneyList = new List<double> { 150.0 };
             Assert.False(bets.IsOutLoop);
@@ -551,14 +551,14 @@ namespace Program.Tests
             Assert.True(bets.IsOutLoop);
             bets.SLTTMoneyList.Clear();
             // Each day after the set time, the given number of draws.
-            bets.int_5 = 2;
+            bets.MTTZExpectCount = 2;
             bets.MTTZTimeString = "00:00";
             bets.AddMTTZExpect(plan);
             bets.AddMTTZExpect(plan);
             Assert.False(bets.IsOutLoop);
             bets.AddMTTZExpect(new SCPlan { BeginExpect = "20240101-002", EndExpect = "20240101-002" });
             Assert.True(bets.IsOutLoop);
-            bets.int_5 = 0;
+            bets.MTTZExpectCount = 0;
             // A passed end time stops at once, or only stops adding schemes (本轮结束后停止).
             bets.EndTime = "00:00";
             bets.EndType = StopBetsType.AddFN;

@@ -38,7 +38,7 @@ namespace Program.Tests
         {
             using (CustomGrid grid = new CustomGrid())
             {
-                grid.method_0(new List<int> { 0, 1, 2 }, new List<string> { "方案", "内容" }, new List<int> { 21, 80, 120 }, new List<bool> { false, true, false }, new List<bool> { true, true, false }, null);
+                grid.BuildColumns(new List<int> { 0, 1, 2 }, new List<string> { "方案", "内容" }, new List<int> { 21, 80, 120 }, new List<bool> { false, true, false }, new List<bool> { true, true, false }, null);
                 Assert.IsType<HeaderCheckBoxColumn>(grid.Columns[0]);
                 Assert.IsType<DataGridViewTextBoxColumn>(grid.Columns[1]);
                 Assert.IsType<ImageButtonColumn2>(grid.Columns[2]);
@@ -61,14 +61,14 @@ namespace Program.Tests
             {
                 ClickGrid grid = new ClickGrid { Dock = DockStyle.Fill };
                 form.Controls.Add(grid);
-                grid.method_0(new List<int> { 0, 1 }, new List<string> { "方案" }, new List<int> { 24, 200 }, new List<bool> { false, true }, new List<bool> { true, true }, null);
+                grid.BuildColumns(new List<int> { 0, 1 }, new List<string> { "方案" }, new List<int> { 24, 200 }, new List<bool> { false, true }, new List<bool> { true, true }, null);
                 grid.VirtualMode = true;
                 grid.CellValueNeeded += (sender, e) => e.Value = e.ColumnIndex == 0 ? (object)selected[e.RowIndex] : "方案" + e.RowIndex;
                 grid.CellValuePushed += (sender, e) => selected[e.RowIndex] = System.Convert.ToBoolean(e.Value);
                 grid.RowCount = 3;
                 form.Show();
                 Application.DoEvents();
-                grid.method_15();
+                grid.RefreshHeaderCheckState();
                 CheckBoxHeaderCell header = ((HeaderCheckBoxColumn)grid.Columns[0]).GetHeaderCell();
                 Assert.Equal(CheckState.Indeterminate, header.CheckState);
                 Rectangle bounds = grid.GetCellDisplayRectangle(0, -1, false);
@@ -110,7 +110,7 @@ namespace Program.Tests
                 Assert.Equal("12.34", box.Text);
                 Assert.True(box.Refuses('.'));
             }
-            using (KeyBox box = new KeyBox { IsIntNum = true, SkipChar = ",-" })
+            using (KeyBox box = new KeyBox { IsIntNum = true, AllowedChars = ",-" })
             {
                 Assert.True(box.Refuses('.'));
                 box.Text = "1,-2x.5";

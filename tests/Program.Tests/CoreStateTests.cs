@@ -75,7 +75,7 @@ namespace Program.Tests
                 try
                 {
                     string result = "old";
-                    HttpStatusCode status = HttpHelper.GetResponse1(ref result, site.Url + "/api/bet", "POST", "{\"money\":\"2\"}", site.Url + "/", 5000, "UTF-8", true, "");
+                    HttpStatusCode status = HttpHelper.GetJsonResponse(ref result, site.Url + "/api/bet", "POST", "{\"money\":\"2\"}", site.Url + "/", 5000, "UTF-8", true, "");
                     Assert.Equal(HttpStatusCode.OK, status);
                     Assert.Equal("{\"Result\":0,\"message\":\"成功\"}", result);
                     Assert.Equal("POST|application/json; charset=UTF-8|Bearer abc|" + site.Url + "/|{\"money\":\"2\"}", seen);
@@ -101,7 +101,7 @@ namespace Program.Tests
             }))
             {
                 string result = "";
-                HttpStatusCode status = HttpHelper.GetResponse1(ref result, site.Url + "/api/member", "GET", "", site.Url, 5000);
+                HttpStatusCode status = HttpHelper.GetJsonResponse(ref result, site.Url + "/api/member", "GET", "", site.Url, 5000);
                 Assert.Equal(HttpStatusCode.Unauthorized, status);
                 Assert.Equal("{\"message\":\"令牌已过期\"}", result);
             }
@@ -124,11 +124,11 @@ namespace Program.Tests
             }))
             {
                 string result = "";
-                HttpHelper.GetResponse6(ref result, site.Url + "/auth?url=%2F", "GET", string.Empty, "");
+                HttpHelper.GetPageResponse(ref result, site.Url + "/auth?url=%2F", "GET", string.Empty, "");
                 HttpHelper.GetResponse(ref result, site.Url + "/Home/Index", "GET", string.Empty, site.Url);
                 Assert.Contains("sid=s123", result);
                 Assert.Contains(HttpHelper.GetAllCookies(HttpHelper.CookieContainers), t => t.Domain == "127.0.0.1" && t.Name == "sid" && t.Value == "s123");
-                Assert.Contains("sid=s123", HttpHelper.GetHttpHelperCookieString(site.Url + "/x"));
+                Assert.Contains("sid=s123", HttpHelper.GetCookieString(site.Url + "/x"));
             }
         }
 

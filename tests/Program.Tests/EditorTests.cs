@@ -15,10 +15,10 @@ namespace Program.Tests
         /// <summary> The plays the editors offer: the five single positions and one 任选 play. </summary>
         private static void UsePlays()
         {
-            AppState.dictionary_14.Clear();
-            AppState.dictionary_14["定位胆"] = "万千百十个".Select((c, i) => new PlayBase { PlayType = "定位胆", PlayName = c + "位", CodeCount = 1, IndexList = new List<int> { i } }).ToList();
-            AppState.dictionary_14["任二"] = new List<PlayBase> { new PlayBase { PlayType = "任二", PlayName = "直选单式", CodeCount = 2, IndexList = new List<int> { 3, 4 } } };
-            AppState.list_7 = new List<string> { "倍投一" };
+            AppState.PlayDic.Clear();
+            AppState.PlayDic["定位胆"] = "万千百十个".Select((c, i) => new PlayBase { PlayType = "定位胆", PlayName = c + "位", CodeCount = 1, IndexList = new List<int> { i } }).ToList();
+            AppState.PlayDic["任二"] = new List<PlayBase> { new PlayBase { PlayType = "任二", PlayName = "直选单式", CodeCount = 2, IndexList = new List<int> { 3, 4 } } };
+            AppState.BTFNNameList = new List<string> { "倍投一" };
         }
 
         private static FNBaseLine NewEditor(string name)

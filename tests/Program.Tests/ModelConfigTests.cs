@@ -79,12 +79,12 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void CheckTimeInOpenTimeGivesNextDrawAndWaitsForOpenHours()
+        public void CountNextOpenTimeGivesNextDrawAndWaitsForOpenHours()
         {
             ConfigurationStatus status = new ConfigurationStatus(new List<string> { "TXFFC" });
             int sec = 0;
             DateTime before = DateTime.Now;
-            string text = status.CheckTimeInOpenTime(ref sec, 10);
+            string text = status.CountNextOpenTime(ref sec, 10);
             // One draw a minute, each shown 10 seconds late: the next is hh:mm:10, at most a
             // minute away, and sec counts down to it.
             Assert.Matches(@"^\d\d:\d\d:10$", text);
@@ -103,7 +103,7 @@ namespace Program.Tests
                 BeginTime = begin,
                 EndTime = TimeSpan.FromMinutes((begin.TotalMinutes + 60) % 1440),
             };
-            Assert.Equal(begin.ToString(@"hh\:mm\:ss"), status.CheckTimeInOpenTime(ref sec, 0));
+            Assert.Equal(begin.ToString(@"hh\:mm\:ss"), status.CountNextOpenTime(ref sec, 0));
             Assert.InRange(sec, 110 * 60, 120 * 60);
         }
 
@@ -116,7 +116,7 @@ namespace Program.Tests
             Assert.Same(status.LotteryDic["CQSSC"], status.Lottery);
             Assert.Equal(ConfigurationStatus.LotteryType.CQSSC, status.Lottery.Type);
             Assert.Equal(ConfigurationStatus.LotteryGroup.SSC, status.Lottery.Group);
-            Assert.Equal("CQSSC", AppState.dictionary_8["重庆时时彩"]);
+            Assert.Equal("CQSSC", AppState.LotteryIDDic["重庆时时彩"]);
             Assert.Equal(20, status.Lottery.GetInterval);
 
             XmlNode item = status.Lottery.XmlPlayNode.SelectSingleNode("Play[@Name='前三']/Item[@Name='直选复式']");
@@ -128,8 +128,8 @@ namespace Program.Tests
         [Fact]
         public void SimulationCursorWalksToNewerDraws()
         {
-            List<ConfigurationStatus.OpenData> saved = AppState.list_0;
-            AppState.list_0 = new List<ConfigurationStatus.OpenData>
+            List<ConfigurationStatus.OpenData> saved = AppState.OpenDataList;
+            AppState.OpenDataList = new List<ConfigurationStatus.OpenData>
             {
                 new ConfigurationStatus.OpenData { Expect = "20240101-003" },
                 new ConfigurationStatus.OpenData { Expect = "20240101-002" },
@@ -148,7 +148,7 @@ namespace Program.Tests
             }
             finally
             {
-                AppState.list_0 = saved;
+                AppState.OpenDataList = saved;
             }
         }
     }

@@ -13,7 +13,7 @@ namespace Program.Tests
     [Collection("AppState")]
     public class PickMethodTests
     {
-        // Newest first, as AppState.list_0 keeps the draws.
+        // Newest first, as AppState.OpenDataList keeps the draws.
         private static readonly List<OpenData> Draws = new List<OpenData>
         {
             Draw("20240105-005", "1,2,3,4,5"),
@@ -32,12 +32,12 @@ namespace Program.Tests
         private static void UseLottery(string id)
         {
             ConfigurationStatus status = new ConfigurationStatus(new List<string> { id });
-            AppState.configurationStatus_0 = status;
-            AppState.dictionary_14.Clear();
+            AppState.Config = status;
+            AppState.PlayDic.Clear();
             foreach (XmlNode playNode in status.Lottery.XmlPlayNode)
             {
                 string playType = playNode.Attributes["Name"].Value;
-                AppState.dictionary_14[playType] = playNode.ChildNodes.Cast<XmlNode>().Select(node => new PlayBase
+                AppState.PlayDic[playType] = playNode.ChildNodes.Cast<XmlNode>().Select(node => new PlayBase
                 {
                     PlayType = playType,
                     PlayName = node.Attributes["Name"].Value,
@@ -63,47 +63,47 @@ namespace Program.Tests
         public void PlayNameRulesFollowTheConfiguredPlays()
         {
             UseLottery("CQSSC");
-            Assert.True(HelperUtils.smethod_258("前三直选复式"));
-            Assert.True(HelperUtils.smethod_258("任选复式二中二"));
+            Assert.True(HelperUtils.IsCompoundPlay("前三直选复式"));
+            Assert.True(HelperUtils.IsCompoundPlay("任选复式二中二"));
             // Group plays are sets of single codes in SSC but position strings in 11X5.
-            Assert.False(HelperUtils.smethod_258("前二组选复式"));
-            Assert.True(HelperUtils.smethod_273("前二组选复式"));
-            Assert.True(HelperUtils.smethod_259("任二直选单式"));
-            Assert.True(HelperUtils.smethod_257("任三直选和值"));
-            Assert.True(HelperUtils.smethod_266("龙虎万千"));
-            Assert.True(HelperUtils.smethod_260("任三"));
-            Assert.True(HelperUtils.smethod_261("任二直选单式"));
-            Assert.False(HelperUtils.smethod_261("任二直选复式"));
-            Assert.Equal(3, HelperUtils.smethod_298("定位胆第三名"));
-            Assert.Equal(10, HelperUtils.smethod_298("定位胆第十名"));
-            Assert.Equal(2, HelperUtils.smethod_298("任选单式二中二"));
-            Assert.Equal(CombinaType.Zu3, HelperUtils.smethod_373("前三组三复式"));
-            Assert.Equal(CombinaType.ZuX, HelperUtils.smethod_373("前三组六单式"));
-            Assert.Equal(CombinaType.ZX, HelperUtils.smethod_373("定位胆万位"));
-            Assert.Equal(new List<string> { "万位", "千位", "百位", "十位", "个位" }, HelperUtils.smethod_288("定位胆").Skip(1));
-            Assert.Equal(new List<int> { 2, 3, 4 }, HelperUtils.smethod_289("后三", "直选复式").IndexList);
-            Assert.Null(HelperUtils.smethod_289("后三", "没有"));
-            Assert.Equal(new List<string> { "3", "4", "5" }, HelperUtils.smethod_75("3-5"));
-            Assert.Equal("123,45,6", HelperUtils.smethod_276(new List<string> { "123", "45", "6" }, "前三直选复式"));
-            Assert.Equal("1 6 9", HelperUtils.smethod_276(new List<string> { "1", "6", "9" }, "定位胆万位"));
+            Assert.False(HelperUtils.IsCompoundPlay("前二组选复式"));
+            Assert.True(HelperUtils.IsGroupPlay("前二组选复式"));
+            Assert.True(HelperUtils.IsSinglePlay("任二直选单式"));
+            Assert.True(HelperUtils.IsSumPlay("任三直选和值"));
+            Assert.True(HelperUtils.IsDragonTigerPlay("龙虎万千"));
+            Assert.True(HelperUtils.IsRXPlayType("任三"));
+            Assert.True(HelperUtils.NeedsRXWZ("任二直选单式"));
+            Assert.False(HelperUtils.NeedsRXWZ("任二直选复式"));
+            Assert.Equal(3, HelperUtils.GetRank("定位胆第三名"));
+            Assert.Equal(10, HelperUtils.GetRank("定位胆第十名"));
+            Assert.Equal(2, HelperUtils.GetRank("任选单式二中二"));
+            Assert.Equal(CombinaType.Zu3, HelperUtils.GetCombinaType("前三组三复式"));
+            Assert.Equal(CombinaType.ZuX, HelperUtils.GetCombinaType("前三组六单式"));
+            Assert.Equal(CombinaType.ZX, HelperUtils.GetCombinaType("定位胆万位"));
+            Assert.Equal(new List<string> { "万位", "千位", "百位", "十位", "个位" }, HelperUtils.GetPlayNames("定位胆").Skip(1));
+            Assert.Equal(new List<int> { 2, 3, 4 }, HelperUtils.GetPlayBase("后三", "直选复式").IndexList);
+            Assert.Null(HelperUtils.GetPlayBase("后三", "没有"));
+            Assert.Equal(new List<string> { "3", "4", "5" }, HelperUtils.ExpandRange("3-5"));
+            Assert.Equal("123,45,6", HelperUtils.GetBetsCodeText(new List<string> { "123", "45", "6" }, "前三直选复式"));
+            Assert.Equal("1 6 9", HelperUtils.GetBetsCodeText(new List<string> { "1", "6", "9" }, "定位胆万位"));
 
             UseLottery("GD11X5");
-            Assert.True(HelperUtils.smethod_258("前二组选复式"));
+            Assert.True(HelperUtils.IsCompoundPlay("前二组选复式"));
         }
 
         [Fact]
         public void CombinationsOfEachType()
         {
             UseLottery("CQSSC");
-            Assert.Equal(100, HelperUtils.smethod_247(CombinaType.ZX, 2, -1, -1).Count);
-            Assert.Equal(45, HelperUtils.smethod_247(CombinaType.ZuX, 2, -1, -1).Count);
-            Assert.Equal(90, HelperUtils.smethod_247(CombinaType.Zu3, 3, -1, -1).Count);
-            Assert.Equal(210, HelperUtils.smethod_247(CombinaType.ZuHH, 3, -1, -1).Count);
-            Assert.Equal(new List<string> { "0", "1", "2", "3" }, HelperUtils.smethod_247(CombinaType.HZ, 3, 0, 1));
-            Assert.Contains("001", HelperUtils.smethod_247(CombinaType.Zu3, 3, -1, -1));
+            Assert.Equal(100, HelperUtils.GetCombinaCodes(CombinaType.ZX, 2, -1, -1).Count);
+            Assert.Equal(45, HelperUtils.GetCombinaCodes(CombinaType.ZuX, 2, -1, -1).Count);
+            Assert.Equal(90, HelperUtils.GetCombinaCodes(CombinaType.Zu3, 3, -1, -1).Count);
+            Assert.Equal(210, HelperUtils.GetCombinaCodes(CombinaType.ZuHH, 3, -1, -1).Count);
+            Assert.Equal(new List<string> { "0", "1", "2", "3" }, HelperUtils.GetCombinaCodes(CombinaType.HZ, 3, 0, 1));
+            Assert.Contains("001", HelperUtils.GetCombinaCodes(CombinaType.Zu3, 3, -1, -1));
 
             UseLottery("PK10");
-            List<string> pairs = HelperUtils.smethod_247(CombinaType.ZX, 2, -1, -1);
+            List<string> pairs = HelperUtils.GetCombinaCodes(CombinaType.ZX, 2, -1, -1);
             Assert.Equal(90, pairs.Count);
             Assert.Equal("01 02", pairs[0]);
             Assert.DoesNotContain("01 01", pairs);
@@ -316,9 +316,9 @@ namespace Program.Tests
             // 挂后换号: the second draw missed, so the turn passes to 方案2.
             FNZHFNLT lt = new FNZHFNLT { ZHFNList = new List<string> { "方案1", "方案2" }, Mode = SchemeMode.AfterLose };
             Assert.Equal(new List<string> { "方案1" }, lt.GetZHFNNameList(parent));
-            parent.dictionary_0["20240105-001"] = 1;
+            parent.ZHFNZJCountDic["20240105-001"] = 1;
             Assert.Equal(new List<string> { "方案1" }, lt.GetZHFNNameList(parent));
-            parent.dictionary_0["20240105-002"] = 0;
+            parent.ZHFNZJCountDic["20240105-002"] = 0;
             Assert.Equal(new List<string> { "方案2" }, lt.GetZHFNNameList(parent));
             Assert.Equal("组合1-方案2", Scheme.GetZHFNCHFullFNName("方案2", "组合1"));
         }
@@ -366,7 +366,7 @@ namespace Program.Tests
             {
                 Scheme scheme = new Scheme(true, "方案", type.ToString(), "备注", false, true, true, "定位胆", "万位", "creator");
                 Assert.Equal(type, scheme.FNCHType);
-                FNBase fn = scheme.fnbase_0;
+                FNBase fn = scheme.FNInfo;
                 fn.Mode = SchemeMode.LoseN;
                 fn.ModeExpect = 3;
                 fn.IsBetsZJ = false;
@@ -385,7 +385,7 @@ namespace Program.Tests
                 }
                 string text = scheme.GetFileValue(false, false);
                 Scheme loaded = Scheme.GetSchemeByFileValue(text, "方案");
-                Assert.Equal(fn.GetType(), loaded.fnbase_0.GetType());
+                Assert.Equal(fn.GetType(), loaded.FNInfo.GetType());
                 Assert.Equal(scheme.GetFileValue(true, false), loaded.GetFileValue(true, false));
                 Assert.True(loaded.Selected);
                 Assert.Equal("creator", loaded.SchemeCreator);
@@ -393,8 +393,8 @@ namespace Program.Tests
 
             Scheme dmlh = new Scheme(true, "方案1", "定码轮换", "", false, false, false, "", "", "");
             Assert.Equal(SchemeCHType.DMLH, dmlh.FNCHType);
-            Assert.IsType<FNDMLH>(dmlh.fnbase_0);
-            Assert.True(new Scheme(false, "组合", "组合方案轮投", "", false, false, false, "", "", "").Boolean_0);
+            Assert.IsType<FNDMLH>(dmlh.FNInfo);
+            Assert.True(new Scheme(false, "组合", "组合方案轮投", "", false, false, false, "", "", "").IsZHFN);
             // The shared copy reaches followers hidden and unselected.
             Scheme shared = Scheme.GetSchemeByFileValue(dmlh.GetFileValue(false, true), "方案1");
             Assert.True(shared.IsViewFNEncrypt);

@@ -12,9 +12,9 @@ namespace Program.Tests
     {
         private static void AddPlay(string playType, string playName, params int[] indexList)
         {
-            if (!AppState.dictionary_14.ContainsKey(playType))
-                AppState.dictionary_14[playType] = new List<ConfigurationStatus.PlayBase>();
-            List<ConfigurationStatus.PlayBase> list = AppState.dictionary_14[playType];
+            if (!AppState.PlayDic.ContainsKey(playType))
+                AppState.PlayDic[playType] = new List<ConfigurationStatus.PlayBase>();
+            List<ConfigurationStatus.PlayBase> list = AppState.PlayDic[playType];
             list.RemoveAll(t => t.PlayName == playName);
             list.Add(new ConfigurationStatus.PlayBase { PlayType = playType, PlayName = playName, CodeCount = 1, IndexList = indexList.ToList() });
         }
@@ -36,9 +36,9 @@ namespace Program.Tests
             plan.Mode = 19.5;
             plan.TimesDic = new Dictionary<string, List<double>> { { "0", times.ToList() } };
             plan.FBDic = new Dictionary<string, ConfigurationStatus.FBType> { { "0", ConfigurationStatus.FBType.BZFB } };
-            scheme.dictionary_1 = codes.ToDictionary(t => t.Key, t => new ConfigurationStatus.BetsCode { CodeList = t.Value });
-            ConfigurationStatus.FNBase.AddFNBTIndex(scheme.dictionary_1, scheme.FNBTIndexDic);
-            scheme.dictionary_2 = scheme.ConvertFNBetsCode(new ConfigurationStatus.AutoBets(), plan, scheme, scheme.dictionary_1);
+            scheme.BetsCodeDic = codes.ToDictionary(t => t.Key, t => new ConfigurationStatus.BetsCode { CodeList = t.Value });
+            ConfigurationStatus.FNBase.AddFNBTIndex(scheme.BetsCodeDic, scheme.FNBTIndexDic);
+            scheme.BetsNumberDic = scheme.ConvertFNBetsCode(new ConfigurationStatus.AutoBets(), plan, scheme, scheme.BetsCodeDic);
             plan.NumberList = scheme.GetPTNumberList;
             plan.Number = HelperUtils.GetBetsCodeCount(plan.GetPTNumberList(null), plan.Play, plan.RXWZ);
             return plan;
@@ -59,28 +59,28 @@ namespace Program.Tests
 
             ConfigurationStatus.SCPlan win = BuildPlan(scheme, "定位胆", "万位", codes, 1, 2, 4);
             // The platforms bet group "0" at round 2 (multiplier 2) with its two codes.
-            Assert.Equal(new[] { "1", "3" }, win.Dictionary_0["0"]["0"]);
+            Assert.Equal(new[] { "1", "3" }, win.PTNumberListDic["0"]["0"]);
             Assert.Equal(2.0, win.AutoTimes("0", true));
             Assert.Equal(2, win.FNNumber("0"));
-            Assert.False(win.method_0("0", true));
+            Assert.False(win.SkipBets("0", true));
             Assert.Equal(8.0, win.FNAutoTotalMoney);
-            HelperUtils.smethod_295(scheme, win, Draw("3,4,5,6,7"));
+            HelperUtils.SettlePlan(scheme, win, Draw("3,4,5,6,7"));
             // 19.5 x 2 for the winning code, less 2 codes x 2 x 2 staked.
             Assert.Equal(31.0, win.Gain, 6);
             Assert.Equal("中", win.State);
             Assert.True(win.IsWin);
-            Assert.True(scheme.dictionary_1["0"].IsWin);
+            Assert.True(scheme.BetsCodeDic["0"].IsWin);
 
             ConfigurationStatus.SCPlan loss = BuildPlan(scheme, "定位胆", "万位", codes, 1, 2, 4);
-            HelperUtils.smethod_295(scheme, loss, Draw("5,4,5,6,7"));
+            HelperUtils.SettlePlan(scheme, loss, Draw("5,4,5,6,7"));
             Assert.Equal(-8.0, loss.Gain, 6);
             Assert.Equal("挂", loss.State);
             Assert.False(loss.IsWin);
 
             // A simulated plan never reaches the platform; an incomplete draw cancels the bet.
             loss.IsMNBets = true;
-            Assert.True(loss.method_0("0", true));
-            HelperUtils.smethod_295(scheme, loss, new List<string>());
+            Assert.True(loss.SkipBets("0", true));
+            HelperUtils.SettlePlan(scheme, loss, new List<string>());
             Assert.Equal("撤", loss.State);
             Assert.True(loss.IsCancel);
             Assert.Equal(0.0, loss.Gain);
@@ -94,13 +94,13 @@ namespace Program.Tests
             Dictionary<string, List<string>> codes = new Dictionary<string, List<string>> { { "0", new List<string> { "龙", "和" } } };
             ConfigurationStatus.SCPlan tie = BuildPlan(scheme, "龙虎", "万千", codes, 1);
             tie.mixPrize = "1.95:1.95:9";
-            HelperUtils.smethod_295(scheme, tie, Draw("5,5,1,2,3"));
+            HelperUtils.SettlePlan(scheme, tie, Draw("5,5,1,2,3"));
             // 和 pays 9; the two codes cost 2 each.
             Assert.Equal(5.0, tie.Gain, 6);
 
             ConfigurationStatus.SCPlan dragon = BuildPlan(scheme, "龙虎", "万千", codes, 1);
             dragon.mixPrize = "1.95:1.95:9";
-            HelperUtils.smethod_295(scheme, dragon, Draw("7,2,1,2,3"));
+            HelperUtils.SettlePlan(scheme, dragon, Draw("7,2,1,2,3"));
             Assert.Equal(-2.05, dragon.Gain, 6);
             Assert.Equal("中", dragon.State);
         }
@@ -115,12 +115,12 @@ namespace Program.Tests
             plan.RXWZ = new List<int> { 0, 1, 2 };
             plan.Mode = 97.0;
             // 万千 and 万百 read 1-2, 千百 reads 2-2: two of the three pairs win, three bets staked.
-            HelperUtils.smethod_295(scheme, plan, Draw("1,2,2,8,9"));
+            HelperUtils.SettlePlan(scheme, plan, Draw("1,2,2,8,9"));
             Assert.Equal(97.0 * 2 - 6.0, plan.Gain, 6);
             Assert.Equal("任二直选单式[万千百]", plan.ViewPlay);
 
             plan.RXZJ = "1";
-            HelperUtils.smethod_295(scheme, plan, Draw("1,2,2,8,9"));
+            HelperUtils.SettlePlan(scheme, plan, Draw("1,2,2,8,9"));
             Assert.Equal("挂", plan.State);
             Assert.Equal(-6.0, plan.Gain, 6);
         }
@@ -141,17 +141,17 @@ namespace Program.Tests
             plan.RXWZ = new List<int> { 0, 3 };
             plan.IsMNBets = true;
             plan.UploadTime = new DateTime(2024, 1, 1, 12, 30, 5);
-            HelperUtils.smethod_295(scheme, plan, Draw("5,1,2,3,4"));
+            HelperUtils.SettlePlan(scheme, plan, Draw("5,1,2,3,4"));
             plan.Code = "5,1,2,3,4";
-            plan.dictionary_1[plan.FNName] = plan.Gain;
+            plan.FNMNGainDic[plan.FNName] = plan.Gain;
             plan.FNMNMoneyDic[plan.FNName] = 6.0;
-            plan.dictionary_0["方案2"] = -3.5;
+            plan.FNGainDic["方案2"] = -3.5;
 
             string text = plan.LoadPlanListData;
             Assert.DoesNotContain("\n", text);
-            string line = HelperUtils.smethod_208(text, "key");
+            string line = HelperUtils.EncryptPlanLine(text, "key");
             ConfigurationStatus.SCPlan copy = new ConfigurationStatus.SCPlan();
-            copy.LoadPlanListData = HelperUtils.smethod_209(line, "key");
+            copy.LoadPlanListData = HelperUtils.DecryptPlanLine(line, "key");
 
             Assert.Equal(text, copy.LoadPlanListData);
             Assert.Equal("方案=1;&|%", copy.FNName);
@@ -162,7 +162,7 @@ namespace Program.Tests
             Assert.Equal(4.0, copy.AutoTimes("0-20240101-0001"));
             Assert.Equal(new[] { "1", "3", "5" }, copy.NumberList);
             Assert.Equal(plan.GetSingleFNGain, copy.GetSingleFNGain);
-            Assert.Equal(-3.5, copy.dictionary_0["方案2"]);
+            Assert.Equal(-3.5, copy.FNGainDic["方案2"]);
             Assert.Equal(plan.UploadTime, copy.UploadTime);
             Assert.Equal("20240101-0001", copy.CurrentExpect);
 
@@ -205,7 +205,7 @@ namespace Program.Tests
             Assert.Equal("定位胆万位", follow.Play);
             Assert.Equal("20240101-0001", follow.CurrentExpect);
             Assert.Equal(ConfigurationStatus.SCUnitType.Jiao, follow.UnitType);
-            Assert.Equal(new[] { "7&8", "#9$" }, follow.Dictionary_0["1"]["1"]);
+            Assert.Equal(new[] { "7&8", "#9$" }, follow.PTNumberListDic["1"]["1"]);
             // Only what to bet is shared, not the sharer's result.
             Assert.Equal("", follow.State);
 
@@ -261,17 +261,17 @@ namespace Program.Tests
                 plan = BuildPlan(scheme, "定位胆", "万位", codes, 1, 2, 4);
                 autoBets.PlanList.Add(plan);
                 stakes.Add(plan.FNAutoTotalMoney);
-                HelperUtils.smethod_295(scheme, plan, Draw("9,9,9,9,9"));
+                HelperUtils.SettlePlan(scheme, plan, Draw("9,9,9,9,9"));
                 autoBets.CountAutoTimes(plan);
             }
             Assert.Equal(new[] { 2.0, 4.0, 8.0 }, stakes);
-            Assert.Equal("3", plan.String_0);
+            Assert.Equal("3", plan.ViewFNLG);
             Assert.Equal("1", plan.TJBZCountString);
             Assert.True(scheme.IsBD);
             Assert.Equal(0, scheme.FNBTIndexDic["0"]);
 
             scheme.FNBTIndexDic["0"] = 1;
-            autoBets.method_1();
+            autoBets.RestartAllFN();
             Assert.False(scheme.IsBD);
             Assert.Equal(2.0, BuildPlan(scheme, "定位胆", "万位", codes, 1, 2, 4).FNAutoTotalMoney);
         }
@@ -280,9 +280,9 @@ namespace Program.Tests
         public void ProfitJumpMovesTheSchemeToItsRoundOncePerProfitStep()
         {
             ConfigurationStatus.Scheme scheme = new ConfigurationStatus.Scheme(true, "方案1", "ZGCH", "", false, false, false, "定位胆", "万位", "");
-            scheme.fnbase_0.bool_0 = true;
-            scheme.fnbase_0.string_4 = "10";
-            scheme.fnbase_0.YLHTID = 1;
+            scheme.FNInfo.bool_0 = true;
+            scheme.FNInfo.string_4 = "10";
+            scheme.FNInfo.YLHTID = 1;
             ConfigurationStatus.BetsScheme betsScheme = new ConfigurationStatus.BetsScheme { SchemeInfo = scheme };
             ConfigurationStatus.AutoBets autoBets = new ConfigurationStatus.AutoBets("自动投注");
             autoBets.BetsSchemeDic["方案1"] = betsScheme;
@@ -290,17 +290,17 @@ namespace Program.Tests
             autoBets.PlanList.Add(last);
 
             betsScheme.FNBTIndexDic["0"] = 2;
-            last.dictionary_0["方案1"] = 8.0;
+            last.FNGainDic["方案1"] = 8.0;
             autoBets.YLHTMain(betsScheme, "方案1");
             Assert.Equal(2, betsScheme.FNBTIndexDic["0"]);
 
-            last.dictionary_0["方案1"] = 12.0;
+            last.FNGainDic["方案1"] = 12.0;
             autoBets.YLHTMain(betsScheme, "方案1");
             Assert.Equal(0, betsScheme.FNBTIndexDic["0"]);
 
             // The next jump needs another 10 over the gain of this one.
             betsScheme.FNBTIndexDic["0"] = 2;
-            last.dictionary_0["方案1"] = 20.0;
+            last.FNGainDic["方案1"] = 20.0;
             autoBets.YLHTMain(betsScheme, "方案1");
             Assert.Equal(2, betsScheme.FNBTIndexDic["0"]);
             Assert.Equal(20.0, autoBets.Gain(false));

@@ -78,8 +78,8 @@ namespace Program.Tests
 
         private static void UseLottery(string id, params string[] mapping)
         {
-            AppState.configurationStatus_0 = new ConfigurationStatus(new List<string> { id });
-            Dictionary<string, string> dictionary = AppState.scaccountData_0.Configuration.LotteryPlatformMapping;
+            AppState.Config = new ConfigurationStatus(new List<string> { id });
+            Dictionary<string, string> dictionary = AppState.AccountData.Configuration.LotteryPlatformMapping;
             dictionary.Clear();
             for (int i = 0; i + 1 < mapping.Length; i += 2)
             {
@@ -93,7 +93,7 @@ namespace Program.Tests
             PTLine line = new PTLine { ID = id, Name = family + "演示" };
             line.LineList.Add(server.GetLine(family));
             PTBase pt = PTBase.CreatePlatform(line);
-            AppState.ptbase_0 = pt;
+            AppState.CurrentPT = pt;
             pt.PTID = line.ID;
             pt.PTName = line.Name;
             pt.LineList = PTBase.GetSkipUrlList(line.LineList, pt);
@@ -111,7 +111,7 @@ namespace Program.Tests
         /// <summary> A one-draw plan as the window builds it from a scheme: one group "0", 1 yuan a bet, times 2. </summary>
         private static SCPlan Plan(string playType, string playName, params string[] numbers)
         {
-            LotteryConfig lottery = AppState.configurationStatus_0.Lottery;
+            LotteryConfig lottery = AppState.Config.Lottery;
             SCPlan plan = new SCPlan
             {
                 FNName = "方案一",

@@ -30,7 +30,7 @@ namespace Program.Tests
             FreshSettings();
             Start(() => vendor.Start(VendorService.DefaultPort));
             Start(() => platform.Start(PlatformService.DefaultBasePort));
-            AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩" };
+            AppState.AccountData.Configuration.LotteryList = new List<string> { "腾讯分分彩" };
             ClearFolders();
             Open();
         }
@@ -39,8 +39,8 @@ namespace Program.Tests
         {
             CloseWindow();
             ClearFolders();
-            AppState.scaccountData_0.Configuration.IsSendUserID = false;
-            AppState.scaccountData_0.SendUserID = "";
+            AppState.AccountData.Configuration.IsSendUserID = false;
+            AppState.AccountData.SendUserID = "";
             vendor.Stop();
             platform.Stop();
         }
@@ -49,14 +49,14 @@ namespace Program.Tests
         {
             foreach (string folder in new[] { "Scheme", "GJBTScheme" })
             {
-                string path = Path.Combine(HelperUtils.smethod_58(), folder);
+                string path = Path.Combine(HelperUtils.GetAppDirectory(), folder);
                 if (Directory.Exists(path))
                 {
                     Directory.Delete(path, true);
                 }
             }
-            AppState.list_7.Clear();
-            AppState.dictionary_15.Clear();
+            AppState.BTFNNameList.Clear();
+            AppState.GJBTSchemeDic.Clear();
         }
 
         private void Open()
@@ -89,7 +89,7 @@ namespace Program.Tests
 
         private void LogIn(string id)
         {
-            HelperUtils.smethod_385(Get<ComboBox>("Cbb_LoginPT"), "DD演示1");
+            HelperUtils.SelectComboText(Get<ComboBox>("Cbb_LoginPT"), "DD演示1");
             Get<TextBox>("Txt_ID").Text = id;
             Get<TextBox>("Txt_PW").Text = AccountBook.DemoPassword;
             Click(Get<CheckBox>("Ckb_Login"));
@@ -102,7 +102,7 @@ namespace Program.Tests
             FNDMLHLine editor = AddScheme("甲", "01234");
             Assert.Contains("<Item>01234</Item>", File.ReadAllText(SchemeFile("甲", "定码轮换")));
             Assert.Equal("甲", Get<TextBox>("Txt_FNName").Text);
-            Assert.Equal(AppState.list_8.Count, Get<DataGridView>("Egv_SchemeList").RowCount);
+            Assert.Equal(AppState.SchemeNameList.Count, Get<DataGridView>("Egv_SchemeList").RowCount);
 
             // A cancelled edit leaves the scheme and its file as they were.
             Handle("Ckb_EditScheme_Click");
@@ -115,16 +115,16 @@ namespace Program.Tests
             Assert.Contains("<Item>01234</Item>", File.ReadAllText(SchemeFile("乙", "定码轮换")));
             Handle("Ckb_DeleteScheme_Click", Ok);
             Assert.False(File.Exists(SchemeFile("乙", "定码轮换")));
-            Assert.DoesNotContain("乙", AppState.list_8);
+            Assert.DoesNotContain("乙", AppState.SchemeNameList);
 
             // The schemes come back on the next start.
             CloseWindow();
             Open();
-            Assert.Contains("甲", AppState.list_8);
-            Assert.Equal(new List<string> { "01234" }, ((ConfigurationStatus.FNDMLH)AppState.scaccountData_0.SchemeDic["甲"].fnbase_0).DMList);
+            Assert.Contains("甲", AppState.SchemeNameList);
+            Assert.Equal(new List<string> { "01234" }, ((ConfigurationStatus.FNDMLH)AppState.AccountData.SchemeDic["甲"].FNInfo).DMList);
 
             Handle("Ckb_ClearScheme_Click", Ok);
-            Assert.Empty(AppState.list_8);
+            Assert.Empty(AppState.SchemeNameList);
             Assert.Empty(Directory.GetFiles(window.SchemePath));
         }
 
@@ -135,13 +135,13 @@ namespace Program.Tests
             settings[typeof(ConfigurationStatus.FNZGCH)] = new ConfigurationStatus.FNZGCH { PlayType = "定位胆", PlayName = "万位", ZGCount = "1-2", zgchType = ConfigurationStatus.ZGCHType.Fixed, BetCode = "1 2", FWBeginTime = "09:30", FWEndTime = "21:15", DJSEndTime = "01:30" };
             List<Control> editors = typeof(AutoBetsWindow).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(t => t.GetValue(window)).OfType<UserControl>().Where(t => t.GetType().Name.StartsWith("FN")).Cast<Control>().ToList();
             ComboBox chType = Get<ComboBox>("Cbb_FNCHType");
-            HelperUtils.smethod_400(Get<CustomGrid>("Egv_SchemeList"), 0);
+            HelperUtils.SelectGridRow(Get<CustomGrid>("Egv_SchemeList"), 0);
             Handle("Ckb_EditScheme_Click");
             Assert.Equal(15, chType.Items.Count);
             for (int i = 0; i < chType.Items.Count; i++)
             {
                 chType.SelectedIndex = i;
-                ConfigurationStatus.Scheme scheme = AppState.scaccountData_0.SchemeDic["方案1"];
+                ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic["方案1"];
                 Assert.Equal(chType.Text, scheme.CHType);
                 Control editor = editors.Single(t => t.Visible);
                 Assert.Equal("FN" + scheme.FNCHType + "Line", editor.GetType().Name);
@@ -152,11 +152,11 @@ namespace Program.Tests
                 Handle("Ckb_SaveScheme_Click", Ok);
                 Assert.Equal(empty, File.ReadAllText(file));
 
-                ConfigurationStatus.FNBase value = settings[scheme.fnbase_0.GetType()];
+                ConfigurationStatus.FNBase value = settings[scheme.FNInfo.GetType()];
                 editor.GetType().GetMethod("SetControlValue").Invoke(editor, new object[] { value });
                 Handle("Ckb_SaveScheme_Click");
                 Call("LoadSchemesFromFolder", window.SchemePath, true);
-                Assert.Equal(value.GetValue(true).ToString(), AppState.scaccountData_0.SchemeDic["方案1"].fnbase_0.GetValue(true).ToString());
+                Assert.Equal(value.GetValue(true).ToString(), AppState.AccountData.SchemeDic["方案1"].FNInfo.GetValue(true).ToString());
                 Handle("Ckb_EditScheme_Click");
             }
         }
@@ -166,13 +166,13 @@ namespace Program.Tests
         {
             AddScheme("甲", "01234");
             CustomGrid grid = Get<CustomGrid>("Egv_SchemeList");
-            int row = AppState.list_8.IndexOf("甲");
+            int row = AppState.SchemeNameList.IndexOf("甲");
             grid.Rows[row].Cells[0].Value = true;
             Assert.Contains("Selected=\"true\"", File.ReadAllText(SchemeFile("甲", "定码轮换")));
 
             // A click on another row shows that row's scheme, as the runtime raises the click
             // before or after it selects the row.
-            HelperUtils.smethod_400(grid, AppState.list_8.IndexOf("方案1"));
+            HelperUtils.SelectGridRow(grid, AppState.SchemeNameList.IndexOf("方案1"));
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, row) });
             Assert.Equal("甲", Get<TextBox>("Txt_FNName").Text);
 
@@ -198,7 +198,7 @@ namespace Program.Tests
                 Find<TextBox>(form, "Txt_BTPlan").Text = "1,3,9";
                 Find<Button>(form, "Btn_OK").PerformClick();
             });
-            Assert.Equal(new List<string> { "1", "3", "9" }, AppState.scaccountData_0.SchemeDic["甲"].fnbase_0.list_0);
+            Assert.Equal(new List<string> { "1", "3", "9" }, AppState.AccountData.SchemeDic["甲"].FNInfo.list_0);
             Assert.Contains("<Item>9</Item>", File.ReadAllText(SchemeFile("甲", "定码轮换")));
             Assert.DoesNotContain("<Item>9</Item>", File.ReadAllText(SchemeFile("方案1", "定码轮换")));
         }
@@ -210,7 +210,7 @@ namespace Program.Tests
             Handle("Ckb_AddBTFN_Click", Input("倍投1"));
             // Agreeing to clear and then choosing no folder clears nothing.
             Handle("Ckb_ImportScheme_Click", Ok, Cancel);
-            Assert.Contains("甲", AppState.list_8);
+            Assert.Contains("甲", AppState.SchemeNameList);
             string folder = Path.Combine(Path.GetTempPath(), "SchemeExport");
             if (Directory.Exists(folder))
             {
@@ -224,12 +224,12 @@ namespace Program.Tests
             Assert.True(File.Exists(Path.Combine(folder, "甲-定码轮换.txt")));
             Assert.True(File.Exists(Path.Combine(folder, "GJBTScheme", "倍投1.txt")));
             Call("ClearAllSchemes");
-            Assert.Empty(AppState.list_7);
+            Assert.Empty(AppState.BTFNNameList);
             Assert.Equal(2, (int)Call("LoadSchemesFromFolder", folder, false));
             Call("ExportAllSchemes", "");
             Assert.Equal(1, (int)Call("method_147", folder + "\\GJBTScheme\\"));
             Call("method_149", false, "");
-            Assert.Equal(new List<string> { "01234" }, ((ConfigurationStatus.FNDMLH)AppState.scaccountData_0.SchemeDic["甲"].fnbase_0).DMList);
+            Assert.Equal(new List<string> { "01234" }, ((ConfigurationStatus.FNDMLH)AppState.AccountData.SchemeDic["甲"].FNInfo).DMList);
             Assert.True(File.Exists(SchemeFile("甲", "定码轮换")));
             Assert.True(File.Exists(AutoBetsWindow.BTFNPath + "倍投1.txt"));
             Directory.Delete(folder, true);
@@ -253,7 +253,7 @@ namespace Program.Tests
             Find<Button>(calculator, "Btn_Apply").PerformClick();
             Assert.Same(Get<TabPage>("Tap_Scheme"), Get<TabControl>("Tab_Main").SelectedTab);
             Handle("Ckb_SaveScheme_Click");
-            Assert.Equal(new List<string> { "1", "3", "9", "27" }, AppState.scaccountData_0.SchemeDic["甲"].fnbase_0.list_0);
+            Assert.Equal(new List<string> { "1", "3", "9", "27" }, AppState.AccountData.SchemeDic["甲"].FNInfo.list_0);
 
             // The advanced multiplier scheme is opened on its tab.
             window.QHBTFN("倍投1");
@@ -266,7 +266,7 @@ namespace Program.Tests
         {
             AddScheme("甲", "01234");
             Handle("Ckb_AddBTFN_Click", Input("倍投1"));
-            AppState.scaccountData_0.Configuration.IsSendUserID = true;
+            AppState.AccountData.Configuration.IsSendUserID = true;
             LogIn(AccountBook.DemoUser);
             Assert.Equal("上传", Get<CheckBox>("Ckb_ShareScheme").Text);
             Answer(() => Click(Get<CheckBox>("Ckb_ShareScheme")), Ok, Ok);
@@ -283,7 +283,7 @@ namespace Program.Tests
 
             CloseWindow();
             ClearFolders();
-            AppState.scaccountData_0.Configuration.IsSendUserID = false;
+            AppState.AccountData.Configuration.IsSendUserID = false;
             Open();
             LogIn("follower");
             Assert.Equal("下载", Get<CheckBox>("Ckb_ShareScheme").Text);
@@ -293,15 +293,15 @@ namespace Program.Tests
                 Find<Button>(form, "Btn_OK").PerformClick();
             });
             // Agreeing to clear and then declining the download keeps the schemes.
-            List<string> own = AppState.list_8.ToList();
+            List<string> own = AppState.SchemeNameList.ToList();
             Assert.NotEmpty(own);
             Answer(() => Click(Get<CheckBox>("Ckb_ShareScheme")), Ok, Cancel);
-            Assert.Equal(own, AppState.list_8);
+            Assert.Equal(own, AppState.SchemeNameList);
             Answer(() => Click(Get<CheckBox>("Ckb_ShareScheme")), Ok, Ok, Ok);
-            Assert.True(AppState.scaccountData_0.SchemeDic["甲"].IsViewFNEncrypt);
+            Assert.True(AppState.AccountData.SchemeDic["甲"].IsViewFNEncrypt);
             Assert.True(File.Exists(SchemeFile("甲", "定码轮换")));
             Assert.True(File.Exists(AutoBetsWindow.BTFNPath + "倍投1.txt"));
-            HelperUtils.smethod_13(window.ConfigFilePath, "ShareCode", "");
+            HelperUtils.WriteRegValue(window.ConfigFilePath, "ShareCode", "");
         }
     }
 }

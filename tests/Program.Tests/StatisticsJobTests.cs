@@ -35,19 +35,19 @@ namespace Program.Tests
             FreshSettings();
             Start(() => vendor.Start(VendorService.DefaultPort));
             Start(() => platform.Start(PlatformService.DefaultBasePort));
-            AppState.scaccountData_0.Configuration.LotteryList = new List<string> { "腾讯分分彩", "币安一分赛车" };
+            AppState.AccountData.Configuration.LotteryList = new List<string> { "腾讯分分彩", "币安一分赛车" };
             Open();
             ConfigurationStatus.Scheme scheme = new ConfigurationStatus.Scheme(false, SchemeName, "定码轮换", "", false, false, false, "定位胆", "定位胆", "");
-            ((ConfigurationStatus.FNDMLH)scheme.fnbase_0).DMList.Add("01234");
-            AppState.scaccountData_0.SchemeDic[SchemeName] = scheme;
-            AppState.list_8.Add(SchemeName);
+            ((ConfigurationStatus.FNDMLH)scheme.FNInfo).DMList.Add("01234");
+            AppState.AccountData.SchemeDic[SchemeName] = scheme;
+            AppState.SchemeNameList.Add(SchemeName);
             Call("RefreshSchemeViews");
         }
 
         public void Dispose()
         {
-            AppState.scaccountData_0.SchemeDic.Remove(SchemeName);
-            AppState.list_8.Remove(SchemeName);
+            AppState.AccountData.SchemeDic.Remove(SchemeName);
+            AppState.SchemeNameList.Remove(SchemeName);
             CloseWindow();
             vendor.Stop();
             platform.Stop();
@@ -56,9 +56,9 @@ namespace Program.Tests
         private void Open()
         {
             OpenWindow();
-            Assert.True(WaitFor(() => AppState.list_0.Count > 0, 20000), "no draws from the feed");
-            AppState.ThreadHolder.class14_0.Stop();
-            AppState.ThreadHolder.class14_0.refreshDataDelegate_0 = null;
+            Assert.True(WaitFor(() => AppState.OpenDataList.Count > 0, 20000), "no draws from the feed");
+            AppState.ThreadHolder.OpenDataFeed.Stop();
+            AppState.ThreadHolder.OpenDataFeed.RefreshData = null;
             // Draws already on their way to the window arrive now.
             WaitFor(() => false, 700);
         }
@@ -71,16 +71,16 @@ namespace Program.Tests
             {
                 lines.Insert(0, string.Format("{0:yyyyMMdd}-{1:0000}\t{2},0,0,0,0\t{3:yyyy-MM-dd HH:mm:ss}", DateTime.Today, i + 1, digits[i], DateTime.Today.AddMinutes(i + 1)));
             }
-            window.RefreshData(lines, AppState.configurationStatus_0.Lottery.Type, lines.Count);
+            window.RefreshData(lines, AppState.Config.Lottery.Type, lines.Count);
         }
 
         private void Login()
         {
-            HelperUtils.smethod_385(Get<ComboBox>("Cbb_LoginPT"), "DD演示1");
+            HelperUtils.SelectComboText(Get<ComboBox>("Cbb_LoginPT"), "DD演示1");
             Get<TextBox>("Txt_ID").Text = AccountBook.DemoUser;
             Get<TextBox>("Txt_PW").Text = AccountBook.DemoPassword;
             Click(Get<CheckBox>("Ckb_Login"));
-            Assert.True(WaitFor(() => AppState.ptbase_0.PTLoginStatus && Get<CheckBox>("Ckb_Login").Enabled, 20000));
+            Assert.True(WaitFor(() => AppState.CurrentPT.PTLoginStatus && Get<CheckBox>("Ckb_Login").Enabled, 20000));
         }
 
         private ConfigurationStatus.LSDataView RefreshLS(bool mark, int expect)
@@ -99,10 +99,10 @@ namespace Program.Tests
         public void HistoryStatisticsCountRunsAndOmissionsAndMarkLongMisses()
         {
             Feed(Digits);
-            HelperUtils.smethod_385(Get<ComboBox>("Cbb_LSFN"), SchemeName);
+            HelperUtils.SelectComboText(Get<ComboBox>("Cbb_LSFN"), SchemeName);
             ConfigurationStatus.LSDataView view = RefreshLS(false, 3);
             // Next bet, current hits, last hit run, current misses, last hit after, longest miss today.
-            Assert.Equal(new[] { "01234", "", "1", "2", "4", "3" }, new[] { view.Value, view.LZExpect, view.string_0, view.LGExpect, view.PerExpect, view.TodayExpect });
+            Assert.Equal(new[] { "01234", "", "1", "2", "4", "3" }, new[] { view.Value, view.LZExpect, view.LastLZExpect, view.LGExpect, view.PerExpect, view.TodayExpect });
             Assert.False(view.IsBJ);
             // A run is marked one miss before the given count.
             Assert.True(RefreshLS(true, 3).IsBJ);
@@ -127,13 +127,13 @@ namespace Program.Tests
         {
             Login();
             Feed(Digits);
-            HelperUtils.smethod_385(Get<ComboBox>("Cbb_TJFN"), SchemeName);
+            HelperUtils.SelectComboText(Get<ComboBox>("Cbb_TJFN"), SchemeName);
             ComboBox prize = Get<ComboBox>("Cbb_TJPrize");
             TextBox prizeText = Get<TextBox>("Txt_TJPrize");
             // The platform's prize, read-only, or one typed in.
             prize.SelectedIndex = 1;
             prize.SelectedIndex = 0;
-            Assert.Equal(AppState.ptbase_0.GetPrize(AppState.configurationStatus_0.Lottery.Type, "定位胆定位胆"), prizeText.Text);
+            Assert.Equal(AppState.CurrentPT.GetPrize(AppState.Config.Lottery.Type, "定位胆定位胆"), prizeText.Text);
             Assert.True(prizeText.ReadOnly);
             prize.SelectedIndex = 1;
             prizeText.Text = "19.5";
@@ -154,7 +154,7 @@ namespace Program.Tests
             Assert.Equal(8, grid.RowCount);
 
             // The burst's three rounds are picked out in the bet columns.
-            HelperUtils.smethod_400(Get<DataGridView>("Egv_TJDataList1"), 0);
+            HelperUtils.SelectGridRow(Get<DataGridView>("Egv_TJDataList1"), 0);
             Get<NumericUpDown>("Nm_TJFindXS").Value = 1;
             Click(Get<CheckBox>("Ckb_TJFindXS"));
             Assert.Equal(new[] { 2, 3, 4 }, grid.SelectedCells.Cast<DataGridViewCell>().Select(t => t.RowIndex).Distinct().OrderBy(t => t));
@@ -168,7 +168,7 @@ namespace Program.Tests
             Call("ClearBetsRecord", false);
             // The bets follow the live draws.
             Call("StartOpenData");
-            AppState.scaccountData_0.SchemeDic[SchemeName].Selected = true;
+            AppState.AccountData.SchemeDic[SchemeName].Selected = true;
             Get<CheckBox>("Ckb_MNBets").Checked = true;
             Click(Get<Button>("Btn_Bets"));
             ConfigurationStatus.AutoBets bets = (ConfigurationStatus.AutoBets)Call("GetOrCreateAutoBets", "");
@@ -176,19 +176,19 @@ namespace Program.Tests
             {
                 Assert.True(WaitFor(() => bets.PlanList.Count > 0, 20000), "no bet placed");
                 Click(Get<CheckBox>("Ckb_QSGain"));
-                FrmQSGain chart = Assert.IsType<FrmQSGain>(AppState.frmQSGain_0);
-                Assert.Empty(AppState.dictionary_13);
+                FrmQSGain chart = Assert.IsType<FrmQSGain>(AppState.QSGainForm);
+                Assert.Empty(AppState.QSGainDic);
 
                 // The draw of the bet comes in.
                 string expect = bets.PlanList[0].CurrentExpect;
-                Thread feed = new Thread(() => AppState.ThreadHolder.class14_0.SetOpenCode(expect + "\t1,2,3,4,5"));
+                Thread feed = new Thread(() => AppState.ThreadHolder.OpenDataFeed.SetOpenCode(expect + "\t1,2,3,4,5"));
                 feed.Start();
-                Assert.True(WaitFor(() => AppState.dictionary_13.ContainsKey(expect), 10000));
-                ConfigurationStatus.QSGain gain = AppState.dictionary_13[expect];
+                Assert.True(WaitFor(() => AppState.QSGainDic.ContainsKey(expect), 10000));
+                ConfigurationStatus.QSGain gain = AppState.QSGainDic[expect];
                 Assert.Equal(1, gain.FNCount);
                 Assert.True(gain.Money > 0 && gain.Gain != 0);
                 Assert.Equal(gain.Gain, gain.TotalGain);
-                Assert.Equal(AppState.dictionary_13.Count, ((DataGridView)typeof(FrmQSGain).GetField("Egv_QSGainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(chart)).RowCount);
+                Assert.Equal(AppState.QSGainDic.Count, ((DataGridView)typeof(FrmQSGain).GetField("Egv_QSGainList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(chart)).RowCount);
                 // The series chosen is the one drawn.
                 ComboBox series = (ComboBox)chart.Controls.Find("Cbb_Series", true)[0];
                 series.SelectedIndex = series.Items.IndexOf(chart.cTotalGainString);
@@ -196,7 +196,7 @@ namespace Program.Tests
                 Assert.Equal(chart.cTotalGainString, control.Series.Cast<Series>().Single(t => t.Visible).Name);
 
                 // Once the records are cleared, the chart's draw range lists nothing.
-                AppState.autoBetsMainDelegate_0(false);
+                AppState.AutoBetsMain(false);
                 Call("ClearBetsRecord", false);
                 Click(Get<CheckBox>("Ckb_QSGain"));
                 Assert.Empty(((ComboBox)chart.Controls.Find("Cbb_FilteExpect1", true)[0]).Items);
@@ -206,7 +206,7 @@ namespace Program.Tests
             {
                 if (bets.PlanRun)
                 {
-                    AppState.autoBetsMainDelegate_0(false);
+                    AppState.AutoBetsMain(false);
                 }
                 Call("ClearBetsRecord", false);
                 Get<CheckBox>("Ckb_MNBets").Checked = false;
@@ -217,20 +217,20 @@ namespace Program.Tests
         public void ExecutionLogListsMessagesAndErrorsAsTheyHappen()
         {
             DataGridView log = Get<DataGridView>("egv_ExecutionHistory");
-            HelperUtils.smethod_385(Get<ComboBox>("Cbb_LoginPT"), "DD演示1");
+            HelperUtils.SelectComboText(Get<ComboBox>("Cbb_LoginPT"), "DD演示1");
             Get<TextBox>("Txt_ID").Text = AccountBook.DemoUser;
             Get<TextBox>("Txt_PW").Text = "wrong";
             CheckBox login = Get<CheckBox>("Ckb_Login");
             Click(login);
             Assert.True(WaitFor(() => login.Enabled && Get<Label>("Lbl_LoginHint").Text != "登录中...", 20000));
-            Assert.Equal(AppStatus.ErrorMessage.Count, log.RowCount);
+            Assert.Equal(AppStatus.ExecutionHistoryList.Count, log.RowCount);
             Assert.StartsWith("登录失败", log.Rows[0].Cells[1].Value.ToString());
 
             // An error on a worker thread is listed without waiting for the next draw.
-            Thread worker = new Thread(() => ErrorLogger.smethod_5(new InvalidOperationException("统计出错"), ""));
+            Thread worker = new Thread(() => ErrorLogger.LogException(new InvalidOperationException("统计出错"), ""));
             worker.Start();
             worker.Join();
-            Assert.True(WaitFor(() => log.RowCount == AppStatus.ErrorMessage.Count, 5000));
+            Assert.True(WaitFor(() => log.RowCount == AppStatus.ExecutionHistoryList.Count, 5000));
             Assert.Equal(new[] { "错误", "统计出错" }, new[] { log.Rows[0].Cells[0].Value, log.Rows[0].Cells[1].Value });
         }
 
@@ -260,31 +260,31 @@ namespace Program.Tests
         [Fact]
         public void DrawDisplayShowsCurrentAndNextDrawCountdownStripsNoticeAndHint()
         {
-            AppState.scaccountData_0.Configuration.ScrollText = "公告";
+            AppState.AccountData.Configuration.ScrollText = "公告";
             Login();
             Get<CheckBox>("Ckb_OpenHint").Checked = true;
-            AppState.ThreadHolder.class14_0.refreshDataDelegate_0 = window.RefreshData;
-            string next = HelperUtils.smethod_285(AppState.list_0[0].Expect, "TXFFC");
-            Thread feed = new Thread(() => AppState.ThreadHolder.class14_0.SetOpenCode(next + "\t1,2,3,4,5"));
+            AppState.ThreadHolder.OpenDataFeed.RefreshData = window.RefreshData;
+            string next = HelperUtils.GetNextExpect(AppState.OpenDataList[0].Expect, "TXFFC");
+            Thread feed = new Thread(() => AppState.ThreadHolder.OpenDataFeed.SetOpenCode(next + "\t1,2,3,4,5"));
             feed.Start();
-            Assert.True(WaitFor(() => AppState.list_0[0].Expect == next, 10000));
+            Assert.True(WaitFor(() => AppState.OpenDataList[0].Expect == next, 10000));
             Assert.Equal("腾讯分分彩 第 " + next + " 期开奖号码", Get<Label>("Lbl_CurrentExpect").Text);
             Assert.Equal("12345", string.Concat(Enumerable.Range(1, 5).Select(i => Get<Label>("Lbl_CurrentCode" + i).Text)));
-            Assert.Equal("第 " + HelperUtils.smethod_285(next, "TXFFC") + " 期", Get<Label>("Lbl_NextExpect").Text);
+            Assert.Equal("第 " + HelperUtils.GetNextExpect(next, "TXFFC") + " 期", Get<Label>("Lbl_NextExpect").Text);
             Assert.Matches(@"^00:0[01]:\d\d$", Get<Label>("Lbl_NextTime").Text);
             Assert.Contains("第 " + next + " 期开奖：1,2,3,4,5", Get<ToolStripStatusLabel>("HintValueLabel").Text);
             Assert.Equal("公告", Get<Control>("Sct_Notice").Text);
-            AppState.scaccountData_0.Configuration.ScrollText = "";
+            AppState.AccountData.Configuration.ScrollText = "";
 
             // A PK10 draw shows on the ten-number strip.
-            HelperUtils.smethod_385(Get<ComboBox>("Cbb_Lottery"), "币安一分赛车");
-            Thread pk10 = new Thread(() => AppState.ThreadHolder.class14_0.SetOpenCode(next + "\t03,09,06,08,07,02,10,05,04,01"));
+            HelperUtils.SelectComboText(Get<ComboBox>("Cbb_Lottery"), "币安一分赛车");
+            Thread pk10 = new Thread(() => AppState.ThreadHolder.OpenDataFeed.SetOpenCode(next + "\t03,09,06,08,07,02,10,05,04,01"));
             pk10.Start();
-            Assert.True(WaitFor(() => AppState.list_0.Count == 1, 10000));
+            Assert.True(WaitFor(() => AppState.OpenDataList.Count == 1, 10000));
             Assert.True(Get<Panel>("Pnl_CurrentCode2").Visible);
             Assert.False(Get<Control>("CurrentCodePanel").Visible);
             Assert.Equal("币安一分赛车 第 " + next + " 期开奖号码", Get<Label>("Lbl_CurrentExpect").Text);
-            HelperUtils.smethod_385(Get<ComboBox>("Cbb_Lottery"), "腾讯分分彩");
+            HelperUtils.SelectComboText(Get<ComboBox>("Cbb_Lottery"), "腾讯分分彩");
         }
     }
 }

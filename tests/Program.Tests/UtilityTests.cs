@@ -16,21 +16,21 @@ namespace Program.Tests
         [Fact]
         public void ZipHelperRoundTripsChineseText()
         {
-            string packed = ZipHelper.Encoder("投注方案：前三直选 01,02,03");
+            string packed = ZipHelper.Compress("投注方案：前三直选 01,02,03");
             Assert.Matches("^[0-9A-F]+$", packed);
-            Assert.Equal("投注方案：前三直选 01,02,03", ZipHelper.Decoder(packed));
+            Assert.Equal("投注方案：前三直选 01,02,03", ZipHelper.Decompress(packed));
             // Callers on several threads at once each get their own text back.
             string[] texts = new string[40], back = new string[40];
             for (int i = 0; i < texts.Length; i++)
                 texts[i] = string.Join(",", new string[500 + i]).Replace(",", i + "注");
-            System.Threading.Tasks.Parallel.For(0, texts.Length, i => back[i] = ZipHelper.Decoder(ZipHelper.Encoder(texts[i])));
+            System.Threading.Tasks.Parallel.For(0, texts.Length, i => back[i] = ZipHelper.Decompress(ZipHelper.Compress(texts[i])));
             Assert.Equal(texts, back);
         }
 
         [Fact]
         public void ZipHelperRefusesOddHex()
         {
-            Assert.Throws<ArgumentException>(() => ZipHelper.Decoder("ABC"));
+            Assert.Throws<ArgumentException>(() => ZipHelper.Decompress("ABC"));
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace Program.Tests
         /// <summary> Opens the window as Launcher does, with a fresh draw thread as a new program has. </summary>
         protected void OpenWindow()
         {
-            AppState.ThreadHolder.class14_0 = new Class14();
+            AppState.ThreadHolder.OpenDataFeed = new OpenDataFeed();
             window = new AutoBetsWindow(new string[0]);
             Launcher.MainForm = window;
             window.Show();
@@ -144,7 +144,7 @@ namespace Program.Tests
         /// <summary> Selects the row and raises the grid's cell click, as a click on it does. </summary>
         protected static void ClickRow(DataGridView grid, int row)
         {
-            HelperUtils.smethod_400(grid, row);
+            HelperUtils.SelectGridRow(grid, row);
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
         }
     }

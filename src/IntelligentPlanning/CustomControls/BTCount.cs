@@ -29,7 +29,7 @@ namespace IntelligentPlanning.CustomControls
         {
             InitializeComponent();
             regControlList = new List<Control>() { Txt_BTPlan, Txt_BetsCount, Txt_Money, Txt_Prize };
-            Egv_BTList.method_0(new List<int> { 1, 1, 1, 1, 1, 1 }, new List<string> { "轮次", "倍数", "当期投入", "累计投入", "中奖金额", "盈利" }, new List<int> { 60, 80, 100, 100, 100, 100 }, new List<bool> { true, true, true, true, true, true }, new List<bool> { true, true, true, true, true, true }, null);
+            Egv_BTList.BuildColumns(new List<int> { 1, 1, 1, 1, 1, 1 }, new List<string> { "轮次", "倍数", "当期投入", "累计投入", "中奖金额", "盈利" }, new List<int> { 60, 80, 100, 100, 100, 100 }, new List<bool> { true, true, true, true, true, true }, new List<bool> { true, true, true, true, true, true }, null);
             for (int i = 0; i < Egv_BTList.ColumnCount; i++)
             {
                 Egv_BTList.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -129,8 +129,8 @@ namespace IntelligentPlanning.CustomControls
         public void RefreshBTList()
         {
             string text = Cbb_FN.Text;
-            HelperUtils.smethod_386(Cbb_FN, AppState.list_8);
-            HelperUtils.smethod_385(Cbb_FN, text);
+            HelperUtils.FillCombo(Cbb_FN, AppState.SchemeNameList);
+            HelperUtils.SelectComboText(Cbb_FN, text);
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace IntelligentPlanning.CustomControls
         public void SetSelectBTFN(string pFNName, string pBTPlan)
         {
             RefreshBTList();
-            HelperUtils.smethod_385(Cbb_FN, pFNName);
+            HelperUtils.SelectComboText(Cbb_FN, pFNName);
             Txt_BTPlan.Text = pBTPlan;
             CountBTPlan(true);
         }
@@ -192,7 +192,7 @@ namespace IntelligentPlanning.CustomControls
             if (error != "")
             {
                 if (pShowError)
-                    HelperUtils.smethod_55(error, true, MessageBoxIcon.Asterisk, "");
+                    HelperUtils.ShowMessage(error, true, MessageBoxIcon.Asterisk, "");
                 return false;
             }
             double total = 0.0;
@@ -201,8 +201,8 @@ namespace IntelligentPlanning.CustomControls
                 double current = count * money * times[i];
                 total += current;
                 double win = prize * times[i];
-                int row = Egv_BTList.Rows.Add(i + 1, times[i], HelperUtils.smethod_254(current, true), HelperUtils.smethod_254(total, true), HelperUtils.smethod_254(win, true), HelperUtils.smethod_254(win - total, true));
-                Egv_BTList.Rows[row].Cells[5].Style.ForeColor = win - total > 0.0 ? AppState.smethod_4() : AppState.smethod_0();
+                int row = Egv_BTList.Rows.Add(i + 1, times[i], HelperUtils.FormatMoney(current, true), HelperUtils.FormatMoney(total, true), HelperUtils.FormatMoney(win, true), HelperUtils.FormatMoney(win - total, true));
+                Egv_BTList.Rows[row].Cells[5].Style.ForeColor = win - total > 0.0 ? AppState.GetGainColor() : AppState.GetLossColor();
             }
             return true;
         }

@@ -6,16 +6,16 @@ using System.Windows.Forms;
 namespace IntelligentPlanning.CustomControls
 {
     /// <summary>
-    /// 表格：method_0 按列类型建列（0 表头带复选框的勾选列，1 文本列，2 带按钮的文本列）
+    /// 表格：BuildColumns 按列类型建列（0 表头带复选框的勾选列，1 文本列，2 带按钮的文本列）
     /// </summary>
     public class CustomGrid : DataGridView
     {
-        private Color color_0 = Color.Silver;
-        private bool boolean_4 = true;
-        private CheckState checkState_0 = CheckState.Unchecked;
-        private Color color_1 = SystemColors.Control;
-        private Color color_2 = Color.Black;
-        private int int32_0 = 5;
+        private Color borderColor = Color.Silver;
+        private bool showHeaderCheckBox = true;
+        private CheckState headerCheckState = CheckState.Unchecked;
+        private Color headerBackColor = SystemColors.Control;
+        private Color headerForeColor = Color.Black;
+        private int minColumnWidth = 5;
         private int headerColumnAtDown = -1;
         private CheckState headerStateAtDown;
 
@@ -38,10 +38,10 @@ namespace IntelligentPlanning.CustomControls
         /// 边框颜色
         /// </summary>
         [Category("Custom")]
-        public Color Color_0
+        public Color BorderColor
         {
-            get { return color_0; }
-            set { color_0 = value; Invalidate(); }
+            get { return borderColor; }
+            set { borderColor = value; Invalidate(); }
         }
 
         /// <summary>
@@ -49,62 +49,62 @@ namespace IntelligentPlanning.CustomControls
         /// </summary>
         [Category("Custom")]
         [DefaultValue(true)]
-        public bool Boolean_4
+        public bool ShowHeaderCheckBox
         {
-            get { return boolean_4; }
-            set { boolean_4 = value; }
+            get { return showHeaderCheckBox; }
+            set { showHeaderCheckBox = value; }
         }
 
         /// <summary>
         /// 勾选列表头复选框的初始状态
         /// </summary>
         [Category("Custom")]
-        public CheckState CheckState_0
+        public CheckState HeaderCheckState
         {
-            get { return checkState_0; }
-            set { checkState_0 = value; }
+            get { return headerCheckState; }
+            set { headerCheckState = value; }
         }
 
         /// <summary>
         /// 列标题背景色
         /// </summary>
         [Category("Custom")]
-        public Color Color_1
+        public Color HeaderBackColor
         {
-            get { return color_1; }
-            set { color_1 = value; }
+            get { return headerBackColor; }
+            set { headerBackColor = value; }
         }
 
         /// <summary>
         /// 列标题文字颜色
         /// </summary>
         [Category("Custom")]
-        public Color Color_2
+        public Color HeaderForeColor
         {
-            get { return color_2; }
-            set { color_2 = value; }
+            get { return headerForeColor; }
+            set { headerForeColor = value; }
         }
 
         /// <summary>
         /// 列的最小宽度
         /// </summary>
         [Category("Custom")]
-        public int Int32_0
+        public int MinColumnWidth
         {
-            get { return int32_0; }
-            set { int32_0 = value; }
+            get { return minColumnWidth; }
+            set { minColumnWidth = value; }
         }
 
         /// <summary>
         /// 建列：pTypes 每列一项（0 勾选列，1 文本列，2 按钮列），勾选列不占 pHeaderTexts 的标题，
         /// pReadOnly 为各列是否只读，pVisible 为各列是否显示
         /// </summary>
-        public void method_0(List<int> pTypes, List<string> pHeaderTexts, List<int> pWidths, List<bool> pReadOnly, List<bool> pVisible, Font pFont)
+        public void BuildColumns(List<int> pTypes, List<string> pHeaderTexts, List<int> pWidths, List<bool> pReadOnly, List<bool> pVisible, Font pFont)
         {
             Columns.Clear();
             EnableHeadersVisualStyles = false;
-            ColumnHeadersDefaultCellStyle.BackColor = color_1;
-            ColumnHeadersDefaultCellStyle.ForeColor = color_2;
+            ColumnHeadersDefaultCellStyle.BackColor = headerBackColor;
+            ColumnHeadersDefaultCellStyle.ForeColor = headerForeColor;
             ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             if (pFont != null)
                 DefaultCellStyle.Font = ColumnHeadersDefaultCellStyle.Font = pFont;
@@ -113,7 +113,7 @@ namespace IntelligentPlanning.CustomControls
             {
                 DataGridViewColumn column;
                 if (pTypes[i] == 0)
-                    column = new HeaderCheckBoxColumn(boolean_4, checkState_0);
+                    column = new HeaderCheckBoxColumn(showHeaderCheckBox, headerCheckState);
                 else
                 {
                     column = pTypes[i] == 2 ? new ImageButtonColumn2() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
@@ -121,7 +121,7 @@ namespace IntelligentPlanning.CustomControls
                         column.HeaderText = pHeaderTexts[headerIndex++];
                 }
                 column.Name = "Column" + i;
-                column.MinimumWidth = System.Math.Max(2, int32_0);
+                column.MinimumWidth = System.Math.Max(2, minColumnWidth);
                 if (i < pWidths.Count)
                     column.Width = System.Math.Max(column.MinimumWidth, pWidths[i]);
                 if (i < pReadOnly.Count)
@@ -139,7 +139,7 @@ namespace IntelligentPlanning.CustomControls
         /// <summary>
         /// 刷新表格，勾选列表头的复选框随各行的勾选状态改变
         /// </summary>
-        public void method_15()
+        public void RefreshHeaderCheckState()
         {
             foreach (DataGridViewColumn column in Columns)
             {
@@ -203,7 +203,7 @@ namespace IntelligentPlanning.CustomControls
         {
             base.OnPaint(e);
             if (BorderStyle == BorderStyle.FixedSingle)
-                using (Pen pen = new Pen(color_0))
+                using (Pen pen = new Pen(borderColor))
                     e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
         }
     }

@@ -261,7 +261,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_RXZJ.Name = "Txt_RXZJ";
             this.Txt_RXZJ.Size = new System.Drawing.Size(110, 27);
             this.Txt_RXZJ.IsIntNum = true;
-            this.Txt_RXZJ.SkipChar = ",-";
+            this.Txt_RXZJ.AllowedChars = ",-";
             this.Txt_RXZJ.Text = "1-10";
             this.Txt_RXZJ.Visible = false;
             // 
@@ -583,7 +583,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_YLHT.Size = new System.Drawing.Size(60, 27);
             this.Txt_YLHT.Enabled = false;
             this.Txt_YLHT.IsIntNum = false;
-            this.Txt_YLHT.SkipChar = "";
+            this.Txt_YLHT.AllowedChars = "";
             this.Txt_YLHT.Text = "50000";
             // 
             // Lbl_YLHT
@@ -627,7 +627,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_KSHT.Size = new System.Drawing.Size(60, 27);
             this.Txt_KSHT.Enabled = false;
             this.Txt_KSHT.IsIntNum = false;
-            this.Txt_KSHT.SkipChar = "";
+            this.Txt_KSHT.AllowedChars = "";
             this.Txt_KSHT.Text = "50000";
             // 
             // Lbl_KSHT
@@ -678,7 +678,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_YLStopBets.Size = new System.Drawing.Size(60, 27);
             this.Txt_YLStopBets.Enabled = false;
             this.Txt_YLStopBets.IsIntNum = false;
-            this.Txt_YLStopBets.SkipChar = "";
+            this.Txt_YLStopBets.AllowedChars = "";
             this.Txt_YLStopBets.Text = "50000";
             // 
             // Ckb_KSStopBets
@@ -697,7 +697,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_KSStopBets.Size = new System.Drawing.Size(60, 27);
             this.Txt_KSStopBets.Enabled = false;
             this.Txt_KSStopBets.IsIntNum = false;
-            this.Txt_KSStopBets.SkipChar = "";
+            this.Txt_KSStopBets.AllowedChars = "";
             this.Txt_KSStopBets.Text = "50000";
             // 
             // Lbl_MNBets
@@ -723,7 +723,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_MN1.Size = new System.Drawing.Size(60, 27);
             this.Txt_MN1.Enabled = false;
             this.Txt_MN1.IsIntNum = false;
-            this.Txt_MN1.SkipChar = "";
+            this.Txt_MN1.AllowedChars = "";
             this.Txt_MN1.Text = "50000";
             // 
             // Ckb_MN2
@@ -742,7 +742,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_MN2.Size = new System.Drawing.Size(60, 27);
             this.Txt_MN2.Enabled = false;
             this.Txt_MN2.IsIntNum = false;
-            this.Txt_MN2.SkipChar = "";
+            this.Txt_MN2.AllowedChars = "";
             this.Txt_MN2.Text = "50000";
             // 
             // Ckb_MN3
@@ -761,7 +761,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_MN3.Size = new System.Drawing.Size(60, 27);
             this.Txt_MN3.Enabled = false;
             this.Txt_MN3.IsIntNum = false;
-            this.Txt_MN3.SkipChar = "";
+            this.Txt_MN3.AllowedChars = "";
             this.Txt_MN3.Text = "50000";
             // 
             // Ckb_MN4
@@ -780,7 +780,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_MN4.Size = new System.Drawing.Size(60, 27);
             this.Txt_MN4.Enabled = false;
             this.Txt_MN4.IsIntNum = false;
-            this.Txt_MN4.SkipChar = "";
+            this.Txt_MN4.AllowedChars = "";
             this.Txt_MN4.Text = "50000";
             // 
             // BT_Time

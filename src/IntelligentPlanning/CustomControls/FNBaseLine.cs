@@ -15,8 +15,8 @@ namespace IntelligentPlanning.CustomControls
 
         public List<Label> LabelList;
         public List<Button> ButtonList;
-        private List<Control> regControlList1;
-        private List<Control> regControlList2;
+        private List<Control> regControlList;
+        private List<Control> regComboBoxList;
         private List<Control> moreControls;
         /// <summary>
         /// 是否显示更多参数
@@ -48,7 +48,7 @@ namespace IntelligentPlanning.CustomControls
         /// </summary>
         public ConfigurationStatus.PlayBase PlayInfo
         {
-            get { return HelperUtils.smethod_289(Cbb_PlayType.Text, Cbb_PlayName.Text); }
+            get { return HelperUtils.GetPlayBase(Cbb_PlayType.Text, Cbb_PlayName.Text); }
         }
         /// <summary>
         /// 组合方案没有自己的玩法、金额模式和监控，由子方案投注
@@ -72,33 +72,33 @@ namespace IntelligentPlanning.CustomControls
             if (!isLoaded)
             {
                 LabelList = new List<Label>() { Lbl_Name };
-                HelperUtils.smethod_382(LabelList);
-                Ckb_More.ForeColor = AppState.duTmTxKopf();
-                Lbl_MoreHint.ForeColor = AppState.smethod_4();
-                HelperUtils.smethod_142(errorProvider, Ckb_BetsJK, "当方案历史中挂情况满足设定条件时开始投注（0表示挂，1表示中），例如设置000就表示连挂3期后开始投注。");
+                HelperUtils.ApplyLabelStyles(LabelList);
+                Ckb_More.ForeColor = AppState.GetHintColor();
+                Lbl_MoreHint.ForeColor = AppState.GetGainColor();
+                HelperUtils.SetErrorHint(errorProvider, Ckb_BetsJK, "当方案历史中挂情况满足设定条件时开始投注（0表示挂，1表示中），例如设置000就表示连挂3期后开始投注。");
                 List<CheckBox> list = new List<CheckBox>() { Ckb_EditJK, Ckb_BTCount, Ckb_BTFN, Ckb_More };
-                HelperUtils.smethod_375(list);
-                HelperUtils.smethod_413(Cbb_Unit, Cbb_Mode);
-                Ckb_MN4.Visible = Lbl_MNBets.Visible = Txt_MN4.Visible = Ckb_MN3.Visible = Txt_MN3.Visible = Ckb_MN2.Visible = Txt_MN2.Visible = Ckb_MN1.Visible = Txt_MN1.Visible = !AppState.scaccountData_0.Configuration.IsHideMNBets;
+                HelperUtils.ApplyCheckBoxStyles(list);
+                HelperUtils.SetupUnitCombos(Cbb_Unit, Cbb_Mode);
+                Ckb_MN4.Visible = Lbl_MNBets.Visible = Txt_MN4.Visible = Ckb_MN3.Visible = Txt_MN3.Visible = Ckb_MN2.Visible = Txt_MN2.Visible = Ckb_MN1.Visible = Txt_MN1.Visible = !AppState.AccountData.Configuration.IsHideMNBets;
                 isLoaded = true;
             }
         }
         #endregion
         #region IControl 成员
         string regPath = "";
-        public void SetControlInfoByReg(string pRegScenarionConfigPath)
+        public void SetControlInfoByReg(string pRegPath)
         {
-            regPath = pRegScenarionConfigPath + "\\" + this.Name;
-            regControlList1 = new List<Control>();
-            regControlList2 = new List<Control>();
-            HelperUtils.smethod_1(regControlList1, regPath);
-            HelperUtils.smethod_3(regControlList2, regPath);
+            regPath = pRegPath + "\\" + this.Name;
+            regControlList = new List<Control>();
+            regComboBoxList = new List<Control>();
+            HelperUtils.LoadControlValues(regControlList, regPath);
+            HelperUtils.LoadComboValues(regComboBoxList, regPath);
         }
 
         public void SaveControlInfoByReg()
         {
-            HelperUtils.smethod_0(regControlList1, regPath);
-            HelperUtils.smethod_2(regControlList2, regPath);
+            HelperUtils.SaveControlValues(regControlList, regPath);
+            HelperUtils.SaveComboValues(regComboBoxList, regPath);
         }
         #endregion
 
@@ -124,17 +124,17 @@ namespace IntelligentPlanning.CustomControls
         private void Cbb_PlayType_SelectedIndexChanged(object sender, EventArgs e)
         {
             string type = Cbb_PlayType.Text;
-            List<string> list = HelperUtils.smethod_288(type);
-            HelperUtils.smethod_386(Cbb_PlayName, list);
+            List<string> list = HelperUtils.GetPlayNames(type);
+            HelperUtils.FillCombo(Cbb_PlayName, list);
             if (list.Count > 0)
                 Cbb_PlayName.SelectedIndex = 0;
-            Lbl_RXZJ.Visible = Txt_RXZJ.Visible = HelperUtils.smethod_260(type);
+            Lbl_RXZJ.Visible = Txt_RXZJ.Visible = HelperUtils.IsRXPlayType(type);
         }
 
         private void Cbb_PlayName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Ckb_WZ5.Visible = Ckb_WZ4.Visible = Ckb_WZ3.Visible = Ckb_WZ2.Visible = Ckb_WZ1.Visible = HelperUtils.smethod_261(Play);
-            if (HelperUtils.smethod_261(Play))
+            Ckb_WZ5.Visible = Ckb_WZ4.Visible = Ckb_WZ3.Visible = Ckb_WZ2.Visible = Ckb_WZ1.Visible = HelperUtils.NeedsRXWZ(Play);
+            if (HelperUtils.NeedsRXWZ(Play))
             {
                 // Checks the last IndexList.Count boxes counting back from 个.
                 for (int i = 4; i >= 0; i--)
@@ -183,8 +183,8 @@ namespace IntelligentPlanning.CustomControls
         /// <param name="pInfo">界面显示信息，须是本编辑器的出号方式</param>
         public void SetControlValue(ConfigurationStatus.FNBase pInfo)
         {
-            HelperUtils.smethod_386(Cbb_PlayType, AppState.dictionary_14.Keys.ToList());
-            HelperUtils.smethod_386(Cbb_BTFN, AppState.list_7);
+            HelperUtils.FillCombo(Cbb_PlayType, AppState.PlayDic.Keys.ToList());
+            HelperUtils.FillCombo(Cbb_BTFN, AppState.BTFNNameList);
             // A multiplier scheme that is no longer in the list is still shown, so saving keeps it.
             if (pInfo.BTFNName != "" && !Cbb_BTFN.Items.Contains(pInfo.BTFNName))
                 Cbb_BTFN.Items.Add(pInfo.BTFNName);
@@ -203,7 +203,7 @@ namespace IntelligentPlanning.CustomControls
             Rdb_CodeType2.Checked = !pInfo.IsBetsZJ;
             Rdb_BTPlan.Checked = pInfo.BTType == ConfigurationStatus.SCTimesType.Plan;
             Rdb_BTFN.Checked = pInfo.BTType == ConfigurationStatus.SCTimesType.FN;
-            Txt_BTPlan.Text = HelperUtils.smethod_95(pInfo.list_0, ",");
+            Txt_BTPlan.Text = HelperUtils.JoinList(pInfo.list_0, ",");
             SelectText(Cbb_BTFN, pInfo.BTFNName);
             isMoreVisible = pInfo.VisibleMore;
             Ckb_MN1.Checked = pInfo.ZSBetsSelect1;
@@ -251,7 +251,7 @@ namespace IntelligentPlanning.CustomControls
             pInfo.FBInfo = (ConfigurationStatus.FBType)Cbb_FBType.SelectedIndex;
             pInfo.IsBetsZJ = Rdb_CodeType1.Checked;
             pInfo.BTType = Rdb_BTPlan.Checked ? ConfigurationStatus.SCTimesType.Plan : ConfigurationStatus.SCTimesType.FN;
-            pInfo.list_0 = HelperUtils.smethod_86(Txt_BTPlan.Text.Replace("，", ","), ",", -1);
+            pInfo.list_0 = HelperUtils.SplitText(Txt_BTPlan.Text.Replace("，", ","), ",", -1);
             pInfo.BTFNName = Cbb_BTFN.Text;
             pInfo.VisibleMore = isMoreVisible;
             pInfo.ZSBetsSelect1 = Ckb_MN1.Checked;
@@ -277,7 +277,7 @@ namespace IntelligentPlanning.CustomControls
             {
                 if (pInfo.string_3 == "")
                     return Refuse(Txt_BetsJK, "至少要输入一个监控形态！", ref pError);
-                if (!HelperUtils.smethod_107(pInfo.string_3, "01"))
+                if (!HelperUtils.ContainsOnly(pInfo.string_3, "01"))
                     return Refuse(Txt_BetsJK, "监控形态只能输入0或1！", ref pError);
                 // Pattern monitoring is accepted only with the 每期换号 rule.
                 if (pInfo.Mode != ConfigurationStatus.SchemeMode.EveryTime)
@@ -287,7 +287,7 @@ namespace IntelligentPlanning.CustomControls
                 return Refuse(Txt_BTPlan, "至少要输入一个直线倍投！", ref pError);
             string error = "";
             foreach (string item in pInfo.list_0)
-                if (!HelperUtils.smethod_281(item, ref error))
+                if (!HelperUtils.CheckTimes(item, ref error))
                     return Refuse(Txt_BTPlan, error, ref pError);
             error = pInfo.CheckValue();
             if (error != "")
@@ -299,7 +299,7 @@ namespace IntelligentPlanning.CustomControls
         {
             pError = pText;
             errorControl = pControl;
-            HelperUtils.smethod_142(errorProvider, pControl, pText);
+            HelperUtils.SetErrorHint(errorProvider, pControl, pText);
             pControl.Focus();
             return null;
         }
@@ -346,26 +346,26 @@ namespace IntelligentPlanning.CustomControls
         /// </summary>
         private static void SelectText(ComboBox pComboBox, string pText)
         {
-            HelperUtils.smethod_385(pComboBox, pText);
+            HelperUtils.SelectComboText(pComboBox, pText);
             if (pComboBox.Text != pText)
                 pComboBox.SelectedIndex = -1;
         }
         private void SetPositionList(List<int> pValueList)
         {
-            if (HelperUtils.smethod_261(Play))
+            if (HelperUtils.NeedsRXWZ(Play))
             {
                 for (int i = 0; i < positionCheckBoxes.Count; i++)
-                    positionCheckBoxes[i].Checked = pValueList.Contains(AppState.dictionary_1[positionCheckBoxes[i].Text]);
+                    positionCheckBoxes[i].Checked = pValueList.Contains(AppState.PositionIndexMap[positionCheckBoxes[i].Text]);
             }
         }
         private List<int> GetPositionList()
         {
             List<int> list = new List<int>();
-            if (HelperUtils.smethod_261(Play))
+            if (HelperUtils.NeedsRXWZ(Play))
             {
                 for (int i = 0; i < positionCheckBoxes.Count; i++)
                     if (positionCheckBoxes[i].Checked)
-                        list.Add(AppState.dictionary_1[positionCheckBoxes[i].Text]);
+                        list.Add(AppState.PositionIndexMap[positionCheckBoxes[i].Text]);
             }
             return list;
         }
@@ -377,7 +377,7 @@ namespace IntelligentPlanning.CustomControls
         {
             List<ConfigurationStatus.PlayBase> plays;
             List<string> list = new List<string>();
-            if (AppState.dictionary_14.TryGetValue("定位胆", out plays))
+            if (AppState.PlayDic.TryGetValue("定位胆", out plays))
                 list = plays.Where(t => t.IndexList.Count == 1).OrderBy(t => t.IndexList[0]).Select(t => t.PlayName).ToList();
             while (list.Count < pCount || list.Count == 0)
                 list.Add("第" + (list.Count + 1) + "位");

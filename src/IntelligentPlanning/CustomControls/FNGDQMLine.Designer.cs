@@ -27,7 +27,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_QMExpect.Name = "Txt_QMExpect";
             this.Txt_QMExpect.Size = new System.Drawing.Size(60, 27);
             this.Txt_QMExpect.IsIntNum = true;
-            this.Txt_QMExpect.SkipChar = "";
+            this.Txt_QMExpect.AllowedChars = "";
             this.Txt_QMExpect.Text = "1";
             // 
             // Lbl_QMExpect2

@@ -28,7 +28,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_LRWExpect.Name = "Txt_LRWExpect";
             this.Txt_LRWExpect.Size = new System.Drawing.Size(80, 27);
             this.Txt_LRWExpect.IsIntNum = true;
-            this.Txt_LRWExpect.SkipChar = "";
+            this.Txt_LRWExpect.AllowedChars = "";
             this.Txt_LRWExpect.Text = "30";
             // 
             // Lbl_LRWType
@@ -63,7 +63,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_LRWCount.Name = "Txt_LRWCount";
             this.Txt_LRWCount.Size = new System.Drawing.Size(80, 27);
             this.Txt_LRWCount.IsIntNum = true;
-            this.Txt_LRWCount.SkipChar = "";
+            this.Txt_LRWCount.AllowedChars = "";
             this.Txt_LRWCount.Text = "5";
             // 
             // FNLRWCHLine

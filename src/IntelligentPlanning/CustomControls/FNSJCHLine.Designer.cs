@@ -24,7 +24,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_SJCount.Name = "Txt_SJCount";
             this.Txt_SJCount.Size = new System.Drawing.Size(80, 27);
             this.Txt_SJCount.IsIntNum = true;
-            this.Txt_SJCount.SkipChar = "";
+            this.Txt_SJCount.AllowedChars = "";
             this.Txt_SJCount.Text = "5";
             // 
             // FNSJCHLine

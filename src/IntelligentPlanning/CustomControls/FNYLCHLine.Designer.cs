@@ -44,7 +44,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_YLCount.Name = "Txt_YLCount";
             this.Txt_YLCount.Size = new System.Drawing.Size(80, 27);
             this.Txt_YLCount.IsIntNum = true;
-            this.Txt_YLCount.SkipChar = "";
+            this.Txt_YLCount.AllowedChars = "";
             this.Txt_YLCount.Text = "5";
             // 
             // FNYLCHLine

@@ -521,7 +521,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_KSHT.Location = new System.Drawing.Point(355, 112);
             this.Txt_KSHT.Name = "Txt_KSHT";
             this.Txt_KSHT.Size = new System.Drawing.Size(50, 27);
-            this.Txt_KSHT.SkipChar = "";
+            this.Txt_KSHT.AllowedChars = "";
             this.Txt_KSHT.TabIndex = 333;
             this.Txt_KSHT.Text = "50000";
             // 
@@ -575,7 +575,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_YLHT.Location = new System.Drawing.Point(130, 111);
             this.Txt_YLHT.Name = "Txt_YLHT";
             this.Txt_YLHT.Size = new System.Drawing.Size(50, 27);
-            this.Txt_YLHT.SkipChar = "";
+            this.Txt_YLHT.AllowedChars = "";
             this.Txt_YLHT.TabIndex = 329;
             this.Txt_YLHT.Text = "50000";
             // 
@@ -627,7 +627,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_MN1.Location = new System.Drawing.Point(97, 178);
             this.Txt_MN1.Name = "Txt_MN1";
             this.Txt_MN1.Size = new System.Drawing.Size(60, 27);
-            this.Txt_MN1.SkipChar = "";
+            this.Txt_MN1.AllowedChars = "";
             this.Txt_MN1.TabIndex = 250;
             this.Txt_MN1.Text = "50000";
             // 
@@ -638,7 +638,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_MN2.Location = new System.Drawing.Point(313, 178);
             this.Txt_MN2.Name = "Txt_MN2";
             this.Txt_MN2.Size = new System.Drawing.Size(60, 27);
-            this.Txt_MN2.SkipChar = "";
+            this.Txt_MN2.AllowedChars = "";
             this.Txt_MN2.TabIndex = 252;
             this.Txt_MN2.Text = "50000";
             // 
@@ -649,7 +649,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_MN3.Location = new System.Drawing.Point(97, 203);
             this.Txt_MN3.Name = "Txt_MN3";
             this.Txt_MN3.Size = new System.Drawing.Size(60, 27);
-            this.Txt_MN3.SkipChar = "";
+            this.Txt_MN3.AllowedChars = "";
             this.Txt_MN3.TabIndex = 254;
             this.Txt_MN3.Text = "50000";
             // 
@@ -660,7 +660,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_MN4.Location = new System.Drawing.Point(313, 203);
             this.Txt_MN4.Name = "Txt_MN4";
             this.Txt_MN4.Size = new System.Drawing.Size(60, 27);
-            this.Txt_MN4.SkipChar = "";
+            this.Txt_MN4.AllowedChars = "";
             this.Txt_MN4.TabIndex = 256;
             this.Txt_MN4.Text = "50000";
             // 
@@ -671,7 +671,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_KSStopBets.Location = new System.Drawing.Point(306, 146);
             this.Txt_KSStopBets.Name = "Txt_KSStopBets";
             this.Txt_KSStopBets.Size = new System.Drawing.Size(60, 27);
-            this.Txt_KSStopBets.SkipChar = "";
+            this.Txt_KSStopBets.AllowedChars = "";
             this.Txt_KSStopBets.TabIndex = 294;
             this.Txt_KSStopBets.Text = "50000";
             // 
@@ -682,7 +682,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_YLStopBets.Location = new System.Drawing.Point(155, 146);
             this.Txt_YLStopBets.Name = "Txt_YLStopBets";
             this.Txt_YLStopBets.Size = new System.Drawing.Size(60, 27);
-            this.Txt_YLStopBets.SkipChar = "";
+            this.Txt_YLStopBets.AllowedChars = "";
             this.Txt_YLStopBets.TabIndex = 287;
             this.Txt_YLStopBets.Text = "50000";
             // 
@@ -767,7 +767,7 @@ namespace IntelligentPlanning.CustomControls
             this.Ckb_WZ5.Text = "个";
             this.Ckb_WZ5.UseVisualStyleBackColor = true;
             this.Ckb_WZ5.Visible = false;
-            this.Ckb_WZ5.CheckedChanged += new System.EventHandler(this.Ckb_WZ1_CheckedChanged);
+            this.Ckb_WZ5.CheckedChanged += new System.EventHandler(this.Ckb_WZ_CheckedChanged);
             // 
             // Ckb_WZ4
             // 
@@ -779,7 +779,7 @@ namespace IntelligentPlanning.CustomControls
             this.Ckb_WZ4.Text = "十";
             this.Ckb_WZ4.UseVisualStyleBackColor = true;
             this.Ckb_WZ4.Visible = false;
-            this.Ckb_WZ4.CheckedChanged += new System.EventHandler(this.Ckb_WZ1_CheckedChanged);
+            this.Ckb_WZ4.CheckedChanged += new System.EventHandler(this.Ckb_WZ_CheckedChanged);
             // 
             // Ckb_WZ3
             // 
@@ -791,7 +791,7 @@ namespace IntelligentPlanning.CustomControls
             this.Ckb_WZ3.Text = "百";
             this.Ckb_WZ3.UseVisualStyleBackColor = true;
             this.Ckb_WZ3.Visible = false;
-            this.Ckb_WZ3.CheckedChanged += new System.EventHandler(this.Ckb_WZ1_CheckedChanged);
+            this.Ckb_WZ3.CheckedChanged += new System.EventHandler(this.Ckb_WZ_CheckedChanged);
             // 
             // Ckb_WZ2
             // 
@@ -803,7 +803,7 @@ namespace IntelligentPlanning.CustomControls
             this.Ckb_WZ2.Text = "千";
             this.Ckb_WZ2.UseVisualStyleBackColor = true;
             this.Ckb_WZ2.Visible = false;
-            this.Ckb_WZ2.CheckedChanged += new System.EventHandler(this.Ckb_WZ1_CheckedChanged);
+            this.Ckb_WZ2.CheckedChanged += new System.EventHandler(this.Ckb_WZ_CheckedChanged);
             // 
             // Lbl_RXZJ
             // 
@@ -821,7 +821,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_RXZJ.Location = new System.Drawing.Point(78, 2);
             this.Txt_RXZJ.Name = "Txt_RXZJ";
             this.Txt_RXZJ.Size = new System.Drawing.Size(110, 27);
-            this.Txt_RXZJ.SkipChar = ",-";
+            this.Txt_RXZJ.AllowedChars = ",-";
             this.Txt_RXZJ.TabIndex = 324;
             this.Txt_RXZJ.Text = "1-10";
             this.Txt_RXZJ.Visible = false;
@@ -836,7 +836,7 @@ namespace IntelligentPlanning.CustomControls
             this.Ckb_WZ1.Text = "万";
             this.Ckb_WZ1.UseVisualStyleBackColor = true;
             this.Ckb_WZ1.Visible = false;
-            this.Ckb_WZ1.CheckedChanged += new System.EventHandler(this.Ckb_WZ1_CheckedChanged);
+            this.Ckb_WZ1.CheckedChanged += new System.EventHandler(this.Ckb_WZ_CheckedChanged);
             // 
             // Ckb_More
             // 
@@ -908,7 +908,7 @@ namespace IntelligentPlanning.CustomControls
             this.Ckb_Refresh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Ckb_Refresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.Ckb_Refresh.UseVisualStyleBackColor = true;
-            this.Ckb_Refresh.Click += new System.EventHandler(this.checkBox1_Click);
+            this.Ckb_Refresh.Click += new System.EventHandler(this.Ckb_Refresh_Click);
             // 
             // Pnl_MainInfo
             // 
@@ -960,7 +960,7 @@ namespace IntelligentPlanning.CustomControls
             this.Ckb_RefreshBets.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Ckb_RefreshBets.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.Ckb_RefreshBets.UseVisualStyleBackColor = true;
-            this.Ckb_RefreshBets.Click += new System.EventHandler(this.Ckb_RefreshBets_CheckedChanged);
+            this.Ckb_RefreshBets.Click += new System.EventHandler(this.Ckb_RefreshBets_Click);
             // 
             // Txt_BetCode
             // 
@@ -1087,7 +1087,7 @@ namespace IntelligentPlanning.CustomControls
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "FNZGCHLine";
             this.Size = new System.Drawing.Size(525, 685);
-            this.Load += new System.EventHandler(this.FNZGJCLine_Load);
+            this.Load += new System.EventHandler(this.FNZGCHLine_Load);
             this.Pnl_CodeType.ResumeLayout(false);
             this.Pnl_CodeType.PerformLayout();
             this.Pnl_Times.ResumeLayout(false);

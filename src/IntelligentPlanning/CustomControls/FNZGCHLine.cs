@@ -12,8 +12,8 @@ namespace IntelligentPlanning.CustomControls
 
         public List<Label> LabelList;
         public List<Button> ButtonList;
-        private List<Control> regControlList1;
-        private List<Control> regControlList2;
+        private List<Control> regControlList;
+        private List<Control> regComboBoxList;
         private List<Control> moreControls;
         /// <summary>
         /// 是否显示更多参数
@@ -28,9 +28,9 @@ namespace IntelligentPlanning.CustomControls
         {
             get
             {
-                if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+                if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                     return new List<string> { "01", "02", "03", "04", "05", "06", "07", "08", "09", "10" };
-                else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+                else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
                     return new List<string> { "01", "02", "03", "04", "05", "06" };
 
                 else
@@ -67,7 +67,7 @@ namespace IntelligentPlanning.CustomControls
             {
                 string cbbType = Cbb_PlayType.Text;
                 string cbbName = Cbb_PlayName.Text;
-                return HelperUtils.smethod_289(cbbType, cbbName);
+                return HelperUtils.GetPlayBase(cbbType, cbbName);
             }
         }
         public FNZGCHLine()
@@ -76,41 +76,41 @@ namespace IntelligentPlanning.CustomControls
         }
         #region 事件
         private bool isLoaded = false;
-        private void FNZGJCLine_Load(object sender, EventArgs e)
+        private void FNZGCHLine_Load(object sender, EventArgs e)
         {
             // Load can run more than once if the handle is recreated. The guard keeps the lists
             // and tooltip from being built twice, and isLoaded also gates UpdatePlan.
             if (!isLoaded)
             {
                 LabelList = new List<Label>() { Lbl_Name, Lbl_NumberValue };
-                HelperUtils.smethod_382(LabelList);
+                HelperUtils.ApplyLabelStyles(LabelList);
                 moreControls = new List<Control>() { Pnl_More };
-                Ckb_More.ForeColor = AppState.duTmTxKopf();
-                Lbl_MoreHint.ForeColor = AppState.smethod_4();
-                HelperUtils.smethod_142(errorProvider, Ckb_BetsJK, "当方案历史中挂情况满足设定条件时开始投注（0表示挂，1表示中），例如设置000就表示连挂3期后开始投注。");
+                Ckb_More.ForeColor = AppState.GetHintColor();
+                Lbl_MoreHint.ForeColor = AppState.GetGainColor();
+                HelperUtils.SetErrorHint(errorProvider, Ckb_BetsJK, "当方案历史中挂情况满足设定条件时开始投注（0表示挂，1表示中），例如设置000就表示连挂3期后开始投注。");
 
                 positionCheckBoxes = new List<CheckBox> { Ckb_WZ1, Ckb_WZ2, Ckb_WZ3, Ckb_WZ4, Ckb_WZ5 };
                 List<CheckBox> list = new List<CheckBox>() { Ckb_EditJK,Ckb_BTCount, Ckb_BTFN, Ckb_More, Ckb_RefreshBets };
-                HelperUtils.smethod_375(list);
-                HelperUtils.smethod_413(Cbb_Unit, Cbb_Mode);
+                HelperUtils.ApplyCheckBoxStyles(list);
+                HelperUtils.SetupUnitCombos(Cbb_Unit, Cbb_Mode);
                 // The simulated and real switch-over options are shown or hidden together by a
                 // single configuration flag.
-                Ckb_MN4.Visible = Lbl_MNBets.Visible = Txt_MN4.Visible = Ckb_MN3.Visible = Txt_MN3.Visible = Ckb_MN2.Visible = Txt_MN2.Visible = Ckb_MN1.Visible = Txt_MN1.Visible = !AppState.scaccountData_0.Configuration.IsHideMNBets;
+                Ckb_MN4.Visible = Lbl_MNBets.Visible = Txt_MN4.Visible = Ckb_MN3.Visible = Txt_MN3.Visible = Ckb_MN2.Visible = Txt_MN2.Visible = Ckb_MN1.Visible = Txt_MN1.Visible = !AppState.AccountData.Configuration.IsHideMNBets;
                 isLoaded = true;
             }
         }
         #endregion
         #region IControl 成员
         string regPath = "";
-        public void SetControlInfoByReg(string pRegScenarionConfigPath)
+        public void SetControlInfoByReg(string pRegPath)
         {
             // Settings are stored per control under its Name, so two instances with the same Name
             // share one registry path.
-            regPath = pRegScenarionConfigPath + "\\" + this.Name;
-            regControlList1 = new List<Control>();
-            regControlList2 = new List<Control>();
-            HelperUtils.smethod_1(regControlList1, regPath);
-            HelperUtils.smethod_3(regControlList2, regPath);
+            regPath = pRegPath + "\\" + this.Name;
+            regControlList = new List<Control>();
+            regComboBoxList = new List<Control>();
+            HelperUtils.LoadControlValues(regControlList, regPath);
+            HelperUtils.LoadComboValues(regComboBoxList, regPath);
             // Registry restore can leave a combo unselected. Index 0 is forced so the enum casts
             // in GetControlValue never see -1.
             if (Cbb_Mode.SelectedIndex == -1)
@@ -121,8 +121,8 @@ namespace IntelligentPlanning.CustomControls
 
         public void SaveControlInfoByReg()
         {
-            HelperUtils.smethod_0(regControlList1, regPath);
-            HelperUtils.smethod_2(regControlList2, regPath);
+            HelperUtils.SaveControlValues(regControlList, regPath);
+            HelperUtils.SaveComboValues(regComboBoxList, regPath);
         }
         #endregion
 
@@ -165,24 +165,24 @@ namespace IntelligentPlanning.CustomControls
         private void Cbb_PlayType_SelectedIndexChanged(object sender, EventArgs e)
         {
             string type = Cbb_PlayType.Text;
-            List<string> list = HelperUtils.smethod_288(type);
+            List<string> list = HelperUtils.GetPlayNames(type);
             // Walks backwards so RemoveAt does not shift unvisited entries. At least one name must
             // remain, or SelectedIndex = 0 throws.
             for (int i = list.Count - 1; i >= 0; i--)
                 if (list[i].Contains("定位胆"))
                     list.RemoveAt(i);
-            HelperUtils.smethod_386(Cbb_PlayName, list);
+            HelperUtils.FillCombo(Cbb_PlayName, list);
             Cbb_PlayName.SelectedIndex = 0;
-            Lbl_RXZJ.Visible = Txt_RXZJ.Visible = HelperUtils.smethod_260(type);
-            if (AppState.ptbase_0.IsSupportTenThousand(AppState.configurationStatus_0.Lottery.Type, Cbb_PlayType.Text + Cbb_PlayName.Text))
+            Lbl_RXZJ.Visible = Txt_RXZJ.Visible = HelperUtils.IsRXPlayType(type);
+            if (AppState.CurrentPT.IsSupportTenThousand(AppState.Config.Lottery.Type, Cbb_PlayType.Text + Cbb_PlayName.Text))
                 Ckb_WZ1.Enabled = true;
             else { Ckb_WZ1.Checked = false; Ckb_WZ1.Enabled = false; }
         }
 
         private void Cbb_PlayName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Ckb_WZ5.Visible = Ckb_WZ4.Visible = Ckb_WZ3.Visible = Ckb_WZ2.Visible = Ckb_WZ1.Visible = HelperUtils.smethod_261(Play);
-            if (HelperUtils.smethod_261(Play))
+            Ckb_WZ5.Visible = Ckb_WZ4.Visible = Ckb_WZ3.Visible = Ckb_WZ2.Visible = Ckb_WZ1.Visible = HelperUtils.NeedsRXWZ(Play);
+            if (HelperUtils.NeedsRXWZ(Play))
             {
                 // Checks the last IndexList.Count boxes counting back from 个. Example: a count of
                 // 3 checks WZ5, WZ4 and WZ3 (个, 十, 百) for i = 4, 3, 2.
@@ -196,7 +196,7 @@ namespace IntelligentPlanning.CustomControls
 
             // Repeated after UpdatePlan so that 万 ends unchecked and disabled whenever the
             // selected play does not support that position.
-            if (AppState.ptbase_0.IsSupportTenThousand(AppState.configurationStatus_0.Lottery.Type, Cbb_PlayType.Text + Cbb_PlayName.Text))
+            if (AppState.CurrentPT.IsSupportTenThousand(AppState.Config.Lottery.Type, Cbb_PlayType.Text + Cbb_PlayName.Text))
                 Ckb_WZ1.Enabled = true;
             else { Ckb_WZ1.Checked = false; Ckb_WZ1.Enabled = false; }
         }
@@ -226,7 +226,7 @@ namespace IntelligentPlanning.CustomControls
             Txt_KSHT.Enabled = Lbl_KSHT.Enabled = Nm_KSHT.Enabled = Ckb_KSHT.Checked;
         }
 
-        private void Ckb_WZ1_CheckedChanged(object sender, EventArgs e)
+        private void Ckb_WZ_CheckedChanged(object sender, EventArgs e)
         {
             // The five position boxes share this handler. During Load the state is not yet ready
             // for a plan refresh.
@@ -253,17 +253,17 @@ namespace IntelligentPlanning.CustomControls
         /// <param name="pInfo">界面显示信息</param>
         public void SetControlValue(ConfigurationStatus.FNBase pInfo)
         {
-            // The play-type items are filled before smethod_385 selects the saved value, so the
+            // The play-type items are filled before SelectComboText selects the saved value, so the
             // selection has something to match.
             List<string> list = new List<string>();
             list.Add("定位胆");
-            HelperUtils.smethod_386(Cbb_PlayType, list);
-            HelperUtils.smethod_386(Cbb_BTFN, AppState.list_7);
+            HelperUtils.FillCombo(Cbb_PlayType, list);
+            HelperUtils.FillCombo(Cbb_BTFN, AppState.BTFNNameList);
 
             // pInfo must be an FNZGCH, or this cast throws.
             ConfigurationStatus.FNZGCH tInfo = (ConfigurationStatus.FNZGCH)pInfo;
-            HelperUtils.smethod_385(Cbb_PlayType, pInfo.PlayType);
-            HelperUtils.smethod_385(Cbb_PlayName, pInfo.PlayName);
+            HelperUtils.SelectComboText(Cbb_PlayType, pInfo.PlayType);
+            HelperUtils.SelectComboText(Cbb_PlayName, pInfo.PlayName);
             // Enum values are used directly as combo indices, so each enum's order must match its
             // combo's item order (Unit: 圆, 角, 分, 厘 = 0..3).
             Cbb_Unit.SelectedIndex = (int)pInfo.Unit;
@@ -279,8 +279,8 @@ namespace IntelligentPlanning.CustomControls
             Rdb_CodeType2.Checked = !pInfo.IsBetsZJ;
             Rdb_BTPlan.Checked = pInfo.BTType == ConfigurationStatus.SCTimesType.Plan;
             Rdb_BTFN.Checked = pInfo.BTType == ConfigurationStatus.SCTimesType.FN;
-            Txt_BTPlan.Text = HelperUtils.smethod_95(pInfo.list_0, ",");
-            HelperUtils.smethod_385(Cbb_BTFN, pInfo.BTFNName);
+            Txt_BTPlan.Text = HelperUtils.JoinList(pInfo.list_0, ",");
+            HelperUtils.SelectComboText(Cbb_BTFN, pInfo.BTFNName);
             isMoreVisible = pInfo.VisibleMore;
             Cbb_BetType.SelectedIndex = Convert.ToInt32(tInfo.zgchType);
             Txt_ZgNum.Text = tInfo.ZGCount;
@@ -336,7 +336,7 @@ namespace IntelligentPlanning.CustomControls
                 Txt_BetsJK.Focus();
                 return null;
             }
-            if (!HelperUtils.smethod_107(tInfo.string_3, "01"))
+            if (!HelperUtils.ContainsOnly(tInfo.string_3, "01"))
             {
                 pError = "监控形态只能输入0或1！";
                 Txt_BetsJK.Focus();
@@ -347,7 +347,7 @@ namespace IntelligentPlanning.CustomControls
             tInfo.RXWZList = GetPositionList();
             // This check sets pError but does not return null, so the caller receives both a value
             // and a message.
-            if (HelperUtils.smethod_261(Play) && tInfo.RXWZList.Count < PlayInfo.IndexList.Count)
+            if (HelperUtils.NeedsRXWZ(Play) && tInfo.RXWZList.Count < PlayInfo.IndexList.Count)
                 pError = string.Format("【{0}】至少要选择{1}个位置！", Play, PlayInfo.IndexList.Count);
             tInfo.Mode = GetSchemeMode();
             // Pattern monitoring is accepted only with the 每期换号 rule, index 0 of Cbb_Mode.
@@ -362,7 +362,7 @@ namespace IntelligentPlanning.CustomControls
             tInfo.BTType = GetTimesType();
             // Full-width commas are normalised so that either comma style separates the
             // multipliers.
-            tInfo.list_0 = HelperUtils.smethod_86(Txt_BTPlan.Text.Replace("，", ","), ",", -1);
+            tInfo.list_0 = HelperUtils.SplitText(Txt_BTPlan.Text.Replace("，", ","), ",", -1);
             if (Rdb_BTPlan.Checked && tInfo.list_0.Count == 0)
             {
                 pError = "至少要输入一个直线倍投！";
@@ -370,7 +370,7 @@ namespace IntelligentPlanning.CustomControls
                 return null;
             }
             foreach (string item in tInfo.list_0)
-                if (!HelperUtils.smethod_281(item, ref pError))
+                if (!HelperUtils.CheckTimes(item, ref pError))
                 {
                     Txt_BTPlan.SelectAll();
                     Txt_BTPlan.Focus();
@@ -379,7 +379,7 @@ namespace IntelligentPlanning.CustomControls
             tInfo.BTFNName = Cbb_BTFN.Text;
             tInfo.VisibleMore = isMoreVisible;
 
-            tInfo.zgchType = this.getZGCHType();
+            tInfo.zgchType = this.GetZGCHType();
             tInfo.ZGCount = Txt_ZgNum.Text;
             tInfo.ZJCount = Txt_CodeNum.Text;
             tInfo.IsAntiSet = this.Ckb_IsAntiSet.Checked;
@@ -451,7 +451,7 @@ namespace IntelligentPlanning.CustomControls
                 return ConfigurationStatus.SCTimesType.Plan;
             return ConfigurationStatus.SCTimesType.FN;
         }
-        private ConfigurationStatus.ZGCHType getZGCHType()
+        private ConfigurationStatus.ZGCHType GetZGCHType()
         {
             return (ConfigurationStatus.ZGCHType)Cbb_BetType.SelectedIndex;
         }
@@ -475,19 +475,19 @@ namespace IntelligentPlanning.CustomControls
                     ConfigurationStatus.FNZGCH info = new ConfigurationStatus.FNZGCH();
                     info.PlayType = Cbb_PlayType.Text;
                     info.PlayName = Cbb_PlayName.Text;
-                    info.zgchType = this.getZGCHType();
+                    info.zgchType = this.GetZGCHType();
                     info.ZGCount = this.Txt_ZgNum.Text;
                     info.ZJCount = this.Txt_CodeNum.Text;
                     info.IsAntiSet = this.Ckb_IsAntiSet.Checked;
                     // The preview calls GetZJPlanValue directly, so it shows the candidate numbers
                     // even when the repeat-count condition in GetPlanValue would not be met.
-                    List<string> dataList = GetZJPlanValue(info, AppState.list_0, GetPosition());
+                    List<string> dataList = GetZJPlanValue(info, AppState.OpenDataList, GetPosition());
                     // Index 1 is "固定号码". The user's typed code is kept, and any other choice
                     // overwrites the box with the generated plan.
                     if ((Cbb_BetType.SelectedIndex) == 1)
                         info.BetCode = this.Txt_BetCode.Text;
                     else
-                        this.Txt_BetCode.Text = HelperUtils.smethod_276(dataList, info.Play);
+                        this.Txt_BetCode.Text = HelperUtils.GetBetsCodeText(dataList, info.Play);
 
                     Lbl_NumberValue.Text = string.Format("{0} 注", HelperUtils.GetBetsCodeCount(dataList, info.Play, null));
                 }
@@ -503,7 +503,7 @@ namespace IntelligentPlanning.CustomControls
         private int GetPosition()
         {
             int index = 0;
-            if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
+            if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 if (Play.Contains("万位")) index = 0;
                 else if (Play.Contains("千位")) index = 1;
@@ -511,7 +511,7 @@ namespace IntelligentPlanning.CustomControls
                 else if (Play.Contains("十位")) index = 3;
                 else if (Play.Contains("个位")) index = 4;
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
                 if (Play.Contains("亚军")) index = 1;
                 else if (Play.Contains("第三名")) index = 2;
@@ -523,7 +523,7 @@ namespace IntelligentPlanning.CustomControls
                 else if (Play.Contains("第九名")) index = 8;
                 else if (Play.Contains("第十名")) index = 9;
             }
-            else if (AppState.configurationStatus_0.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
+            else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
             {
                 if (Play.Contains("亚军")) index = 1;
                 else if (Play.Contains("第三名")) index = 2;
@@ -536,12 +536,12 @@ namespace IntelligentPlanning.CustomControls
 
         private void SetZGCode()
         {
-            if (AppState.list_0 != null && AppState.list_0.Count > 1)
+            if (AppState.OpenDataList != null && AppState.OpenDataList.Count > 1)
             {
                 // Element 1 is the previous draw and element 0 the latest, so two draws are
                 // needed.
-                Txt_LastCode.Text = AppState.list_0[1].Code;
-                Txt_NewCode.Text = AppState.list_0.FirstOrDefault().Code;
+                Txt_LastCode.Text = AppState.OpenDataList[1].Code;
+                Txt_NewCode.Text = AppState.OpenDataList.FirstOrDefault().Code;
             }
         }
         /// <summary>
@@ -556,22 +556,22 @@ namespace IntelligentPlanning.CustomControls
                 // The newest draw is element 0 and the draw before it is element 1, so the list
                 // must hold at least two draws. With fewer, the index throws and the catch returns
                 // an empty list.
-                string Scode = pDataList.FirstOrDefault().Code;//基本号码
-                string Ecode = pDataList[1].Code;//比对号码
+                string latestCode = pDataList.FirstOrDefault().Code;//基本号码
+                string previousCode = pDataList[1].Code;//比对号码
                 int matchCount = 0;//比对的时候一致个数
                 // Comma-separated codes are compared field by field, and other codes character by
                 // character. Example: "1,2,3,4,5" against "1,9,3,0,5" gives 3 matches.
-                if (Scode.Contains(","))
+                if (latestCode.Contains(","))
                 {
-                    string[] scode = Scode.Split(',');
-                    string[] ecode = Ecode.Split(',');
-                    for (int i = 0; i < scode.Length; i++)
-                        if (scode[i] == ecode[i]) ++matchCount;
+                    string[] latestParts = latestCode.Split(',');
+                    string[] previousParts = previousCode.Split(',');
+                    for (int i = 0; i < latestParts.Length; i++)
+                        if (latestParts[i] == previousParts[i]) ++matchCount;
                 }
                 else
                 {
-                    for (int i = 0; i < Scode.Length; ++i)
-                        if (Scode[i] == Ecode[i]) ++matchCount;
+                    for (int i = 0; i < latestCode.Length; ++i)
+                        if (latestCode[i] == previousCode[i]) ++matchCount;
                 }
 
                 bool qualified = false;//符合条件
@@ -580,18 +580,18 @@ namespace IntelligentPlanning.CustomControls
                 // empty plan.
                 if (pInfo.ZGCount.Contains("-"))
                 {
-                    var strarr = pInfo.ZGCount.Split('-');
-                    int minvalue = int.Parse(strarr[0]);
-                    int maxvalue = int.Parse(strarr[1]);
-                    if (minvalue <= matchCount && maxvalue >= matchCount)
+                    var bounds = pInfo.ZGCount.Split('-');
+                    int minCount = int.Parse(bounds[0]);
+                    int maxCount = int.Parse(bounds[1]);
+                    if (minCount <= matchCount && maxCount >= matchCount)
                         qualified = true;
                 }
                 else
                 {
-                    string[] zgarr = pInfo.ZGCount.Split(',');
+                    string[] counts = pInfo.ZGCount.Split(',');
                     // Qualifies when the comma list holds the match count as an exact token.
                     // Example: "0,2" with 2 matches qualifies, and "02" does not.
-                    qualified = zgarr.Any(t => zgarr.Select(x => x.ToString()).Contains(matchCount.ToString()));
+                    qualified = counts.Any(t => counts.Select(x => x.ToString()).Contains(matchCount.ToString()));
                 }
 
 
@@ -604,9 +604,9 @@ namespace IntelligentPlanning.CustomControls
                 {
                     // Split() with no arguments splits on whitespace, so fixed codes must be
                     // separated by spaces or line breaks, not commas.
-                    string[] numArr = pInfo.BetCode.Split();
+                    string[] codes = pInfo.BetCode.Split();
 
-                    return numArr.Select(t => t.ToString()).ToList();
+                    return codes.Select(t => t.ToString()).ToList();
                 }
             }
             catch (Exception ex)
@@ -616,7 +616,7 @@ namespace IntelligentPlanning.CustomControls
 
         public static List<string> GetZJPlanValue(ConfigurationStatus.FNZGCH pInfo, List<ConfigurationStatus.OpenData> pDataList, int pIndex)
         {
-            HashSet<string> returnList = new HashSet<string>();//直线
+            HashSet<string> codeSet = new HashSet<string>();//直线
             // ZJCount must be an integer; otherwise int.Parse throws before any draw is read.
             int total = int.Parse(pInfo.ZJCount);
 
@@ -626,25 +626,25 @@ namespace IntelligentPlanning.CustomControls
             // fewer.
             foreach (var it in pDataList)
             {
-                string exStr = it.Expect;
-                string check = exStr[exStr.Length - 1].ToString();
-                bool singular = int.Parse(check) % 2 == 0;
-                returnList.Add(it.CodeList[pIndex]);
-                if (returnList.Count == total)
+                string expect = it.Expect;
+                string check = expect[expect.Length - 1].ToString();
+                bool isEven = int.Parse(check) % 2 == 0;
+                codeSet.Add(it.CodeList[pIndex]);
+                if (codeSet.Count == total)
                 {
                     break;
                 }
             }
-            List<string> tmp = returnList.Select(t => t).ToList();
+            List<string> codes = codeSet.Select(t => t).ToList();
             if (pInfo.IsAntiSet)//反集
             {
                 // The complement is taken against LegalBetList for the current lottery group,
                 // keeping that list's order. Example: SSC with {5,7,2} gives 0,1,3,4,6,8,9. The
                 // codes must use the same form ("1" or "01") as LegalBetList, or Except removes
                 // nothing.
-                tmp = LegalBetList.Except(tmp).ToList();
+                codes = LegalBetList.Except(codes).ToList();
             }
-            return tmp;
+            return codes;
         }
         /// <summary>
         /// 更多玩法位置处理
@@ -652,10 +652,10 @@ namespace IntelligentPlanning.CustomControls
         /// <param name="pValueList"></param>
         private void SetPositionList(List<int> pValueList)
         {
-            if (HelperUtils.smethod_261(Play))
+            if (HelperUtils.NeedsRXWZ(Play))
             {
                 for (int i = 0; i < positionCheckBoxes.Count; i++)
-                    positionCheckBoxes[i].Checked = pValueList.Contains(AppState.dictionary_1[positionCheckBoxes[i].Text]);
+                    positionCheckBoxes[i].Checked = pValueList.Contains(AppState.PositionIndexMap[positionCheckBoxes[i].Text]);
             }
         }
         /// <summary>
@@ -663,12 +663,12 @@ namespace IntelligentPlanning.CustomControls
         /// </summary>
         private List<int> GetPositionList()
         {
-            if (!HelperUtils.smethod_261(Play))
+            if (!HelperUtils.NeedsRXWZ(Play))
                 return null;
             List<int> list = new List<int>();
             for (int i = 0; i < positionCheckBoxes.Count; i++)
                 if (positionCheckBoxes[i].Checked)
-                    list.Add(AppState.dictionary_1[positionCheckBoxes[i].Text]);
+                    list.Add(AppState.PositionIndexMap[positionCheckBoxes[i].Text]);
             return list;
         }
         #endregion
@@ -703,17 +703,17 @@ namespace IntelligentPlanning.CustomControls
         static int CompareSortIntDescending(ConfigurationStatus.SortInt first, ConfigurationStatus.SortInt second)
         {
             int value = first.Value;
-            int value2 = second.Value;
+            int secondValue = second.Value;
             // Sorts by Value in descending order: the larger Value comes first.
-            return value2 - value;
+            return secondValue - value;
         }
 
-        private void checkBox1_Click(object sender, EventArgs e)
+        private void Ckb_Refresh_Click(object sender, EventArgs e)
         {
             UpdatePlan();
         }
 
-        private void Ckb_RefreshBets_CheckedChanged(object sender, EventArgs e)
+        private void Ckb_RefreshBets_Click(object sender, EventArgs e)
         {
             UpdatePlan();
         }

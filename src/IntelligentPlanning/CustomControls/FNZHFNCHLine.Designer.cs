@@ -78,7 +78,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_ZHFNZJ.Name = "Txt_ZHFNZJ";
             this.Txt_ZHFNZJ.Size = new System.Drawing.Size(100, 27);
             this.Txt_ZHFNZJ.IsIntNum = true;
-            this.Txt_ZHFNZJ.SkipChar = ",-， ";
+            this.Txt_ZHFNZJ.AllowedChars = ",-， ";
             this.Txt_ZHFNZJ.Text = "";
             // 
             // Lbl_ZHFNZJHint

@@ -36,7 +36,7 @@ namespace IntelligentPlanning.CustomControls
         {
             ConfigurationStatus.FNZHFNCH tInfo = (ConfigurationStatus.FNZHFNCH)pInfo;
             // A combined scheme may not hold another combined scheme.
-            HelperUtils.smethod_386(Cbb_FNList, AppState.scaccountData_0.SchemeDic.Values.Where(t => !t.Boolean_0).Select(t => t.Name).ToList());
+            HelperUtils.FillCombo(Cbb_FNList, AppState.AccountData.SchemeDic.Values.Where(t => !t.IsZHFN).Select(t => t.Name).ToList());
             if (Cbb_FNList.SelectedIndex == -1 && Cbb_FNList.Items.Count > 0)
                 Cbb_FNList.SelectedIndex = 0;
             Lsb_ZHFNList.Items.Clear();

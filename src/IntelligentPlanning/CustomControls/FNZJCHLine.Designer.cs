@@ -25,7 +25,7 @@ namespace IntelligentPlanning.CustomControls
             this.Txt_ZJExpect.Name = "Txt_ZJExpect";
             this.Txt_ZJExpect.Size = new System.Drawing.Size(60, 27);
             this.Txt_ZJExpect.IsIntNum = true;
-            this.Txt_ZJExpect.SkipChar = "";
+            this.Txt_ZJExpect.AllowedChars = "";
             this.Txt_ZJExpect.Text = "1";
             // 
             // Lbl_ZJExpect2

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace IntelligentPlanning.CustomControls
 {
     /// <summary>
-    /// 数字输入框：只接受数字，IsIntNum 为 false 时还可输入一个小数点，SkipChar 中的字符也可输入
+    /// 数字输入框：只接受数字，IsIntNum 为 false 时还可输入一个小数点，AllowedChars 中的字符也可输入
     /// </summary>
     public class NumTextBox : TextBox
     {
         private bool isIntNum;
-        private string skipChar = "";
+        private string allowedChars = "";
 
         [Category("Custom")]
         [DefaultValue(false)]
@@ -24,15 +24,15 @@ namespace IntelligentPlanning.CustomControls
         [Category("Custom")]
         [DefaultValue("")]
         [Description("允许输入的其他字符")]
-        public string SkipChar
+        public string AllowedChars
         {
-            get { return skipChar; }
-            set { skipChar = value ?? ""; }
+            get { return allowedChars; }
+            set { allowedChars = value ?? ""; }
         }
 
         private bool IsAllowed(char c)
         {
-            return char.IsDigit(c) || (!isIntNum && c == '.') || skipChar.IndexOf(c) >= 0;
+            return char.IsDigit(c) || (!isIntNum && c == '.') || allowedChars.IndexOf(c) >= 0;
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -40,7 +40,7 @@ namespace IntelligentPlanning.CustomControls
             if (!char.IsControl(e.KeyChar))
             {
                 // A second decimal point is refused like a letter.
-                if (!IsAllowed(e.KeyChar) || (e.KeyChar == '.' && skipChar.IndexOf('.') < 0 && Text.Remove(SelectionStart, SelectionLength).Contains(".")))
+                if (!IsAllowed(e.KeyChar) || (e.KeyChar == '.' && allowedChars.IndexOf('.') < 0 && Text.Remove(SelectionStart, SelectionLength).Contains(".")))
                     e.Handled = true;
             }
             base.OnKeyPress(e);
@@ -55,7 +55,7 @@ namespace IntelligentPlanning.CustomControls
             {
                 if (!IsAllowed(c))
                     continue;
-                if (c == '.' && skipChar.IndexOf('.') < 0)
+                if (c == '.' && allowedChars.IndexOf('.') < 0)
                 {
                     if (hasPoint)
                         continue;

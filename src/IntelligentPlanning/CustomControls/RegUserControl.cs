@@ -14,13 +14,13 @@ namespace IntelligentPlanning.CustomControls
         public void SetControlInfoByReg(string pRegPath)
         {
             regPath = pRegPath + "\\" + Name;
-            HelperUtils.smethod_1(regControlList, regPath);
+            HelperUtils.LoadControlValues(regControlList, regPath);
         }
 
         public void SaveControlInfoByReg()
         {
             if (regPath != "")
-                HelperUtils.smethod_0(regControlList, regPath);
+                HelperUtils.SaveControlValues(regControlList, regPath);
         }
     }
 }

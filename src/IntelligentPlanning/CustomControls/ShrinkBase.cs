@@ -35,12 +35,12 @@ namespace IntelligentPlanning.CustomControls
             }
             int y = 8 + pDigitCount * 32;
             top.Controls.Add(new Label { AutoSize = true, Location = new Point(5, y + 4), Text = "和值：" });
-            Txt_Sum = new NumTextBox { IsIntNum = true, SkipChar = ",", Location = new Point(80, y), Size = new Size(200, 25), Name = "Txt_Sum" };
+            Txt_Sum = new NumTextBox { IsIntNum = true, AllowedChars = ",", Location = new Point(80, y), Size = new Size(200, 25), Name = "Txt_Sum" };
             top.Controls.Add(Txt_Sum);
             top.Controls.Add(new Label { AutoSize = true, Location = new Point(290, y + 4), ForeColor = Color.Gray, Text = "多个用逗号隔开，不填不限" });
             y += 32;
             top.Controls.Add(new Label { AutoSize = true, Location = new Point(5, y + 4), Text = "跨度：" });
-            Txt_Span = new NumTextBox { IsIntNum = true, SkipChar = ",", Location = new Point(80, y), Size = new Size(200, 25), Name = "Txt_Span" };
+            Txt_Span = new NumTextBox { IsIntNum = true, AllowedChars = ",", Location = new Point(80, y), Size = new Size(200, 25), Name = "Txt_Span" };
             top.Controls.Add(Txt_Span);
             Ckb_Repeat = new CheckBox { AutoSize = true, Location = new Point(290, y + 2), Text = "排除重号", Name = "Ckb_Repeat" };
             top.Controls.Add(Ckb_Repeat);

@@ -16,16 +16,16 @@ namespace IntelligentPlanning.CustomControls
         private Label Lbl_Count;
         private NumericUpDown Nm_Count;
         private CustomGrid Tgv_TrendList;
-        private List<Control> regControlList1;
-        private List<Control> regControlList2;
+        private List<Control> regControlList;
+        private List<Control> regComboBoxList;
         private string regPath = "";
         private bool isLoading = true;
 
         public TrendView()
         {
             InitializeComponent();
-            regControlList1 = new List<Control>() { Nm_Count };
-            regControlList2 = new List<Control>() { Cbb_Position };
+            regControlList = new List<Control>() { Nm_Count };
+            regComboBoxList = new List<Control>() { Cbb_Position };
             isLoading = false;
         }
 
@@ -67,7 +67,7 @@ namespace IntelligentPlanning.CustomControls
             Tgv_TrendList.Name = "Tgv_TrendList";
             Tgv_TrendList.ReadOnly = true;
             Tgv_TrendList.SelectionMode = DataGridViewSelectionMode.CellSelect;
-            Tgv_TrendList.CellMouseClick += new DataGridViewCellMouseEventHandler(Tgv_TrendList_CellMouseClick);
+            Tgv_TrendList.CellMouseClick += new DataGridViewCellMouseEventHandler(RefreshTrend);
             Controls.Add(Tgv_TrendList);
             Controls.Add(Pnl_Top);
             Font = new Font("微软雅黑", 9f);
@@ -81,8 +81,8 @@ namespace IntelligentPlanning.CustomControls
         {
             regPath = pRegPath + "\\" + Name;
             isLoading = true;
-            HelperUtils.smethod_1(regControlList1, regPath);
-            HelperUtils.smethod_3(regControlList2, regPath);
+            HelperUtils.LoadControlValues(regControlList, regPath);
+            HelperUtils.LoadComboValues(regComboBoxList, regPath);
             isLoading = false;
         }
 
@@ -90,19 +90,19 @@ namespace IntelligentPlanning.CustomControls
         {
             if (regPath == "")
                 return;
-            HelperUtils.smethod_0(regControlList1, regPath);
-            HelperUtils.smethod_2(regControlList2, regPath);
+            HelperUtils.SaveControlValues(regControlList, regPath);
+            HelperUtils.SaveComboValues(regComboBoxList, regPath);
         }
 
         private void Option_Changed(object sender, EventArgs e)
         {
             if (!isLoading)
-                Tgv_TrendList_CellMouseClick(null, null);
+                RefreshTrend(null, null);
         }
 
         private List<string> GetNumberList()
         {
-            ConfigurationStatus.LotteryGroup group = AppState.configurationStatus_0.Lottery.Group;
+            ConfigurationStatus.LotteryGroup group = AppState.Config.Lottery.Group;
             if (group == ConfigurationStatus.LotteryGroup.GPPK10)
                 return new List<string> { "01", "02", "03", "04", "05", "06", "07", "08", "09", "10" };
             if (group == ConfigurationStatus.LotteryGroup.PK6)
@@ -113,10 +113,10 @@ namespace IntelligentPlanning.CustomControls
         /// <summary>
         /// 按最新的开奖数据重画走势（开奖后主窗口以 null, null 调用）
         /// </summary>
-        public void Tgv_TrendList_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        public void RefreshTrend(object sender, DataGridViewCellMouseEventArgs e)
         {
-            List<ConfigurationStatus.OpenData> dataList = AppState.list_0;
-            if (dataList == null || dataList.Count == 0 || AppState.configurationStatus_0 == null || AppState.configurationStatus_0.Lottery == null)
+            List<ConfigurationStatus.OpenData> dataList = AppState.OpenDataList;
+            if (dataList == null || dataList.Count == 0 || AppState.Config == null || AppState.Config.Lottery == null)
                 return;
             // The position list follows the length of the newest draw.
             int positionCount = dataList[0].CodeList.Count;
@@ -127,8 +127,8 @@ namespace IntelligentPlanning.CustomControls
                     positions.Add(string.Format("第{0}位", i + 1));
                 string text = Cbb_Position.Text;
                 isLoading = true;
-                HelperUtils.smethod_386(Cbb_Position, positions);
-                HelperUtils.smethod_385(Cbb_Position, text);
+                HelperUtils.FillCombo(Cbb_Position, positions);
+                HelperUtils.SelectComboText(Cbb_Position, text);
                 if (Cbb_Position.SelectedIndex == -1)
                     Cbb_Position.SelectedIndex = 0;
                 isLoading = false;
@@ -151,7 +151,7 @@ namespace IntelligentPlanning.CustomControls
                         widths.Add(32);
                     }
                 }
-                Tgv_TrendList.method_0(types, headers, widths, flags, flags, null);
+                Tgv_TrendList.BuildColumns(types, headers, widths, flags, flags, null);
                 for (int i = 0; i < Tgv_TrendList.ColumnCount; i++)
                 {
                     Tgv_TrendList.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
