@@ -20,8 +20,8 @@ namespace Games {
                 var match = Regex.Match(url, regStr);
                 return HttpUtility.UrlDecode(match.Value);
             }
-            var match1 = Regex.Match(url, regStr);
-            return HttpUtility.UrlDecode(match1.Groups[1].Value);
+            var tokenMatch = Regex.Match(url, regStr);
+            return HttpUtility.UrlDecode(tokenMatch.Groups[1].Value);
         }
         private static string GetLoginUrl(string url) {
             Uri uri = new Uri(url);
@@ -42,7 +42,7 @@ namespace Games {
             string responseText = string.Empty;
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
             {
-                string data1 = @"{
+                string oddsRequest = @"{
       ""operationName"":""lotteryGamePlayOdds"",
       ""variables"":{
          ""lottery_id"":" + lotteryId + @",
@@ -50,7 +50,7 @@ namespace Games {
       },
       ""query"":""query lotteryGamePlayOdds($lottery_id: Int!, $game_play_id: Int!, $cycle_id: ID) {\n  lottery_detail(input: {lottery_id: $lottery_id}) {\n    lottery {\n      id\n      __typename\n    }\n    lottery_game_play_odds(\n      input: {game_play_id: $game_play_id, cycle_id: $cycle_id}\n    ) {\n      name\n      odds\n      __typename\n    }\n    __typename\n  }\n}\n""
    }";
-                HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data1, HttpHelper.CgUrl, 10000, "UTF-8", true, "");
+                HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", oddsRequest, HttpHelper.CgUrl, 10000, "UTF-8", true, "");
                 var cgPrize = JsonConvert.DeserializeObject<CgPrize>(responseText);
                 if (cgPrize.data == null) return string.Empty;
                 var pList = cgPrize.data.lottery_detail.lottery_game_play_odds.ToList();
@@ -67,7 +67,7 @@ namespace Games {
         }
         public static bool Bet(string lotteryId,string prize, List<SCPlan> planList, ref string pHint) {
             bool isSuccess = false;
-            string data1 = @"{
+            string lotteriesRequest = @"{
       ""operationName"":""getLotteries"",
       ""variables"":{
          
@@ -75,22 +75,22 @@ namespace Games {
       ""query"":""query getLotteries {\n  lotteries {\n    id\n    code\n    name\n    enabled\n    base_type\n    web_logo_url\n    app_logo_url\n    tables {\n      lottery_id\n      table_id\n      bet_min\n      bet_max\n      bet_list\n      change_penalty_time\n      updated_at\n      __typename\n    }\n    __typename\n  }\n}\n""
    }";
             string responseText = string.Empty;
-            HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data1, HttpHelper.CgUrl, AppState.BetsTimeout, "UTF-8", true, "",true);
-            var cg_class = JsonConvert.DeserializeObject<CgLottery>(responseText);
-            if (cg_class?.data == null) return isSuccess;
-            var cgLottery = cg_class.data.lotteries.FirstOrDefault(t=>t.id==lotteryId)?.tables?.FirstOrDefault();
-            if (cgLottery == null) return isSuccess;
-            CgLotteryTable = cgLottery.table_id;
-            CgLotteryTableAt = cgLottery.updated_at;
+            HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", lotteriesRequest, HttpHelper.CgUrl, AppState.BetsTimeout, "UTF-8", true, "",true);
+            var lotteryReply = JsonConvert.DeserializeObject<CgLottery>(responseText);
+            if (lotteryReply?.data == null) return isSuccess;
+            var table = lotteryReply.data.lotteries.FirstOrDefault(t=>t.id==lotteryId)?.tables?.FirstOrDefault();
+            if (table == null) return isSuccess;
+            CgLotteryTable = table.table_id;
+            CgLotteryTableAt = table.updated_at;
             try {
-                List<string> config_List = new List<string>();
+                List<string> orders = new List<string>();
                 foreach(var plan in planList) {
-                    var caizhongList = plan.PTNumberListDic;
-                    foreach (var s1 in caizhongList.Keys) {
-                        var betList = caizhongList[s1];
-                        foreach (var k1 in betList.Keys)
+                    var planNumbers = plan.PTNumberListDic;
+                    foreach (var key in planNumbers.Keys) {
+                        var betList = planNumbers[key];
+                        foreach (var groupKey in betList.Keys)
                         {
-                            if (!plan.SkipBets(k1)) {
+                            if (!plan.SkipBets(groupKey)) {
                                 string config = "";
                                 //单位设置
                                 decimal num = 0m;
@@ -110,42 +110,42 @@ namespace Games {
                                 {
                                     num = 0.001m;
                                 }
-                                num *= Convert.ToDecimal(plan.AutoTimes(k1));//投注倍数
+                                num *= Convert.ToDecimal(plan.AutoTimes(groupKey));//投注倍数
 
-                                var dt_PtNumberList = plan.GetPTNumberList(betList[k1]);
+                                var numberList = plan.GetPTNumberList(betList[groupKey]);
                                 config = @"{
  ""lottery_id"":" + lotteryId + @",
  ""cycle_id"":""" + plan.CurrentExpectId + @""",
 ""cycle_issue"":""" + plan.CurrentExpect + @""",
  ""game_play_id"":1,
  ""single_bet_amount"":" + num.ToString() + @",
- ""bet_info"":""" + ConvertBetInfo(dt_PtNumberList) + @""",
+ ""bet_info"":""" + ConvertBetInfo(numberList) + @""",
   ""client_odds"":" + GetUpDownPrize(prize) + @",
  ""table_id"":" + CgLotteryTable + @",
   ""table_updated_at"":""" + CgLotteryTableAt + @"""
  }";
-                                config_List.Add(config);
+                                orders.Add(config);
                             }
                         }
                     }
                 }
-                if (config_List.Count == 0) { isSuccess = true;pHint = "投注成功";return isSuccess; }
+                if (orders.Count == 0) { isSuccess = true;pHint = "投注成功";return isSuccess; }
                 string data = @"[
    {
       ""operationName"":""addLotteryOrders"",
       ""variables"":{
          ""input"":{
-            ""orders"":[" + string.Join(",", config_List.ToArray()) + @"]
+            ""orders"":[" + string.Join(",", orders.ToArray()) + @"]
          }
       },
       ""query"":""mutation addLotteryOrders($input: AddLotteryOrdersInput!) {\n  addLotteryOrders(input: $input) {\n    success\n    __typename\n  }\n}\n""
    }
 ]";
                 HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", data, HttpHelper.CgUrl, AppState.BetsTimeout, "UTF-8", true, "",true);
-                var result_class = JsonConvert.DeserializeObject<IEnumerable<CgBetResult>>(responseText).FirstOrDefault();
-                if (result_class.errors != null)
+                var betResult = JsonConvert.DeserializeObject<IEnumerable<CgBetResult>>(responseText).FirstOrDefault();
+                if (betResult.errors != null)
                 {
-                    pHint = result_class?.errors?.FirstOrDefault()?.message ?? "投注失败";
+                    pHint = betResult?.errors?.FirstOrDefault()?.message ?? "投注失败";
                 }
                 else { isSuccess = true; }
                 return isSuccess;
@@ -156,21 +156,21 @@ namespace Games {
         }
         static string ConvertBetInfo(List<string> pNumberList)
         {
-            string str_1 = string.Empty;
-            List<string> list_2 = new List<string>();
+            string betInfo = string.Empty;
+            List<string> quotedNumbers = new List<string>();
 
             foreach (var item in pNumberList)
             {
                 Console.WriteLine(item);
-                string str2 = item.Replace("涨", "up");
-                str2 = str2.Replace("跌", "down");
-                string str3 = "\\\"" + str2 + "\\\"";
-                list_2.Add(str3);
+                string number = item.Replace("涨", "up");
+                number = number.Replace("跌", "down");
+                string quotedNumber = "\\\"" + number + "\\\"";
+                quotedNumbers.Add(quotedNumber);
             }
 
-            str_1 = HelperUtils.JoinList(list_2, ",");
+            betInfo = HelperUtils.JoinList(quotedNumbers, ",");
 
-            return "[[" + str_1 + "]]";
+            return "[[" + betInfo + "]]";
         }
     }
     public class CgTokenRes {

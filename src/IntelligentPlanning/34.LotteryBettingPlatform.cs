@@ -37,11 +37,11 @@ namespace IntelligentPlanning
             try
             {
                 // 账户信息
-                string GetAccountsMemUrl = GetAccountsMemLine(pType);
+                string accountsMemLine = GetAccountsMemLine(pType);
                 var refer = GetIndexLine();
                 string pResponseText = "";
 
-                HttpHelper.GetJsonResponse(ref pResponseText, GetAccountsMemUrl, "GET", string.Empty, refer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref pResponseText, accountsMemLine, "GET", string.Empty, refer, 10000, "UTF-8", true, "", false);
                 List<TalledexWallet> walletList = JsonConvert.DeserializeObject<List<TalledexWallet>>(pResponseText);
                 AppState.AccountData.BankBalance = walletList.FirstOrDefault(t => t.code.Equals("100")).balance;
             }
@@ -93,94 +93,94 @@ namespace IntelligentPlanning
 
                 if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6 && playName.Contains("大小单双"))
                 {
-                    if (currentGame.awards.TryGetValue("大", out var winInfo1))
+                    if (currentGame.awards.TryGetValue("大", out var award))
                     {
-                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(winInfo1.deltaBonus)) / rebate * decimal.Parse(winInfo1.denominator) / decimal.Parse(winInfo1.numerator);
+                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(award.deltaBonus)) / rebate * decimal.Parse(award.denominator) / decimal.Parse(award.numerator);
                         result = winInfoPrize.ToString();
                     }
                 }
                 else if (playName.Contains("混合组选") || playName.Contains("三组选包胆"))
                 {
-                    var prize1 = "";
-                    var prize2 = "";
-                    if (currentGame.awards.TryGetValue("组三", out var winInfo1))
+                    var zu3Prize = "";
+                    var zu6Prize = "";
+                    if (currentGame.awards.TryGetValue("组三", out var zu3Award))
                     {
-                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(winInfo1.deltaBonus)) / rebate * decimal.Parse(winInfo1.denominator) / decimal.Parse(winInfo1.numerator) / denominator;
-                        prize1 = winInfoPrize?.ToString("F4");
+                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(zu3Award.deltaBonus)) / rebate * decimal.Parse(zu3Award.denominator) / decimal.Parse(zu3Award.numerator) / denominator;
+                        zu3Prize = winInfoPrize?.ToString("F4");
                     }
-                    if (currentGame.awards.TryGetValue("组六", out var winInfo2))
+                    if (currentGame.awards.TryGetValue("组六", out var zu6Award))
                     {
-                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(winInfo2.deltaBonus)) / rebate * decimal.Parse(winInfo2.denominator) / decimal.Parse(winInfo2.numerator) / denominator;
-                        prize2 = winInfoPrize?.ToString("F4");
+                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(zu6Award.deltaBonus)) / rebate * decimal.Parse(zu6Award.denominator) / decimal.Parse(zu6Award.numerator) / denominator;
+                        zu6Prize = winInfoPrize?.ToString("F4");
                     }
-                    if (!string.IsNullOrEmpty(prize1) && !string.IsNullOrEmpty(prize2))
-                        result = prize1 + ":" + prize2;
+                    if (!string.IsNullOrEmpty(zu3Prize) && !string.IsNullOrEmpty(zu6Prize))
+                        result = zu3Prize + ":" + zu6Prize;
                 }
                 //龙虎
                 if (playName.Contains("龙虎"))
                     if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.PK6)
                     {
-                        if (currentGame.awards.TryGetValue("龙", out var winInfo1))
+                        if (currentGame.awards.TryGetValue("龙", out var award))
                         {
-                            var winInfoPrize = ((max + loginCommission) + decimal.Parse(winInfo1.deltaBonus)) / rebate * decimal.Parse(winInfo1.denominator) / decimal.Parse(winInfo1.numerator) / denominator;
+                            var winInfoPrize = ((max + loginCommission) + decimal.Parse(award.deltaBonus)) / rebate * decimal.Parse(award.denominator) / decimal.Parse(award.numerator) / denominator;
                             result = winInfoPrize.ToString();
                         }
                     }
                     else
                     {
-                        var winInfoPrizeLonghu = "";
-                        var winInfoPrizeHu = "";
-                        var winInfoPrizePing = "";
-                        if (currentGame.awards.TryGetValue("龙", out var winInfo1))
+                        var huPrize = "";
+                        var longPrize = "";
+                        var hePrize = "";
+                        if (currentGame.awards.TryGetValue("龙", out var longAward))
                         {
-                            var winInfoPrize = ((max + loginCommission) + decimal.Parse(winInfo1.deltaBonus)) / rebate * decimal.Parse(winInfo1.denominator) / decimal.Parse(winInfo1.numerator) / denominator;
-                            winInfoPrizeHu = winInfoPrize.ToString();
+                            var winInfoPrize = ((max + loginCommission) + decimal.Parse(longAward.deltaBonus)) / rebate * decimal.Parse(longAward.denominator) / decimal.Parse(longAward.numerator) / denominator;
+                            longPrize = winInfoPrize.ToString();
                         }
-                        if (currentGame.awards.TryGetValue("虎", out var winInfo2))
+                        if (currentGame.awards.TryGetValue("虎", out var huAward))
                         {
-                            var winInfoPrize = ((max + loginCommission) + decimal.Parse(winInfo2.deltaBonus)) / rebate * decimal.Parse(winInfo2.denominator) / decimal.Parse(winInfo2.numerator) / denominator;
-                            winInfoPrizeLonghu = winInfoPrize.ToString();
+                            var winInfoPrize = ((max + loginCommission) + decimal.Parse(huAward.deltaBonus)) / rebate * decimal.Parse(huAward.denominator) / decimal.Parse(huAward.numerator) / denominator;
+                            huPrize = winInfoPrize.ToString();
                         }
-                        if (currentGame.awards.TryGetValue("和", out var winInfo3))
+                        if (currentGame.awards.TryGetValue("和", out var heAward))
                         {
-                            var winInfoPrize = ((max + loginCommission) + decimal.Parse(winInfo3.deltaBonus)) / rebate * decimal.Parse(winInfo3.denominator) / decimal.Parse(winInfo3.numerator) / denominator;
-                            winInfoPrizePing = winInfoPrize.ToString();
+                            var winInfoPrize = ((max + loginCommission) + decimal.Parse(heAward.deltaBonus)) / rebate * decimal.Parse(heAward.denominator) / decimal.Parse(heAward.numerator) / denominator;
+                            hePrize = winInfoPrize.ToString();
                         }
-                        if (!string.IsNullOrEmpty(winInfoPrizeLonghu) && !string.IsNullOrEmpty(winInfoPrizeHu) && !string.IsNullOrEmpty(winInfoPrizePing)) result = winInfoPrizeHu + ":" + winInfoPrizeLonghu + ":" + winInfoPrizePing;
+                        if (!string.IsNullOrEmpty(huPrize) && !string.IsNullOrEmpty(longPrize) && !string.IsNullOrEmpty(hePrize)) result = longPrize + ":" + huPrize + ":" + hePrize;
                     }
                 else if (playName.Contains("三组选和值"))
                 {
-                    var winInfoPrize1 = "";
-                    var winInfoPrize2 = "";
-                    var currentAwards = currentGame.awards.Where(t => t.Key.Contains("组三"))?.FirstOrDefault().Value;
-                    if (currentAwards != null)
+                    var zu3Prize = "";
+                    var zu6Prize = "";
+                    var zu3Award = currentGame.awards.Where(t => t.Key.Contains("组三"))?.FirstOrDefault().Value;
+                    if (zu3Award != null)
                     {
-                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(currentAwards.deltaBonus)) / rebate * decimal.Parse(currentAwards.denominator) / decimal.Parse(currentAwards.numerator) / denominator;
-                        winInfoPrize1 = winInfoPrize?.ToString("F4");
+                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(zu3Award.deltaBonus)) / rebate * decimal.Parse(zu3Award.denominator) / decimal.Parse(zu3Award.numerator) / denominator;
+                        zu3Prize = winInfoPrize?.ToString("F4");
                     }
-                    var currentAwardsTma = currentGame.awards.Where(t => t.Key.Contains("组六"))?.FirstOrDefault().Value;
-                    if (currentAwardsTma != null)
+                    var zu6Award = currentGame.awards.Where(t => t.Key.Contains("组六"))?.FirstOrDefault().Value;
+                    if (zu6Award != null)
                     {
-                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(currentAwardsTma.deltaBonus)) / rebate * decimal.Parse(currentAwardsTma.denominator) / decimal.Parse(currentAwardsTma.numerator) / denominator;
-                        winInfoPrize2 = winInfoPrize?.ToString("F4");
+                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(zu6Award.deltaBonus)) / rebate * decimal.Parse(zu6Award.denominator) / decimal.Parse(zu6Award.numerator) / denominator;
+                        zu6Prize = winInfoPrize?.ToString("F4");
                     }
-                    if (!string.IsNullOrEmpty(winInfoPrize1) && !string.IsNullOrEmpty(winInfoPrize2))
-                        result = winInfoPrize1 + ":" + winInfoPrize2;
+                    if (!string.IsNullOrEmpty(zu3Prize) && !string.IsNullOrEmpty(zu6Prize))
+                        result = zu3Prize + ":" + zu6Prize;
                 }
                 else if (playName.Contains("组选和值") || playName.Contains("直选和值"))
                 {
-                    var currentAwards = currentGame.awards.FirstOrDefault().Value;
-                    if (currentAwards != null)
+                    var award = currentGame.awards.FirstOrDefault().Value;
+                    if (award != null)
                     {
-                        var winInfoPrize1 = ((max + loginCommission) + decimal.Parse(currentAwards.deltaBonus)) / rebate * decimal.Parse(currentAwards.denominator) / decimal.Parse(currentAwards.numerator);
-                        result = winInfoPrize1?.ToString();
+                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(award.deltaBonus)) / rebate * decimal.Parse(award.denominator) / decimal.Parse(award.numerator);
+                        result = winInfoPrize?.ToString();
                     }
                 }
                 else
                 {
-                    if (currentGame.awards.TryGetValue("中奖", out var winInfo1))
+                    if (currentGame.awards.TryGetValue("中奖", out var award))
                     {
-                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(winInfo1.deltaBonus)) / rebate * decimal.Parse(winInfo1.denominator) / decimal.Parse(winInfo1.numerator);
+                        var winInfoPrize = ((max + loginCommission) + decimal.Parse(award.deltaBonus)) / rebate * decimal.Parse(award.denominator) / decimal.Parse(award.numerator);
                         var winInfoPrizeFinal = winInfoPrize.ToString();
                         if (!string.IsNullOrEmpty(winInfoPrizeFinal))
                             result = winInfoPrizeFinal.ToString();
@@ -196,54 +196,54 @@ namespace IntelligentPlanning
             return result;
         }
         //运行登录
-        private string doLogin(string account, string passowrd, string otp = "")
+        private string DoLogin(string account, string password, string otp = "")
         {
-            string JSONString;
+            string postData;
             if (string.IsNullOrEmpty(otp))
             {
-                JSONString = JsonConvert.SerializeObject(new { userName = account, loginPassword = passowrd });
+                postData = JsonConvert.SerializeObject(new { userName = account, loginPassword = password });
             }
             else
             {
-                JSONString = JsonConvert.SerializeObject(new { userName = account, loginPassword = passowrd, securityCode = otp });
+                postData = JsonConvert.SerializeObject(new { userName = account, loginPassword = password, securityCode = otp });
             }
             var responseContent = string.Empty;
-            HttpHelper.GetJsonResponse(ref responseContent, GetLoginLine(), "POST", JSONString, GetLoginLine(), 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref responseContent, GetLoginLine(), "POST", postData, GetLoginLine(), 10000, "UTF-8", true, "", false);
             return responseContent;
         }
         //登录
         public override bool WebLoginMain(string pID, string pW, ref string pHint)
         {
-            var ResponseText = string.Empty;
+            var responseText = string.Empty;
 
             //检查账号是否需要otp认证
-            string getOptStatusUrl = GetLine() + "/api/v1/guests/username=" + pID;
+            string otpStatusUrl = GetLine() + "/api/v1/guests/username=" + pID;
 
-            HttpHelper.GetJsonResponse(ref ResponseText, getOptStatusUrl, "GET", null, GetLoginLine(), 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref responseText, otpStatusUrl, "GET", null, GetLoginLine(), 10000, "UTF-8", true, "", false);
             string code = string.Empty;
             try
             {
-                var r1 = JsonConvert.DeserializeObject<TalledexLoginStatus>(ResponseText);
-                if (r1.isEnableLoginGoogleTOTPValidation)
+                var loginStatus = JsonConvert.DeserializeObject<TalledexLoginStatus>(responseText);
+                if (loginStatus.isEnableLoginGoogleTOTPValidation)
                 {
                     string title = "请输入谷歌验证码";
                     code = HelperUtils.ShowInput(title, "", "", false, "");
                 }
             }
             catch { }
-            ResponseText = doLogin(pID, pW, code);
-            if (ResponseText.Contains("AuthenticationError") || ResponseText.Contains("RequestValidationError"))
+            responseText = DoLogin(pID, pW, code);
+            if (responseText.Contains("AuthenticationError") || responseText.Contains("RequestValidationError"))
             {
                 try
                 {
-                    var r2 = JsonConvert.DeserializeObject<LoginError>(ResponseText);
-                    pHint = r2.message;
+                    var loginError = JsonConvert.DeserializeObject<LoginError>(responseText);
+                    pHint = loginError.message;
                 }
                 catch { }
                 return false;
             }
             //你已成功登录
-            if (ResponseText.Contains("loginAt") || ResponseText.Contains("loginPassword"))
+            if (responseText.Contains("loginAt") || responseText.Contains("loginPassword"))
             {
                 var cookies = HttpHelper.GetAllCookies(HttpHelper.CookieContainers);
                 var cookie = cookies.FirstOrDefault(t => t.Domain.Equals(new Uri(GetLine()).Host));
@@ -251,18 +251,18 @@ namespace IntelligentPlanning
                 HttpHelper.BetsTokenValue = cookie.Name + "=" + cookie.Value;
                 try
                 {
-                    var r2 = JsonConvert.DeserializeObject<TalledexLoginResult>(ResponseText);
-                    HttpHelper.GetJsonResponse(ref ResponseText, GetLine() + "/api/v1/platform", "GET", "", GetLine(), 10000, "UTF-8", true, "", false);
-                    var r3 = JsonConvert.DeserializeObject<TalledexBonus>(ResponseText);
-                    Prize = (r3.bonus.max + int.Parse(r2.commissions.FirstOrDefault().value)).ToString();
+                    var loginResult = JsonConvert.DeserializeObject<TalledexLoginResult>(responseText);
+                    HttpHelper.GetJsonResponse(ref responseText, GetLine() + "/api/v1/platform", "GET", "", GetLine(), 10000, "UTF-8", true, "", false);
+                    var platformBonus = JsonConvert.DeserializeObject<TalledexBonus>(responseText);
+                    Prize = (platformBonus.bonus.max + int.Parse(loginResult.commissions.FirstOrDefault().value)).ToString();
                 }
                 catch { }
 
                 if (AppState.Config.Lottery.Name.Contains("涨跌"))
                 {
-                    ResponseText = string.Empty;
-                    HttpHelper.GetJsonResponse(ref ResponseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(AppState.Config.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
-                    FdCgLoginResponse cgRes = JsonConvert.DeserializeObject<FdCgLoginResponse>(ResponseText);
+                    responseText = string.Empty;
+                    HttpHelper.GetJsonResponse(ref responseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(AppState.Config.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
+                    FdCgLoginResponse cgRes = JsonConvert.DeserializeObject<FdCgLoginResponse>(responseText);
 
                     if (!string.IsNullOrEmpty(cgRes?.url))
                         Games.CgHelper.DoCgLogin(cgRes?.url, true);
@@ -283,12 +283,12 @@ namespace IntelligentPlanning
             else if ("投注成功".Equals(pResponseText)) return pResponseText;
             try
             {
-                var r1 = JsonConvert.DeserializeObject<TalledexBetResult>(pResponseText);
+                var betResult = JsonConvert.DeserializeObject<TalledexBetResult>(pResponseText);
 
-                if (string.IsNullOrEmpty(r1.message))
+                if (string.IsNullOrEmpty(betResult.message))
                     return "投注成功";
                 else
-                    return r1.message;
+                    return betResult.message;
             }
             catch
             {
@@ -316,55 +316,55 @@ namespace IntelligentPlanning
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
                 return Games.CgHelper.Bet(GetBetsLotteryID(AppState.Config.Lottery.Type), Prize, planList, ref pHint);
             bool result = false;
-            List<object> tingzhu = new List<object>();
+            List<object> betItems = new List<object>();
             try
             {
                 ConfigurationStatus.SCPlan current = planList[0];
-                var BetsUrl = GetBetsLine(current.Type);
+                var betsLine = GetBetsLine(current.Type);
                 var lineReferer = GetLine();
                 string responseContent = "";
                 //收集所有注单
-                foreach (ConfigurationStatus.SCPlan current2 in planList)
+                foreach (ConfigurationStatus.SCPlan plan in planList)
                 {
-                    if (!current2.IsMNBets)
+                    if (!plan.IsMNBets)
                     {
-                        Dictionary<string, Dictionary<string, List<string>>> fnNumber = current2.PTNumberListDic;
-                        foreach(var fn in fnNumber.Keys)
+                        Dictionary<string, Dictionary<string, List<string>>> numberGroups = plan.PTNumberListDic;
+                        foreach(var fn in numberGroups.Keys)
                         {
-                            var numList = fnNumber[fn];
-                            foreach(var mu in numList.Keys)
+                            var numList = numberGroups[fn];
+                            foreach(var numberKey in numList.Keys)
                             {
-                                if (!current2.SkipBets(mu, true))
+                                if (!plan.SkipBets(numberKey, true))
                                 {
                                     //下注时, 按每玩法指定投注
-                                    var betNumbers = current2.GetPTNumberList(numList[mu]); 
-                                    current2.FNNumber(mu);
-                                    string wz = GetRXWZString(current2.RXWZ);
+                                    var betNumbers = plan.GetPTNumberList(numList[numberKey]); 
+                                    plan.FNNumber(numberKey);
+                                    string wz = GetRXWZString(plan.RXWZ);
                                     if(AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                                     {
-                                        if (current2.Play.StartsWith("龙虎"))
+                                        if (plan.Play.StartsWith("龙虎"))
                                         {
-                                            var wzStr = current2.Play.Replace("龙虎","");
+                                            var wzStr = plan.Play.Replace("龙虎","");
                                             var wzArr = wzStr.ToArray();
                                             wz = string.Join(",", wzArr.Select(t=>t.ToString()).ToArray());
                                         }
                                     }
                                     var param = new
                                     {
-                                        gameId = GetPlayMethodID(current2.Type, current2.Play),
-                                        numbers = GetNumberList1(betNumbers, current2.Play, null),
+                                        gameId = GetPlayMethodID(plan.Type, plan.Play),
+                                        numbers = GetNumberString(betNumbers, plan.Play, null),
                                         wz = wz,
-                                        times = Convert.ToInt32(current2.AutoTimes(mu, true)),
-                                        amount = current2.Money,
+                                        times = Convert.ToInt32(plan.AutoTimes(numberKey, true)),
+                                        amount = plan.Money,
                                         mode = 0,
                                     };
-                                    tingzhu.Add(param);
+                                    betItems.Add(param);
                                 }
                             }
                         }
                     }
                 }
-                if (tingzhu.Count == 0)
+                if (betItems.Count == 0)
                 {
                     result = true;
                     pHint = "投注成功";
@@ -373,27 +373,27 @@ namespace IntelligentPlanning
                 var request = new
                 {
                     serial = 100, 
-                    items = tingzhu,
+                    items = betItems,
                     password = BetPassword
                 };
-                HttpHelper.GetJsonResponse(ref responseContent, BetsUrl.Replace("#", current.CurrentExpect), "POST", JsonConvert.SerializeObject(request), lineReferer, AppState.DefaultTimeout, "UTF-8", true, "", true);
-                var r1 = JsonConvert.DeserializeObject<TalledexBetResult>(responseContent);
-                if ("RequestValidationError".Equals(r1.type) && "888.007.422".Equals(r1.code))
+                HttpHelper.GetJsonResponse(ref responseContent, betsLine.Replace("#", current.CurrentExpect), "POST", JsonConvert.SerializeObject(request), lineReferer, AppState.DefaultTimeout, "UTF-8", true, "", true);
+                var betResult = JsonConvert.DeserializeObject<TalledexBetResult>(responseContent);
+                if ("RequestValidationError".Equals(betResult.type) && "888.007.422".Equals(betResult.code))
                 {
-                    BetPassword = HelperUtils.ShowInput("请输入投注密码, " + r1.message, "", "", false, "");
+                    BetPassword = HelperUtils.ShowInput("请输入投注密码, " + betResult.message, "", "", false, "");
                     return false;
                 }
-                result = r1.print != null && r1.print.id.Length > 0;
+                result = betResult.print != null && betResult.print.id.Length > 0;
                 pHint = ParseBetResponse(responseContent);
             }
             catch (Exception ex)
             {
-                WebLog.WebLogAgent.Error("投注报错:"+ JsonConvert.SerializeObject(tingzhu) + " " + ex.StackTrace);
+                WebLog.WebLogAgent.Error("投注报错:"+ JsonConvert.SerializeObject(betItems) + " " + ex.StackTrace);
                 ErrorLogger.LogError(ex.ToString(), "");
             }
             return result;
         }
-        public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+        public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string result = "";
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
@@ -492,29 +492,29 @@ namespace IntelligentPlanning
                 }
                 else
                 {
-                    int num3 = -1;
+                    int position = -1;
                     if (playName.Contains("冠军"))
                     {
-                        num3 = 0;
+                        position = 0;
                     }
                     else if (playName.Contains("亚军"))
                     {
-                        num3 = 1;
+                        position = 1;
                     }
                     else
                     {
-                        num3 = HelperUtils.GetRank(playName) - 1;
+                        position = HelperUtils.GetRank(playName) - 1;
                     }
                     List<string> list3 = new List<string>();
-                    int num4 = (playName == "猜冠军猜冠军") ? 1 : 10;
-                    for (int k = 0; k < num4; k++)
+                    int slotCount = (playName == "猜冠军猜冠军") ? 1 : 10;
+                    for (int k = 0; k < slotCount; k++)
                     {
-                        string text3 = "*";
-                        if (k == num3)
+                        string slot = "*";
+                        if (k == position)
                         {
-                            text3 = HelperUtils.JoinList(pNumberList, " ");
+                            slot = HelperUtils.JoinList(pNumberList, " ");
                         }
-                        list3.Add(text3);
+                        list3.Add(slot);
                     }
                     result = HelperUtils.JoinList(list3, ",");
                     result = result.Replace("*", "");
@@ -542,29 +542,29 @@ namespace IntelligentPlanning
                 }
                 else
                 {
-                    int num3 = -1;
+                    int position = -1;
                     if (playName.Contains("冠军"))
                     {
-                        num3 = 0;
+                        position = 0;
                     }
                     else if (playName.Contains("亚军"))
                     {
-                        num3 = 1;
+                        position = 1;
                     }
                     else
                     {
-                        num3 = HelperUtils.GetRank(playName) - 1;
+                        position = HelperUtils.GetRank(playName) - 1;
                     }
                     List<string> list3 = new List<string>();
-                    int num4 = (playName == "猜冠军猜冠军") ? 1 : 6;
-                    for (int k = 0; k < num4; k++)
+                    int slotCount = (playName == "猜冠军猜冠军") ? 1 : 6;
+                    for (int k = 0; k < slotCount; k++)
                     {
-                        string text3 = "*";
-                        if (k == num3)
+                        string slot = "*";
+                        if (k == position)
                         {
-                            text3 = HelperUtils.JoinList(pNumberList, " ");
+                            slot = HelperUtils.JoinList(pNumberList, " ");
                         }
-                        list3.Add(text3);
+                        list3.Add(slot);
                     }
                     result = HelperUtils.JoinList(list3, ",");
                     result = result.Replace("*", "");

@@ -21,10 +21,10 @@ namespace IntelligentPlanning
             {
                 string line = this.GetAccountsMemLine(pType);
                 string referer = this.GetIndexLine();
-                string indexHtml = "";
+                string responseText = "";
                 string postDataStr = "";
-                HttpHelper.GetJsonResponse(ref indexHtml, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
-                XbylMoneyResponse xbylMoneyResponse = JsonConvert.DeserializeObject<XbylMoneyResponse>(indexHtml);
+                HttpHelper.GetJsonResponse(ref responseText, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
+                XbylMoneyResponse xbylMoneyResponse = JsonConvert.DeserializeObject<XbylMoneyResponse>(responseText);
                 AppState.AccountData.BankBalance = xbylMoneyResponse.data.money;
             }
             catch 

@@ -30,10 +30,10 @@ namespace IntelligentPlanning
             {
                 string line = this.GetAccountsMemLine(pType);
                 string referer = this.GetIndexLine();
-                string indexHtml = "";
+                string responseText = "";
                 string postDataStr = "";
-                HttpHelper.GetJsonResponse(ref indexHtml, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
-                XlylMoneyResponse xlylMoneyResponse = JsonConvert.DeserializeObject<XlylMoneyResponse>(indexHtml);
+                HttpHelper.GetJsonResponse(ref responseText, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
+                XlylMoneyResponse xlylMoneyResponse = JsonConvert.DeserializeObject<XlylMoneyResponse>(responseText);
                 AppState.AccountData.BankBalance = xlylMoneyResponse.data.money;
             }
             catch (Exception ex)
@@ -52,8 +52,8 @@ namespace IntelligentPlanning
             {
                 ConfigurationStatus.SCPlan firstPlan = planList[0];
                 string line = this.GetBetsLine(firstPlan.Type);
-                string htmlResult = "";
-                ConfigurationStatus.LotteryType aType = ConfigurationStatus.LotteryType.A65FC;
+                string responseText = "";
+                ConfigurationStatus.LotteryType type = ConfigurationStatus.LotteryType.A65FC;
                 string text = string.Empty;
                 string currentExpect = string.Empty;
                 System.Collections.Generic.List<DzylBetNumber> list = new System.Collections.Generic.List<DzylBetNumber>();
@@ -62,47 +62,47 @@ namespace IntelligentPlanning
                     if (!sc.IsMNBets && !(sc.CurrentExpect == string.Empty))
                     {
                         System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>> planNumbers = sc.PTNumberListDic;
-                        foreach (string key2 in planNumbers.Keys)
+                        foreach (string key in planNumbers.Keys)
                         {
-                            System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> dictionary = planNumbers[key2];
-                            foreach (string text2 in dictionary.Keys)
+                            System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> dictionary = planNumbers[key];
+                            foreach (string groupKey in dictionary.Keys)
                             {
-                                if (!sc.SkipBets(text2, true))
+                                if (!sc.SkipBets(groupKey, true))
                                 {
-                                    System.Collections.Generic.List<string> pTNumberList = sc.GetPTNumberList(dictionary[text2]);
-                                    int value = Convert.ToInt32(sc.AutoTimes(text2, true));
-                                    int betsCodeCount = HelperUtils.GetBetsCodeCount(sc.GetPTNumberList(dictionary[text2]), sc.Play, sc.RXWZ);
-                                    decimal money1 = Math.Round((decimal)sc.Money, 9);
+                                    System.Collections.Generic.List<string> numberList = sc.GetPTNumberList(dictionary[groupKey]);
+                                    int value = Convert.ToInt32(sc.AutoTimes(groupKey, true));
+                                    int betsCodeCount = HelperUtils.GetBetsCodeCount(sc.GetPTNumberList(dictionary[groupKey]), sc.Play, sc.RXWZ);
+                                    decimal moneyUnit = Math.Round((decimal)sc.Money, 9);
                                     if (AppStatus.BalanceType.Equals("15"))
                                     {
                                         if (AppStatus.SettleCurrencyType.Equals("1"))
                                         {
-                                            money1 = Math.Round(money1 / AppStatus.CurrencyExchangeRate["15"], 9);
+                                            moneyUnit = Math.Round(moneyUnit / AppStatus.CurrencyExchangeRate["15"], 9);
                                         }
                                     }
                                     else if (AppStatus.BalanceType.Equals("11"))
                                     {
-                                        money1 = Math.Round(money1 / AppStatus.CurrencyExchangeRate["11"], 9);
+                                        moneyUnit = Math.Round(moneyUnit / AppStatus.CurrencyExchangeRate["11"], 9);
                                         if (AppStatus.SettleCurrencyType.Equals("15"))
                                         {
-                                            money1 *= AppStatus.CurrencyExchangeRate["15"];
-                                            money1 = Math.Round(money1, 9);
+                                            moneyUnit *= AppStatus.CurrencyExchangeRate["15"];
+                                            moneyUnit = Math.Round(moneyUnit, 9);
                                         }
                                     }
-                                    decimal num = (decimal)value * money1 * (decimal)betsCodeCount;
-                                    string numberList1 = GetNumberList1(pTNumberList, sc.Play, null);
-                                    int num2 = sc.RXWZ?.Count ?? 0;
-                                    if (num2 > 0)
+                                    decimal num = (decimal)value * moneyUnit * (decimal)betsCodeCount;
+                                    string betNumber = GetNumberString(numberList, sc.Play, null);
+                                    int rxwzCount = sc.RXWZ?.Count ?? 0;
+                                    if (rxwzCount > 0)
                                     {
                                         string rxwzString = GetRXWZString(sc.RXWZ);
-                                        numberList1 = rxwzString + "|" + numberList1;
+                                        betNumber = rxwzString + "|" + betNumber;
                                     }
                                     XlzyBetNumber xlzyBetNumber = new XlzyBetNumber
                                     {
                                         rule_id = int.Parse(GetPlayMethodID(sc.Type, sc.Play)),
                                         bet_no = sc.CurrentExpect,
-                                        bet_number = numberList1,
-                                        money_unit = money1,
+                                        bet_number = betNumber,
+                                        money_unit = moneyUnit,
                                         zhushu = betsCodeCount,
                                         multiple = value,
                                         money = num,
@@ -112,7 +112,7 @@ namespace IntelligentPlanning
                                 }
                             }
                         }
-                        aType = sc.Type;
+                        type = sc.Type;
                         text = this.GetBetsLotteryID(sc.Type);
                         currentExpect = sc.CurrentExpect;
                     }
@@ -134,22 +134,22 @@ namespace IntelligentPlanning
                     dzylAddBet.token_id = int.Parse(AppStatus.BalanceType);
                 }
                 int timeout = AppState.BetsTimeout;
-                HttpHelper.GetJsonResponse(ref htmlResult, line, "POST", dzylAddBet.ToJson(), line, timeout, "UTF-8", true, "", true);
+                HttpHelper.GetJsonResponse(ref responseText, line, "POST", dzylAddBet.ToJson(), line, timeout, "UTF-8", true, "", true);
                 try
                 {
-                    XlylAddBetResponse dzylAddBetResponse = JsonConvert.DeserializeObject<XlylAddBetResponse>(htmlResult);
-                    bool flag = dzylAddBetResponse?.code == 200;
-                    if (dzylAddBetResponse?.code == 401)
+                    XlylAddBetResponse response = JsonConvert.DeserializeObject<XlylAddBetResponse>(responseText);
+                    bool flag = response?.code == 200;
+                    if (response?.code == 401)
                     {
-                        this.AgainLoginMain(aType, htmlResult, 10, false);
+                        this.AgainLoginMain(type, responseText, 10, false);
                     }
                     if (flag)
                     {
-                        pHint = dzylAddBetResponse.msg;
+                        pHint = response.msg;
                     }
                     else
                     {
-                        pHint = dzylAddBetResponse.msg;
+                        pHint = response.msg;
                     }
                     return flag;
                 }
@@ -159,11 +159,11 @@ namespace IntelligentPlanning
                 }
                 return false;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                ErrorLogger.LogError(ex2.ToString(), "");
-                WebLog.WebLogAgent.Error("投注报错: " + ex2.Message + " " + ex2.StackTrace);
-                pHint = ex2.Message;
+                ErrorLogger.LogError(ex.ToString(), "");
+                WebLog.WebLogAgent.Error("投注报错: " + ex.Message + " " + ex.StackTrace);
+                pHint = ex.Message;
             }
             return false;
         }

@@ -249,17 +249,17 @@ namespace IntelligentPlanning
                     foreach (string key in planNumbers.Keys)
                     {
                         Dictionary<string, List<string>> dictionary = planNumbers[key];
-                        foreach (string key2 in dictionary.Keys)
+                        foreach (string groupKey in dictionary.Keys)
                         {
-                            if (sc.SkipBets(key2, true))
+                            if (sc.SkipBets(groupKey, true))
                             {
                                 continue;
                             }
-                            List<string> numberList = sc.GetPTNumberList(dictionary[key2]);
-                            int multiple = Convert.ToInt32(sc.AutoTimes(key2, true));
-                            int betsCodeCount = HelperUtils.GetBetsCodeCount(sc.GetPTNumberList(dictionary[key2]), sc.Play, sc.RXWZ);
+                            List<string> numberList = sc.GetPTNumberList(dictionary[groupKey]);
+                            int multiple = Convert.ToInt32(sc.AutoTimes(groupKey, true));
+                            int betsCodeCount = HelperUtils.GetBetsCodeCount(sc.GetPTNumberList(dictionary[groupKey]), sc.Play, sc.RXWZ);
                             decimal moneyUnit = Math.Round((decimal)sc.Money, 9);
-                            string betNumber = GetNumberList1(numberList, sc.Play, null);
+                            string betNumber = GetNumberString(numberList, sc.Play, null);
                             if (sc.RXWZ != null && sc.RXWZ.Count > 0)
                             {
                                 betNumber = GetRXWZString(sc.RXWZ) + "|" + betNumber;
@@ -315,7 +315,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 号码按位以 "," 分隔；单个位置的定位胆前加位置（从 1 起）"位置|号码" </summary>
-        public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+        public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string numbers = string.Join(",", pNumberList.ToArray()).Replace("*", "");
             int position;

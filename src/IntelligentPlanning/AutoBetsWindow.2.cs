@@ -453,7 +453,7 @@ namespace IntelligentPlanning
 				// Old speed results are discarded so a new test set starts empty.
 				AppState.CurrentPT.SpeedLineDic.Clear();
 				List<string> lineList = pTLine.LineList;
-				AppState.CurrentPT.LineList = PTBase.GetSkipUrlList(lineList, AppState.CurrentPT);
+				AppState.CurrentPT.LineList = PTBase.ExcludeSkipUrls(lineList, AppState.CurrentPT);
 				SetLineGridRowCount();
 				StartSpeedTests();
 			}

@@ -73,7 +73,7 @@ namespace IntelligentPlanning
 			return GetLine() + "/Login";
 		}
 
-		public string VerPTLine()
+		public string GetBetVerificationLine()
 		{
 			return GetLine() + "/api/Bet/GetBetVerification";
 		}
@@ -85,10 +85,10 @@ namespace IntelligentPlanning
 
 		public override void QuitPT()
 		{
-			string pURL = GetQuitPTLine();
-			string pReferer = GetIndexLine();
+			string quitLine = GetQuitPTLine();
+			string indexLine = GetIndexLine();
 			string text = "";
-			HttpHelper.GetPageResponse(ref text, pURL, "GET", string.Empty, pReferer, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref text, quitLine, "GET", string.Empty, indexLine, 10000, "UTF-8", true);
 		}
 
 		public override bool CheckReturn(string pResponseText, bool pIsChange)
@@ -154,11 +154,11 @@ namespace IntelligentPlanning
 					base.Prize = prize;
 					return base.GetPrize(pType, playName);
 				}
-				string pURL = string.Format("{0}/api/Bet/UserGameInfo/{1}", GetLine(), "1");
-				string pReferer = GetIndexLine();
+				string userGameInfoLine = string.Format("{0}/api/Bet/UserGameInfo/{1}", GetLine(), "1");
+				string indexLine = GetIndexLine();
 				string text = "";
 				string pPostdata = "";
-				HttpHelper.GetResponse(ref text, pURL, "POST", pPostdata, pReferer, 10000, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref text, userGameInfoLine, "POST", pPostdata, indexLine, 10000, "UTF-8", true, false, "");
 				if (text != "")
 				{
 					base.Rebate = HelperUtils.GetBetween(text, "\"UserReturnPoint\":", ",", 0);
@@ -173,13 +173,13 @@ namespace IntelligentPlanning
 						value = AppState.AccountData.Configuration.MaxRebateDic[AppState.CurrentPT.PTID];
 					}
 					string betsLotteryID = this.GetBetsLotteryID(pType);
-					string pURL2 = string.Format("{0}/api/Bet/GameInfo/{1}", GetLine(), betsLotteryID);
+					string gameInfoLine = string.Format("{0}/api/Bet/GameInfo/{1}", GetLine(), betsLotteryID);
 					string lotteryLine = this.GetLotteryLine(pType, false);
-					HttpHelper.GetResponse(ref text, pURL2, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+					HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
 					if (text == "" || this.CheckBreakConnect(text))
 					{
 						this.AgainLoginMain(pType, text, 10, false);
-						HttpHelper.GetResponse(ref text, pURL2, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+						HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
 					}
 					try
 					{
@@ -211,14 +211,14 @@ namespace IntelligentPlanning
 			catch
 			{
 			}
-			string text2;
-			if (this.GetMixPrize(pType, playName, base.Prize, out text2))
+			string mixPrize;
+			if (this.GetMixPrize(pType, playName, base.Prize, out mixPrize))
 			{
 				if (prizeRead)
 				{
-					PrizeStorage.Add(key, text2);
+					PrizeStorage.Add(key, mixPrize);
 				}
-				return text2;
+				return mixPrize;
 			}
 			if (prizeRead)
 			{
@@ -234,17 +234,17 @@ namespace IntelligentPlanning
 			{
 				if (playName.Contains("龙虎") && !playName.Contains("新"))
 				{
-					string prize2 = base.GetPrize(pType, playName);
+					string longHuPrize = base.GetPrize(pType, playName);
 					decimal num = decimal.Parse(prize) / 100m / 2m;
-					decimal num2 = decimal.Parse(prize2) / 2m;
-					mixPrize = string.Format("{0}:{1}:{2}", num2, num2, num);
+					decimal longHuOdds = decimal.Parse(longHuPrize) / 2m;
+					mixPrize = string.Format("{0}:{1}:{2}", longHuOdds, longHuOdds, num);
 					return true;
 				}
 				if (playName.Contains("混合组选") || playName.Contains("三组选包胆"))
 				{
-					string prize3 = base.GetPrize(pType, playName);
-					decimal num3 = decimal.Parse(prize3) / 2m;
-					mixPrize = string.Format("{0}:{1}", prize3, num3);
+					string groupPrize = base.GetPrize(pType, playName);
+					decimal zu6Odds = decimal.Parse(groupPrize) / 2m;
+					mixPrize = string.Format("{0}:{1}", groupPrize, zu6Odds);
 					return true;
 				}
 			}
@@ -271,7 +271,7 @@ namespace IntelligentPlanning
 		public override bool WebLoginMain(string pID, string pW, ref string pHint)
 		{
 			IsLoginVR = false;
-			if (!LoginWeb1())
+			if (!OpenAuthPage())
 			{
 				return false;
 			}
@@ -303,22 +303,22 @@ namespace IntelligentPlanning
 			return true;
 		}
 
-		public bool LoginWeb1()
+		public bool OpenAuthPage()
 		{
-			string pReferer = "";
+			string referer = "";
 			string text = this.GetLine() + "/auth?url=%2F";
-			string text2 = "";
-			HttpHelper.GetPageResponse(ref text2, text, "GET", string.Empty, pReferer, 10000, "UTF-8", true);
+			string responseText = "";
+			HttpHelper.GetPageResponse(ref responseText, text, "GET", string.Empty, referer, 10000, "UTF-8", true);
 			HttpHelper.ConvertCookie(text, this.GetHostLine());
 			return true;
 		}
 
 		public bool LoginWeb()
 		{
-			string pReferer = "";
+			string referer = "";
 			string loginLine = GetLoginLine();
 			string text = "";
-			HttpHelper.GetResponse(ref text, loginLine, "GET", string.Empty, pReferer, 10000, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, loginLine, "GET", string.Empty, referer, 10000, "UTF-8", true, false, "");
 			return text.Contains("鼎点");
 		}
 
@@ -338,15 +338,15 @@ namespace IntelligentPlanning
 			{
 				string loginLine = this.GetLoginLine();
 				string text = this.GetLine() + "/api/Token/Login";
-				string text2 = "";
+				string responseText = "";
 				string key = this.GetKey(text, Key);
-				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + key);
-				string pPostdata = string.Format("(\"LoginId\":{0},\"Password\":{1},\"AuthCode\":\"" + text3 + "\")", JsonConvert.ToString(pID), JsonConvert.ToString(pW));
+				string authCode = HelperUtils.ComputeHash(pID.ToLower() + pW + key);
+				string pPostdata = string.Format("(\"LoginId\":{0},\"Password\":{1},\"AuthCode\":\"" + authCode + "\")", JsonConvert.ToString(pID), JsonConvert.ToString(pW));
 				pPostdata = this.ReplacePostdataChar(pPostdata);
-				HttpHelper.GetJsonResponse(ref text2, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
-				if (!(result = text2.Contains("\"Result\":0")))
+				HttpHelper.GetJsonResponse(ref responseText, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
+				if (!(result = responseText.Contains("\"Result\":0")))
 				{
-					pHint = HelperUtils.GetBetween(text2, "\"Result\":", "}", 0);
+					pHint = HelperUtils.GetBetween(responseText, "\"Result\":", "}", 0);
 					if (pHint == "6")
 					{
 						pHint = "账号或者密码错误";
@@ -355,7 +355,7 @@ namespace IntelligentPlanning
 				else
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
-					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(text2, "\"access_token\":\"", "\"", 0));
+					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(responseText, "\"access_token\":\"", "\"", 0));
 				}
 			}
 			catch (Exception ex)
@@ -375,13 +375,13 @@ namespace IntelligentPlanning
 			}
 			try
 			{
-				string pURL = GetLine() + "/api/Token/Refresh";
-				string pResultHTML = string.Empty;
-				HttpHelper.GetJsonResponse(ref pResultHTML, pURL, "GET", string.Empty, GetIndexLine(), 10000, "UTF-8", true, "", false);
-				if (pResultHTML.Contains("\"access_token\":\""))
+				string refreshLine = GetLine() + "/api/Token/Refresh";
+				string responseText = string.Empty;
+				HttpHelper.GetJsonResponse(ref responseText, refreshLine, "GET", string.Empty, GetIndexLine(), 10000, "UTF-8", true, "", false);
+				if (responseText.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
-					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(pResultHTML, "\"access_token\":\"", "\"", 0));
+					HttpHelper.BetsTokenValue = string.Format("Bearer {0}", HelperUtils.GetBetween(responseText, "\"access_token\":\"", "\"", 0));
 					ExpireTime = DateTime.Now.AddSeconds(2599.0);
 				}
 			}
@@ -412,10 +412,10 @@ namespace IntelligentPlanning
 
 		public bool FetchVRData(ConfigurationStatus.LotteryType pType, ref string pVRData)
 		{
-			string pReferer = this.GetIndexLine();
+			string indexLine = this.GetIndexLine();
 			string url = string.Format("{0}/Home/VR?id={1}", GetLine(),GetBetsLotteryID(pType));
 			string text = "";
-			HttpHelper.GetResponse(ref text, url, "GET", string.Empty, pReferer, AppState.DefaultTimeout, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, url, "GET", string.Empty, indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			bool result;
 			if (result = text.Contains("url="))
 			{
@@ -427,9 +427,9 @@ namespace IntelligentPlanning
 
 		public bool VerifyVRPage(ConfigurationStatus.LotteryType pType, string pVRData)
 		{
-			string pReferer = "";
+			string referer = "";
 			string text = "";
-			HttpHelper.GetResponse(ref text, pVRData, "GET", string.Empty, pReferer, AppState.DefaultTimeout, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, pVRData, "GET", string.Empty, referer, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			return text.Contains("VR GAMING");
 		}
 
@@ -443,10 +443,10 @@ namespace IntelligentPlanning
 			try
 			{
 				ConfigurationStatus.SCPlan sCPlan = planList[0];
-				string pURL = GetBetsLine(sCPlan.Type);
-				string pResultHTML = "";
+				string betsLine = GetBetsLine(sCPlan.Type);
+				string responseText = "";
 				ConfigurationStatus.LotteryType pType = ConfigurationStatus.LotteryType.A65FC;
-				string pLotteryId = string.Empty;
+				string lotteryId = string.Empty;
 				string item = string.Empty;
 				foreach (ConfigurationStatus.SCPlan plan in planList)
 				{
@@ -458,18 +458,18 @@ namespace IntelligentPlanning
 					foreach (string key in numberGroups.Keys)
 					{
 						Dictionary<string, List<string>> dictionary = numberGroups[key];
-						foreach (string key2 in dictionary.Keys)
+						foreach (string numberKey in dictionary.Keys)
 						{
-							if (!plan.SkipBets(key2, true))
+							if (!plan.SkipBets(numberKey, true))
 							{
-								List<string> pTNumberList = plan.GetPTNumberList(dictionary[key2]);
-								BetItem2<string, string, bool, string, double, int, int> value = new BetItem2<string, string, bool, string, double, int, int>(GetPlayMethodID(plan.Type, plan.Play), GetNumberList1(pTNumberList, plan.Play), false, GetRXWZString(plan.RXWZ), plan.Money, Convert.ToInt32(plan.AutoTimes(key2, true)), 0);
+								List<string> numberList = plan.GetPTNumberList(dictionary[numberKey]);
+								BetItem2<string, string, bool, string, double, int, int> value = new BetItem2<string, string, bool, string, double, int, int>(GetPlayMethodID(plan.Type, plan.Play), GetNumberString(numberList, plan.Play), false, GetRXWZString(plan.RXWZ), plan.Money, Convert.ToInt32(plan.AutoTimes(numberKey, true)), 0);
 								list.Add(value);
 							}
 						}
 					}
 					pType = plan.Type;
-					pLotteryId = GetBetsLotteryID(plan.Type);
+					lotteryId = GetBetsLotteryID(plan.Type);
 					item = plan.CurrentExpect;
 				}
 				if (list.Count == 0)
@@ -477,17 +477,17 @@ namespace IntelligentPlanning
 					pHint = "投注成功";
 					return true;
 				}
-				HttpHelper.GetJsonResponse(ref pResultHTML, VerPTLine(), "POST", "", this.GetLotteryLine(pType, true), AppState.DefaultTimeout, "UTF-8", true, "", false);
-				string pUserGUID = HelperUtils.GetBetween(pResultHTML, "uid\":\"", "\"", 0);
-				BetSubmission<string, string, bool, string, string, string, List<object>> data = new BetSubmission<string, string, bool, string, string, string, List<object>>(pLotteryId, item, false, Guid.NewGuid().ToString(), pUserGUID, "0", list);
-				HttpHelper.GetJsonResponse(ref pResultHTML, pURL, "POST", JsonConvert.SerializeObject(data), pURL, AppState.BetsTimeout, "UTF-8", true, "", true);
-				bool flag3 = CheckReturn(pResultHTML, true);
-				pHint = GetReturn(pResultHTML);
-				if (!flag3 && CheckBreakConnect(pResultHTML))
+				HttpHelper.GetJsonResponse(ref responseText, GetBetVerificationLine(), "POST", "", this.GetLotteryLine(pType, true), AppState.DefaultTimeout, "UTF-8", true, "", false);
+				string userGuid = HelperUtils.GetBetween(responseText, "uid\":\"", "\"", 0);
+				BetSubmission<string, string, bool, string, string, string, List<object>> data = new BetSubmission<string, string, bool, string, string, string, List<object>>(lotteryId, item, false, Guid.NewGuid().ToString(), userGuid, "0", list);
+				HttpHelper.GetJsonResponse(ref responseText, betsLine, "POST", JsonConvert.SerializeObject(data), betsLine, AppState.BetsTimeout, "UTF-8", true, "", true);
+				bool success = CheckReturn(responseText, true);
+				pHint = GetReturn(responseText);
+				if (!success && CheckBreakConnect(responseText))
 				{
 					AppState.CurrentPT.NeedsRelogin = true;
 				}
-				return flag3;
+				return success;
 			}
 			catch (Exception ex)
 			{
@@ -503,7 +503,7 @@ namespace IntelligentPlanning
 			return this.BetsMain(list, ref pHint);
 		}
 
-		public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+		public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
 		{
 			string result = "";
 			if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
@@ -588,15 +588,15 @@ namespace IntelligentPlanning
 					int num = -1;
 					num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
 					List<string> list3 = new List<string>();
-					int num2 = (playName == "猜冠军猜冠军") ? 1 : 10;
-					for (int k = 0; k < num2; k++)
+					int slotCount = (playName == "猜冠军猜冠军") ? 1 : 10;
+					for (int k = 0; k < slotCount; k++)
 					{
-						string text2 = "*";
+						string slot = "*";
 						if (k == num)
 						{
-							text2 = HelperUtils.JoinList(pNumberList, " ");
+							slot = HelperUtils.JoinList(pNumberList, " ");
 						}
-						list3.Add(text2);
+						list3.Add(slot);
 					}
 					result = HelperUtils.JoinList(list3, ",");
 					result = result.Replace("*", "");
@@ -646,18 +646,18 @@ namespace IntelligentPlanning
 				}
 				else
 				{
-					int num3 = -1;
-					num3 = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
+					int position = -1;
+					position = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
 					List<string> list4 = new List<string>();
-					int num4 = (playName == "猜冠军猜冠军") ? 1 : 6;
-					for (int l = 0; l < num4; l++)
+					int slotCount = (playName == "猜冠军猜冠军") ? 1 : 6;
+					for (int l = 0; l < slotCount; l++)
 					{
-						string text3 = "*";
-						if (l == num3)
+						string slot = "*";
+						if (l == position)
 						{
-							text3 = HelperUtils.JoinList(pNumberList, " ");
+							slot = HelperUtils.JoinList(pNumberList, " ");
 						}
-						list4.Add(text3);
+						list4.Add(slot);
 					}
 					result = HelperUtils.JoinList(list4, ",");
 					result = result.Replace("*", "");

@@ -41,8 +41,8 @@ namespace IntelligentPlanning
                 string line = string.Format("{0}/AwardDetail/GetAllAwardData", GetLine());
                 string refererLine = GetIndexLine();
                 string responseText = "";
-                string postEvents = "";
-                HttpHelper.GetResponse(ref responseText, line, "POST", postEvents, refererLine);
+                string postData = "";
+                HttpHelper.GetResponse(ref responseText, line, "POST", postData, refererLine);
                 if (responseText != "")
                 {
                     AllAward all = JsonConvert.DeserializeObject<AllAward>(responseText);
@@ -74,8 +74,8 @@ namespace IntelligentPlanning
                         {
                             Rebate = temp.ReturnPoint.ToString();
                             backWater = temp.ReturnPoint - temp.PrizeDiscount;
-                            int factor = temp.CategoryFloorOdds;
-                            this.Prize = (factor + backWater * 2.0M * 10.0M).ToString();
+                            int floorOdds = temp.CategoryFloorOdds;
+                            this.Prize = (floorOdds + backWater * 2.0M * 10.0M).ToString();
                         }
                         try
                         {
@@ -127,9 +127,9 @@ namespace IntelligentPlanning
                 }
                 else if (playName.Contains("混合组选") || playName.Contains("三组选包胆"))
                 {
-                    decimal fz3 = prize.Values.FirstOrDefault(t => t.Name.Contains("组三")).Prize / 2;
-                    decimal fz6 = prize.Values.FirstOrDefault(t => t.Name.Contains("组六")).Prize / 2;
-                    mixPrize = string.Format("{0}:{1}", fz3, fz6);
+                    decimal zu3Prize = prize.Values.FirstOrDefault(t => t.Name.Contains("组三")).Prize / 2;
+                    decimal zu6Prize = prize.Values.FirstOrDefault(t => t.Name.Contains("组六")).Prize / 2;
+                    mixPrize = string.Format("{0}:{1}", zu3Prize, zu6Prize);
                     return true;
                 }
             }
@@ -253,7 +253,7 @@ namespace IntelligentPlanning
         }
         public override bool WebLoginMain(string pID, string pW, ref string pHint)
         {
-            if (!LoginWeb1())
+            if (!OpenAuthPage())
             {
                 return false;
             }
@@ -264,7 +264,7 @@ namespace IntelligentPlanning
             IsLoginVR = false;
             return true;
         }
-        public bool LoginWeb1()
+        public bool OpenAuthPage()
         {
             string d = "";
             string b = GetLine() + "/auth?url=%2F";
@@ -281,10 +281,10 @@ namespace IntelligentPlanning
                 string refererLine = this.GetLoginLine();
                 string lineString = GetLine() + "/Token";
                 string responseText = "";
-                string keyStr = GetKey(lineString);
-                string authCode = (pID.ToLower() + pW + keyStr).MD5();
-                string postEvents = string.Format("username={0}&Password={1}&authCode={2}&grant_type=password", WebUtility.UrlEncode(pID.ToLower()), WebUtility.UrlEncode(pW), authCode);
-                HttpHelper.GetResponse(ref responseText, lineString, "POST", postEvents, refererLine, 10000, "UTF-8", true, true, pID);
+                string authKey = GetKey(lineString);
+                string authCode = (pID.ToLower() + pW + authKey).MD5();
+                string postData = string.Format("username={0}&Password={1}&authCode={2}&grant_type=password", WebUtility.UrlEncode(pID.ToLower()), WebUtility.UrlEncode(pW), authCode);
+                HttpHelper.GetResponse(ref responseText, lineString, "POST", postData, refererLine, 10000, "UTF-8", true, true, pID);
                 result = responseText.Contains("\"access_token\":\"");
                 if (!result)
                 {
@@ -301,9 +301,9 @@ namespace IntelligentPlanning
                     this.RefreshToken = responseText.GetMidString("\"refresh_token\":\"", "\"");
                     if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.UpDown)
                     {
-                        string postDataCg = "gameCode=" + GetCgGameId(AppState.Config.Lottery.Type) + "&gameType=59";
+                        string cgPostData = "gameCode=" + GetCgGameId(AppState.Config.Lottery.Type) + "&gameType=59";
                         responseText = string.Empty;
-                        HttpHelper.GetResponse(ref responseText, GetLine() + "/ExternalGame/CreateOrLogin", "POST", postDataCg, refererLine);
+                        HttpHelper.GetResponse(ref responseText, GetLine() + "/ExternalGame/CreateOrLogin", "POST", cgPostData, refererLine);
                         var cgResponse = JsonConvert.DeserializeObject<CgLoginResponse>(responseText);
                         if (cgResponse.state)
                         {
@@ -331,16 +331,16 @@ namespace IntelligentPlanning
             }
             try
             {
-                string line = GetLine() + "/Token", responseText = string.Empty, postEvents;
+                string line = GetLine() + "/Token", responseText = string.Empty, postData;
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(line);
-                postEvents = "refresh_token=" + this.RefreshToken + "&grant_type=refresh_token";
+                postData = "refresh_token=" + this.RefreshToken + "&grant_type=refresh_token";
                 request.Method = "POST";
-                byte[] bs = Encoding.UTF8.GetBytes(postEvents);
-                request.ContentLength = bs.Length;
+                byte[] postBytes = Encoding.UTF8.GetBytes(postData);
+                request.ContentLength = postBytes.Length;
                 request.ContentType = "application/x-www-form-urlencoded; charset=UTF-8";
-                Stream streamRequest = request.GetRequestStream();
-                streamRequest.Write(bs, 0, bs.Length);
-                streamRequest.Close();
+                Stream requestStream = request.GetRequestStream();
+                requestStream.Write(postBytes, 0, postBytes.Length);
+                requestStream.Close();
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 using (Stream stream = response.GetResponseStream())
                 {
@@ -425,9 +425,9 @@ namespace IntelligentPlanning
                 List<object> plays = new List<object>();
                 try
                 {
-                    var tempPlan = planList[0];
-                    string betsLine = GetBetsLine(tempPlan.Type);
-                    string referUrl = GetLotteryLine(tempPlan.Type, true);
+                    var firstPlan = planList[0];
+                    string betsLine = GetBetsLine(firstPlan.Type);
+                    string referUrl = GetLotteryLine(firstPlan.Type, true);
                     string responseText = "";
                     string lotteryID = string.Empty;
                     string gameType = string.Empty;
@@ -437,25 +437,25 @@ namespace IntelligentPlanning
                         {
                             continue;
                         }
-                        var dic1 = plan.PTNumberListDic;
-                        foreach (string key1 in dic1.Keys)
+                        var numberGroups = plan.PTNumberListDic;
+                        foreach (string key in numberGroups.Keys)
                         {
-                            var dic2 = dic1[key1];
-                            foreach (string key2 in dic2.Keys)
+                            var numberDic = numberGroups[key];
+                            foreach (string numberKey in numberDic.Keys)
                             {
-                                if (plan.SkipBets(key2, true))
+                                if (plan.SkipBets(numberKey, true))
                                 {
                                     continue;
                                 }
-                                List<string> pNumberList = plan.GetPTNumberList(dic2[key2]);
+                                List<string> pNumberList = plan.GetPTNumberList(numberDic[numberKey]);
                                 var play = new
                                 {
                                     PlayMethodID = GetPlayMethodID(plan.Type, plan.Play), //玩法ID
                                     OrderNumber = "",    //号码
-                                    OrderValue = GetNumberList1(pNumberList, plan.Play),   //实际下注号码
+                                    OrderValue = GetNumberString(pNumberList, plan.Play),   //实际下注号码
                                     CombinationID = GetRXWZString(plan.RXWZ),//组合方式
                                     TotalCost = plan.Money / 1,  //金额   
-                                    BetCount = Convert.ToInt32(plan.AutoTimes(key2)), //下注注数
+                                    BetCount = Convert.ToInt32(plan.AutoTimes(numberKey)), //下注注数
                                     BetMode = 0,
                                     IsCheckCode = false,
                                     Code = ""
@@ -470,16 +470,16 @@ namespace IntelligentPlanning
                         pHint = "投注成功";
                         return true;
                     }
-                    var betLineStr = new
+                    var betRequest = new
                     {
                         LotteryID = lotteryID,
-                        IssueCode = tempPlan.CurrentExpect,
+                        IssueCode = firstPlan.CurrentExpect,
                         RequestVerificationToken = Guid.NewGuid().ToString(),
                         IsTrace = false,
                         Plays = plays
                     };
-                    var betLine = JsonConvert.SerializeObject(betLineStr);
-                    HttpHelper.GetJsonResponse(ref responseText, betsLine, "POST", betLine, betsLine, AppState.LongTimeout, "UTF-8", true, "");
+                    var postData = JsonConvert.SerializeObject(betRequest);
+                    HttpHelper.GetJsonResponse(ref responseText, betsLine, "POST", postData, betsLine, AppState.LongTimeout, "UTF-8", true, "");
                     bool result = CheckReturn(responseText, true);
                     pHint = GetReturn(responseText);
                     if (!result)
@@ -500,7 +500,7 @@ namespace IntelligentPlanning
             }
         }
 
-        public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+        public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string numberString = "";
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)

@@ -31,7 +31,7 @@ namespace IntelligentPlanning
             {
                 var firstPlan = planList[0];
                 string lotteryIdent = "";
-                string betStr = string.Empty;
+                string currentExpect = string.Empty;
                 string url = GetBetsLine(firstPlan.Type);
                 string strJson = "";
 
@@ -42,19 +42,19 @@ namespace IntelligentPlanning
                     {
                         continue;
                     }
-                    var infor = plan.PTNumberListDic;
-                    foreach (var key1 in infor.Keys)
+                    var planNumbers = plan.PTNumberListDic;
+                    foreach (var key in planNumbers.Keys)
                     {
-                        var numberDic = infor[key1];
-                        foreach (var key2 in numberDic.Keys)
+                        var numberDic = planNumbers[key];
+                        foreach (var groupKey in numberDic.Keys)
                         {
-                            if (plan.SkipBets(key2, true))
+                            if (plan.SkipBets(groupKey, true))
                             {
                                 continue;
                             }
-                            List<string> numbers = plan.GetPTNumberList(numberDic[key2]);
-                            int times = Convert.ToInt32(plan.AutoTimes(key2, true));
-                            int codeCount = HelperUtils.GetBetsCodeCount(plan.GetPTNumberList(numberDic[key2]),plan.Play, plan.RXWZ);
+                            List<string> numbers = plan.GetPTNumberList(numberDic[groupKey]);
+                            int times = Convert.ToInt32(plan.AutoTimes(groupKey, true));
+                            int codeCount = HelperUtils.GetBetsCodeCount(plan.GetPTNumberList(numberDic[groupKey]),plan.Play, plan.RXWZ);
                             decimal money = Math.Round((decimal)plan.Money, 9);
                             decimal amount = times * money * codeCount;
                             total += amount;
@@ -64,10 +64,10 @@ namespace IntelligentPlanning
                             {
                                 rxwz = GetRXWZList(plan.RXWZ);
                             }
-                            var tmpProject = new BetProject
+                            var project = new BetProject
                             {
                                 method_ident = GetPlayMethodID(plan.Type, plan.Play),
-                                code = GetNumberList1(numbers, plan.Play),
+                                code = GetNumberString(numbers, plan.Play),
                                 num_count = codeCount,
                                 mode = ConvertBetMode(plan.Money),
                                 multiple = times,
@@ -76,16 +76,16 @@ namespace IntelligentPlanning
                                 project_fee = 0.0M,
                                 position = rxwz
                             };
-                            projects.Add(tmpProject);
+                            projects.Add(project);
                         }
 
                         if (string.IsNullOrEmpty(lotteryIdent))
                         {
                             lotteryIdent = this.GetBetsLotteryID(plan.Type);
                         }
-                        if (string.IsNullOrEmpty(betStr))
+                        if (string.IsNullOrEmpty(currentExpect))
                         {
-                            betStr = plan.CurrentExpect;
+                            currentExpect = plan.CurrentExpect;
                         }
                     }
                 }
@@ -101,7 +101,7 @@ namespace IntelligentPlanning
                     client_type = "WEB",
                     guaji = 1,
                     lottery_ident = lotteryIdent,
-                    current_issue = betStr,
+                    current_issue = currentExpect,
                     total = total,
                     project_fee = 0.0M,
                     projects = projects,
@@ -112,8 +112,8 @@ namespace IntelligentPlanning
                 result = CheckReturn(strJson, true);
                 if (!result)
                 {
-                    var out1 = JsonConvert.DeserializeObject<Tm3ResponseBase<Object>>(strJson);
-                    pHint = out1.msg;
+                    var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Object>>(strJson);
+                    pHint = response.msg;
 
                 }
                 else
@@ -121,11 +121,11 @@ namespace IntelligentPlanning
                     pHint = "第" + firstPlan.CurrentExpect + "期投注成功";
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(projects) + " " + exception1.StackTrace);
-                ErrorLogger.LogError(exception1.ToString(), "");
-                pHint = exception1.Message;
+                WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(projects) + " " + ex.StackTrace);
+                ErrorLogger.LogError(ex.ToString(), "");
+                pHint = ex.Message;
             }
             return result;
         }
@@ -133,9 +133,9 @@ namespace IntelligentPlanning
         {
             try
             {
-                var loginResp = JsonConvert.DeserializeObject<Tm3ResponseBase<Object>>(pResponseText);
+                var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Object>>(pResponseText);
 
-                return loginResp.status == 0 && loginResp.code.Equals("200");
+                return response.status == 0 && response.code.Equals("200");
             }
             catch
             {
@@ -149,17 +149,17 @@ namespace IntelligentPlanning
                 var balanceLink = GetAccountsMemLine(pType);
                 var referer = GetIndexLine();
                 var balanceResp = "";
-                HttpStatusCode stausCode = HttpHelper.GetResponse(ref balanceResp, balanceLink, "GET", null, referer, 10000, "UTF-8", true, false, "");
-                var out1 = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3BalanceData>>(balanceResp);
-                if (out1.status == 0)
+                HttpStatusCode statusCode = HttpHelper.GetResponse(ref balanceResp, balanceLink, "GET", null, referer, 10000, "UTF-8", true, false, "");
+                var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3BalanceData>>(balanceResp);
+                if (response.status == 0)
                 {
-                    AppState.AccountData.BankBalance = Convert.ToDouble(out1.data.balance);
+                    AppState.AccountData.BankBalance = Convert.ToDouble(response.data.balance);
                 }
 
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                WebLogAgent.Error(e1.StackTrace);
+                WebLogAgent.Error(ex.StackTrace);
             }
         }
 
@@ -186,9 +186,9 @@ namespace IntelligentPlanning
                 HttpStatusCode statusCode = HttpHelper.GetResponse(ref strResult, url, "GET", null, referer, 10000, "UTF-8", true, false, "");
                 if (statusCode == HttpStatusCode.OK)
                 {
-                    var out1 = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3PrizeData>>(strResult);
-                    decimal rebate = out1.data.top_user_prize_level.bz + out1.data.rebate_up;
-                    foreach (var detail in out1.data.methods.bz)
+                    var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3PrizeData>>(strResult);
+                    decimal rebate = response.data.top_user_prize_level.bz + response.data.rebate_up;
+                    foreach (var detail in response.data.methods.bz)
                     {
                         foreach (var child in detail.child)
                         {
@@ -226,9 +226,9 @@ namespace IntelligentPlanning
         }
         public override string GetBetsLotteryID(LotteryType pType)
         {
-            string tmpStr3;
-            AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out tmpStr3);
-            return tmpStr3;
+            string lotteryId;
+            AppState.AccountData.Configuration.LotteryPlatformMapping.TryGetValue(pType.ToString(), out lotteryId);
+            return lotteryId;
         }
 
         public override string GetIndexCode(LotteryType pType)
@@ -253,7 +253,7 @@ namespace IntelligentPlanning
             var lotteryLine = string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
             return lotteryLine;
         }
-        public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+        public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             var numberList = "";
             if (AppState.Config.Lottery.Group == LotteryGroup.SSC)
@@ -297,241 +297,241 @@ namespace IntelligentPlanning
 
         public override string GetPlayMethodID(LotteryType pType, string playName)
         {
-            var betLink = "";
+            var methodIdent = "";
 
             if (AppState.Config.Lottery.Group == LotteryGroup.SSC)
             {
                 switch (playName)
                 {
                     case "前三直选单式":
-                        betLink = "ssc_q3_zhixuan_danshi";
+                        methodIdent = "ssc_q3_zhixuan_danshi";
                         break;
                     case "前三直选复式":
-                        betLink = "ssc_q3_zhixuan_fushi";
+                        methodIdent = "ssc_q3_zhixuan_fushi";
                         break;
                     case "前三组三复式":
-                        betLink = "ssc_q3_zuxuan_zusan_fushi";
+                        methodIdent = "ssc_q3_zuxuan_zusan_fushi";
                         break;
                     case "前三组三单式":
-                        betLink = "ssc_q3_zuxuan_zusan_danshi";
+                        methodIdent = "ssc_q3_zuxuan_zusan_danshi";
                         break;
                     case "前三组六复式":
-                        betLink = "ssc_q3_zuxuan_zuliu_fushi";
+                        methodIdent = "ssc_q3_zuxuan_zuliu_fushi";
                         break;
                     case "前三组六单式":
-                        betLink = "ssc_q3_zuxuan_zuliu_danshi";
+                        methodIdent = "ssc_q3_zuxuan_zuliu_danshi";
                         break;
                     case "前三混合组选":
-                        betLink = "ssc_q3_hunhe_zuxuan_danshi";
+                        methodIdent = "ssc_q3_hunhe_zuxuan_danshi";
                         break;
                     case "前三组选包胆":
-                        betLink = "ssc_q3_zuxuan_baodan";
+                        methodIdent = "ssc_q3_zuxuan_baodan";
                         break;
 
                     case "后三直选单式":
-                        betLink = "ssc_h3_zhixuan_danshi";
+                        methodIdent = "ssc_h3_zhixuan_danshi";
                         break;
                     case "后三直选复式":
-                        betLink = "ssc_h3_zhixuan_fushi";
+                        methodIdent = "ssc_h3_zhixuan_fushi";
                         break;
                     case "后三组三复式":
-                        betLink = "ssc_h3_zuxuan_zusan_fushi";
+                        methodIdent = "ssc_h3_zuxuan_zusan_fushi";
                         break;
                     case "后三组三单式":
-                        betLink = "ssc_h3_zuxuan_zusan_danshi";
+                        methodIdent = "ssc_h3_zuxuan_zusan_danshi";
                         break;
                     case "后三组六复式":
-                        betLink = "ssc_h3_zuxuan_zuliu_fushi";
+                        methodIdent = "ssc_h3_zuxuan_zuliu_fushi";
                         break;
                     case "后三组六单式":
-                        betLink = "ssc_h3_zuxuan_zuliu_danshi";
+                        methodIdent = "ssc_h3_zuxuan_zuliu_danshi";
                         break;
                     case "后三混合组选":
-                        betLink = "ssc_h3_hunhe_zuxuan_danshi";
+                        methodIdent = "ssc_h3_hunhe_zuxuan_danshi";
                         break;
                     case "中三直选单式":
-                        betLink = "ssc_z3_zhixuan_danshi";
+                        methodIdent = "ssc_z3_zhixuan_danshi";
                         break;
                     case "中三直选复式":
-                        betLink = "ssc_z3_zhixuan_fushi";
+                        methodIdent = "ssc_z3_zhixuan_fushi";
                         break;
                     case "中三组三复式":
-                        betLink = "ssc_z3_zuxuan_zusan_fushi";
+                        methodIdent = "ssc_z3_zuxuan_zusan_fushi";
                         break;
                     case "中三组三单式":
-                        betLink = "ssc_z3_zuxuan_zusan_danshi";
+                        methodIdent = "ssc_z3_zuxuan_zusan_danshi";
                         break;
                     case "中三组六复式":
-                        betLink = "ssc_z3_zuxuan_zuliu_fushi";
+                        methodIdent = "ssc_z3_zuxuan_zuliu_fushi";
                         break;
                     case "中三组六单式":
-                        betLink = "ssc_z3_zuxuan_zuliu_danshi";
+                        methodIdent = "ssc_z3_zuxuan_zuliu_danshi";
                         break;
                     case "中三混合组选":
-                        betLink = "ssc_z3_hunhe_zuxuan_danshi";
+                        methodIdent = "ssc_z3_hunhe_zuxuan_danshi";
                         break;
                     case "前二直选单式":
-                        betLink = "ssc_q2_zhixuan_danshi";
+                        methodIdent = "ssc_q2_zhixuan_danshi";
                         break;
                     case "前二直选复式":
-                        betLink = "ssc_q2_zhixuan_fushi";
+                        methodIdent = "ssc_q2_zhixuan_fushi";
                         break;
                     case "前二组选单式":
-                        betLink = "ssc_q2_zuxuan_danshi";
+                        methodIdent = "ssc_q2_zuxuan_danshi";
                         break;
                     case "前二组选复式":
-                        betLink = "ssc_q2_zuxuan_fushi";
+                        methodIdent = "ssc_q2_zuxuan_fushi";
                         break;
                     case "后二直选单式":
-                        betLink = "ssc_h2_zhixuan_danshi";
+                        methodIdent = "ssc_h2_zhixuan_danshi";
                         break;
                     case "后二直选复式":
-                        betLink = "ssc_h2_zhixuan_fushi";
+                        methodIdent = "ssc_h2_zhixuan_fushi";
                         break;
                     case "后二组选单式":
-                        betLink = "ssc_h2_zuxuan_danshi";
+                        methodIdent = "ssc_h2_zuxuan_danshi";
                         break;
                     case "后二组选复式":
-                        betLink = "ssc_h2_zuxuan_fushi";
+                        methodIdent = "ssc_h2_zuxuan_fushi";
                         break;
                     case "前四组选24":
-                        betLink = "ssc_q4_zuxuan24";
+                        methodIdent = "ssc_q4_zuxuan24";
                         break;
                     case "前四组选12":
-                        betLink = "ssc_q4_zuxuan12";
+                        methodIdent = "ssc_q4_zuxuan12";
                         break;
                     case "前四组选6":
-                        betLink = "ssc_q4_zuxuan6";
+                        methodIdent = "ssc_q4_zuxuan6";
                         break;
                     case "后四直选单式":
-                        betLink = "ssc_h4_zhixuan_danshi";
+                        methodIdent = "ssc_h4_zhixuan_danshi";
                         break;
                     case "后四直选复式":
-                        betLink = "ssc_h4_zhixuan_fushi";
+                        methodIdent = "ssc_h4_zhixuan_fushi";
                         break;
                     case "后四组选24":
-                        betLink = "ssc_h4_zuxuan24";
+                        methodIdent = "ssc_h4_zuxuan24";
                         break;
                     case "后四组选12":
-                        betLink = "ssc_h4_zuxuan12";
+                        methodIdent = "ssc_h4_zuxuan12";
                         break;
                     case "后四组选6":
-                        betLink = "ssc_h4_zuxuan6";
+                        methodIdent = "ssc_h4_zuxuan6";
                         break;
                     case "五星直选单式":
-                        betLink = "ssc_n5_zhixuan_danshi";
+                        methodIdent = "ssc_n5_zhixuan_danshi";
                         break;
                     case "五星直选复式":
-                        betLink = "ssc_n5_zhixuan_fushi";
+                        methodIdent = "ssc_n5_zhixuan_fushi";
                         break;
                     case "五星组选120":
-                        betLink = "ssc_n5_zuxuan120";
+                        methodIdent = "ssc_n5_zuxuan120";
                         break;
                     case "任三直选单式":
-                        betLink = "ssc_rx3_zhixuan_danshi";
+                        methodIdent = "ssc_rx3_zhixuan_danshi";
                         break;
                     case "任三直选复式":
-                        betLink = "ssc_rx3_zhixuan_fushi";
+                        methodIdent = "ssc_rx3_zhixuan_fushi";
                         break;
                     case "任三组三单式":
-                        betLink = "ssc_rx3_zuxuan_zusan_danshi";
+                        methodIdent = "ssc_rx3_zuxuan_zusan_danshi";
                         break;
                     case "任三组三复式":
-                        betLink = "ssc_rx3_zuxuan_zusan_fushi";
+                        methodIdent = "ssc_rx3_zuxuan_zusan_fushi";
                         break;
                     case "任三组六单式":
-                        betLink = "ssc_rx3_zuxuan_zuliu_danshi";
+                        methodIdent = "ssc_rx3_zuxuan_zuliu_danshi";
                         break;
                     case "任三组六复式":
-                        betLink = "ssc_rx3_zuxuan_zuliu_fushi";
+                        methodIdent = "ssc_rx3_zuxuan_zuliu_fushi";
                         break;
                     case "任三混合组选":
-                        betLink = "ssc_rx3_hunhe_zuxuan_danshi";
+                        methodIdent = "ssc_rx3_hunhe_zuxuan_danshi";
                         break;
                     case "任二直选单式":
-                        betLink = "ssc_rx2_zhixuan_danshi";
+                        methodIdent = "ssc_rx2_zhixuan_danshi";
                         break;
                     case "任二直选复式":
-                        betLink = "ssc_rx2_zhixuan_fushi";
+                        methodIdent = "ssc_rx2_zhixuan_fushi";
                         break;
                     case "任二组选单式":
-                        betLink = "ssc_rx2_zuxuan_danshi";
+                        methodIdent = "ssc_rx2_zuxuan_danshi";
                         break;
                     case "任二组选复式":
-                        betLink = "ssc_rx2_zuxuan_fushi";
+                        methodIdent = "ssc_rx2_zuxuan_fushi";
                         break;
                     case "任二组选和值":
-                        betLink = "ssc_rx2_zuxuan_hezhi";
+                        methodIdent = "ssc_rx2_zuxuan_hezhi";
                         break;
                     case "任三组选和值":
-                        betLink = "ssc_rx3_zuxuan_hezhi";
+                        methodIdent = "ssc_rx3_zuxuan_hezhi";
                         break;
                     case "前四直选单式":
-                        betLink = "ssc_q4_zhixuan_danshi";
+                        methodIdent = "ssc_q4_zhixuan_danshi";
                         break;
                     case "前四直选复式":
-                        betLink = "ssc_q4_zhixuan_fushi";
+                        methodIdent = "ssc_q4_zhixuan_fushi";
                         break;
                     case "任四直选单式":
-                        betLink = "ssc_rx4_zhixuan_danshi";
+                        methodIdent = "ssc_rx4_zhixuan_danshi";
                         break;
                     case "任四直选复式":
-                        betLink = "ssc_rx4_zhixuan_fushi";
+                        methodIdent = "ssc_rx4_zhixuan_fushi";
                         break;
                     case "中三组选包胆":
-                        betLink = "ssc_z3_zuxuan_baodan";
+                        methodIdent = "ssc_z3_zuxuan_baodan";
                         break;
                     case "后三组选包胆":
-                        betLink = "ssc_h3_zuxuan_baodan";
+                        methodIdent = "ssc_h3_zuxuan_baodan";
                         break;
                     case "前二组选包胆":
-                        betLink = "ssc_q2_zuxuan_baodan";
+                        methodIdent = "ssc_q2_zuxuan_baodan";
                         break;
                     case "后二组选包胆":
-                        betLink = "ssc_h2_zuxuan_baodan";
+                        methodIdent = "ssc_h2_zuxuan_baodan";
                         break;
                     case "趣味一帆风顺":
-                        betLink = "ssc_n5_yifanfengshun";
+                        methodIdent = "ssc_n5_yifanfengshun";
                         break;
                     case "趣味好事成双":
-                        betLink = "ssc_n5_haoshichengshuang";
+                        methodIdent = "ssc_n5_haoshichengshuang";
                         break;
                     case "大小单双前二大小单双":
-                        betLink = "ssc_q2_daxiaodanshuang";
+                        methodIdent = "ssc_q2_daxiaodanshuang";
                         break;
                     case "大小单双后二大小单双":
-                        betLink = "ssc_h2_daxiaodanshuang";
+                        methodIdent = "ssc_h2_daxiaodanshuang";
                         break;
                     case "任四直选和值":
-                        betLink = "ssc_rx4_zhixuan_hezhi";
+                        methodIdent = "ssc_rx4_zhixuan_hezhi";
                         break;
                     case "任三直选和值":
-                        betLink = "ssc_rx3_zhixuan_hezhi";
+                        methodIdent = "ssc_rx3_zhixuan_hezhi";
                         break;
                     case "任二直选和值":
-                        betLink = "ssc_rx2_zhixuan_hezhi";
+                        methodIdent = "ssc_rx2_zhixuan_hezhi";
                         break;
                     case "前四组选4":
-                        betLink = "ssc_q4_zuxuan4";
+                        methodIdent = "ssc_q4_zuxuan4";
                         break;
                     case "后四组选4":
-                        betLink = "ssc_h4_zuxuan4";
+                        methodIdent = "ssc_h4_zuxuan4";
                         break;
                     case "任四组选4":
-                        betLink = "ssc_rx4_zuxuan4";
+                        methodIdent = "ssc_rx4_zuxuan4";
                         break;
                     case "任四组选6":
-                        betLink = "ssc_rx4_zuxuan6";
+                        methodIdent = "ssc_rx4_zuxuan6";
                         break;
                     case "任四组选12":
-                        betLink = "ssc_rx4_zuxuan12";
+                        methodIdent = "ssc_rx4_zuxuan12";
                         break;
                     case "任四组选24":
-                        betLink = "ssc_rx4_zuxuan24";
+                        methodIdent = "ssc_rx4_zuxuan24";
                         break;
                 
                     case "五星组选60":
-                        betLink = "ssc_n5_zuxuan60";
+                        methodIdent = "ssc_n5_zuxuan60";
                         break;
                     default:
                         break;
@@ -541,27 +541,27 @@ namespace IntelligentPlanning
                 {
                     if (playName.Contains("万位"))
                     {
-                        betLink = "ssc_n5_dingweidan_wanwei";
+                        methodIdent = "ssc_n5_dingweidan_wanwei";
                     }
                     else if (playName.Contains("千位"))
                     {
-                        betLink = "ssc_n5_dingweidan_qianwei";
+                        methodIdent = "ssc_n5_dingweidan_qianwei";
                     }
                     else if (playName.Contains("百位"))
                     {
-                        betLink = "ssc_n5_dingweidan_baiwei";
+                        methodIdent = "ssc_n5_dingweidan_baiwei";
                     }
                     else if (playName.Contains("十位"))
                     {
-                        betLink = "ssc_n5_dingweidan_shiwei";
+                        methodIdent = "ssc_n5_dingweidan_shiwei";
                     }
                     else if (playName.Contains("个位"))
                     {
-                        betLink = "ssc_n5_dingweidan_gewei";
+                        methodIdent = "ssc_n5_dingweidan_gewei";
                     }
                     else
                     {
-                        betLink = "ssc_n5_dingweidan";
+                        methodIdent = "ssc_n5_dingweidan";
                     }
                 }
                 else
@@ -571,34 +571,34 @@ namespace IntelligentPlanning
                         switch (playName)
                         {
                             case "新龙虎万千":
-                                betLink = "ssc_xlh_wanqian";
+                                methodIdent = "ssc_xlh_wanqian";
                                 break;
                             case "新龙虎万百":
-                                betLink = "ssc_xlh_wanbai";
+                                methodIdent = "ssc_xlh_wanbai";
                                 break;
                             case "新龙虎万十":
-                                betLink = "ssc_xlh_wanshi";
+                                methodIdent = "ssc_xlh_wanshi";
                                 break;
                             case "新龙虎万个":
-                                betLink = "ssc_xlh_wange";
+                                methodIdent = "ssc_xlh_wange";
                                 break;
                             case "新龙虎千百":
-                                betLink = "ssc_xlh_qianbai";
+                                methodIdent = "ssc_xlh_qianbai";
                                 break;
                             case "新龙虎千十":
-                                betLink = "ssc_xlh_qianshi";
+                                methodIdent = "ssc_xlh_qianshi";
                                 break;
                             case "新龙虎千个":
-                                betLink = "ssc_xlh_qiange";
+                                methodIdent = "ssc_xlh_qiange";
                                 break;
                             case "新龙虎百十":
-                                betLink = "ssc_xlh_baishi";
+                                methodIdent = "ssc_xlh_baishi";
                                 break;
                             case "新龙虎百个":
-                                betLink = "ssc_xlh_baige";
+                                methodIdent = "ssc_xlh_baige";
                                 break;
                             case "新龙虎十个":
-                                betLink = "ssc_xlh_shige";
+                                methodIdent = "ssc_xlh_shige";
                                 break;
                         }
                     }
@@ -607,34 +607,34 @@ namespace IntelligentPlanning
                         switch (playName)
                         {
                             case "龙虎万千":
-                                betLink = "ssc_lhh_wanqian";
+                                methodIdent = "ssc_lhh_wanqian";
                                 break;
                             case "龙虎万百":
-                                betLink = "ssc_lhh_wanbai";
+                                methodIdent = "ssc_lhh_wanbai";
                                 break;
                             case "龙虎万十":
-                                betLink = "ssc_lhh_wanshi";
+                                methodIdent = "ssc_lhh_wanshi";
                                 break;
                             case "龙虎万个":
-                                betLink = "ssc_lhh_wange";
+                                methodIdent = "ssc_lhh_wange";
                                 break;
                             case "龙虎千百":
-                                betLink = "ssc_lhh_qianbai";
+                                methodIdent = "ssc_lhh_qianbai";
                                 break;
                             case "龙虎千十":
-                                betLink = "ssc_lhh_qianshi";
+                                methodIdent = "ssc_lhh_qianshi";
                                 break;
                             case "龙虎千个":
-                                betLink = "ssc_lhh_qiange";
+                                methodIdent = "ssc_lhh_qiange";
                                 break;
                             case "龙虎百十":
-                                betLink = "ssc_lhh_baishi";
+                                methodIdent = "ssc_lhh_baishi";
                                 break;
                             case "龙虎百个":
-                                betLink = "ssc_lhh_baige";
+                                methodIdent = "ssc_lhh_baige";
                                 break;
                             case "龙虎十个":
-                                betLink = "ssc_lhh_shige";
+                                methodIdent = "ssc_lhh_shige";
                                 break;
                         }
                     }
@@ -643,40 +643,40 @@ namespace IntelligentPlanning
                         switch (playName)
                         {
                             case "不定位后三一码":
-                                betLink = "ssc_h3_budingwei_yima";
+                                methodIdent = "ssc_h3_budingwei_yima";
                                 break;
                             case "不定位后三二码":
-                                betLink = "ssc_h3_budingwei_erma";
+                                methodIdent = "ssc_h3_budingwei_erma";
                                 break;
                             case "不定位前三一码":
-                                betLink = "ssc_q3_budingwei_yima";
+                                methodIdent = "ssc_q3_budingwei_yima";
                                 break;
                             case "不定位前三二码":
-                                betLink = "ssc_q3_budingwei_erma";
+                                methodIdent = "ssc_q3_budingwei_erma";
                                 break;
                             case "不定位中三一码":
-                                betLink = "ssc_z3_budingwei_yima";
+                                methodIdent = "ssc_z3_budingwei_yima";
                                 break;
                             case "不定位中三二码":
-                                betLink = "ssc_z3_budingwei_erma";
+                                methodIdent = "ssc_z3_budingwei_erma";
                                 break;
                             case "不定位后四一码":
-                                betLink = "ssc_h4_budingwei_yima";
+                                methodIdent = "ssc_h4_budingwei_yima";
                                 break;
                             case "不定位后四二码":
-                                betLink = "ssc_h4_budingwei_erma";
+                                methodIdent = "ssc_h4_budingwei_erma";
                                 break;
                             case "不定位五星一码":
-                                betLink = "ssc_n5_budingwei_yima";
+                                methodIdent = "ssc_n5_budingwei_yima";
                                 break;
                             case "不定位五星二码":
-                                betLink = "ssc_n5_budingwei_erma";
+                                methodIdent = "ssc_n5_budingwei_erma";
                                 break;
                         }
                     }
                 }
             }
-            return betLink;
+            return methodIdent;
         }
 
         public static List<string> GetRXWZList(List<int> pRXWZ)
@@ -695,8 +695,8 @@ namespace IntelligentPlanning
         {
             try
             {
-                var loginResp = JsonConvert.DeserializeObject<Tm3ResponseBase<Object>>(pResponseText);
-                return loginResp.msg;
+                var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Object>>(pResponseText);
+                return response.msg;
             }
             catch
             {
@@ -765,10 +765,10 @@ namespace IntelligentPlanning
                 WebLogAgent.Warn(pID + " login failure, response: " + url);
                 hint = resp.msg;
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
                 WebLogAgent.Error(pHint);
-                WebLogAgent.Error(exception1.ToString());
+                WebLogAgent.Error(ex.ToString());
                 pHint = "系统异常(exception)";
                 return false;
             }

@@ -154,15 +154,15 @@ namespace IntelligentPlanning
         {
             try
             {
-                var rsg = "";
+                var responseText = "";
                 try
                 {
                     var uri = new Uri(GetLine());
                     var domain = uri.Host;
-                    var urlEncrypt = GetLine() + $"/api/sites/info/{uri.Host}";
-                    var httCheckCode = HttpHelper.GetJsonResponse(ref rsg, urlEncrypt, "GET", "",
+                    var siteInfoUrl = GetLine() + $"/api/sites/info/{uri.Host}";
+                    var siteInfoStatus = HttpHelper.GetJsonResponse(ref responseText, siteInfoUrl, "GET", "",
                         GetLine(), 10 * 1000, "UTF-8", true, "", false);
-                    var header = JsonConvert.DeserializeObject<V6CheckResult>(rsg);
+                    var header = JsonConvert.DeserializeObject<V6CheckResult>(responseText);
                     if (!string.IsNullOrEmpty(header.x_data))
                         V6Helper.IsEncrypt = true;
                 }
@@ -172,52 +172,52 @@ namespace IntelligentPlanning
 
 
                 var input = new LoginRequest<string, string>(pID, pW);
-                var urlCheckCode = "";
+                var referer = "";
                 var url = GetLoginLine();
-                var completeHar =
-                    HttpHelper.GetJsonResponse(ref rsg, url, "POST", V6Helper.EncodeData(input.ToJson()),
-                        urlCheckCode, 10 * 1000, "UTF-8", true, "", false);
+                var statusCode =
+                    HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(input.ToJson()),
+                        referer, 10 * 1000, "UTF-8", true, "", false);
 
                 V6LoginResult result;
                 try
                 {
-                    result = V6Helper.DecodeResult<V6LoginResult>(rsg);
+                    result = V6Helper.DecodeResult<V6LoginResult>(responseText);
                 }
                 catch
                 {
                     pHint = "登录失败";
-                    WebLogAgent.Warn("登录失败, " + input.username + " - " + rsg);
+                    WebLogAgent.Warn("登录失败, " + input.username + " - " + responseText);
                     return false;
                 }
 
-                var verify = "";
+                var googleCode = "";
                 if (result.code == "40045")
                 {
-                    verify = HelperUtils.ShowInput("请输入谷歌验证码", "", "", false, "");
+                    googleCode = HelperUtils.ShowInput("请输入谷歌验证码", "", "", false, "");
 
                     var info = new V6LoginInput
                     {
-                        google_code = verify,
+                        google_code = googleCode,
                         username = pID,
                         password = pW
                     };
-                    completeHar =
-                        HttpHelper.GetJsonResponse(ref rsg, url, "POST", V6Helper.EncodeData(info.ToJson()),
-                            urlCheckCode, 10 * 1000, "UTF-8", true, "", false);
+                    statusCode =
+                        HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(info.ToJson()),
+                            referer, 10 * 1000, "UTF-8", true, "", false);
                 }
 
                 try
                 {
-                    result = V6Helper.DecodeResult<V6LoginResult>(rsg);
+                    result = V6Helper.DecodeResult<V6LoginResult>(responseText);
                 }
                 catch
                 {
                     pHint = "登录失败";
-                    WebLogAgent.Warn("登录失败, " + input.username + " - " + rsg);
+                    WebLogAgent.Warn("登录失败, " + input.username + " - " + responseText);
                     return false;
                 }
 
-                if (completeHar != HttpStatusCode.OK)
+                if (statusCode != HttpStatusCode.OK)
                 {
                     var messageTag = "登录失败";
                     if (result != null)
@@ -259,23 +259,23 @@ namespace IntelligentPlanning
             {
                 refresh_token = RefreshToken
             };
-            var urlCheckCode = "";
-            var rsg = "";
-            var completeHar =
-                HttpHelper.GetJsonResponse(ref rsg, url, "POST", V6Helper.EncodeData(input.ToJson()),
-                    urlCheckCode, 10 * 1000, "UTF-8", true, "", false);
+            var referer = "";
+            var responseText = "";
+            var statusCode =
+                HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(input.ToJson()),
+                    referer, 10 * 1000, "UTF-8", true, "", false);
 
             var result = new V6LoginResult();
             try
             {
-                result = V6Helper.DecodeResult<V6LoginResult>(rsg);
+                result = V6Helper.DecodeResult<V6LoginResult>(responseText);
             }
             catch
             {
                 WebLogAgent.Warn("刷新登入失败");
             }
 
-            if (completeHar != HttpStatusCode.OK || result?.data == null)
+            if (statusCode != HttpStatusCode.OK || result?.data == null)
             {
                 WebLogAgent.Warn("刷新登入失败");
                 return;
@@ -298,11 +298,11 @@ namespace IntelligentPlanning
         {
             try
             {
-                string MemData = "";
+                string responseText = "";
                 var text = GetAccountsMemLine(pType);
                 var indexLine = GetIndexLine();
-                var completeHar = HttpHelper.GetJsonResponse(ref MemData, text, "GET", string.Empty, indexLine, 10 * 1000, "UTF-8", true, "", false);
-                var result = V6Helper.DecodeResult<V6MemberInfo>(MemData);
+                var statusCode = HttpHelper.GetJsonResponse(ref responseText, text, "GET", string.Empty, indexLine, 10 * 1000, "UTF-8", true, "", false);
+                var result = V6Helper.DecodeResult<V6MemberInfo>(responseText);
                 decimal balance = default;
                 switch (AppStatus.BalanceType)
                 {
@@ -334,12 +334,12 @@ namespace IntelligentPlanning
                     return prize;
                 }
 
-                string rsg = string.Empty;
+                string responseText = string.Empty;
                 var url = GetLine() + "/api/games/new_lott?limit=299&page=1";
-                var completeHar = HttpHelper.GetJsonResponse(ref rsg, url, "GET", string.Empty, GetIndexLine(),
+                var statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(),
                     10 * 1000, "UTF-8", true, "", false);
 
-                var lotteryResult = V6Helper.DecodeResult<V6NewLottery>(rsg);
+                var lotteryResult = V6Helper.DecodeResult<V6NewLottery>(responseText);
 
                 if (V6LotteryMapping == null)
                     V6LotteryMapping = lotteryResult.data.ToDictionary(t => t.name, l => l.id);
@@ -348,15 +348,15 @@ namespace IntelligentPlanning
                 var lottery = lotteryResult.data.FirstOrDefault(t => t.id.Equals(lotteryName));
 
                 url = GetLine() + "/api/agents/i/real/rate";
-                completeHar = HttpHelper.GetJsonResponse(ref rsg, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
+                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
                     "UTF-8", true, "", false);
-                var rateResult = V6Helper.DecodeResult<V6RateResult>(rsg);
+                var rateResult = V6Helper.DecodeResult<V6RateResult>(responseText);
                 Prize = ((new decimal(2000) * (new decimal(98, 0, 0, false, 2) - lottery.pump_rate))  - (1960 - rateResult.data.lott_odds)).ToString();
 
                 url = GetLine() + "/api/games/rules";
-                completeHar = HttpHelper.GetJsonResponse(ref rsg, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
+                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
                     "UTF-8", true, "", false);
-                var roomResult = V6Helper.DecodeResult<V6Rules>(rsg);
+                var roomResult = V6Helper.DecodeResult<V6Rules>(responseText);
 
                 var gameId = GetPlayMethodID(pType, playName);
 
@@ -467,7 +467,7 @@ namespace IntelligentPlanning
             {
                 var plan = planList[0];
                 var betsLine = GetBetsLine(plan.Type);
-                HttpStatusCode completeHar;
+                HttpStatusCode statusCode;
                 var lotteryId = string.Empty;
                 var betContents = new List<V6BetContent>();
                 decimal betTotal = default;
@@ -478,34 +478,34 @@ namespace IntelligentPlanning
                     {
                         lotteryId = GetBetsLotteryID(p.Type);
 
-                        var pTNumberListDic = p.PTNumberListDic;
-                        foreach (var pGID in pTNumberListDic.Keys)
+                        var planNumbers = p.PTNumberListDic;
+                        foreach (var key in planNumbers.Keys)
                         {
-                            var dictionary = pTNumberListDic[pGID];
-                            foreach (var dGID in dictionary.Keys)
+                            var dictionary = planNumbers[key];
+                            foreach (var groupKey in dictionary.Keys)
                             {
-                                if (!p.SkipBets(dGID, true))
+                                if (!p.SkipBets(groupKey, true))
                                 {
                                     var gameId = this.GetPlayMethodID(p.Type, p.Play);
-                                    var numberList = p.GetPTNumberList(dictionary[dGID]);
-                                    var numberCount2 =
-                                        HelperUtils.GetBetsCodeCount(p.GetPTNumberList(dictionary[dGID]), p.Play, p.RXWZ);
-                                    var openBettingRatio = (decimal)p.AutoTimes(dGID, true);
+                                    var numberList = p.GetPTNumberList(dictionary[groupKey]);
+                                    var betCount =
+                                        HelperUtils.GetBetsCodeCount(p.GetPTNumberList(dictionary[groupKey]), p.Play, p.RXWZ);
+                                    var times = (decimal)p.AutoTimes(groupKey, true);
                                     var unitType = p.UnitType;
                                     var unitMoney = GetUnitMoney(unitType);
-                                    var costMoney = openBettingRatio * (decimal)numberCount2 * unitMoney;
+                                    var costMoney = times * (decimal)betCount * unitMoney;
                                     var soloCount = 0;
                                     
-                                    var key = $"{AppState.AccountData.PTID}_{p.Type}_{p.Play}";
-                                    SoloDic.TryGetValue(key, out soloCount);
+                                    var soloKey = $"{AppState.AccountData.PTID}_{p.Type}_{p.Play}";
+                                    SoloDic.TryGetValue(soloKey, out soloCount);
                                     var isSolo = false;
                                     if (soloCount > 0)
                                     {
-                                        if (numberCount2 <= soloCount)
+                                        if (betCount <= soloCount)
                                             isSolo = true;
                                     }
 
-                                    var content = GetNumberList1(numberList, p.Play);
+                                    var content = GetNumberString(numberList, p.Play);
                                     if (AppState.Config.Lottery.Group == LotteryGroup.SSC &&
                                         p.Play.Contains("任") && !p.Play.Contains("直选复式"))
                                     {
@@ -532,14 +532,14 @@ namespace IntelligentPlanning
                                         rule_id = gameId,
                                         bet_content = content,
                                         amount_unit = unitMoney,
-                                        bets_nums = numberCount2,
-                                        multiple = openBettingRatio.ToString(),
+                                        bets_nums = betCount,
+                                        multiple = times.ToString(),
                                         bet_amount = costMoney,
                                         solo = isSolo,
                                         min_single_bet_bonus = prizeNumber
                                     };
                                     betTotal += costMoney;
-                                    numberCount += numberCount2;
+                                    numberCount += betCount;
                                     betContents.Add(input);
                                 }
                             }
@@ -561,32 +561,32 @@ namespace IntelligentPlanning
                     bet_contents = betContents,
                     bet_multiple = new List<V6BetMultiple>()
                 };
-                var unsed = "";
-                completeHar =
-                    HttpHelper.GetJsonResponse(ref unsed, betsLine, "POST", V6Helper.EncodeData(betInput.ToJson()),
+                var responseText = "";
+                statusCode =
+                    HttpHelper.GetJsonResponse(ref responseText, betsLine, "POST", V6Helper.EncodeData(betInput.ToJson()),
                         betsLine, AppState.BetsTimeout, "UTF-8", true, "", true);
                 V6BetResult result = null;
                 try
                 {
-                    result = V6Helper.DecodeResult<V6BetResult>(unsed);
+                    result = V6Helper.DecodeResult<V6BetResult>(responseText);
                 }
                 catch (Exception e)
                 {
                 }
 
-                if (completeHar == HttpStatusCode.Unauthorized)
+                if (statusCode == HttpStatusCode.Unauthorized)
                 {
-                    AgainLoginMain(AppState.Config.Lottery.Type, unsed, 10, false);
+                    AgainLoginMain(AppState.Config.Lottery.Type, responseText, 10, false);
                     return false;
                 }
 
-                if (completeHar != HttpStatusCode.OK)
+                if (statusCode != HttpStatusCode.OK)
                 {
                     var message = "";
                     if (result != null)
                         message = result.message;
                     pHint = message;
-                    WebLogAgent.Error("投注报错: " + AppState.CurrentPT.Expect + " " + unsed);
+                    WebLogAgent.Error("投注报错: " + AppState.CurrentPT.Expect + " " + responseText);
                     return false;
                 }
 
@@ -607,7 +607,7 @@ namespace IntelligentPlanning
             }
         }
 
-        public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+        public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             var value = "";
             if (AppState.Config.Lottery.Group == LotteryGroup.SSC)

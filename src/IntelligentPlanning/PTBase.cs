@@ -122,7 +122,7 @@ namespace IntelligentPlanning
             }
             if (string.IsNullOrEmpty(line))
             {
-                line = GetVRHostLine2();
+                line = GetVRSiteLine();
             }
             return GetUriHost(line);
         }
@@ -151,7 +151,7 @@ namespace IntelligentPlanning
             }
         }
 
-        public static List<string> GetSkipUrlList(List<string> pLineList, PTBase pPT)
+        public static List<string> ExcludeSkipUrls(List<string> pLineList, PTBase pPT)
         {
             List<string> skipList = AppState.AccountData.Configuration.SkipUrlList ?? new List<string>();
             return pLineList.Where((string line) => !skipList.Exists((string skip) => skip != "" && line.Contains(skip))).ToList();
@@ -231,7 +231,7 @@ namespace IntelligentPlanning
             return "";
         }
 
-        public virtual string GetVRHostLine2()
+        public virtual string GetVRSiteLine()
         {
             return "";
         }
@@ -410,7 +410,7 @@ namespace IntelligentPlanning
             return playName;
         }
 
-        public virtual string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+        public virtual string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             return string.Join(",", pNumberList.ToArray());
         }

@@ -78,34 +78,34 @@ namespace IntelligentPlanning
 			{
 				if (AppState.Config.Lottery.Group != ConfigurationStatus.LotteryGroup.UpDown)
 				{
-					string prizeStorage;
-					if (this.PrizeStorage.TryGetValue(text, out prizeStorage))
+					string storedPrize;
+					if (this.PrizeStorage.TryGetValue(text, out storedPrize))
 					{
-						if (prizeStorage.Contains(":"))
+						if (storedPrize.Contains(":"))
 						{
-							return prizeStorage;
+							return storedPrize;
 						}
-						this.Prize = prizeStorage;
+						this.Prize = storedPrize;
 						return base.GetPrize(pType, playName);
 					}
 				}
-				string text2 = string.Format("{0}/api/Bet/UserGameInfo/{1}", this.GetLine(), "1");
+				string userGameInfoLine = string.Format("{0}/api/Bet/UserGameInfo/{1}", this.GetLine(), "1");
 				string indexLine = this.GetIndexLine();
 				string b = "";
-				string pBodyData = "";
-				HttpHelper.GetResponse(ref b, text2, "POST", pBodyData, indexLine, 10000, "UTF-8", true, false, "");
+				string postData = "";
+				HttpHelper.GetResponse(ref b, userGameInfoLine, "POST", postData, indexLine, 10000, "UTF-8", true, false, "");
 				if (b != "")
 				{
 					this.Rebate = HelperUtils.GetBetween(b, "\"UserReturnPoint\":", ",", 0);
 					double num = Convert.ToDouble(this.Rebate);
-					string text3 = "1800";
+					string basePrize = "1800";
 					if (AppState.AccountData.Configuration.BasePrize != "")
 					{
-						text3 = AppState.AccountData.Configuration.BasePrize;
+						basePrize = AppState.AccountData.Configuration.BasePrize;
 					}
 					if (AppState.AccountData.Configuration.MaxRebateDic.ContainsKey(AppState.CurrentPT.PTID))
 					{
-						text3 = AppState.AccountData.Configuration.MaxRebateDic[AppState.CurrentPT.PTID];
+						basePrize = AppState.AccountData.Configuration.MaxRebateDic[AppState.CurrentPT.PTID];
 					}
 					string betsLotteryID = this.GetBetsLotteryID(pType);
 					string betsLine = string.Format("{0}/api/Bet/GameInfo/{1}", this.GetLine(), betsLotteryID);
@@ -120,7 +120,7 @@ namespace IntelligentPlanning
 					{
 						string playMethodID = this.GetPlayMethodID(pType, playName);
 						GameInfo gameInfo = JsonConvert.DeserializeObject<GameInfo>(b);
-						text3 = gameInfo.FloorOdds.ToString();
+						basePrize = gameInfo.FloorOdds.ToString();
 						Info info = gameInfo.BetTypeInfos[playMethodID];
 						if (info != null && info.State)
 						{
@@ -139,7 +139,7 @@ namespace IntelligentPlanning
 					catch (Exception)
 					{
 					}
-					this.Prize = (Convert.ToDouble(text3) + num * 2.0 * 10.0).ToString();
+					this.Prize = (Convert.ToDouble(basePrize) + num * 2.0 * 10.0).ToString();
 					prizeRead = true;
 				}
 			}
@@ -169,17 +169,17 @@ namespace IntelligentPlanning
 			{
 				if (playName.Contains("龙虎") && !playName.Contains("新"))
 				{
-					string prize2 = base.GetPrize(pType, playName);
+					string longHuPrize = base.GetPrize(pType, playName);
 					decimal num = decimal.Parse(prize) / 100m / 2m;
-					decimal num2 = decimal.Parse(prize2) / 2m;
-					mixPrize = string.Format("{0}:{1}:{2}", num2, num2, num);
+					decimal longHuOdds = decimal.Parse(longHuPrize) / 2m;
+					mixPrize = string.Format("{0}:{1}:{2}", longHuOdds, longHuOdds, num);
 					return true;
 				}
 				if (playName.Contains("混合组选") || playName.Contains("三组选包胆"))
 				{
-					string prize3 = base.GetPrize(pType, playName);
-					decimal num3 = decimal.Parse(prize3) / 2m;
-					mixPrize = string.Format("{0}:{1}", prize3, num3);
+					string groupPrize = base.GetPrize(pType, playName);
+					decimal zu6Odds = decimal.Parse(groupPrize) / 2m;
+					mixPrize = string.Format("{0}:{1}", groupPrize, zu6Odds);
 					return true;
 				}
 			}
@@ -243,8 +243,8 @@ namespace IntelligentPlanning
 				string accountsMemLine = this.GetAccountsMemLine(pType);
 				string lotteryLine = this.GetIndexLine();
 				string s = "";
-				string pBodyData = "";
-				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", pBodyData, lotteryLine, 10000, "UTF-8", true, false, "");
+				string postData = "";
+				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", postData, lotteryLine, 10000, "UTF-8", true, false, "");
 				string value = s;
 				AppState.AccountData.BankBalance = Convert.ToDouble(value);
 			}
@@ -255,7 +255,7 @@ namespace IntelligentPlanning
 
 		public override bool WebLoginMain(string pID, string pW, ref string pHint)
 		{
-			if (!this.LoginWeb1())
+			if (!this.OpenAuthPage())
 			{
 				return false;
 			}
@@ -267,12 +267,12 @@ namespace IntelligentPlanning
 			return true;
 		}
 
-		public bool LoginWeb1()
+		public bool OpenAuthPage()
 		{
 			string referer = "";
 			string betsLine = this.GetLine() + "/auth?url=%2F";
-			string pResponseResult = "";
-			HttpHelper.GetPageResponse(ref pResponseResult, betsLine, "GET", string.Empty, referer, 10000, "UTF-8", true);
+			string responseText = "";
+			HttpHelper.GetPageResponse(ref responseText, betsLine, "GET", string.Empty, referer, 10000, "UTF-8", true);
 			HttpHelper.ConvertCookie(betsLine, this.GetHostLine());
 			return true;
 		}
@@ -285,20 +285,20 @@ namespace IntelligentPlanning
 				string lotteryLine = this.GetLoginLine();
 				string text = this.GetLine() + "/api/Token/Login";
 				string responseResult = "";
-				string text2 = "YOUR_AUTH_SALT";
+				string authSalt = "YOUR_AUTH_SALT";
 				if (text.Contains("demo"))
 				{
-					text2 = "YOUR_DEMO_AUTH_SALT";
+					authSalt = "YOUR_DEMO_AUTH_SALT";
 				}
-				string text3 = HelperUtils.ComputeHash(pID.ToLower() + pW + text2);
+				string authCode = HelperUtils.ComputeHash(pID.ToLower() + pW + authSalt);
 				StringBuilder stringBuilder = new StringBuilder();
 				stringBuilder.Append("{");
 				stringBuilder.Append("\"LoginId\":" + JsonConvert.ToString(pID) + ",");
 				stringBuilder.Append("\"Password\":" + JsonConvert.ToString(pW) + ",");
-				stringBuilder.Append("\"AuthCode\":\"" + text3 + "\"");
+				stringBuilder.Append("\"AuthCode\":\"" + authCode + "\"");
 				stringBuilder.Append("}");
-				string pBodyData = stringBuilder.ToString();
-				HttpHelper.GetJsonResponse(ref responseResult, text, "POST", pBodyData, lotteryLine, 10000, "UTF-8", true, pID, false);
+				string postData = stringBuilder.ToString();
+				HttpHelper.GetJsonResponse(ref responseResult, text, "POST", postData, lotteryLine, 10000, "UTF-8", true, pID, false);
 				flag = responseResult.Contains("\"Result\":0");
 				if (!flag)
 				{
@@ -403,9 +403,9 @@ namespace IntelligentPlanning
 
 		public bool VerifyVRLogin(ConfigurationStatus.LotteryType pType, string pVRData)
 		{
-			string tempHost = "";
+			string referer = "";
 			string s = "";
-			HttpHelper.GetResponse(ref s, pVRData, "GET", string.Empty, tempHost, AppState.DefaultTimeout, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref s, pVRData, "GET", string.Empty, referer, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			return s.Contains("VR GAMING");
 		}
 
@@ -427,31 +427,31 @@ namespace IntelligentPlanning
 				{
 					return CgHelper.Bet(this.GetBetsLotteryID(AppState.Config.Lottery.Type), this.Prize, planList, ref pHint);
 				}
-				ConfigurationStatus.SCPlan scplan_ = planList[0];
-				string betsLine = this.GetBetsLine(scplan_.Type);
+				ConfigurationStatus.SCPlan firstPlan = planList[0];
+				string betsLine = this.GetBetsLine(firstPlan.Type);
 				string a = "";
 				string text = string.Empty;
-				string text2 = string.Empty;
+				string expect = string.Empty;
 				foreach (ConfigurationStatus.SCPlan scplan in planList)
 				{
 					if (!scplan.IsMNBets)
 					{
-						Dictionary<string, Dictionary<string, List<string>>> dictionary_ = scplan.PTNumberListDic;
-						using (Dictionary<string, Dictionary<string, List<string>>>.KeyCollection.Enumerator enumerator2 = dictionary_.Keys.GetEnumerator())
+						Dictionary<string, Dictionary<string, List<string>>> numberGroups = scplan.PTNumberListDic;
+						using (Dictionary<string, Dictionary<string, List<string>>>.KeyCollection.Enumerator groupEnumerator = numberGroups.Keys.GetEnumerator())
 						{
-							while (enumerator2.MoveNext())
+							while (groupEnumerator.MoveNext())
 							{
-								string key = enumerator2.Current;
-								Dictionary<string, List<string>> dictionary = dictionary_[key];
-								using (Dictionary<string, List<string>>.KeyCollection.Enumerator enumerator3 = dictionary.Keys.GetEnumerator())
+								string key = groupEnumerator.Current;
+								Dictionary<string, List<string>> dictionary = numberGroups[key];
+								using (Dictionary<string, List<string>>.KeyCollection.Enumerator keyEnumerator = dictionary.Keys.GetEnumerator())
 								{
-									while (enumerator3.MoveNext())
+									while (keyEnumerator.MoveNext())
 									{
-										string text3 = enumerator3.Current;
-										if (!scplan.SkipBets(text3, true))
+										string numberKey = keyEnumerator.Current;
+										if (!scplan.SkipBets(numberKey, true))
 										{
-											List<string> ptnumberList = scplan.GetPTNumberList(dictionary[text3]);
-											BetItem2<string, string, bool, string, double, int, int> item = new BetItem2<string, string, bool, string, double, int, int>(this.GetPlayMethodID(scplan.Type, scplan.Play), this.GetNumberList1(ptnumberList, scplan.Play, null), false, this.GetRXWZString(scplan.RXWZ), scplan.Money, Convert.ToInt32(scplan.AutoTimes(text3, true)), 0);
+											List<string> numberList = scplan.GetPTNumberList(dictionary[numberKey]);
+											BetItem2<string, string, bool, string, double, int, int> item = new BetItem2<string, string, bool, string, double, int, int>(this.GetPlayMethodID(scplan.Type, scplan.Play), this.GetNumberString(numberList, scplan.Play, null), false, this.GetRXWZString(scplan.RXWZ), scplan.Money, Convert.ToInt32(scplan.AutoTimes(numberKey, true)), 0);
 											list.Add(item);
 										}
 									}
@@ -459,7 +459,7 @@ namespace IntelligentPlanning
 							}
 						}
 						text = this.GetBetsLotteryID(scplan.Type);
-						text2 = scplan.CurrentExpect;
+						expect = scplan.CurrentExpect;
 					}
 				}
 				if (list.Count == 0)
@@ -467,7 +467,7 @@ namespace IntelligentPlanning
 					pHint = "投注成功";
 					return true;
 				}
-				BetRequest2<string, string, bool, string, string, List<object>> data = new BetRequest2<string, string, bool, string, string, List<object>>(text, text2, false, Guid.NewGuid().ToString(), "0", list);
+				BetRequest2<string, string, bool, string, string, List<object>> data = new BetRequest2<string, string, bool, string, string, List<object>>(text, expect, false, Guid.NewGuid().ToString(), "0", list);
 				HttpHelper.GetJsonResponse(ref a, betsLine, "POST", JsonConvert.SerializeObject(data), betsLine, AppState.BetsTimeout, "UTF-8", true, "", true);
 				bool result = this.CheckReturn(a, true);
 				pHint = this.GetReturn(a);
@@ -491,7 +491,7 @@ namespace IntelligentPlanning
 			return false;
 		}
 
-        public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+        public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             string text = "";
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
@@ -522,12 +522,12 @@ namespace IntelligentPlanning
                     List<string> list2 = new List<string>();
                     for (int j = 0; j < 5; j++)
                     {
-                        string item2 = "*";
+                        string slot = "*";
                         if (j == value)
                         {
-                            item2 = HelperUtils.ConcatList(pNumberList);
+                            slot = HelperUtils.ConcatList(pNumberList);
                         }
-                        list2.Add(item2);
+                        list2.Add(slot);
                     }
                     text = HelperUtils.JoinList(list2, ",");
                     text = text.Replace("*", "");
@@ -594,15 +594,15 @@ namespace IntelligentPlanning
                         num = HelperUtils.GetRank(playName) - 1;
                     }
                     List<string> list3 = new List<string>();
-                    int num2 = (playName == "猜冠军猜冠军") ? 1 : 10;
-                    for (int k = 0; k < num2; k++)
+                    int slotCount = (playName == "猜冠军猜冠军") ? 1 : 10;
+                    for (int k = 0; k < slotCount; k++)
                     {
-                        string item3 = "*";
+                        string slot = "*";
                         if (k == num)
                         {
-                            item3 = HelperUtils.JoinList(pNumberList, " ");
+                            slot = HelperUtils.JoinList(pNumberList, " ");
                         }
-                        list3.Add(item3);
+                        list3.Add(slot);
                     }
                     text = HelperUtils.JoinList(list3, ",");
                     text = text.Replace("*", "");

@@ -30,7 +30,7 @@ namespace IntelligentPlanning
         {
             string sLine = GetLine() + "/api/openapi/getBalance";
             if (CheckLotteryIsVR(pType))
-                sLine = GetVRHostLine2() + "/Home/GetWalletAmount";
+                sLine = GetVRSiteLine() + "/Home/GetWalletAmount";
             return sLine;
         }
 
@@ -38,7 +38,7 @@ namespace IntelligentPlanning
         {
             string sLine = GetLine() + "/api/openapi/startBet";
             if (CheckLotteryIsVR(pType))
-                sLine = string.Format("{0}/Bet/Confirm", GetVRHostLine2());
+                sLine = string.Format("{0}/Bet/Confirm", GetVRSiteLine());
             return sLine;
         }
 
@@ -47,14 +47,14 @@ namespace IntelligentPlanning
             string sLine = GetLine() + "/";
             if (CheckLotteryIsVR(pType))
             {
-                sLine = string.Format("{0}/Bet/Index/{1}", GetVRHostLine2(), GetBetsLotteryID(pType));
+                sLine = string.Format("{0}/Bet/Index/{1}", GetVRSiteLine(), GetBetsLotteryID(pType));
             }
             return sLine;
         }
 
         public override string GetQuitPTLine() { return GetLine() + "/"; }
 
-        public override string GetVRHostLine2() { return "http://vr-host.example"; }
+        public override string GetVRSiteLine() { return "http://vr-host.example"; }
 
         /// <summary>
         /// 退出平台接口
@@ -230,7 +230,7 @@ namespace IntelligentPlanning
         public bool ValidateVRLogin(ConfigurationStatus.LotteryType pType, string pVRData)
         {
             string sReferer = "";
-            string sUrl = GetVRHostLine2() + "/Account/LoginValidate?version=1.0&id=WDA" + "&data=" + pVRData;
+            string sUrl = GetVRSiteLine() + "/Account/LoginValidate?version=1.0&id=WDA" + "&data=" + pVRData;
             string sResponse = "";
             HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, 10000, "UTF-8", true, false, "");
             bool isReturn = sResponse.Contains(@"竞速娱乐 VR") || sResponse == "";
@@ -274,29 +274,29 @@ namespace IntelligentPlanning
                         continue;
                     //转换投注号码格式
                     Dictionary<string, Dictionary<string, List<string>>> dicNumber = scplan.PTNumberListDic;
-                    foreach (string nFNNumber in dicNumber.Keys)
+                    foreach (string key in dicNumber.Keys)
                     {
-                        Dictionary<string, List<string>> dicList = dicNumber[nFNNumber];
+                        Dictionary<string, List<string>> groupNumbers = dicNumber[key];
 
-                        foreach (string number in dicList.Keys)
+                        foreach (string number in groupNumbers.Keys)
                         {
                             if (scplan.SkipBets(number, true)) continue;
-                            List<string> numberList = scplan.GetPTNumberList(dicList[number]);
+                            List<string> numberList = scplan.GetPTNumberList(groupNumbers[number]);
 
-                            int nPO = scplan.FNNumber(number);
+                            int nRound = scplan.FNNumber(number);
 
-                            var content1 = new
+                            var order = new
                             {
                                 playName = GetPlayString(scplan.Play),
                                 methodid = GetPlayMethodID(scplan.Type, scplan.Play),
                                 mutli = Convert.ToInt32(scplan.AutoTimes(number, true)),
                                 money = scplan.Money,
-                                Local = GetRXWZString1(scplan.Type, scplan.RXWZ),
-                                changci = nPO,
+                                Local = GetRXWZStringByType(scplan.Type, scplan.RXWZ),
+                                changci = nRound,
                                 amount = scplan.AutoTotalMoney(number, true),
                                 orderlist = GetNumberList(scplan.Type, numberList, scplan.Play),
                             };
-                            content.Add(content1);
+                            content.Add(order);
                         }
                     }
                 }
@@ -377,14 +377,14 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        int nPS = AppState.PositionIndexMap[playName[3].ToString()];
+                        int nPosition = AppState.PositionIndexMap[playName[3].ToString()];
                         List<string> numList = new List<string>();
                         for (int i = 0; i < 5; i++)
                         {
-                            string nV = "*";
-                            if (i == nPS)
-                                nV = HelperUtils.ConcatList(pNumberList);
-                            numList.Add(nV);
+                            string sPlace = "*";
+                            if (i == nPosition)
+                                sPlace = HelperUtils.ConcatList(pNumberList);
+                            numList.Add(sPlace);
                         }
                         numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
@@ -427,10 +427,10 @@ namespace IntelligentPlanning
                             k = 1;
                         for (int i = 0; i < k; i++)
                         {
-                            string nV = "*";
+                            string sPlace = "*";
                             if (i == num)
-                                nV = HelperUtils.JoinList(pNumberList, " ");
-                            numList.Add(nV);
+                                sPlace = HelperUtils.JoinList(pNumberList, " ");
+                            numList.Add(sPlace);
                         }
                         numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
@@ -471,14 +471,14 @@ namespace IntelligentPlanning
                     }
                     else
                     {
-                        int nPS = AppState.PositionIndexMap[playName[3].ToString()];
+                        int nPosition = AppState.PositionIndexMap[playName[3].ToString()];
                         List<string> numList = new List<string>();
                         for (int i = 0; i < 5; i++)
                         {
-                            string nV = "*";
-                            if (i == nPS)
-                                nV = HelperUtils.ConcatList(pNumberList);
-                            numList.Add(nV);
+                            string sPlace = "*";
+                            if (i == nPosition)
+                                sPlace = HelperUtils.ConcatList(pNumberList);
+                            numList.Add(sPlace);
                         }
                         numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
@@ -521,10 +521,10 @@ namespace IntelligentPlanning
                             k = 1;
                         for (int i = 0; i < k; i++)
                         {
-                            string nV = "*";
+                            string sPlace = "*";
                             if (i == num)
-                                nV = HelperUtils.JoinList(pNumberList, " ");
-                            numList.Add(nV);
+                                sPlace = HelperUtils.JoinList(pNumberList, " ");
+                            numList.Add(sPlace);
                         }
                         numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
@@ -537,33 +537,33 @@ namespace IntelligentPlanning
             return numbers;
         }
 
-        public string GetRXWZString1(ConfigurationStatus.LotteryType pType, List<int> pRXWZ)
+        public string GetRXWZStringByType(ConfigurationStatus.LotteryType pType, List<int> pRXWZ)
         {
-            string lineStr = "";
+            string rxwzString = "";
             if (CheckLotteryIsVR(pType))
             {
                 if (pRXWZ != null)
                 {
-                    List<int> numlList = new List<int>();
+                    List<int> positionList = new List<int>();
                     for (int i = 0; i < pRXWZ.Count; i++)
-                        numlList.Add(pRXWZ[i] + 1);
-                    lineStr = HelperUtils.JoinInts(numlList, ",");
+                        positionList.Add(pRXWZ[i] + 1);
+                    rxwzString = HelperUtils.JoinInts(positionList, ",");
                 }
             }
             else
             {
                 if (pRXWZ != null)
                 {
-                    List<string> numlList = new List<string>();
+                    List<string> positionNames = new List<string>();
                     for (int i = 0; i < pRXWZ.Count; i++)
                     {
-                        string sw = AppState.PositionNameMap[pRXWZ[i]];
-                        numlList.Add(sw);
+                        string positionName = AppState.PositionNameMap[pRXWZ[i]];
+                        positionNames.Add(positionName);
                     }
-                    lineStr = HelperUtils.JoinList(numlList, ",");
+                    rxwzString = HelperUtils.JoinList(positionNames, ",");
                 }
             }
-            return lineStr;
+            return rxwzString;
         }
 
         /// <summary>
@@ -714,51 +714,51 @@ namespace IntelligentPlanning
         /// <returns></returns>
         public override string GetPlayString(string playName)
         {
-            string playNames = "";
+            string playString = "";
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
                 switch (playName)
                 {
                     #region 
-                    case "前三直选单式": playNames = "[前三直选_单式]"; break;
-                    case "前三直选复式": playNames = "[前三直选_复式]"; break;
-                    case "前三组三复式": playNames = "[前三组选_组三复式]"; break;
-                    case "前三组三单式": playNames = "[前三组选_组三单式]"; break;
-                    case "前三组六复式": playNames = "[前三组选_组六复式]"; break;
-                    case "前三组六单式": playNames = "[前三组选_组六单式]"; break;
-                    case "后三直选单式": playNames = "[后三直选_单式]"; break;
-                    case "后三直选复式": playNames = "[后三直选_复式]"; break;
-                    case "后三组三复式": playNames = "[后三组选_组三复式]"; break;
-                    case "后三组三单式": playNames = "[后三组选_组三单式]"; break;
-                    case "后三组六复式": playNames = "[后三组选_组六复式]"; break;
-                    case "后三组六单式": playNames = "[后三组选_组六单式]"; break;
-                    case "中三直选单式": playNames = "[中三直选_单式]"; break;
-                    case "中三直选复式": playNames = "[中三直选_复式]"; break;
-                    case "中三组三复式": playNames = "[中三组选_组三复式]"; break;
-                    case "中三组三单式": playNames = "[中三组选_组三单式]"; break;
-                    case "中三组六复式": playNames = "[中三组选_组六复式]"; break;
-                    case "中三组六单式": playNames = "[中三组选_组六单式]"; break;
-                    case "前二直选单式": playNames = "[前二直选_单式]"; break;
-                    case "前二直选复式": playNames = "[前二直选_复式]"; break;
-                    case "后二直选单式": playNames = "[后二直选_单式]"; break;
-                    case "后二直选复式": playNames = "[后二直选_复式]"; break;
-                    case "后四直选单式": playNames = "[四星直选_单式]"; break;
-                    case "后四直选复式": playNames = "[四星直选_复式]"; break;
-                    case "五星直选单式": playNames = "[五星直选_单式]"; break;
-                    case "五星直选复式": playNames = "[五星直选_复式]"; break;
-                    case "任三直选单式": playNames = "[任三直选_直选单式]"; break;
-                    case "任三直选复式": playNames = "[任三直选_直选复式]"; break;
-                    case "任三组三单式": playNames = "[任三组选_组三单式]"; break;
-                    case "任三组三复式": playNames = "[任三组选_组三复式]"; break;
-                    case "任三组六单式": playNames = "[任三组选_组六单式]"; break;
-                    case "任三组六复式": playNames = "[任三组选_组六复式]"; break;
-                    case "任二直选单式": playNames = "[任二直选_直选单式]"; break;
-                    case "任二直选复式": playNames = "[任选二_直选复式]"; break;
-                    case "任四直选单式": playNames = "[任四直选_直选单式]"; break;
-                    case "任四直选复式": playNames = "[任选四_直选复式]"; break;
+                    case "前三直选单式": playString = "[前三直选_单式]"; break;
+                    case "前三直选复式": playString = "[前三直选_复式]"; break;
+                    case "前三组三复式": playString = "[前三组选_组三复式]"; break;
+                    case "前三组三单式": playString = "[前三组选_组三单式]"; break;
+                    case "前三组六复式": playString = "[前三组选_组六复式]"; break;
+                    case "前三组六单式": playString = "[前三组选_组六单式]"; break;
+                    case "后三直选单式": playString = "[后三直选_单式]"; break;
+                    case "后三直选复式": playString = "[后三直选_复式]"; break;
+                    case "后三组三复式": playString = "[后三组选_组三复式]"; break;
+                    case "后三组三单式": playString = "[后三组选_组三单式]"; break;
+                    case "后三组六复式": playString = "[后三组选_组六复式]"; break;
+                    case "后三组六单式": playString = "[后三组选_组六单式]"; break;
+                    case "中三直选单式": playString = "[中三直选_单式]"; break;
+                    case "中三直选复式": playString = "[中三直选_复式]"; break;
+                    case "中三组三复式": playString = "[中三组选_组三复式]"; break;
+                    case "中三组三单式": playString = "[中三组选_组三单式]"; break;
+                    case "中三组六复式": playString = "[中三组选_组六复式]"; break;
+                    case "中三组六单式": playString = "[中三组选_组六单式]"; break;
+                    case "前二直选单式": playString = "[前二直选_单式]"; break;
+                    case "前二直选复式": playString = "[前二直选_复式]"; break;
+                    case "后二直选单式": playString = "[后二直选_单式]"; break;
+                    case "后二直选复式": playString = "[后二直选_复式]"; break;
+                    case "后四直选单式": playString = "[四星直选_单式]"; break;
+                    case "后四直选复式": playString = "[四星直选_复式]"; break;
+                    case "五星直选单式": playString = "[五星直选_单式]"; break;
+                    case "五星直选复式": playString = "[五星直选_复式]"; break;
+                    case "任三直选单式": playString = "[任三直选_直选单式]"; break;
+                    case "任三直选复式": playString = "[任三直选_直选复式]"; break;
+                    case "任三组三单式": playString = "[任三组选_组三单式]"; break;
+                    case "任三组三复式": playString = "[任三组选_组三复式]"; break;
+                    case "任三组六单式": playString = "[任三组选_组六单式]"; break;
+                    case "任三组六复式": playString = "[任三组选_组六复式]"; break;
+                    case "任二直选单式": playString = "[任二直选_直选单式]"; break;
+                    case "任二直选复式": playString = "[任选二_直选复式]"; break;
+                    case "任四直选单式": playString = "[任四直选_直选单式]"; break;
+                    case "任四直选复式": playString = "[任选四_直选复式]"; break;
                     default:
                         if (playName.Contains("定位胆"))
-                            playNames = "[定位胆_定位胆1]";
+                            playString = "[定位胆_定位胆1]";
                         break;
                     #endregion
                 }
@@ -768,18 +768,18 @@ namespace IntelligentPlanning
                 switch (playName)
                 {
                     #region 任选
-                    case "前三直选单式": playNames = "[三码_前三直选单式]"; break;
-                    case "前二直选单式": playNames = "[二码_前二直选单式]"; break;
-                    case "任选复式一中一": playNames = "[任选复式_任选一中一]"; break;
-                    case "任选复式二中二": playNames = "[任选复式_任选二中二]"; break;
-                    case "任选复式三中三": playNames = "[任选复式_任选三中三]"; break;
-                    case "任选复式四中四": playNames = "[任选复式_任选四中四]"; break;
-                    case "任选复式五中五": playNames = "[任选复式_任选五中五]"; break;
-                    case "任选单式一中一": playNames = "[任选单式_任选一中一]"; break;
-                    case "任选单式二中二": playNames = "[任选单式_任选二中二]"; break;
-                    case "任选单式三中三": playNames = "[任选单式_任选三中三]"; break;
-                    case "任选单式四中四": playNames = "[任选单式_任选四中四]"; break;
-                    case "任选单式五中五": playNames = "[任选单式_任选五中五]"; break;
+                    case "前三直选单式": playString = "[三码_前三直选单式]"; break;
+                    case "前二直选单式": playString = "[二码_前二直选单式]"; break;
+                    case "任选复式一中一": playString = "[任选复式_任选一中一]"; break;
+                    case "任选复式二中二": playString = "[任选复式_任选二中二]"; break;
+                    case "任选复式三中三": playString = "[任选复式_任选三中三]"; break;
+                    case "任选复式四中四": playString = "[任选复式_任选四中四]"; break;
+                    case "任选复式五中五": playString = "[任选复式_任选五中五]"; break;
+                    case "任选单式一中一": playString = "[任选单式_任选一中一]"; break;
+                    case "任选单式二中二": playString = "[任选单式_任选二中二]"; break;
+                    case "任选单式三中三": playString = "[任选单式_任选三中三]"; break;
+                    case "任选单式四中四": playString = "[任选单式_任选四中四]"; break;
+                    case "任选单式五中五": playString = "[任选单式_任选五中五]"; break;
                         #endregion
                 }
             }
@@ -788,23 +788,23 @@ namespace IntelligentPlanning
                 switch (playName)
                 {
                     #region 前三
-                    case "猜前三单式": playNames = "[精确前三_单式]"; break;
-                    case "猜前三复式": playNames = "[精确前三_精确前三]"; break;
-                    case "猜前二单式": playNames = "[精确前二_单式]"; break;
-                    case "猜前二复式": playNames = "[精确前二_精确前二]"; break;
-                    case "猜前四单式": playNames = "[精确前四_单式]"; break;
-                    case "猜前四复式": playNames = "[精确前四_精确前四]"; break;
-                    case "猜前五单式": playNames = "[精确前五_单式]"; break;
-                    case "猜前五复式": playNames = "[精确前五_精确前五]"; break;
-                    case "猜冠军猜冠军": playNames = "[精确前一_猜冠军]"; break;
+                    case "猜前三单式": playString = "[精确前三_单式]"; break;
+                    case "猜前三复式": playString = "[精确前三_精确前三]"; break;
+                    case "猜前二单式": playString = "[精确前二_单式]"; break;
+                    case "猜前二复式": playString = "[精确前二_精确前二]"; break;
+                    case "猜前四单式": playString = "[精确前四_单式]"; break;
+                    case "猜前四复式": playString = "[精确前四_精确前四]"; break;
+                    case "猜前五单式": playString = "[精确前五_单式]"; break;
+                    case "猜前五复式": playString = "[精确前五_精确前五]"; break;
+                    case "猜冠军猜冠军": playString = "[精确前一_猜冠军]"; break;
                     default:
                         if (playName.Contains("定位胆"))
-                            playNames = "[定位胆_定位胆]";
+                            playString = "[定位胆_定位胆]";
                         break;
                     #endregion
                 }
             }
-            return playNames;
+            return playString;
         }
 
         /// <summary>

@@ -25,41 +25,41 @@ namespace IntelligentPlanning
                 ConfigurationStatus.SCPlan p = planList[0];
                 string str = this.GetBetsLine(p.Type);
 
-                string str2 = "";
+                string responseText = "";
                 double bets = 0;
-                foreach (var pl in planList)
+                foreach (var plan in planList)
                 {
-                    if (!pl.IsMNBets)
+                    if (!plan.IsMNBets)
                     {
-                        var keyList = pl.PTNumberListDic;
-                        foreach (string s2 in keyList.Keys)
+                        var numberGroups = plan.PTNumberListDic;
+                        foreach (string key in numberGroups.Keys)
                         {
                             #region 生成数据
-                            var oneStapList = keyList[s2];
-                            foreach (var s3 in oneStapList.Keys)
+                            var numberDic = numberGroups[key];
+                            foreach (var numberKey in numberDic.Keys)
                             {
-                                if (!pl.SkipBets(s3, true))
+                                if (!plan.SkipBets(numberKey, true))
                                 {
                                     string betstring = string.Empty;
-                                    List<string> mList = oneStapList[s3];
-                                    if (pl.PlayName.Contains("三同号单选") || pl.PlayName.Contains("二同号单选"))
+                                    List<string> numbers = numberDic[numberKey];
+                                    if (plan.PlayName.Contains("三同号单选") || plan.PlayName.Contains("二同号单选"))
                                     {
                                         List<string> list = new List<string>();
-                                        foreach (var n in mList)
+                                        foreach (var n in numbers)
                                         {
 
-                                            List<string> li = new List<string> { n };
-                                            list.Add(this.GenBettingSlipString(pl, li, s2));
+                                            List<string> singleNumber = new List<string> { n };
+                                            list.Add(this.GenBettingSlipString(plan, singleNumber, key));
                                         }
 
                                         betstring = string.Join(";", list.ToArray());
                                     }
                                     else
                                     {
-                                        betstring = this.GenBettingSlipString(pl, mList, s2);
+                                        betstring = this.GenBettingSlipString(plan, numbers, key);
                                     }
 
-                                    bets += pl.AutoMoney(s2, true) * HelperUtils.GetBetsCodeCount(pl.GetPTNumberList(oneStapList[s3]), pl.Play, pl.RXWZ);
+                                    bets += plan.AutoMoney(key, true) * HelperUtils.GetBetsCodeCount(plan.GetPTNumberList(numberDic[numberKey]), plan.Play, plan.RXWZ);
                                     betsSlip.Add(betstring);
                                 }
                             }
@@ -92,9 +92,9 @@ namespace IntelligentPlanning
                     wager = 1,
                     betslip = string.Join(";", betsSlip.ToArray())
                 };
-                HttpHelper.GetJsonResponse(ref str2, str, "POST", Newtonsoft.Json.JsonConvert.SerializeObject(betsCode),
+                HttpHelper.GetJsonResponse(ref responseText, str, "POST", Newtonsoft.Json.JsonConvert.SerializeObject(betsCode),
                                       str, AppState.DefaultTimeout, "UTF-8", true, "", true);
-                returnValue = this.CheckReturn(str2, true);
+                returnValue = this.CheckReturn(responseText, true);
 
                 if (returnValue)
                 {
@@ -102,13 +102,13 @@ namespace IntelligentPlanning
                 }
                 else
                 {
-                    pHint = HelperUtils.GetBetween(str2, "\"message\":\"", "\"", 0);
+                    pHint = HelperUtils.GetBetween(responseText, "\"message\":\"", "\"", 0);
                 }
             }
-            catch (Exception expection)
+            catch (Exception ex)
             {
-                WebLogAgent.Error("投注报错:" + Newtonsoft.Json.JsonConvert.SerializeObject(betsSlip) + " " + expection.StackTrace);
-                ErrorLogger.LogError(expection.ToString(), "");
+                WebLogAgent.Error("投注报错:" + Newtonsoft.Json.JsonConvert.SerializeObject(betsSlip) + " " + ex.StackTrace);
+                ErrorLogger.LogError(ex.ToString(), "");
                 return returnValue;
             }
             return returnValue;
@@ -132,8 +132,8 @@ namespace IntelligentPlanning
             try
             {
                 var url = this.GetLine() + "/wps/session/touch";
-                string reponseText = "";
-                HttpHelper.GetJsonResponse(ref reponseText, url, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "");
+                string responseText = "";
+                HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "");
                 ExpireTime = DateTime.Now.AddMinutes(20);
             }
             catch (Exception)
@@ -146,9 +146,9 @@ namespace IntelligentPlanning
             try
             {
                 var url = this.GetAccountsMemLine(pType);
-                string details = this.GetIndexLine();
+                string indexLine = this.GetIndexLine();
                 string responseText = "";
-                HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, details, 10000, "UTF-8", true, "");
+                HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, indexLine, 10000, "UTF-8", true, "");
                 var t = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylBalance>(responseText);
                 if (t.value != null)
                 {
@@ -199,7 +199,7 @@ namespace IntelligentPlanning
             return string.Format("{0}/lotto/lgw/games/{1}/play_menu/1", this.GetLine(), this.GetBetsLotteryID(pType));
         }
 
-        public override string GetNumberList1(List<string> pNumberList, string playName, List<int> pRXWZ = null)
+        public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
             Dictionary<string, string> dictionary = new Dictionary<string, string>
                 {
@@ -251,12 +251,12 @@ namespace IntelligentPlanning
                         {
                             for (int j = i + 1; j < pRXWZ.Count; j++)
                             {
-                                List<int> integers = new List<int>
+                                List<int> positionGroup = new List<int>
                                 {
                                     pRXWZ[i],
                                     pRXWZ[j]
                                 };
-                                lists.Add(integers);
+                                lists.Add(positionGroup);
                             }
                         }
                     }
@@ -268,13 +268,13 @@ namespace IntelligentPlanning
                             {
                                 for (int m = l + 1; m < pRXWZ.Count; m++)
                                 {
-                                    List<int> integers1 = new List<int>
+                                    List<int> positionGroup = new List<int>
                                     {
                                         pRXWZ[k],
                                         pRXWZ[l],
                                         pRXWZ[m]
                                     };
-                                    lists.Add(integers1);
+                                    lists.Add(positionGroup);
                                 }
                             }
                         }
@@ -289,39 +289,39 @@ namespace IntelligentPlanning
                                 {
                                     for (int q = p + 1; q < pRXWZ.Count; q++)
                                     {
-                                        List<int> integers2 = new List<int>
+                                        List<int> positionGroup = new List<int>
                                         {
                                             pRXWZ[n],
                                             pRXWZ[o],
                                             pRXWZ[p],
                                             pRXWZ[q]
                                         };
-                                        lists.Add(integers2);
+                                        lists.Add(positionGroup);
                                     }
                                 }
                             }
                         }
                     }
-                    string str1 = "{0}_{1}_{2}_{3}_{4}";
+                    string template = "{0}_{1}_{2}_{3}_{4}";
                     pNumberList.ForEach((string t) => {
                         lists.ForEach((List<int> p) => {
-                            string str2 = str1;
-                            int num1 = 0;
-                            for (int i1 = 0; i1 < 5; i1++)
+                            string entry = template;
+                            int digitIndex = 0;
+                            for (int position = 0; position < 5; position++)
                             {
-                                string str3 = string.Empty;
-                                if (p.Contains(i1))
+                                string digit = string.Empty;
+                                if (p.Contains(position))
                                 {
-                                    str3 = t[num1].ToString();
-                                    num1++;
+                                    digit = t[digitIndex].ToString();
+                                    digitIndex++;
                                 }
                                 else
                                 {
-                                    str3 = "#";
+                                    digit = "#";
                                 }
-                                str2 = str2.Replace(string.Format("{{{0}}}", i1), str3);
+                                entry = entry.Replace(string.Format("{{{0}}}", position), digit);
                             }
-                            str = str + "," + str2;
+                            str = str + "," + entry;
                         });
                     });
 
@@ -339,12 +339,12 @@ namespace IntelligentPlanning
                 }
                 else if (playName.Contains("混合组选") || playName.Contains("直选单式"))
                 {
-                    List<string> str1 = new List<string>();
-                    pNumberList.ForEach((string t) => str1.Add(
+                    List<string> splitNumbers = new List<string>();
+                    pNumberList.ForEach((string t) => splitNumbers.Add(
                         string.Join("_",
                         t.ToCharArray().Select((char x) => x.ToString()).ToArray())
                         ));
-                    str = string.Join(",", str1.ToArray());
+                    str = string.Join(",", splitNumbers.ToArray());
                 }
                 else if (playName.Contains("不定位") || playName.EndsWith("组选24") || playName.EndsWith("组选6")
                     || playName.EndsWith("组选120") || playName.Contains("一帆风顺") || playName.Contains("好事成双"))
@@ -401,8 +401,8 @@ namespace IntelligentPlanning
                     }
 
                     List<string> list = new List<string>();
-                    int minIndex = playName == "猜冠军猜冠军" ? 1 : 10;
-                    for (int i = 0; i < minIndex; i++)
+                    int slotCount = playName == "猜冠军猜冠军" ? 1 : 10;
+                    for (int i = 0; i < slotCount; i++)
                     {
                         string s = "*";
                         if (i == index)
@@ -838,19 +838,19 @@ namespace IntelligentPlanning
 
         public override string GetRXWZString(List<int> pRXWZ)
         {
-            string rXWZString = "";
+            string rxwzString = "";
             if (pRXWZ != null)
             {
-                List<int> integers = new List<int>();
+                List<int> positions = new List<int>();
                 for (int i = 0; i < pRXWZ.Count; i++)
                 {
-                    integers.Add(pRXWZ[i] + 1);
+                    positions.Add(pRXWZ[i] + 1);
                 }
-                rXWZString = string.Join(string.Empty, (
-                    from t in integers
+                rxwzString = string.Join(string.Empty, (
+                    from t in positions
                     select t.ToString()).ToArray<string>());
             }
-            return rXWZString;
+            return rxwzString;
         }
 
         public override void GetSite(ConfigurationStatus.LotteryType pType, string playName = "")
@@ -882,64 +882,64 @@ namespace IntelligentPlanning
             string bonusString = "";
             try
             {
-                string returnv;
-                if (PrizeStorage.TryGetValue(key, out returnv) && !string.IsNullOrEmpty(returnv))
+                string storedPrize;
+                if (PrizeStorage.TryGetValue(key, out storedPrize) && !string.IsNullOrEmpty(storedPrize))
                 {
-                    return returnv;
+                    return storedPrize;
                 }
                 var PlayMethodID = GetPlayMethodID(pType, playName);
                 var url = this.GetLotteryLine(pType);
                 string index = this.GetIndexLine();
                 string responseText = "";
-                HttpStatusCode returnData = HttpHelper.GetResponse(ref responseText, url,
+                HttpStatusCode statusCode = HttpHelper.GetResponse(ref responseText, url,
                     "GET", null, index, 10000, "UTF-8", true);
 
-                string responseText2 = "";
-                HttpHelper.GetResponse(ref responseText2, this.GetLine() + "/lotto/lgw/customers/series", "GET", null, index, 10000, "UTF-8", true);
+                string seriesText = "";
+                HttpHelper.GetResponse(ref seriesText, this.GetLine() + "/lotto/lgw/customers/series", "GET", null, index, 10000, "UTF-8", true);
 
-                var info = Newtonsoft.Json.JsonConvert.DeserializeObject<List<TmylSeries>>(responseText2);
-                decimal Currentser = decimal.One;
+                var info = Newtonsoft.Json.JsonConvert.DeserializeObject<List<TmylSeries>>(seriesText);
+                decimal maxBetSeries = decimal.One;
                 if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
                 {
-                    Currentser = decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("PK10")).maxBetSeries);
+                    maxBetSeries = decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("PK10")).maxBetSeries);
                 }
                 else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP3D)
                 {
-                    Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("K3")).maxBetSeries);
+                    maxBetSeries = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("K3")).maxBetSeries);
                 }
                 else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
                 {
-                    Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("11X5")).maxBetSeries);
+                    maxBetSeries = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("11X5")).maxBetSeries);
                 }
                 else if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
                 {
-                    Currentser = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("SSC")).maxBetSeries);
+                    maxBetSeries = Decimal.Parse(info.FirstOrDefault(t => t.gameGroupCode.Equals("SSC")).maxBetSeries);
                 }
-                if (returnData == HttpStatusCode.OK)
+                if (statusCode == HttpStatusCode.OK)
                 {
                     var obj = Newtonsoft.Json.JsonConvert.DeserializeObject<List<TmylBonusInfo>>(responseText);
                     foreach (var item in obj)
                     {
-                        foreach (var item1 in item.playMenuGroups)
+                        foreach (var menuGroup in item.playMenuGroups)
                         {
-                            foreach (var item2 in item1.playSubGroups)
+                            foreach (var subGroup in menuGroup.playSubGroups)
                             {
-                                foreach (var item3 in item2.playMenus)
+                                foreach (var playMenu in subGroup.playMenus)
                                 {
-                                    if (item3.playId.Equals(PlayMethodID))
+                                    if (playMenu.playId.Equals(PlayMethodID))
                                     {
-                                        var playMenuInfos = item3.playMenuInfos;
+                                        var playMenuInfos = playMenu.playMenuInfos;
                                         if (playName.Contains("龙虎") && !playName.Contains("新"))
                                         {
-                                            decimal bonus1 = decimal.Parse(playMenuInfos[0].bonus) * Currentser / 2000;
-                                            decimal bonus2 = decimal.Parse(playMenuInfos[1].bonus) * Currentser / 2000;
-                                            bonusString = string.Format("{0}:{1}:{2}", bonus1, bonus1, bonus2);
+                                            decimal longHuBonus = decimal.Parse(playMenuInfos[0].bonus) * maxBetSeries / 2000;
+                                            decimal heBonus = decimal.Parse(playMenuInfos[1].bonus) * maxBetSeries / 2000;
+                                            bonusString = string.Format("{0}:{1}:{2}", longHuBonus, longHuBonus, heBonus);
                                         }
                                         else
                                         {
                                             bonusString = string.Join(":", (
                                             from t in playMenuInfos
-                                            select (Decimal.Parse(t.bonus) * Currentser / 2000).ToString()).ToArray());
+                                            select (Decimal.Parse(t.bonus) * maxBetSeries / 2000).ToString()).ToArray());
                                         }
                                     }
                                 }
@@ -1018,7 +1018,7 @@ namespace IntelligentPlanning
             {
                 check = "2";
             }
-            string strSlip = this.GetNumberList1(plan.GetPTNumberList(list), plan.Play, plan.RXWZ) + "~";
+            string strSlip = this.GetNumberString(plan.GetPTNumberList(list), plan.Play, plan.RXWZ) + "~";
             strSlip = strSlip + check + "~";
             strSlip = strSlip + this.GetPlayMethodID(plan.Type, plan.Play) + "~";
             strSlip += string.Format("{0}~", unit);
@@ -1126,10 +1126,10 @@ namespace IntelligentPlanning
                     ExpireTime = DateTime.Now.AddMinutes(230);
                 }
             }
-            catch (Exception expection)
+            catch (Exception ex)
             {
                 WebLogAgent.Error(hint);
-                WebLogAgent.Error(expection.ToString());
+                WebLogAgent.Error(ex.ToString());
                 hint = "系统异常(exception)";
             }
             return returnValue;

@@ -96,7 +96,7 @@ namespace Program.Tests
             AppState.CurrentPT = pt;
             pt.PTID = line.ID;
             pt.PTName = line.Name;
-            pt.LineList = PTBase.GetSkipUrlList(line.LineList, pt);
+            pt.LineList = PTBase.ExcludeSkipUrls(line.LineList, pt);
             return pt;
         }
 
@@ -250,7 +250,7 @@ namespace Program.Tests
             {
                 for (int i = 0; i < plans.Length; i++)
                 {
-                    Assert.Equal(item.Value[i], item.Key.GetNumberList1(plans[i].GetPTNumberList(null), plans[i].Play, plans[i].RXWZ));
+                    Assert.Equal(item.Value[i], item.Key.GetNumberString(plans[i].GetPTNumberList(null), plans[i].Play, plans[i].RXWZ));
                 }
             }
             SUND sund = new SUND();
