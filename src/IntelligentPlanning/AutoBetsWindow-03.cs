@@ -23,12 +23,12 @@ namespace IntelligentPlanning
         private void ProcessAutoBets()
         {
             // Nothing is settled or reset on a pass where this returns false.
-            if (!ReadyCodingBetsTradeCycle(false))
+            if (!HasOpenDataAndBets(false))
                 return;
 
             double totalMoney = 0;
-            bool gbqkck = false;
-            bool ztylht = false;
+            bool bdqkckReached = false;
+            bool gbqkckReached = false;
 
             foreach (string betsName in autoBetsByName.Keys)
             {
@@ -262,7 +262,7 @@ namespace IntelligentPlanning
                         // When both are on, BDQKCK wins and BDHT is not applied.
                         if (autoBets.BDQKCK)
                         {
-                            gbqkck = true;
+                            bdqkckReached = true;
                             // Breaks out of the outer loop over autoBetsByName. Later AutoBets get
                             // no reset checks or record trimming this pass, and the general clear
                             // below runs.
@@ -286,9 +286,9 @@ namespace IntelligentPlanning
                     // RemoveAt from shifting plans not yet visited.
                     for (int i = autoBets.PlanList.Count - 1; i >= 0; i--)
                     {
-                        string plannissue = autoBets.PlanList[i].CurrentExpect;
-                        if (!validList.Contains(plannissue))
-                            validList.Add(plannissue);
+                        string planExpect = autoBets.PlanList[i].CurrentExpect;
+                        if (!validList.Contains(planExpect))
+                            validList.Add(planExpect);
                         if (validList.Count > validCount)
                             autoBets.PlanList.RemoveAt(i);
                     }
@@ -304,7 +304,7 @@ namespace IntelligentPlanning
                             double nextGain = dqMoney;
                             if (totalMoney >= nextGain)
                             {
-                                ztylht = true;
+                                gbqkckReached = true;
                                 break;
                             }
                         }
@@ -313,12 +313,12 @@ namespace IntelligentPlanning
                             double nextGain = dqMoney;
                             if (Math.Abs(totalMoney) >= Math.Abs(nextGain))
                             {
-                                ztylht = true;
+                                gbqkckReached = true;
                                 break;
                             }
                         }
                     }
-                    if (ztylht)
+                    if (gbqkckReached)
                     {
                         // Leaves the outer loop as soon as one AutoBets reaches a GBQKCK limit.
                         // totalMoney keeps the gain that tripped it, for GBQKCKGainSave below.
@@ -329,19 +329,19 @@ namespace IntelligentPlanning
             // The clear goes to the AutoBets that GetOrCreateAutoBets returns. IsQKCK is true only
             // while its options and lists are reset. GBQKCKCount counts only resets caused by the gain
             // limit, not by BD.
-            if (ztylht | gbqkck)
+            if (gbqkckReached | bdqkckReached)
             {
-                ConfigurationStatus.AutoBets autoBets2 = GetOrCreateAutoBets("");
-                autoBets2.IsQKCK = true;
-                autoBets2.DefaultOption(true);
-                autoBets2.PlanList.Clear();
-                autoBets2.PlanViewList.Clear();
-                if (ztylht)
+                ConfigurationStatus.AutoBets mainAutoBets = GetOrCreateAutoBets("");
+                mainAutoBets.IsQKCK = true;
+                mainAutoBets.DefaultOption(true);
+                mainAutoBets.PlanList.Clear();
+                mainAutoBets.PlanViewList.Clear();
+                if (gbqkckReached)
                 {
-                    autoBets2.GBQKCKGainSave = totalMoney;
-                    autoBets2.GBQKCKCount++;
+                    mainAutoBets.GBQKCKGainSave = totalMoney;
+                    mainAutoBets.GBQKCKCount++;
                 }
-                autoBets2.IsQKCK = false;
+                mainAutoBets.IsQKCK = false;
             }
         }
         /// <summary>
@@ -379,9 +379,9 @@ namespace IntelligentPlanning
                         HelperUtils.SettlePlan(betsScheme, plan, openDataByExpect.CodeList);
                         plan.Code = str;
                         List<ConfigurationStatus.SCPlan> list = new List<ConfigurationStatus.SCPlan>();
-                        // Gain and money are summed over the plans method_74 puts in the list, and
+                        // Gain and money are summed over the plans AddPlanViewRows puts in the list, and
                         // they replace the plan's own values below.
-                        method_74(plan, list, null);
+                        AddPlanViewRows(plan, list, null);
                         double gainSum = 0.0;
                         double moneySum = 0.0;
                         foreach (ConfigurationStatus.SCPlan childPlan in list)
@@ -396,12 +396,12 @@ namespace IntelligentPlanning
                             string parentFNName = plan.ParentFNName;
                             if (plan.IsZHFNChildren && autoBets.BetsZHFNSchemeDic.ContainsKey(parentFNName))
                             {
-                                ConfigurationStatus.BetsScheme item2 = autoBets.BetsZHFNSchemeDic[parentFNName];
+                                ConfigurationStatus.BetsScheme parentScheme = autoBets.BetsZHFNSchemeDic[parentFNName];
                                 // The count starts at 0 before the increment below, so the ++
                                 // never meets a missing key and schemes with no winning child
                                 // still show 0.
-                                if (!item2.ZHFNZJCountDic.ContainsKey(currentExpect))
-                                    item2.ZHFNZJCountDic[currentExpect] = 0;
+                                if (!parentScheme.ZHFNZJCountDic.ContainsKey(currentExpect))
+                                    parentScheme.ZHFNZJCountDic[currentExpect] = 0;
                             }
                             // Cancelled plans never count as wins.
                             if (plan.IsWin && !plan.IsCancel)
@@ -410,8 +410,8 @@ namespace IntelligentPlanning
                                 {
                                     if (autoBets.BetsZHFNSchemeDic.ContainsKey(parentFNName))
                                     {
-                                        ConfigurationStatus.BetsScheme item3 = autoBets.BetsZHFNSchemeDic[parentFNName];
-                                        item3.ZHFNZJCountDic[currentExpect]++;
+                                        ConfigurationStatus.BetsScheme parentScheme = autoBets.BetsZHFNSchemeDic[parentFNName];
+                                        parentScheme.ZHFNZJCountDic[currentExpect]++;
                                     }
                                 }
                                 else
@@ -636,17 +636,17 @@ namespace IntelligentPlanning
 
         private void Ckb_ZTTimes_CheckedChanged(object sender, EventArgs e)
         {
-            GetZTTimesInfo();
+            ShowZTTimesInfo();
         }
 
         private void Nm_ZTTimes_ValueChanged(object sender, EventArgs e)
         {
-            GetZTTimesInfo();
+            ShowZTTimesInfo();
         }
 
         private void Cbb_ZTTimes_SelectedIndexChanged(object sender, EventArgs e)
         {
-            GetZTTimesInfo();
+            ShowZTTimesInfo();
         }
 
         private void Ckb_FNZJHT_CheckedChanged(object sender, EventArgs e)

@@ -24,34 +24,34 @@ namespace IntelligentPlanning
 		private void ReloadLoginData(string ptName = "")
 		{
 			string text = AppState.GetPTLineFilePath();
-			string ptss;
+			string lineText;
 			if (File.Exists(text))
 			{
-				ptss = HelperUtils.ReadFileText(text);
+				lineText = HelperUtils.ReadFileText(text);
 				// The cached file holds the downloaded text exactly as received, so it is
 				// decrypted with PtKey on every load.
-				ptss = HelperUtils.Decrypt(ptss, AppInfo.PtKey);
+				lineText = HelperUtils.Decrypt(lineText, AppInfo.PtKey);
 				// An empty decrypt result means the cache is unusable. The file is replaced with a
 				// fresh download and that is decrypted instead.
-				if (string.IsNullOrEmpty(ptss))
+				if (string.IsNullOrEmpty(lineText))
 				{
 					File.Delete(text);
-					ptss = HttpHelper.GetWebData(AppState.GetPTLineUrl(""), "");
-					HelperUtils.WriteFileText(text, ptss);
-					ptss = HelperUtils.Decrypt(ptss, AppInfo.PtKey);
+					lineText = HttpHelper.GetWebData(AppState.GetPTLineUrl(""), "");
+					HelperUtils.WriteFileText(text, lineText);
+					lineText = HelperUtils.Decrypt(lineText, AppInfo.PtKey);
 				}
 			}
 			else
 			{
-				ptss = HttpHelper.GetWebData(AppState.GetPTLineUrl(""), "");
-				HelperUtils.WriteFileText(text, ptss);
-				ptss = HelperUtils.Decrypt(ptss, AppInfo.PtKey);
+				lineText = HttpHelper.GetWebData(AppState.GetPTLineUrl(""), "");
+				HelperUtils.WriteFileText(text, lineText);
+				lineText = HelperUtils.Decrypt(lineText, AppInfo.PtKey);
 			}
 			// Fills LineByName by ref and returns the platform names in file order.
-			List<string> ptBox = HelperUtils.ParsePTLines(ref LineByName, ptss);
+			List<string> ptNames = HelperUtils.ParsePTLines(ref LineByName, lineText);
 			// StatusMessage still holds the previously selected platform here, so its settings are
 			// saved before the selection changes.
-			if (StatusMessage != "")
+			if (CurrentPTName != "")
 			{
 				SavePTInfoByReg();
 			}
@@ -65,9 +65,9 @@ namespace IntelligentPlanning
 						// Walks backwards so RemoveAt does not shift entries not yet visited. The
 						// hiding pass runs only on the call that first fills PTLoginCounts; later
 						// reloads sort without removing anything.
-						for (int num = ptBox.Count - 1; num >= 0; num--)
+						for (int num = ptNames.Count - 1; num >= 0; num--)
 						{
-							string name = ptBox[num];
+							string name = ptNames[num];
 							if (!AppState.PTLoginCounts.ContainsKey(name))
 							{
 								AppState.PTLoginCounts[name] = 0;
@@ -76,35 +76,35 @@ namespace IntelligentPlanning
 							// missing from the counts is treated as 0.
 							if (AppState.PTLoginCounts[name] <= AppState.AccountData.Configuration.HidePTLoginCount)
 							{
-								ptBox.RemoveAt(num);
+								ptNames.RemoveAt(num);
 							}
 						}
 					}
-					SortLoginPtsByCount(ptBox);
+					SortLoginPtsByCount(ptNames);
 				}
-				HelperUtils.FillCombo(Cbb_LoginPT, ptBox);
+				HelperUtils.FillCombo(Cbb_LoginPT, ptNames);
 				ptName = HelperUtils.ReadRegValue(ConfigFilePath, "PTNameValue", "");
 				// A pending share code overrides the saved platform once, then is cleared so later
 				// reloads use the saved value.
-				if (ShareCodeText != "")
+				if (StartupPTName != "")
 				{
-					ptName = ShareCodeText;
-					ShareCodeText = "";
+					ptName = StartupPTName;
+					StartupPTName = "";
 				}
 				// Falls back to the first combo item when the name is unknown or was filtered out.
 				// This needs at least one item in the box.
-				if (ptName == "" || !ptBox.Contains(ptName))
+				if (ptName == "" || !ptNames.Contains(ptName))
 				{
 					ptName = Cbb_LoginPT?.Items[0]?.ToString();
 				}
 				HelperUtils.SelectComboText(Cbb_LoginPT, ptName);
-				StatusMessage = ptName;
+				CurrentPTName = ptName;
 			}
 			else
 			{
 				// A non-empty ptName only picks this branch; the platform actually used is
 				// whatever the combo box shows.
-				StatusMessage = Cbb_LoginPT.Text;
+				CurrentPTName = Cbb_LoginPT.Text;
 			}
 		    SetPTInfoByReg();
 		    Cbb_Lottery.Items.Clear();
@@ -128,8 +128,8 @@ namespace IntelligentPlanning
 			// When an ID is stored for this platform, the ID box is filled and locked.
 			if (AppState.AccountData.Dictionary_0.ContainsKey(AppState.CurrentPT.PTID))
 			{
-				string text2 = AppState.AccountData.Dictionary_0[AppState.CurrentPT.PTID];
-				Txt_ID.Text = text2;
+				string storedID = AppState.AccountData.Dictionary_0[AppState.CurrentPT.PTID];
+				Txt_ID.Text = storedID;
 				Txt_ID.ReadOnly = true;
 				Lbl_IDHint.Visible = true;
 			}
@@ -143,8 +143,8 @@ namespace IntelligentPlanning
 			if (AppState.CurrentPT == AppState.SundPT)
 			{
 				PasswordLabel.Text = "挂机令牌：";
-				string text3 = "先去平台申请挂机令牌，以后就可以直接使用挂机";
-				HelperUtils.SetErrorHint(InputErrorProvider, PasswordLabel, text3);
+				string tokenHint = "先去平台申请挂机令牌，以后就可以直接使用挂机";
+				HelperUtils.SetErrorHint(InputErrorProvider, PasswordLabel, tokenHint);
 				Ckb_PWClear.Visible = (Ckb_PWPaste.Visible = true);
 			}
 			else
@@ -164,21 +164,21 @@ namespace IntelligentPlanning
 			// ConfigStatus and PlanPathList are built after the skip list is removed, so skipped
 			// lotteries are left out; LoadLotteryOptions refills the combo box from PlanPathList.
 			AppState.Config = new ConfigurationStatus(openList);
-			PlanPathList = HelperUtils.CloneList(openList);
+			OpenLotteryList = HelperUtils.CloneList(openList);
 			if (AppState.AccountData.Configuration.LotteryLoginCountSort)
 			{
 				if (AppState.LotteryLoginCounts.Count == 0)
 				{
-					AppState.LotteryLoginCounts = FollowPlanHelper.GetLotteryLoginCounts(StatusMessage);
+					AppState.LotteryLoginCounts = FollowPlanHelper.GetLotteryLoginCounts(CurrentPTName);
 				}
 				Dictionary<string, int> dictionary = new Dictionary<string, int>();
-				for (int i = 0; i < PlanPathList.Count; i++)
+				for (int i = 0; i < OpenLotteryList.Count; i++)
 				{
 					// Weights follow the current list order (3 items give 3, 2, 1), so the
 					// descending sort keeps configured order except for the prioritized names.
-					dictionary[PlanPathList[i]] = PlanPathList.Count - i;
+					dictionary[OpenLotteryList[i]] = OpenLotteryList.Count - i;
 				}
-				SortLotteriesByCount(PlanPathList, dictionary);
+				SortLotteriesByCount(OpenLotteryList, dictionary);
 			}
 			LoadLotteryOptions();
 		}
@@ -193,16 +193,16 @@ namespace IntelligentPlanning
 			{
 				return;
 			}
-			foreach (string thirdFn2 in LineByName.Keys)
+			foreach (string ptName in LineByName.Keys)
 			{
-				PTLine pTInfo = LineByName[thirdFn2];
+				PTLine ptLine = LineByName[ptName];
 				// File format: an "ID Name" header, one line per server, and a blank line between
 				// platforms.
-				string str2 = pTInfo.ID + " " + pTInfo.Name;
-				list.Add(str2);
-				foreach (string str3 in pTInfo.LineList)
+				string header = ptLine.ID + " " + ptLine.Name;
+				list.Add(header);
+				foreach (string line in ptLine.LineList)
 				{
-					list.Add(str3);
+					list.Add(line);
 				}
 				list.Add("");
 			}
@@ -218,8 +218,8 @@ namespace IntelligentPlanning
 				// Every entry, including the last, ends with CRLF before encryption.
 				stringBuilder.Append("\r\n");
 			}
-			string str4 = HelperUtils.Encrypt(stringBuilder.ToString(), AppInfo.PtKey);
-			HelperUtils.WriteFileText(text, str4);
+			string encryptedText = HelperUtils.Encrypt(stringBuilder.ToString(), AppInfo.PtKey);
+			HelperUtils.WriteFileText(text, encryptedText);
 		}
 
 		
@@ -233,18 +233,18 @@ namespace IntelligentPlanning
 		{
 			if (!askUser || HelperUtils.ShowConfirm("是否要更新所有平台的线路？", true, MessageBoxIcon.Asterisk, ""))
 			{
-				bool wasLoading = IsLoadingSettings;
+				bool wasLoading = IsUIReady;
 				// Cleared for the duration of the refresh and restored to its earlier value
 				// afterwards.
-				IsLoadingSettings = false;
+				IsUIReady = false;
 				string text = Cbb_Lottery.Text;
-				string text2 = AppState.GetPTLineFilePath();
-				string text3 = AppState.GetPTLineDirectory() + "\\newlines.txt";
+				string lineFilePath = AppState.GetPTLineFilePath();
+				string newLinesPath = AppState.GetPTLineDirectory() + "\\newlines.txt";
 				try
 				{
 					// Deleting the cache forces ReloadLoginData to download the lines again.
-					File.Delete(text2);
-					File.Delete(text3);
+					File.Delete(lineFilePath);
+					File.Delete(newLinesPath);
 					AppStatus.NewLines.Clear();
 				}
 				catch
@@ -252,7 +252,7 @@ namespace IntelligentPlanning
 				}
 				// Passing the current name keeps the selected platform instead of re-running the
 				// default selection.
-				ReloadLoginData(StatusMessage);
+				ReloadLoginData(CurrentPTName);
 				// Restores the lottery chosen before the reload.
 				HelperUtils.SelectComboText(Cbb_Lottery, text);
 				ReloadLotterySettings();
@@ -260,7 +260,7 @@ namespace IntelligentPlanning
 				{
 					HelperUtils.ShowMessage("平台线路更新成功！", true, MessageBoxIcon.Asterisk, "");
 				}
-				IsLoadingSettings = wasLoading;
+				IsUIReady = wasLoading;
 			}
 		}
 
@@ -307,7 +307,7 @@ namespace IntelligentPlanning
 		
 		private void Ckb_DeleteLine_Click(object sender, EventArgs e)
 		{
-			int? lineSelectIndex = getLineSelectIndex();
+			int? lineSelectIndex = GetSelectedLineIndex();
 			if (lineSelectIndex.HasValue && HelperUtils.ShowConfirm("是否要删除当前选中服务器？", true, MessageBoxIcon.Asterisk, ""))
 			{
 				string key = Cbb_LoginPT.Text;
@@ -330,7 +330,7 @@ namespace IntelligentPlanning
 			}
 		}
 
-			private int? getLineSelectIndex()
+			private int? GetSelectedLineIndex()
 			{
 				return (Egv_PTLineList.SelectedRows.Count == 0) ? default : new int?(Egv_PTLineList.SelectedRows[0].Cells[0].RowIndex);
 			}
@@ -351,13 +351,13 @@ namespace IntelligentPlanning
 		{
 			if (GetSelectedLineText() != "")
 			{
-				AppState.CurrentPT.LoginUrl = AppState.CurrentPT.LineList[getLineSelectIndex().GetValueOrDefault()];
+				AppState.CurrentPT.LoginUrl = AppState.CurrentPT.LineList[GetSelectedLineIndex().GetValueOrDefault()];
 				RefreshLineGrid();
 			}
 		}
 
 		
-		private void executionHistory_init()
+		private void InitExecutionHistoryGrid()
 		{
 			List<int> widths = new List<int>
 			{
@@ -377,19 +377,19 @@ namespace IntelligentPlanning
 				600,
 				200
 			};
-			List<bool> settingsVisible = new List<bool>
+			List<bool> readOnlyFlags = new List<bool>
 			{
 				true,
 				true,
 				true
 			};
-			List<bool> userRules = new List<bool>
+			List<bool> visibleFlags = new List<bool>
 			{
 				true,
 				true,
 				true
 			};
-			egv_ExecutionHistory.BuildColumns(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			egv_ExecutionHistory.BuildColumns(widths, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
 			egv_ExecutionHistory.MultiSelect = false;
 			egv_ExecutionHistory.VirtualMode = true;
 			HelperUtils.SetGridFontSize(egv_ExecutionHistory, 9);
@@ -420,12 +420,12 @@ namespace IntelligentPlanning
 			List<bool> list4 = new List<bool>();
 			list4.Add(true);
 			list4.Add(true);
-			List<bool> settingsVisible = list4;
+			List<bool> readOnlyFlags = list4;
 			List<bool> list5 = new List<bool>();
 			list5.Add(true);
 			list5.Add(true);
-			List<bool> userRules = list5;
-			Egv_PTLineList.BuildColumns(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			List<bool> visibleFlags = list5;
+			Egv_PTLineList.BuildColumns(widths, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
 			Egv_PTLineList.MultiSelect = false;
 			Egv_PTLineList.VirtualMode = true;
 			HelperUtils.SetGridFontSize(Egv_PTLineList, 9);
@@ -445,7 +445,7 @@ namespace IntelligentPlanning
 			{
 				// A name missing from LineByName throws here, before CurrentPT is touched. The
 				// exception is only written to the console.
-				PTLine pTLine = LineByName[StatusMessage];
+				PTLine pTLine = LineByName[CurrentPTName];
 				AppState.CurrentPT = PTBase.CreatePlatform(pTLine);
 				AppState.CurrentPT.PTID = pTLine.ID;
 				AppState.CurrentPT.PTName = pTLine.Name;
@@ -493,8 +493,8 @@ namespace IntelligentPlanning
 				int speedTime = -1;
 				if (AppState.CurrentPT.SpeedLineMain(text))
 				{
-					DateTime now2 = DateTime.Now;
-					speedTime = (int)(now2 - now).TotalMilliseconds;
+					DateTime endTime = DateTime.Now;
+					speedTime = (int)(endTime - now).TotalMilliseconds;
 				}
 				// A failed probe and a slow probe both store MaxSpeedTime. The line grid shows
 				// that exact value as "延迟".
@@ -533,8 +533,8 @@ namespace IntelligentPlanning
 							return 0;
 						}
 						int num = AppState.CurrentPT.SpeedLineDic[left];
-						int num2 = AppState.CurrentPT.SpeedLineDic[right];
-						return num - num2;
+						int rightSpeed = AppState.CurrentPT.SpeedLineDic[right];
+						return num - rightSpeed;
 					});
 				}
 				// The sort runs on a worker thread, so the follow-up is marshalled to the UI
@@ -622,9 +622,9 @@ namespace IntelligentPlanning
 				if (AppState.CurrentPT.LoginUrl == AppState.CurrentPT.LineList[e.RowIndex])
 				{
 					text = (AppState.CurrentPT.IsLoginRun ? "登录中..." : "使用");
-					Color color2 = (AppState.CurrentPT.IsLoginRun ? AppState.GetGainColor() : AppState.GetDefaultColor());
-					obj.Style.ForeColor = color2;
-					obj.Style.SelectionForeColor = color2;
+					Color stateColor = (AppState.CurrentPT.IsLoginRun ? AppState.GetGainColor() : AppState.GetDefaultColor());
+					obj.Style.ForeColor = stateColor;
+					obj.Style.SelectionForeColor = stateColor;
 				}
 				else
 				{
@@ -682,18 +682,18 @@ namespace IntelligentPlanning
 					{
 						num = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(left);
 					}
-					int num2 = (AppState.PTLoginCounts.ContainsKey(right) ? AppState.PTLoginCounts[right] : 0);
+					int rightWeight = (AppState.PTLoginCounts.ContainsKey(right) ? AppState.PTLoginCounts[right] : 0);
 					if (AppState.AccountData.Configuration.XYPTNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.AccountData.Configuration.XYPTNameList.IndexOf(right) - AppState.AccountData.Configuration.CXGLMNameList.Count;
+						rightWeight = int.MaxValue - AppState.AccountData.Configuration.XYPTNameList.IndexOf(right) - AppState.AccountData.Configuration.CXGLMNameList.Count;
 					}
 					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(right);
+						rightWeight = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(right);
 					}
 					// Sorts by descending weight. This relies on counts being non-negative: Max
 					// minus a negative count would wrap in unchecked int arithmetic.
-					return num2 - num;
+					return rightWeight - num;
 				});
 			}
 			catch
@@ -718,16 +718,16 @@ namespace IntelligentPlanning
 					{
 						num = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(left);
 					}
-					int num2 = (pExtendCountDic.ContainsKey(right) ? pExtendCountDic[right] : 0);
+					int rightWeight = (pExtendCountDic.ContainsKey(right) ? pExtendCountDic[right] : 0);
 					if (AppState.AccountData.Configuration.XYLotteryNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.AccountData.Configuration.XYLotteryNameList.IndexOf(right) - AppState.AccountData.Configuration.CXGLMNameList.Count;
+						rightWeight = int.MaxValue - AppState.AccountData.Configuration.XYLotteryNameList.IndexOf(right) - AppState.AccountData.Configuration.CXGLMNameList.Count;
 					}
 					else if (AppState.AccountData.Configuration.CXGLMNameList.Contains(right))
 					{
-						num2 = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(right);
+						rightWeight = int.MaxValue - AppState.AccountData.Configuration.CXGLMNameList.IndexOf(right);
 					}
-					return num2 - num;
+					return rightWeight - num;
 				});
 			}
 			catch
@@ -813,7 +813,7 @@ namespace IntelligentPlanning
 			list4.Add(true);
 			list4.Add(true);
 			list4.Add(true);
-			List<bool> settingsVisible = list4;
+			List<bool> readOnlyFlags = list4;
 			List<bool> list5 = new List<bool>();
 			list5.Add(true);
 			list5.Add(true);
@@ -832,8 +832,8 @@ namespace IntelligentPlanning
 			list5.Add(true);
 			list5.Add(true);
 			list5.Add(true);
-			List<bool> userRules = list5;
-			Egv_PlanList.BuildColumns(widths, headerTexts, columnWidths, settingsVisible, userRules, null);
+			List<bool> visibleFlags = list5;
+			Egv_PlanList.BuildColumns(widths, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
 			Egv_PlanList.MultiSelect = true;
 			Egv_PlanList.VirtualMode = true;
 			Egv_PlanList.ScrollBars = ScrollBars.Both;
@@ -850,7 +850,7 @@ namespace IntelligentPlanning
 			Egv_PlanList.AllowUserToResizeColumns = true;
 		}
 
-		private bool isPlanEncrypt()
+		private bool IsEncryptedContentHidden()
 		{
 			if (AppState.AccountData.CJEncryptFollowDic?.Count() > 0)
 			{
@@ -913,7 +913,7 @@ namespace IntelligentPlanning
 					}
 					else if (e.ColumnIndex == 5)
 					{
-						if (sCPlan.IsViewFNEncrypt && isPlanEncrypt())
+						if (sCPlan.IsViewFNEncrypt && IsEncryptedContentHidden())
 						{
 							text = "密";
 						}
@@ -924,7 +924,7 @@ namespace IntelligentPlanning
 					}
 					else if (e.ColumnIndex == 6)
 					{
-						if (sCPlan.IsViewFNEncrypt && isPlanEncrypt())
+						if (sCPlan.IsViewFNEncrypt && IsEncryptedContentHidden())
 						{
 							text = "密";
 						}
@@ -935,7 +935,7 @@ namespace IntelligentPlanning
 					}
 					else if (e.ColumnIndex == 7)
 					{
-						if (sCPlan.IsViewFNEncrypt && isPlanEncrypt())
+						if (sCPlan.IsViewFNEncrypt && IsEncryptedContentHidden())
 						{
 							text = "密";
 						}
@@ -973,7 +973,7 @@ namespace IntelligentPlanning
 					}
 					else if (e.ColumnIndex == 13)
 					{
-						if (sCPlan.IsViewFNEncrypt && isPlanEncrypt())
+						if (sCPlan.IsViewFNEncrypt && IsEncryptedContentHidden())
 						{
 							text = "密";
 						}
@@ -1017,7 +1017,7 @@ namespace IntelligentPlanning
 			{
 				SCPlan sCPlan = planViewList[e.RowIndex];
 				// Masked plans never open the detail dialog.
-				if (sCPlan.IsViewFNEncrypt && isPlanEncrypt())
+				if (sCPlan.IsViewFNEncrypt && IsEncryptedContentHidden())
 				{
 					return;
 				}
@@ -1052,15 +1052,15 @@ namespace IntelligentPlanning
 			AutoBets autoBets = GetOrCreateAutoBets("");
 			BuildPlanView(autoBets);
 			int count = autoBets.PlanViewList.Count;
-			string getOpenDataFirstExpectString = GetOpenDataFirstExpectString;
+			string firstExpect = GetOpenDataFirstExpectString;
 			// Redraws with the sort flag when the row count changed or a new first expect appears.
 			// Each expect is recorded so it triggers the sorted redraw only once.
-			if (Egv_PlanList.RowCount != count || (getOpenDataFirstExpectString != "" && !expectsSorted.ContainsKey(getOpenDataFirstExpectString)))
+			if (Egv_PlanList.RowCount != count || (firstExpect != "" && !expectsSorted.ContainsKey(firstExpect)))
 			{
 				HelperUtils.SetGridRowCount(Egv_PlanList, count, Ckb_BetsSort.Checked);
-				if (getOpenDataFirstExpectString != "")
+				if (firstExpect != "")
 				{
-					expectsSorted[getOpenDataFirstExpectString] = getOpenDataFirstExpectString;
+					expectsSorted[firstExpect] = firstExpect;
 				}
 			}
 			else

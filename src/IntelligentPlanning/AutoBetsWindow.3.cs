@@ -23,58 +23,58 @@ namespace IntelligentPlanning
             //清除期号背景色
             autoBets.ExpectBackColorDic.Clear();
 
-            List<string> lstLottery = new List<string>();
-            List<SCPlan> lstTempPlan = new List<SCPlan>();
+            List<string> expects = new List<string>();
+            List<SCPlan> viewPlans = new List<SCPlan>();
             //以期号处理列表顺序关系
-            Dictionary<string, List<SCPlan>> _planSorting = new Dictionary<string, List<SCPlan>>();
+            Dictionary<string, List<SCPlan>> plansByExpect = new Dictionary<string, List<SCPlan>>();
             //init
             foreach (SCPlan plan in autoBets.PlanList)
             {
                 // Each draw number is kept once, in the order first seen; this order drives the
                 // colour pass below.
-                if (!lstLottery.Contains(plan.CurrentExpect))
-                    lstLottery.Add(plan.CurrentExpect);
+                if (!expects.Contains(plan.CurrentExpect))
+                    expects.Add(plan.CurrentExpect);
 
                 string s = plan.CurrentExpect;
-                if (!_planSorting.ContainsKey(s))
-                    _planSorting[s] = new List<SCPlan> { plan };
+                if (!plansByExpect.ContainsKey(s))
+                    plansByExpect[s] = new List<SCPlan> { plan };
                 else
-                    _planSorting[s].Add(plan);
+                    plansByExpect[s].Add(plan);
             }
 
             BetsFNTotal betsFNTotal = new BetsFNTotal();
 
             // Plans are walked per draw number so that plans sharing a draw stay next to each
             // other. One betsFNTotal is shared by all of them.
-            foreach (string expect in _planSorting.Keys)
+            foreach (string expect in plansByExpect.Keys)
             {
-                List<SCPlan> _plan = _planSorting[expect];
+                List<SCPlan> expectPlans = plansByExpect[expect];
 
-                foreach (SCPlan sc in _plan)
+                foreach (SCPlan sc in expectPlans)
                 {
-                    method_74(sc, lstTempPlan, betsFNTotal);
+                    AddPlanViewRows(sc, viewPlans, betsFNTotal);
                 }
             }
 
-            List<Color> lstColor = new List<Color>();
-            lstColor.Add(AppState.ExpectBackColor1);
-            lstColor.Add(AppState.ExpectBackColor2);
-            lstColor.Add(AppState.ExpectBackColor3);
-            List<Color> lstColor2 = lstColor;
-            int ColorIndex = 0;
+            List<Color> backColors = new List<Color>();
+            backColors.Add(AppState.ExpectBackColor1);
+            backColors.Add(AppState.ExpectBackColor2);
+            backColors.Add(AppState.ExpectBackColor3);
+            List<Color> lstColor2 = backColors;
+            int colorIndex = 0;
             // Colours cycle from the last draw backwards. For draws A,B,C,D: D gets ExpectBackColor1, C
             // gets ExpectBackColor2, B gets ExpectBackColor3, A gets ExpectBackColor1.
-            for (int i = lstLottery.Count - 1; i >= 0; i--)
+            for (int i = expects.Count - 1; i >= 0; i--)
             {
-                int num = ColorIndex++ % lstColor2.Count;
+                int num = colorIndex++ % lstColor2.Count;
                 Color colorTemp = lstColor2[num];
-                autoBets.ExpectBackColorDic[lstLottery[i]] = colorTemp;
+                autoBets.ExpectBackColorDic[expects[i]] = colorTemp;
             }
 
             // Colours are keyed by draw number, so reversing the list does not change them.
             if (Ckb_BetsSort.Checked)
-                lstTempPlan.Reverse();
-            autoBets.PlanViewList = lstTempPlan;
+                viewPlans.Reverse();
+            autoBets.PlanViewList = viewPlans;
 
             return;
         }

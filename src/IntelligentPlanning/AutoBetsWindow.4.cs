@@ -214,12 +214,12 @@ namespace IntelligentPlanning
 							if (isSizeParity)
 							{
 								List<string> sizeParityCodes = HelperUtils.SplitChars("大小单双");
-								foreach (string item2 in sizeParityCodes)
+								foreach (string sizeParityCode in sizeParityCodes)
 								{
-									bool notContained = !codeList.Contains(item2);
+									bool notContained = !codeList.Contains(sizeParityCode);
 									if (notContained)
 									{
-										list.Add(item2);
+										list.Add(sizeParityCode);
 									}
 								}
 							}
@@ -229,12 +229,12 @@ namespace IntelligentPlanning
 								if (isRiseFall)
 								{
 									List<string> riseFallCodes = HelperUtils.SplitChars("涨跌");
-									foreach (string item3 in riseFallCodes)
+									foreach (string riseFallCode in riseFallCodes)
 									{
-										bool notContained = !codeList.Contains(item3);
+										bool notContained = !codeList.Contains(riseFallCode);
 										if (notContained)
 										{
-											list.Add(item3);
+											list.Add(riseFallCode);
 										}
 									}
 								}
@@ -243,12 +243,12 @@ namespace IntelligentPlanning
 									// Other plays take the complement over all combinations of
 									// codeCount codes.
 									List<string> combinations = HelperUtils.GetCombinaCodes(combinaType, codeCount, -1, -1);
-									foreach (string item4 in combinations)
+									foreach (string combination in combinations)
 									{
-										bool notContained = !codeList.Contains(item4);
+										bool notContained = !codeList.Contains(combination);
 										if (notContained)
 										{
-											list.Add(item4);
+											list.Add(combination);
 										}
 									}
 								}
@@ -366,14 +366,14 @@ namespace IntelligentPlanning
 			}
 		}
 
-		private void RemoveUnpaidCodes(ref Dictionary<string, BetsCode> codeDic, Dictionary<string, int> pFNNumberDic2)
+		private void RemoveUnpaidCodes(ref Dictionary<string, BetsCode> codeDic, Dictionary<string, int> fnBTIndexDic)
 		{
 			List<string> list = HelperUtils.GetKeys<BetsCode>(codeDic);
 			// The loop runs over a separate key list, so removing from codeDic inside it is
 			// allowed.
 			foreach (string key in list)
 			{
-				bool remove = !pFNNumberDic2.ContainsKey(key) || pFNNumberDic2[key] == 0;
+				bool remove = !fnBTIndexDic.ContainsKey(key) || fnBTIndexDic[key] == 0;
 				if (remove)
 				{
 					codeDic.Remove(key);
@@ -730,8 +730,8 @@ namespace IntelligentPlanning
 					}
 					scTimesCount.FNName = btfnname;
 					List<TimesScheme> timesSchemes = AppState.GJBTSchemeDic[btfnname].TimesSchemeList;
-					this.method_155(timesSchemes);
-					// After method_155, the i-th entry must have ID i, so the IDs run 1..n with no
+					this.SortTimesSchemes(timesSchemes);
+					// After SortTimesSchemes, the i-th entry must have ID i, so the IDs run 1..n with no
 					// gap. For example, IDs 1, 2, 4 fail because round 3 is missing.
 					for (int i = 1; i <= timesSchemes.Count; i++)
 					{
@@ -751,13 +751,13 @@ namespace IntelligentPlanning
 					// Every jump target must be an existing round ID. That is the profit list when
 					// IsYLTZ is set, otherwise YesAfter; and the loss list when IsKSTZ is set,
 					// otherwise NoAfter.
-					foreach (TimesScheme timesScheme2 in timesSchemes)
+					foreach (TimesScheme timesScheme in timesSchemes)
 					{
-						string prefix = string.Format("倍投【{0}】中第【{1}】局", btfnname, timesScheme2.ID);
-						bool isYLTZ = timesScheme2.IsYLTZ;
+						string prefix = string.Format("倍投【{0}】中第【{1}】局", btfnname, timesScheme.ID);
+						bool isYLTZ = timesScheme.IsYLTZ;
 						if (isYLTZ)
 						{
-							foreach (int target in timesScheme2.GetYLAfterList)
+							foreach (int target in timesScheme.GetYLAfterList)
 							{
 								bool invalid = !ids.Contains(target);
 								if (invalid)
@@ -769,19 +769,19 @@ namespace IntelligentPlanning
 						}
 						else
 						{
-							bool invalid = !ids.Contains(timesScheme2.YesAfter);
+							bool invalid = !ids.Contains(timesScheme.YesAfter);
 							if (invalid)
 							{
 								errorText = prefix + "中后跳转局数设置不正确！";
 								return false;
 							}
 						}
-						bool isKSTZ = timesScheme2.IsKSTZ;
+						bool isKSTZ = timesScheme.IsKSTZ;
 						if (isKSTZ)
 						{
-							foreach (int target2 in timesScheme2.GetKSAfterList)
+							foreach (int lossTarget in timesScheme.GetKSAfterList)
 							{
-								bool invalid = !ids.Contains(target2);
+								bool invalid = !ids.Contains(lossTarget);
 								if (invalid)
 								{
 									errorText = prefix + "亏损跳转局数设置不正确！";
@@ -791,7 +791,7 @@ namespace IntelligentPlanning
 						}
 						else
 						{
-							bool invalid = !ids.Contains(timesScheme2.NoAfter);
+							bool invalid = !ids.Contains(timesScheme.NoAfter);
 							if (invalid)
 							{
 								errorText = prefix + "挂后跳转局数设置不正确！";
@@ -917,7 +917,7 @@ namespace IntelligentPlanning
 				bool confirmed = !showHint || beginHint == "" || HelperUtils.ShowConfirm(beginHint, false, MessageBoxIcon.Asterisk, "");
 				if (confirmed)
 				{
-					bool ready = this.method_44(true);
+					bool ready = this.CheckCanStartBets(true);
 					if (ready)
 					{
 						this.Cbb_BalanceType.Enabled = false;
@@ -928,7 +928,7 @@ namespace IntelligentPlanning
 							this.Btn_Bets.Enabled = false;
 							this.StartAutoBetThread(autoBets);
 						}
-						// This is logged whenever method_44 succeeds, even when PrepareSimulation
+						// This is logged whenever CheckCanStartBets succeeds, even when PrepareSimulation
 						// cancelled the start.
 						WebLog.WebLogAgent.Info(string.Format("開始自動投注 (MN: {0})", this.Ckb_MNBets.Checked));
 						Dictionary<string, Scheme> selectedSchemes = (from t in AppState.AccountData.SchemeDic
@@ -1035,7 +1035,7 @@ namespace IntelligentPlanning
 
 		private void RefreshBetsStatus(AutoBets autoBets)
 		{
-			string lastError = this.LastErrorText;
+			string lastError = this.SelectedTabTitle;
 			bool isAutoBets = lastError.Contains("自动投注");
 			// Invoke runs the delegate on the UI thread and blocks the caller until it finishes.
 			// The flag tells whether the last error mentions auto betting.

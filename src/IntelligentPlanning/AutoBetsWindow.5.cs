@@ -20,41 +20,41 @@ namespace IntelligentPlanning
             {
                 if (State)
                 {
-                    AutoBets autoBets_ = GetOrCreateAutoBets("");
+                    AutoBets autoBets = GetOrCreateAutoBets("");
                     Btn_Bets.Enabled = true;
-                    bool planRun = autoBets_.PlanRun;
+                    bool planRun = autoBets.PlanRun;
                     // Settings that affect a running plan are locked while it runs.
                     Pnl_MNYZ.Enabled = !planRun;
                     Btn_Bets.ForeColor = (planRun ? AppState.WhiteColor : AppState.WhiteColor);
                     Btn_Bets.BackColor = (planRun ? AppState.AlertBackColor : AppState.GetBetsButtonColor());
                     Btn_Bets.Text = (planRun ? "关闭\r\n自动投注" : "开启\r\n自动投注");
-                    Ckb_ClearBetsList.Enabled = (!planRun && autoBets_.PlanList.Count > 0);
+                    Ckb_ClearBetsList.Enabled = (!planRun && autoBets.PlanList.Count > 0);
                     Rdb_ShareBets.Enabled = !planRun;
                     Rdb_CGBets.Enabled = !planRun;
-                    method_53(autoBets_);
-                    method_54(autoBets_);
+                    ShowBetsState(autoBets);
+                    ShowShareBetsState(autoBets);
                     RefreshPlanGrid();
-                    Lbl_BetsGainPlanValue.Text = HelperUtils.FormatMoney(autoBets_.Gain(false), true);
-                    Lbl_MNBetsGainPlanValue.Text = HelperUtils.FormatMoney(autoBets_.Gain(true), true);
-                    Lbl_BetsMoneyPlanValue.Text = HelperUtils.FormatMoney(autoBets_.Money(false), true);
-                    Lbl_MNBetsMoneyPlanValue.Text = HelperUtils.FormatMoney(autoBets_.Money(true), true);
-                    Lbl_ZTYLHTValue.Text = autoBets_.ZTYLHTCount.ToString();
-                    Lbl_ZTYLHTGainValue.Text = HelperUtils.FormatMoney(autoBets_.NextZTYLHTGain, true);
-                    Lbl_ZTCJHTValue.Text = autoBets_.ZTCJHTCount.ToString();
-                    Lbl_GBQKCKValue.Text = autoBets_.GBQKCKCount.ToString();
-                    Lbl_GBQKCKGainValue.Text = HelperUtils.FormatMoney(autoBets_.GBQKCKGainSave, true);
-                    Lbl_FNZJHTValue.Text = autoBets_.FNZJHTCount.ToString();
-                    Lbl_DFNYLHTValue.Text = autoBets_.DFNYLHTCount.ToString();
-                    Lbl_DQYLHTValue.Text = autoBets_.DQYLHTCount.ToString();
-                    Lbl_BDHTValue.Text = autoBets_.BDHTCount.ToString();
-                    Lbl_LZMaxValue.Text = autoBets_.MaxLZ.ToString();
-                    Lbl_LGMaxValue.Text = autoBets_.MaxLG.ToString();
-                    Lbl_ZQLValue.Text = autoBets_.ZQL;
-                    string text = autoBets_.PlanList.Count.ToString();
+                    Lbl_BetsGainPlanValue.Text = HelperUtils.FormatMoney(autoBets.Gain(false), true);
+                    Lbl_MNBetsGainPlanValue.Text = HelperUtils.FormatMoney(autoBets.Gain(true), true);
+                    Lbl_BetsMoneyPlanValue.Text = HelperUtils.FormatMoney(autoBets.Money(false), true);
+                    Lbl_MNBetsMoneyPlanValue.Text = HelperUtils.FormatMoney(autoBets.Money(true), true);
+                    Lbl_ZTYLHTValue.Text = autoBets.ZTYLHTCount.ToString();
+                    Lbl_ZTYLHTGainValue.Text = HelperUtils.FormatMoney(autoBets.NextZTYLHTGain, true);
+                    Lbl_ZTCJHTValue.Text = autoBets.ZTCJHTCount.ToString();
+                    Lbl_GBQKCKValue.Text = autoBets.GBQKCKCount.ToString();
+                    Lbl_GBQKCKGainValue.Text = HelperUtils.FormatMoney(autoBets.GBQKCKGainSave, true);
+                    Lbl_FNZJHTValue.Text = autoBets.FNZJHTCount.ToString();
+                    Lbl_DFNYLHTValue.Text = autoBets.DFNYLHTCount.ToString();
+                    Lbl_DQYLHTValue.Text = autoBets.DQYLHTCount.ToString();
+                    Lbl_BDHTValue.Text = autoBets.BDHTCount.ToString();
+                    Lbl_LZMaxValue.Text = autoBets.MaxLZ.ToString();
+                    Lbl_LGMaxValue.Text = autoBets.MaxLG.ToString();
+                    Lbl_ZQLValue.Text = autoBets.ZQL;
+                    string text = autoBets.PlanList.Count.ToString();
                     // The draw count is appended only when plans exist, e.g. "12/5期".
-                    if (autoBets_.PlanList.Count != 0)
+                    if (autoBets.PlanList.Count != 0)
                     {
-                        text += string.Format("/{0}期", autoBets_.ExpectCount());
+                        text += string.Format("/{0}期", autoBets.ExpectCount());
                     }
                     Lbl_BetsCountValue.Text = text;
                 }
@@ -72,11 +72,11 @@ namespace IntelligentPlanning
         /// is not an AutoBets, the first member access throws and the thread ends through the
         /// catch.
         /// </summary>
-        private void RunBetsLoop(object object_0)
+        private void RunBetsLoop(object autoBetsObject)
 		{
 			try
 			{
-				AutoBets autoBets = object_0 as AutoBets;
+				AutoBets autoBets = autoBetsObject as AutoBets;
 				while (true)
 				{
 					if (autoBets.StartBets)
@@ -135,12 +135,12 @@ namespace IntelligentPlanning
 							ErrorLogger.LogBetsFailure(autoBets);
 							autoBets.PlanRun = true;
 							RefreshBetsStatus(autoBets);
-							string getKey = autoBets.GetKey;
+							string planKey = autoBets.GetKey;
 							// The key stays in PendingPlanKeys until a successful bet removes it.
 							// The failure hint therefore plays once per plan, not on every retry.
-							if (!PendingPlanKeys.Contains(getKey))
+							if (!PendingPlanKeys.Contains(planKey))
 							{
-								PendingPlanKeys.Add(getKey);
+								PendingPlanKeys.Add(planKey);
 								if (autoBets.IsBetsTime && autoBets.ErrorState != "无")
 								{
 									HelperUtils.PlayHintSound("投注失败");
@@ -166,10 +166,10 @@ namespace IntelligentPlanning
 							autoBets.StartBets = false;
 							if (!AppState.IsMNYZ)
 							{
-								method_51();
+								RefreshBalanceAfterBet();
 							}
-							string getKey2 = autoBets.GetKey;
-							PendingPlanKeys.Remove(getKey2);
+							string planKey = autoBets.GetKey;
+							PendingPlanKeys.Remove(planKey);
 							if (autoBets.BetsNumber > 0)
 							{
 								HelperUtils.PlayHintSound("投注成功");
@@ -180,7 +180,7 @@ namespace IntelligentPlanning
 						if (AppState.IsMNYZ)
 						{
 							ProcessAutoBets();
-							LoadBetsTime();
+							StartNextBets();
 							if (AppState.MNYZ.CurrentExpect == AppState.MNYZ.EndExpect)
 							{
 								Invoke(AppState.AutoBetsMain, new object[]
@@ -198,7 +198,7 @@ namespace IntelligentPlanning
 					if (autoBets.ShareBetsInfo.BetsTypeInfo == BetsType.SendBets && autoBets.ShareBetsInfo.SendPlanList.Count > 0)
 					{
 						int num = 0;
-						double num2 = 0.0;
+						double sentMoney = 0.0;
 						// Cleared before each upload so an error from an earlier upload is not
 						// shown after a later one succeeds.
 						autoBets.ShareBetsInfo.SendErrorHint = "";
@@ -232,7 +232,7 @@ namespace IntelligentPlanning
 										autoBets.ShareBetsInfo.SendPlanList.RemoveAt(i);
 									}
 									num++;
-									num2 += Convert.ToDouble(sCPlan.AutoTotalMoney("0", true));
+									sentMoney += Convert.ToDouble(sCPlan.AutoTotalMoney("0", true));
 								}
 							}
 						}
@@ -240,7 +240,7 @@ namespace IntelligentPlanning
 						{
 							FollowPlanHelper.UpdateSharePlanState(autoBets, num, autoBets.IsBetsYes);
 							string expect = autoBets.Expect;
-							FNPHRange fNPHRange = new FNPHRange(num, num2);
+							FNPHRange fNPHRange = new FNPHRange(num, sentMoney);
 							// Totals are kept per draw. When a draw already has an entry, the new
 							// count and money are added to it. Example: 2 plans worth 30.0, then 3
 							// plans worth 45.0, give 5 and 75.0. The Analysis calls get these
@@ -251,9 +251,9 @@ namespace IntelligentPlanning
 							}
 							else
 							{
-								FNPHRange fNPHRange2 = autoBets.FNPHRangeDic[expect];
-								fNPHRange.FNCount += fNPHRange2.FNCount;
-								fNPHRange.BetsMoney += fNPHRange2.BetsMoney;
+								FNPHRange savedRange = autoBets.FNPHRangeDic[expect];
+								fNPHRange.FNCount += savedRange.FNCount;
+								fNPHRange.BetsMoney += savedRange.BetsMoney;
 								autoBets.FNPHRangeDic[expect] = fNPHRange;
 							}
 							autoBets.AnalysisFNPHFNCount(fNPHRange.FNCount);
@@ -281,27 +281,27 @@ namespace IntelligentPlanning
 
         #region 更新界面数据
         /// <summary>
-        /// Copies the form settings into autoBets_0. It returns false with ErrorState set as soon
+        /// Copies the form settings into autoBets. It returns false with ErrorState set as soon
         /// as a setting is invalid, which leaves later settings uncopied.
         /// </summary>
-        private bool ApplyBetsSettings(AutoBets autoBets_0)
+        private bool ApplyBetsSettings(AutoBets autoBets)
 		{
 
-			autoBets_0.SBStopBets = Ckb_SBStopBets.Checked;
-			autoBets_0.DQStopBets = Ckb_DQStopBets.Checked;
-			autoBets_0.IsCombinaBets = (AppState.CurrentPT.IsCombinaBets && Ckb_CombinaBets.Checked);
+			autoBets.SBStopBets = Ckb_SBStopBets.Checked;
+			autoBets.DQStopBets = Ckb_DQStopBets.Checked;
+			autoBets.IsCombinaBets = (AppState.CurrentPT.IsCombinaBets && Ckb_CombinaBets.Checked);
 
 			#region 注码
 			if (!AppState.IsShareBetsShown || Rdb_CGBets.Checked)
 			{
-				autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.FNBets;
+				autoBets.ShareBetsInfo.BetsTypeInfo = BetsType.FNBets;
 			}
             else if (Rdb_ShareBets.Text == "共享投注")
             {
-                autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.SendBets;
+                autoBets.ShareBetsInfo.BetsTypeInfo = BetsType.SendBets;
                 if (AppState.AccountData.Configuration.IsJoinFNPH)
                 {
-                    autoBets_0.ShareBetsInfo.JoinFNPH = HelperUtils.ReadRegBool(this.ConfigFilePath, "JoinFNPH", "False");
+                    autoBets.ShareBetsInfo.JoinFNPH = HelperUtils.ReadRegBool(this.ConfigFilePath, "JoinFNPH", "False");
                 }
             }
             else
@@ -310,89 +310,89 @@ namespace IntelligentPlanning
                 // the config file has no such key.
                 if (HelperUtils.ReadRegBool(this.ConfigFilePath, "FollowSelect", "True"))
                 {
-                    autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.FollowBets;
-                    autoBets_0.ShareBetsInfo.ShareCode = HelperUtils.ReadRegValue(this.ConfigFilePath, "ShareCode", "");
-                    if (autoBets_0.ShareBetsInfo.ShareCode == "")
+                    autoBets.ShareBetsInfo.BetsTypeInfo = BetsType.FollowBets;
+                    autoBets.ShareBetsInfo.ShareCode = HelperUtils.ReadRegValue(this.ConfigFilePath, "ShareCode", "");
+                    if (autoBets.ShareBetsInfo.ShareCode == "")
                     {
-                        autoBets_0.ErrorState = "请输入上级发给你的共享码！";
+                        autoBets.ErrorState = "请输入上级发给你的共享码！";
                         return false;
                     }
-                    if (autoBets_0.ShareBetsInfo.ShareUser == "")
+                    if (autoBets.ShareBetsInfo.ShareUser == "")
                     {
-                        autoBets_0.ErrorState = "输入的共享码错误，请重新输入！";
+                        autoBets.ErrorState = "输入的共享码错误，请重新输入！";
                         return false;
                     }
                 }
                 else if (HelperUtils.ReadRegBool(this.ConfigFilePath, "FNPHSelect", "False"))
                 {
-                    autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.const_3;
-                    autoBets_0.ShareBetsInfo.FNPHKey = HelperUtils.ReadRegValue(this.ConfigFilePath, "FollowFNPHKey", "");
+                    autoBets.ShareBetsInfo.BetsTypeInfo = BetsType.const_3;
+                    autoBets.ShareBetsInfo.FNPHKey = HelperUtils.ReadRegValue(this.ConfigFilePath, "FollowFNPHKey", "");
                     if (HelperUtils.ReadRegBool(this.ConfigFilePath, "MaxBetsMoneySelect", "False"))
                     {
-                        autoBets_0.ShareBetsInfo.MaxBetsMoney = HelperUtils.ReadRegValue(this.ConfigFilePath, "MaxBetsMoneyValue", "");
+                        autoBets.ShareBetsInfo.MaxBetsMoney = HelperUtils.ReadRegValue(this.ConfigFilePath, "MaxBetsMoneyValue", "");
                     }
                     else
                     {
-                        autoBets_0.ShareBetsInfo.MaxBetsMoney = "";
+                        autoBets.ShareBetsInfo.MaxBetsMoney = "";
                     }
                     string text = "";
-                    if (autoBets_0.ShareBetsInfo.FNPHUser == "")
+                    if (autoBets.ShareBetsInfo.FNPHUser == "")
                     {
                         text = "上级为空，请在【方案排行】设置跟单的上级！";
                     }
                     else
                     {
-                        if (!autoBets_0.ShareBetsInfo.IsSamePT && autoBets_0.ShareBetsInfo.FNPHAppName != AppState.AccountData.AppName)
+                        if (!autoBets.ShareBetsInfo.IsSamePT && autoBets.ShareBetsInfo.FNPHAppName != AppState.AccountData.AppName)
                         {
                             text = "平台不匹配，请在【方案排行】设置跟单的上级！";
                         }
                         // This runs after the platform check, so a lottery mismatch overwrites the
                         // platform message.
-                        if (autoBets_0.ShareBetsInfo.FNPHLotteryID != autoBets_0.LotteryID)
+                        if (autoBets.ShareBetsInfo.FNPHLotteryID != autoBets.LotteryID)
                         {
                             text = "彩种不匹配，请在【方案排行】设置跟单的上级！";
                         }
                     }
                     if (text != "")
                     {
-                        autoBets_0.ErrorState = text;
+                        autoBets.ErrorState = text;
                         return false;
                     }
-                    if (autoBets_0.ShareBetsInfo.MaxBetsMoney != "" && !HelperUtils.IsNumber(autoBets_0.ShareBetsInfo.MaxBetsMoney))
+                    if (autoBets.ShareBetsInfo.MaxBetsMoney != "" && !HelperUtils.IsNumber(autoBets.ShareBetsInfo.MaxBetsMoney))
                     {
-                        autoBets_0.ErrorState = "输入的投注金额上限错误，请重新输入！";
+                        autoBets.ErrorState = "输入的投注金额上限错误，请重新输入！";
                         return false;
                     }
                 }
                 else
                 {
-                    autoBets_0.ShareBetsInfo.BetsTypeInfo = BetsType.const_4;
-                    autoBets_0.ShareBetsInfo.FNDSKey = HelperUtils.ReadRegValue(this.ConfigFilePath, "FollowFNDSKey", "");
+                    autoBets.ShareBetsInfo.BetsTypeInfo = BetsType.const_4;
+                    autoBets.ShareBetsInfo.FNDSKey = HelperUtils.ReadRegValue(this.ConfigFilePath, "FollowFNDSKey", "");
                     if (HelperUtils.ReadRegBool(this.ConfigFilePath, "FNDSMaxBetsMoneySelect", "False"))
                     {
-                        autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = HelperUtils.ReadRegValue(this.ConfigFilePath, "FNDSMaxBetsMoneyValue", "");
+                        autoBets.ShareBetsInfo.FNDSMaxBetsMoney = HelperUtils.ReadRegValue(this.ConfigFilePath, "FNDSMaxBetsMoneyValue", "");
                     }
                     else
                     {
-                        autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney = "";
+                        autoBets.ShareBetsInfo.FNDSMaxBetsMoney = "";
                     }
-                    string text2 = "";
-                    if (autoBets_0.ShareBetsInfo.FNPHUser == "")
+                    string errorText = "";
+                    if (autoBets.ShareBetsInfo.FNPHUser == "")
                     {
-                        text2 = "没有发现跟单的用户，请重新设置！";
+                        errorText = "没有发现跟单的用户，请重新设置！";
                     }
-                    else if (autoBets_0.ShareBetsInfo.FNPHLotteryID != autoBets_0.LotteryID)
+                    else if (autoBets.ShareBetsInfo.FNPHLotteryID != autoBets.LotteryID)
                     {
-                        text2 = "彩种不匹配，请重新设置！";
+                        errorText = "彩种不匹配，请重新设置！";
                     }
-                    if (text2 != "")
+                    if (errorText != "")
                     {
-                        autoBets_0.ErrorState = text2;
+                        autoBets.ErrorState = errorText;
                         return false;
                     }
-                    if (autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney != "" && !HelperUtils.IsNumber(autoBets_0.ShareBetsInfo.FNDSMaxBetsMoney))
+                    if (autoBets.ShareBetsInfo.FNDSMaxBetsMoney != "" && !HelperUtils.IsNumber(autoBets.ShareBetsInfo.FNDSMaxBetsMoney))
                     {
-                        autoBets_0.ErrorState = "输入的投注金额上限错误，请重新输入！";
+                        autoBets.ErrorState = "输入的投注金额上限错误，请重新输入！";
                         return false;
                     }
                 }
@@ -401,72 +401,72 @@ namespace IntelligentPlanning
 
             // Follow modes take their plans from the upstream account. Only the other modes
             // rebuild schemes, and each scheme gets its own LSData with RefreshControl off.
-            if (autoBets_0.ShareBetsInfo.BetsTypeInfo != BetsType.FollowBets && autoBets_0.ShareBetsInfo.BetsTypeInfo != BetsType.const_3 && autoBets_0.ShareBetsInfo.BetsTypeInfo != BetsType.const_4)
+            if (autoBets.ShareBetsInfo.BetsTypeInfo != BetsType.FollowBets && autoBets.ShareBetsInfo.BetsTypeInfo != BetsType.const_3 && autoBets.ShareBetsInfo.BetsTypeInfo != BetsType.const_4)
 			{
-				if (!UpdateBetsSchemes(autoBets_0))
+				if (!UpdateBetsSchemes(autoBets))
 				{
 					return false;
 				}
-				foreach (string current in autoBets_0.BetsSchemeDic.Keys)
+				foreach (string current in autoBets.BetsSchemeDic.Keys)
 				{
-					BetsScheme betsScheme = autoBets_0.BetsSchemeDic[current];
+					BetsScheme betsScheme = autoBets.BetsSchemeDic[current];
 					LSData lSData = BuildLSData();
 					lSData.SchemeInfo = betsScheme.SchemeInfo;
 					lSData.RefreshControl = false;
 					betsScheme.LSDataInfo = lSData;
 				}
 			}
-			if (autoBets_0.DQStopBets)
+			if (autoBets.DQStopBets)
 			{
 				// IsDQ is never cleared here. Once a gap is detected, every later call fails with
 				// the gap message while Ckb_DQStopBets stays checked.
-				if (!autoBets_0.IsDQ && autoBets_0.GetLastPlan != null)
+				if (!autoBets.IsDQ && autoBets.GetLastPlan != null)
 				{
 					// A gap is flagged when the last plan's draw is not the newest opened draw, or
 					// when the draw following the newest opened one is not the draw about to be
 					// bet.
-					bool expectChanged = autoBets_0.GetLastPlan.CurrentExpect != GetOpenDataFirstExpectString;
-					bool flag = HelperUtils.GetNextExpect(GetOpenDataFirstExpectString, "") != autoBets_0.Expect;
+					bool expectChanged = autoBets.GetLastPlan.CurrentExpect != GetOpenDataFirstExpectString;
+					bool flag = HelperUtils.GetNextExpect(GetOpenDataFirstExpectString, "") != autoBets.Expect;
 					if (expectChanged || flag)
 					{
-						autoBets_0.IsDQ = true;
+						autoBets.IsDQ = true;
 					}
 				}
-				if (autoBets_0.IsDQ)
+				if (autoBets.IsDQ)
 				{
-					autoBets_0.ErrorState = GetOpenDataFirstExpectString + "期出现断期";
+					autoBets.ErrorState = GetOpenDataFirstExpectString + "期出现断期";
 					return false;
 				}
 			}
 			// When the box is unchecked, EndTime and EndType keep whatever value they already had.
 			if (Ckb_BetsEndTime.Checked)
 			{
-				autoBets_0.EndTime = Dtp_BetsEndTime.Value.ToShortTimeString();
-				autoBets_0.EndType = (StopBetsType)Cbb_BetsEndType.SelectedIndex;
+				autoBets.EndTime = Dtp_BetsEndTime.Value.ToShortTimeString();
+				autoBets.EndType = (StopBetsType)Cbb_BetsEndType.SelectedIndex;
 			}
-			autoBets_0.IsSelectMN = AppState.IsMNBets;
-			if (!autoBets_0.IsSelectMN)
+			autoBets.IsSelectMN = AppState.IsMNBets;
+			if (!autoBets.IsSelectMN)
 			{
 				if (Ckb_MN1.Checked)
 				{
-					autoBets_0.ZSBetsMoney1 = Txt_MN1.Text;
+					autoBets.ZSBetsMoney1 = Txt_MN1.Text;
 				}
 				if (Ckb_MN2.Checked)
 				{
-					autoBets_0.MNBetsMoney1 = Txt_MN2.Text;
+					autoBets.MNBetsMoney1 = Txt_MN2.Text;
 				}
 				if (Ckb_MN3.Checked)
 				{
-					autoBets_0.ZSBetsMoney2 = Txt_MN3.Text;
+					autoBets.ZSBetsMoney2 = Txt_MN3.Text;
 				}
 				if (Ckb_MN4.Checked)
 				{
-					autoBets_0.MNBetsMoney2 = Txt_MN4.Text;
+					autoBets.MNBetsMoney2 = Txt_MN4.Text;
 				}
 				// The flag is applied only on the first load. It is true when only Ckb_MN1/Ckb_MN3
 				// are checked, false when only Ckb_MN2/Ckb_MN4 or none are checked, and set by
 				// Cbb_MNBets index 0 when both groups are checked.
-				if (autoBets_0.FirstLoad)
+				if (autoBets.FirstLoad)
 				{
 					bool mNBets = false;
 					if ((Ckb_MN1.Checked || Ckb_MN3.Checked) && (Ckb_MN2.Checked || Ckb_MN4.Checked))
@@ -477,23 +477,23 @@ namespace IntelligentPlanning
 					{
 						mNBets = true;
 					}
-					foreach (string current2 in autoBets_0.BetsSchemeDic.Keys)
+					foreach (string schemeKey in autoBets.BetsSchemeDic.Keys)
 					{
-						autoBets_0.BetsSchemeDic[current2].IsMNBets = mNBets;
+						autoBets.BetsSchemeDic[schemeKey].IsMNBets = mNBets;
 					}
 				}
 			}
 			if (Ckb_ZTYLHT.Checked)
 			{
-				autoBets_0.ZTYLHTMoney = Txt_ZTYLHT.Text;
+				autoBets.ZTYLHTMoney = Txt_ZTYLHT.Text;
 			}
 			if (Ckb_ZTCJHT.Checked)
 			{
-				autoBets_0.ZTCJHTMoney = ZhfnchNumTextBox.Text;
+				autoBets.ZTCJHTMoney = ZhfnchNumTextBox.Text;
 			}
 			if (Ckb_FNZJHT.Checked)
 			{
-				autoBets_0.FNZJHTString = FnzjhtTextBox.Text;
+				autoBets.FNZJHTString = FnzjhtTextBox.Text;
 			}
 			if (Ckb_SLTT.Checked)
 			{
@@ -501,74 +501,74 @@ namespace IntelligentPlanning
 				{
 					// Any exception while splitting the ";"-separated list stops the whole apply
 					// with a setting-specific message.
-					autoBets_0.SLTTMoneyList = HelperUtils.SplitDoubles(Txt_SLTT.Text, ";");
+					autoBets.SLTTMoneyList = HelperUtils.SplitDoubles(Txt_SLTT.Text, ";");
 				}
 				catch
 				{
-					autoBets_0.ErrorState = "刷量停投设置错误！";
+					autoBets.ErrorState = "刷量停投设置错误！";
 					return false;
 				}
 			}
 			if (Ckb_MTTZExpect.Checked)
 			{
-				autoBets_0.MTTZTimeString = Dtp_MTTZTime.Value.ToShortTimeString();
-				autoBets_0.MTTZExpectCount = Convert.ToInt32(Nm_MTTZExpect.Value);
+				autoBets.MTTZTimeString = Dtp_MTTZTime.Value.ToShortTimeString();
+				autoBets.MTTZExpectCount = Convert.ToInt32(Nm_MTTZExpect.Value);
 			}
 			if (Ckb_GBQKCK.Checked)
 			{
 				try
 				{
-					autoBets_0.GBQKCKMoneyList = HelperUtils.SplitDoubles(Txt_GBQKCK.Text, ";");
+					autoBets.GBQKCKMoneyList = HelperUtils.SplitDoubles(Txt_GBQKCK.Text, ";");
 				}
 				catch
 				{
-					autoBets_0.ErrorState = "关闭清空重开设置错误！";
+					autoBets.ErrorState = "关闭清空重开设置错误！";
 					return false;
 				}
 			}
-			autoBets_0.LHBT = Ckb_LHBT.Checked;
+			autoBets.LHBT = Ckb_LHBT.Checked;
 			if (Ckb_DFNYLHT.Checked)
 			{
-				autoBets_0.DFNYLHTMoney = Txt_DFNYLHT.Text;
+				autoBets.DFNYLHTMoney = Txt_DFNYLHT.Text;
 			}
 			if (Ckb_DQYLHT.Checked)
 			{
 				try
 				{
-					autoBets_0.DQYLHTMoneyList = HelperUtils.SplitDoubles(Txt_DQYLHT.Text, ";");
+					autoBets.DQYLHTMoneyList = HelperUtils.SplitDoubles(Txt_DQYLHT.Text, ";");
 				}
 				catch
 				{
-					autoBets_0.ErrorState = "单期盈亏回头设置错误！";
+					autoBets.ErrorState = "单期盈亏回头设置错误！";
 					return false;
 				}
 			}
-			autoBets_0.BDHT = Ckb_BDHT.Checked;
-			autoBets_0.BDQKCK = Ckb_BDQKCK.Checked;
-			autoBets_0.YLStopMoney = Txt_YLStopBets.Text;
-			autoBets_0.KSStopMoney = Txt_KSStopBets.Text;
-			autoBets_0.YKZS = BetsYKZS.AppGain;
-			bool flag2 = true;
+			autoBets.BDHT = Ckb_BDHT.Checked;
+			autoBets.BDQKCK = Ckb_BDQKCK.Checked;
+			autoBets.YLStopMoney = Txt_YLStopBets.Text;
+			autoBets.KSStopMoney = Txt_KSStopBets.Text;
+			autoBets.YKZS = BetsYKZS.AppGain;
+			bool isBetsTime = true;
 			DateTime now = DateTime.Now;
 			// Before the begin time nothing is bet; the pass is retried until it comes.
 			if (Ckb_BetsBeginTime.Checked && now < DateTime.Parse(Dtp_BetsBeginTime.Value.ToShortTimeString()))
 			{
-				flag2 = false;
+				isBetsTime = false;
 			}
-			if (autoBets_0.EndTime != "")
+			if (autoBets.EndTime != "")
 			{
 				// Parsing a time-only string gives today's date, so the stop works within the same
 				// day. Example: with EndTime "22:30", a check at 23:00 sets IsStopAddFN, but a
 				// check at 00:10 does not.
-				DateTime t = DateTime.Parse(autoBets_0.EndTime);
-				if (now >= t && autoBets_0.EndType == StopBetsType.AddFN)
+				DateTime t = DateTime.Parse(autoBets.EndTime);
+				if (now >= t && autoBets.EndType == StopBetsType.AddFN)
 				{
-					autoBets_0.IsStopAddFN = true;
+					autoBets.IsStopAddFN = true;
 				}
 			}
-			autoBets_0.IsBetsTime = flag2;
-			autoBets_0.FirstLoad = false;
-			return flag2;
+			autoBets.IsBetsTime = isBetsTime;
+			autoBets.FirstLoad = false;
+			return isBetsTime;
 		}
         #endregion
     }

@@ -142,10 +142,10 @@ namespace IntelligentPlanning
                             // plan.
                             plan.ReplaceNumberListMode();
                             plan.ReplaceTimesDic();
-                            // The bet count grows before method_102 runs, so plans that fail there
+                            // The bet count grows before PlacePlanBet runs, so plans that fail there
                             // are still counted.
                             autoBets.BetsNumber += plan.Number;
-                            if (!method_102(autoBets, plan, schemeInfo))
+                            if (!PlacePlanBet(autoBets, plan, schemeInfo))
                             {
                                 if (schemeInfo.IsQQG)
                                 {
@@ -197,14 +197,14 @@ namespace IntelligentPlanning
             {
                 // Only schemes in the 顺投 or 反投 state build plans. All other states are skipped for
                 // this draw.
-                List<ConfigurationStatus.BetsScheme> schemes = Enumerable.ToList<ConfigurationStatus.BetsScheme>(Enumerable.Where<ConfigurationStatus.BetsScheme>(autoBets.BetsSchemeDic.Values, bDZScheme => bDZScheme.BDWState == ConfigurationStatus.BDWStates.顺投 || bDZScheme.BDWState == ConfigurationStatus.BDWStates.反投));
+                List<ConfigurationStatus.BetsScheme> schemes = Enumerable.ToList<ConfigurationStatus.BetsScheme>(Enumerable.Where<ConfigurationStatus.BetsScheme>(autoBets.BetsSchemeDic.Values, candidate => candidate.BDWState == ConfigurationStatus.BDWStates.顺投 || candidate.BDWState == ConfigurationStatus.BDWStates.反投));
                 // Read once before the loop, so every plan built this draw copies its running
                 // totals from the same previous plan.
                 ConfigurationStatus.SCPlan lastPlan = autoBets.GetLastPlan;
                 foreach (ConfigurationStatus.BetsScheme scheme in schemes)
                 {
-                    ConfigurationStatus.BetsScheme bZScheme = scheme;
-                    bZScheme.IsBetsYes = false;
+                    ConfigurationStatus.BetsScheme betsScheme = scheme;
+                    betsScheme.IsBetsYes = false;
                     ConfigurationStatus.SCPlan newPlan = new ConfigurationStatus.SCPlan();
                     // In combined mode the plan joins the list before it is filled in or checked.
                     // Failed ones are dropped later by failedNames.
@@ -212,11 +212,11 @@ namespace IntelligentPlanning
                     {
                         planList.Add(newPlan);
                     }
-                    newPlan.SchemeInfo = bZScheme;
-                    newPlan.FNName = bZScheme.FNName;
-                    newPlan.ParentFNName = bZScheme.ParentFNName;
-                    newPlan.IsViewFNEncrypt = bZScheme.SchemeInfo.IsViewFNEncrypt;
-                    newPlan.FNCHType = bZScheme.SchemeInfo.CHType;
+                    newPlan.SchemeInfo = betsScheme;
+                    newPlan.FNName = betsScheme.FNName;
+                    newPlan.ParentFNName = betsScheme.ParentFNName;
+                    newPlan.IsViewFNEncrypt = betsScheme.SchemeInfo.IsViewFNEncrypt;
+                    newPlan.FNCHType = betsScheme.SchemeInfo.CHType;
                     newPlan.UploadTime = DateTime.Now;
                     newPlan.LotteryName = autoBets.LotteryName;
                     newPlan.LotteryID = autoBets.LotteryID;
@@ -224,10 +224,10 @@ namespace IntelligentPlanning
                     // same and its cycle is 1.
                     newPlan.BeginExpect = (newPlan.EndExpect = expect);
                     newPlan.CurrentExpectId = AppState.ThreadHolder.OpenDataFeed.CurrentPT.ExpectID;
-                    newPlan.PlayType = bZScheme.PlayType;
-                    newPlan.PlayName = bZScheme.PlayName;
-                    newPlan.RXWZ = bZScheme.RXWZ;
-                    newPlan.RXZJ = bZScheme.RXZJ;
+                    newPlan.PlayType = betsScheme.PlayType;
+                    newPlan.PlayName = betsScheme.PlayName;
+                    newPlan.RXWZ = betsScheme.RXWZ;
+                    newPlan.RXZJ = betsScheme.RXZJ;
                     newPlan.Gain = 0.0;
                     newPlan.State = newPlan.WaitLottery;
                     newPlan.Rebate = Convert.ToDouble(AppState.CurrentPT.Rebate);
@@ -235,8 +235,8 @@ namespace IntelligentPlanning
                     // has not chosen simulated betting for everything.
                     if (!autoBets.IsSelectMN)
                     {
-                        ConfigurationStatus.FNBase fnBase = bZScheme.SchemeInfo.FNInfo;
-                        if (bZScheme.IsMNBets)
+                        ConfigurationStatus.FNBase fnBase = betsScheme.SchemeInfo.FNInfo;
+                        if (betsScheme.IsMNBets)
                         {
                             newPlan.IsMNBets = true;
                             // In simulated mode the simulated result is checked against the ZS
@@ -256,14 +256,14 @@ namespace IntelligentPlanning
                                     // limit plus the saved baseline. For example, limit "100",
                                     // MNBetsGainSave 50 and gain -160 give a threshold of 150, so
                                     // 160 >= 150 switches, and 160 becomes the new baseline.
-                                    double threshold = Convert.ToDouble(moneyText) + bZScheme.MNBetsGainSave;
+                                    double threshold = Convert.ToDouble(moneyText) + betsScheme.MNBetsGainSave;
                                     threshold = HelperUtils.RoundMoney(threshold);
                                     gain = Math.Abs(gain);
                                     if (gain >= threshold)
                                     {
                                         newPlan.IsMNBets = false;
-                                        bZScheme.IsMNBets = false;
-                                        bZScheme.MNBetsGainSave = gain;
+                                        betsScheme.IsMNBets = false;
+                                        betsScheme.MNBetsGainSave = gain;
                                         autoBets.DefaultTimes(false);
                                     }
                                 }
@@ -280,13 +280,13 @@ namespace IntelligentPlanning
                                     // The profit side uses the same rule with the second limit.
                                     // The positive gain that triggered the switch is kept as the
                                     // baseline.
-                                    double threshold = Convert.ToDouble(moneyText) + bZScheme.MNBetsGainSave;
+                                    double threshold = Convert.ToDouble(moneyText) + betsScheme.MNBetsGainSave;
                                     threshold = HelperUtils.RoundMoney(threshold);
                                     if (gain >= threshold)
                                     {
                                         newPlan.IsMNBets = false;
-                                        bZScheme.IsMNBets = false;
-                                        bZScheme.MNBetsGainSave = gain;
+                                        betsScheme.IsMNBets = false;
+                                        betsScheme.MNBetsGainSave = gain;
                                         autoBets.DefaultTimes(false);
                                     }
                                 }
@@ -307,7 +307,7 @@ namespace IntelligentPlanning
                                 }
                                 if (moneyText != "")
                                 {
-                                    double threshold = Convert.ToDouble(moneyText) + bZScheme.ZSBetsGainSave;
+                                    double threshold = Convert.ToDouble(moneyText) + betsScheme.ZSBetsGainSave;
                                     threshold = HelperUtils.RoundMoney(threshold);
                                     // The loss is compared as a positive amount, so the threshold
                                     // is always a magnitude.
@@ -315,8 +315,8 @@ namespace IntelligentPlanning
                                     if (gain >= threshold)
                                     {
                                         newPlan.IsMNBets = true;
-                                        bZScheme.IsMNBets = true;
-                                        bZScheme.ZSBetsGainSave = gain;
+                                        betsScheme.IsMNBets = true;
+                                        betsScheme.ZSBetsGainSave = gain;
                                         autoBets.DefaultTimes(false);
                                     }
                                 }
@@ -330,13 +330,13 @@ namespace IntelligentPlanning
                                 }
                                 if (moneyText != "")
                                 {
-                                    double threshold = Convert.ToDouble(moneyText) + bZScheme.ZSBetsGainSave;
+                                    double threshold = Convert.ToDouble(moneyText) + betsScheme.ZSBetsGainSave;
                                     threshold = HelperUtils.RoundMoney(threshold);
                                     if (gain >= threshold)
                                     {
                                         newPlan.IsMNBets = true;
-                                        bZScheme.IsMNBets = true;
-                                        bZScheme.ZSBetsGainSave = gain;
+                                        betsScheme.IsMNBets = true;
+                                        betsScheme.ZSBetsGainSave = gain;
                                         autoBets.DefaultTimes(false);
                                     }
                                 }
@@ -345,7 +345,7 @@ namespace IntelligentPlanning
                     }
                     // Unit, money and times come from the scheme's times setup. They are read
                     // after any mode switch above has called DefaultTimes.
-                    ConfigurationStatus.SCTimesCount times = bZScheme.Times;
+                    ConfigurationStatus.SCTimesCount times = betsScheme.Times;
                     newPlan.Unit = times.UnitIndex;
                     newPlan.UnitType = times.Unit;
                     newPlan.Money = (double)GetBetMoney(times.Unit);
@@ -422,7 +422,7 @@ namespace IntelligentPlanning
                                 }
                             }
                             List<string> numberList = new List<string>();
-                            if (!TryBuildBetNumbers(autoBets, newPlan, bZScheme, ref numberList))
+                            if (!TryBuildBetNumbers(autoBets, newPlan, betsScheme, ref numberList))
                             {
                                 failedNames.Add(newPlan.FNName);
                             }
@@ -433,11 +433,11 @@ namespace IntelligentPlanning
                                 // from the raw list.
                                 newPlan.Number = HelperUtils.GetBetsCodeCount(newPlan.GetPTNumberList(null), newPlan.Play, newPlan.RXWZ);
                                 autoBets.BetsNumber += newPlan.Number;
-                                if (!method_102(autoBets, newPlan, bZScheme))
+                                if (!PlacePlanBet(autoBets, newPlan, betsScheme))
                                 {
-                                    if (bZScheme.IsQQG)
+                                    if (betsScheme.IsQQG)
                                     {
-                                        RemoveCodesOfExpect(bZScheme, expect);
+                                        RemoveCodesOfExpect(betsScheme, expect);
                                     }
                                     failedNames.Add(newPlan.FNName);
                                 }
@@ -446,7 +446,7 @@ namespace IntelligentPlanning
                                     SetPTLoginCountData();
                                     if (!autoBets.IsCombinaBets)
                                     {
-                                        if (!bZScheme.IsBetsYes)
+                                        if (!betsScheme.IsBetsYes)
                                         {
                                             autoBets.PlanList.Add(newPlan);
                                             autoBets.BetsPlanCount++;
@@ -458,10 +458,10 @@ namespace IntelligentPlanning
                                                 autoBets.ShareBetsInfo.SendPlanList.Add(newPlan);
                                             }
                                         }
-                                        bZScheme.IsBetsYes = true;
-                                        if (!bZScheme.ExpectList.Contains(expect))
+                                        betsScheme.IsBetsYes = true;
+                                        if (!betsScheme.ExpectList.Contains(expect))
                                         {
-                                            bZScheme.ExpectList.Add(expect);
+                                            betsScheme.ExpectList.Add(expect);
                                         }
                                     }
                                 }
@@ -597,7 +597,7 @@ namespace IntelligentPlanning
         {
             if (AppState.Config.Lottery == null)
             {
-                method_21();
+                ApplySelectedLottery();
             }
             string path = BetsPlanListPath;
             // A missing folder loads nothing and leaves existing entries unchanged.

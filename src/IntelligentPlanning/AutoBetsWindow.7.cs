@@ -80,8 +80,8 @@ namespace IntelligentPlanning
 			if (clearFirst)
 			{
 				HelperUtils.CreateFolder(folderPath);
-				string sPath = this.SchemeOldPath;
-				HelperUtils.CopyFolderFiles(sPath, folderPath);
+				string oldSchemePath = this.SchemeOldPath;
+				HelperUtils.CopyFolderFiles(oldSchemePath, folderPath);
 				AppState.AccountData.SchemeDic.Clear();
 				AppState.SchemeNameList.Clear();
 			}
@@ -97,8 +97,8 @@ namespace IntelligentPlanning
 					{
 						'-'
 					})[0];
-					string eValue = HelperUtils.ReadFileText(fileInfo.FullName);
-					ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(eValue, text);
+					string fileValue = HelperUtils.ReadFileText(fileInfo.FullName);
+					ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(fileValue, text);
 					if (schemeByFileValue != null)
 					{
 						AppState.AccountData.SchemeDic[text] = schemeByFileValue;
@@ -115,13 +115,13 @@ namespace IntelligentPlanning
 			}
 			if (!AppState.NoDefaultSchemes && AppState.AccountData.SchemeDic.Count == 0)
 			{
-				for (int j = 1; j <= this.StringList.Count; j++)
+				for (int j = 1; j <= this.DefaultSchemeCHTypes.Count; j++)
 				{
-					string text2 = string.Format("方案{0}", j);
-					string text3 = this.StringList[j - 1];
-					ConfigurationStatus.Scheme scheme = new ConfigurationStatus.Scheme(false, text2, text3, "", false, false, false, "", "", "");
-					AppState.AccountData.SchemeDic[text2] = scheme;
-					AppState.SchemeNameList.Add(text2);
+					string defaultName = string.Format("方案{0}", j);
+					string chType = this.DefaultSchemeCHTypes[j - 1];
+					ConfigurationStatus.Scheme scheme = new ConfigurationStatus.Scheme(false, defaultName, chType, "", false, false, false, "", "", "");
+					AppState.AccountData.SchemeDic[defaultName] = scheme;
+					AppState.SchemeNameList.Add(defaultName);
 				}
 				this.ExportAllSchemes("");
 			}
@@ -141,10 +141,10 @@ namespace IntelligentPlanning
 			}
 			foreach (string key in AppState.AccountData.SchemeDic.Keys)
 			{
-				this.exportScheme(key, path);
+				this.ExportScheme(key, path);
 			}
 		}
-		private void exportScheme(string schemeName, string path)
+		private void ExportScheme(string schemeName, string path)
 		{
 			if (path == "")
 			{
@@ -152,7 +152,7 @@ namespace IntelligentPlanning
 			}
 			ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic[schemeName];
 			string fileValue = scheme.GetFileValue(true, false);
-			string path2 = path + schemeName + "-" + scheme.CHType + ".txt";
+			string filePath = path + schemeName + "-" + scheme.CHType + ".txt";
 			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(path);
 			System.IO.FileInfo[] files = directoryInfo.GetFiles(schemeName + "-*.txt");
 			System.IO.FileInfo[] array = files;
@@ -161,7 +161,7 @@ namespace IntelligentPlanning
 				System.IO.FileInfo fileInfo = array[i];
 				fileInfo.Delete();
 			}
-			HelperUtils.WriteFileText(path2, fileValue);
+			HelperUtils.WriteFileText(filePath, fileValue);
 		}
 		private void WriteSchemeFile(string schemeName, string folderPath = "")
 		{
@@ -245,8 +245,8 @@ namespace IntelligentPlanning
 		private void Ckb_ClearScheme_Click(object sender, System.EventArgs e)
 		{
 			int count = AppState.AccountData.SchemeDic.Count;
-			int count2 = AppState.BTFNNameList.Count;
-			if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要清空当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+			int btfnCount = AppState.BTFNNameList.Count;
+			if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要清空当前", count, btfnCount, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 			{
 				this.ClearAllSchemes();
 			}
@@ -263,14 +263,14 @@ namespace IntelligentPlanning
 			AppState.SchemeNameList.Clear();
 			this.RefreshSchemeViews();
 			this.UpdateSchemeButtons();
-			foreach (string current2 in AppState.BTFNNameList)
+			foreach (string btfnName in AppState.BTFNNameList)
 			{
-				string path2 = AutoBetsWindow.BTFNPath + current2 + ".txt";
-				System.IO.File.Delete(path2);
+				string btfnFilePath = AutoBetsWindow.BTFNPath + btfnName + ".txt";
+				System.IO.File.Delete(btfnFilePath);
 			}
 			AppState.BTFNNameList.Clear();
 			AppState.GJBTSchemeDic.Clear();
-			this.method_150(true, false);
+			this.RefreshBTFNGrids(true, false);
 		}
 		private void Ckb_ImportScheme_Click(object sender, System.EventArgs e)
 		{
@@ -285,14 +285,14 @@ namespace IntelligentPlanning
 				}
 				int num = this.LoadSchemesFromFolder(text, false);
 				this.ExportAllSchemes("");
-				string text2 = text + "\\GJBTScheme\\";
-				int valueDefault = 0;
-				if (System.IO.Directory.Exists(text2))
+				string btfnFolder = text + "\\GJBTScheme\\";
+				int btfnCount = 0;
+				if (System.IO.Directory.Exists(btfnFolder))
 				{
-					valueDefault = this.method_147(text2);
-					this.method_149(false, "");
+					btfnCount = this.LoadBTFNFolder(btfnFolder);
+					this.SaveBTFNFolder(false, "");
 				}
-				HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功导入", num, valueDefault, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+				HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功导入", num, btfnCount, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			}
 		}
 		private void Ckb_ExportScheme_Click(object sender, System.EventArgs e)
@@ -305,8 +305,8 @@ namespace IntelligentPlanning
 				this.ExportAllSchemes(text);
 				if (AppState.GJBTSchemeDic.Count > 0)
 				{
-					string text2 = text + "\\GJBTScheme\\";
-					this.method_149(false, text2);
+					string btfnFolder = text + "\\GJBTScheme\\";
+					this.SaveBTFNFolder(false, btfnFolder);
 				}
 				HelperUtils.ShowMessage("导出成功！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			}
@@ -328,12 +328,12 @@ namespace IntelligentPlanning
 				HelperUtils.ShowMessage("方案名【" + text + "】已存在，请重新输入？", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			}
 			string cHType = this.Cbb_FNCHType.Text;
-			string sender_ = string.Empty;
+			string creator = string.Empty;
 			if (AppState.AccountData.Configuration.IsSendUserID)
 			{
-				sender_ = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.AccountData.SendUserID);
+				creator = ConfigurationStatus.ShareBets.GetEncodeShareCode(AppState.AccountData.SendUserID);
 			}
-			ConfigurationStatus.Scheme value = new ConfigurationStatus.Scheme(false, text, cHType, "", false, false, false, "", "", sender_);
+			ConfigurationStatus.Scheme value = new ConfigurationStatus.Scheme(false, text, cHType, "", false, false, false, "", "", creator);
 			AppState.AccountData.SchemeDic[text] = value;
 			AppState.SchemeNameList.Add(text);
 			HelperUtils.SortNames(AppState.SchemeNameList);
@@ -395,7 +395,7 @@ namespace IntelligentPlanning
 				{
 					return;
 				}
-				this.IsRefreshing = true;
+				this.IsEditingScheme = true;
 				this.UpdateSchemeButtons();
 			}
 		}
@@ -411,7 +411,7 @@ namespace IntelligentPlanning
 			if (this.ReadSchemeControlValue(ref scheme))
 			{
 				this.WriteSchemeFile(scheme.Name, "");
-				this.IsRefreshing = false;
+				this.IsEditingScheme = false;
 				this.UpdateSchemeButtons();
 				this.RefreshSchemeList();
 			}
@@ -423,7 +423,7 @@ namespace IntelligentPlanning
 		}
 		private void Ckb_CancelScheme_Click(object sender, System.EventArgs e)
 		{
-			this.IsRefreshing = false;
+			this.IsEditingScheme = false;
 			this.UpdateSchemeButtons();
 		}
 		private void UpdateSchemeButtons()
@@ -431,12 +431,12 @@ namespace IntelligentPlanning
 			int count = AppState.SchemeNameList.Count;
 			this.Ckb_DeleteScheme.Enabled = (count > 0);
 			this.Ckb_CopyScheme.Enabled = (count > 0);
-			this.Ckb_EditScheme.Enabled = (!this.IsRefreshing && count > 0);
+			this.Ckb_EditScheme.Enabled = (!this.IsEditingScheme && count > 0);
 			this.Ckb_BatchEdit.Enabled = (count > 0);
 			this.Ckb_ExportScheme.Enabled = (count > 0);
 			this.Ckb_ClearScheme.Enabled = (count > 0);
-			this.Pnl_SchemeTop1.Enabled = (this.Pnl_SchemeBottom.Enabled = (this.Egv_SchemeList.Enabled = !this.IsRefreshing));
-			this.Pnl_SchemeInfo.Enabled = (this.Pnl_SchemeTop2.Enabled = this.IsRefreshing);
+			this.Pnl_SchemeTop1.Enabled = (this.Pnl_SchemeBottom.Enabled = (this.Egv_SchemeList.Enabled = !this.IsEditingScheme));
+			this.Pnl_SchemeInfo.Enabled = (this.Pnl_SchemeTop2.Enabled = this.IsEditingScheme);
 			this.Pnl_SchemeMain.Visible = (count > 0);
 			this.Egv_SchemeList_CellClick(null, null);
 		}
@@ -510,7 +510,7 @@ namespace IntelligentPlanning
 		}
 		private void Cbb_FNCHType_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (this.IsLoadingSettings && this.IsRefreshing)
+			if (this.IsUIReady && this.IsEditingScheme)
 			{
 				ConfigurationStatus.Scheme scheme = this.GetSchemeOrSelected("");
 				scheme.CHType = this.Cbb_FNCHType.Text;
@@ -560,18 +560,18 @@ namespace IntelligentPlanning
 					if (this.Ckb_ShareScheme.Text == "上传")
 					{
 						int count = AppState.AccountData.SchemeDic.Count;
-						int count2 = AppState.BTFNNameList.Count;
+						int btfnCount = AppState.BTFNNameList.Count;
 						int num = 0;
-						int num2 = 0;
-						long maximumPosition = (long)count + (long)count2;
-						if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要上传当前", count, count2, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+						int uploadedBtfnCount = 0;
+						long progressMax = (long)count + (long)btfnCount;
+						if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要上传当前", count, btfnCount, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 						{
 							if (!FollowPlanHelper.DeleteShareSchemeRow())
 							{
 								HelperUtils.ShowMessage("删除之前方案失败，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 								return;
 							}
-							HelperUtils.ShowProgress(this, "", maximumPosition, 2);
+							HelperUtils.ShowProgress(this, "", progressMax, 2);
 							bool flag = false;
 							foreach (string current in AppState.AccountData.SchemeDic.Keys)
 							{
@@ -585,29 +585,29 @@ namespace IntelligentPlanning
 									num++;
 								}
 							}
-							foreach (string current2 in AppState.GJBTSchemeDic.Keys)
+							foreach (string btfnName in AppState.GJBTSchemeDic.Keys)
 							{
 								if (HelperUtils.StepProgress(ref flag))
 								{
 									break;
 								}
-								ConfigurationStatus.GJBTScheme gJBTScheme = AppState.GJBTSchemeDic[current2];
-								if (FollowPlanHelper.AddShareScheme("BTFN", current2, "无", "无", gJBTScheme.GetFileValue()))
+								ConfigurationStatus.GJBTScheme gJBTScheme = AppState.GJBTSchemeDic[btfnName];
+								if (FollowPlanHelper.AddShareScheme("BTFN", btfnName, "无", "无", gJBTScheme.GetFileValue()))
 								{
-									num2++;
+									uploadedBtfnCount++;
 								}
 							}
 							HelperUtils.CloseProgress();
-							if (count != num || count2 != num2)
+							if (count != num || btfnCount != uploadedBtfnCount)
 							{
 								HelperUtils.ShowMessage("方案没有全部上传，请重新上传！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 								return;
 							}
 							else
 							{
-								if (FollowPlanHelper.AddShareSchemeState(num, num2))
+								if (FollowPlanHelper.AddShareSchemeState(num, uploadedBtfnCount))
 								{
-									HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功上传", num, num2, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+									HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功上传", num, uploadedBtfnCount, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 								}
 								else
 								{
@@ -648,10 +648,10 @@ namespace IntelligentPlanning
 								}
 								else
 								{
-									int num3 = 0;
-									int num4 = 0;
+									int sharedSchemeCount = 0;
+									int sharedBtfnCount = 0;
 									string data = "";
-									if (!FollowPlanHelper.TryGetShareSchemeCount(decodeShareCode, text, ref data, ref num3, ref num4))
+									if (!FollowPlanHelper.TryGetShareSchemeCount(decodeShareCode, text, ref data, ref sharedSchemeCount, ref sharedBtfnCount))
 									{
 										HelperUtils.ShowMessage(data, true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 										return;
@@ -659,84 +659,84 @@ namespace IntelligentPlanning
 									else
 									{
 										bool clearSchemes = AppState.AccountData.SchemeDic.Count + AppState.BTFNNameList.Count > 0 && HelperUtils.ShowConfirm("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
-										int num5 = 0;
-										int num6 = 0;
-										long maximumPosition2 = (long)(num3 + num4);
-										if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要下载上级共享的", num3, num4, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
+										int downloadedSchemeCount = 0;
+										int downloadedBtfnCount = 0;
+										long progressMax = (long)(sharedSchemeCount + sharedBtfnCount);
+										if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要下载上级共享的", sharedSchemeCount, sharedBtfnCount, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 										{
 											if (clearSchemes)
 											{
 												this.ClearAllSchemes();
 											}
-											HelperUtils.ShowProgress(this, "", maximumPosition2, 2);
-											bool flag2 = false;
-											for (int i = 0; i < num3; i++)
+											HelperUtils.ShowProgress(this, "", progressMax, 2);
+											bool cancelled = false;
+											for (int i = 0; i < sharedSchemeCount; i++)
 											{
-												if (HelperUtils.StepProgress(ref flag2))
+												if (HelperUtils.StepProgress(ref cancelled))
 												{
 													break;
 												}
-												string text2 = "";
-												if (FollowPlanHelper.TryGetShareSchemeList(AppState.Config.Lottery.GroupString, decodeShareCode, i, ref data, ref text2))
+												string schemeXml = "";
+												if (FollowPlanHelper.TryGetShareSchemeList(AppState.Config.Lottery.GroupString, decodeShareCode, i, ref data, ref schemeXml))
 												{
 													XmlDocument xmlDocument = new XmlDocument();
 													xmlDocument.XmlResolver = null;
-													xmlDocument.LoadXml(text2);
+													xmlDocument.LoadXml(schemeXml);
 													XmlNodeList xmlNodeList = xmlDocument.SelectNodes("Scheme/Item");
 													XmlNode xmlNode = xmlNodeList[0];
-													string innerText = xmlNode.SelectSingleNode("FNName").InnerText;
-													string innerText2 = xmlNode.SelectSingleNode("Value").InnerText;
-													ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(innerText2, innerText);
-													if (schemeByFileValue != null && this.IsPlainFileName(innerText) && this.IsPlainFileName(schemeByFileValue.CHType))
+													string schemeName = xmlNode.SelectSingleNode("FNName").InnerText;
+													string schemeValue = xmlNode.SelectSingleNode("Value").InnerText;
+													ConfigurationStatus.Scheme schemeByFileValue = ConfigurationStatus.Scheme.GetSchemeByFileValue(schemeValue, schemeName);
+													if (schemeByFileValue != null && this.IsPlainFileName(schemeName) && this.IsPlainFileName(schemeByFileValue.CHType))
 													{
-														AppState.AccountData.SchemeDic[innerText] = schemeByFileValue;
-														if (!AppState.SchemeNameList.Contains(innerText))
+														AppState.AccountData.SchemeDic[schemeName] = schemeByFileValue;
+														if (!AppState.SchemeNameList.Contains(schemeName))
 														{
-															AppState.SchemeNameList.Add(innerText);
+															AppState.SchemeNameList.Add(schemeName);
 														}
-														num5++;
+														downloadedSchemeCount++;
 													}
 												}
 											}
-											for (int j = 0; j < num4; j++)
+											for (int j = 0; j < sharedBtfnCount; j++)
 											{
-												if (HelperUtils.StepProgress(ref flag2))
+												if (HelperUtils.StepProgress(ref cancelled))
 												{
 													break;
 												}
-												string text3 = "";
-												if (FollowPlanHelper.TryGetShareSchemeList("BTFN", decodeShareCode, j, ref data, ref text3))
+												string btfnXml = "";
+												if (FollowPlanHelper.TryGetShareSchemeList("BTFN", decodeShareCode, j, ref data, ref btfnXml))
 												{
-													XmlDocument xmlDocument2 = new XmlDocument();
-													xmlDocument2.XmlResolver = null;
-													xmlDocument2.LoadXml(text3);
-													XmlNodeList xmlNodeList2 = xmlDocument2.SelectNodes("Scheme/Item");
-													XmlNode xmlNode2 = xmlNodeList2[0];
-													string innerText3 = xmlNode2.SelectSingleNode("FNName").InnerText;
-													string innerText4 = xmlNode2.SelectSingleNode("Value").InnerText;
-													ConfigurationStatus.GJBTScheme bTFNByFileValue = ConfigurationStatus.GJBTScheme.GetBTFNByFileValue(innerText4);
-													if (bTFNByFileValue != null && this.IsPlainFileName(innerText3))
+													XmlDocument xmlDocument = new XmlDocument();
+													xmlDocument.XmlResolver = null;
+													xmlDocument.LoadXml(btfnXml);
+													XmlNodeList xmlNodeList = xmlDocument.SelectNodes("Scheme/Item");
+													XmlNode xmlNode = xmlNodeList[0];
+													string btfnName = xmlNode.SelectSingleNode("FNName").InnerText;
+													string btfnValue = xmlNode.SelectSingleNode("Value").InnerText;
+													ConfigurationStatus.GJBTScheme bTFNByFileValue = ConfigurationStatus.GJBTScheme.GetBTFNByFileValue(btfnValue);
+													if (bTFNByFileValue != null && this.IsPlainFileName(btfnName))
 													{
-														AppState.GJBTSchemeDic[innerText3] = bTFNByFileValue;
-														if (!AppState.BTFNNameList.Contains(innerText3))
+														AppState.GJBTSchemeDic[btfnName] = bTFNByFileValue;
+														if (!AppState.BTFNNameList.Contains(btfnName))
 														{
-															AppState.BTFNNameList.Add(innerText3);
+															AppState.BTFNNameList.Add(btfnName);
 														}
-														num6++;
+														downloadedBtfnCount++;
 													}
 												}
 											}
 											HelperUtils.CloseProgress();
-											if (num3 != num5 || num4 != num6)
+											if (sharedSchemeCount != downloadedSchemeCount || sharedBtfnCount != downloadedBtfnCount)
 											{
 												HelperUtils.ShowMessage("方案没有全部下载，请重新下载！", true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 											}
 											else
 											{
-												HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功下载", num5, num6, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
+												HelperUtils.ShowMessage(HelperUtils.GetSchemeCountText("成功下载", downloadedSchemeCount, downloadedBtfnCount, false), true, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 											}
 											this.ExportAllSchemes("");
-											this.method_149(false, "");
+											this.SaveBTFNFolder(false, "");
 											HelperUtils.SortNames(AppState.SchemeNameList);
 											this.RefreshSchemeViews();
 											this.UpdateSchemeButtons();
@@ -758,7 +758,7 @@ namespace IntelligentPlanning
 		{
 			return !string.IsNullOrEmpty(name) && name != "." && name != ".." && name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0;
 		}
-		private void CrSyVmxPmo_Click(object sender, System.EventArgs e)
+		private void CJEncryptManage_Click(object sender, System.EventArgs e)
 		{
 			FrmSendBets frmSendBets = new FrmSendBets(true, this.ConfigFilePath, ClientManageMode.CJEncrypt);
 			frmSendBets.ShowDialog();
@@ -789,7 +789,7 @@ namespace IntelligentPlanning
 				"昨日未出",
 				"一周未出"
 			};
-			List<int> columnWidthList = new List<int>
+			List<int> columnWidths = new List<int>
 			{
 				90,
 				130,
@@ -802,7 +802,7 @@ namespace IntelligentPlanning
 				71,
 				71
 			};
-			List<bool> autoSizeMode = new List<bool>
+			List<bool> readOnlyFlags = new List<bool>
 			{
 				true,
 				true,
@@ -814,7 +814,7 @@ namespace IntelligentPlanning
 				true,
 				true
 			};
-			List<bool> isReadOnly = new List<bool>
+			List<bool> visibleFlags = new List<bool>
 			{
 				false,
 				true,
@@ -826,7 +826,7 @@ namespace IntelligentPlanning
 				true,
 				true
 			};
-			this.Egv_LSDataList.BuildColumns(widthList, names, columnWidthList, autoSizeMode, isReadOnly, null);
+			this.Egv_LSDataList.BuildColumns(widthList, names, columnWidths, readOnlyFlags, visibleFlags, null);
 			this.Egv_LSDataList.MultiSelect = false;
 			this.Egv_LSDataList.VirtualMode = true;
 			HelperUtils.SetGridFontSize(this.Egv_LSDataList, 9);

@@ -24,7 +24,7 @@ namespace IntelligentPlanning
         private void Cbb_LSFN_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The play label updates only while IsLoadingSettings is true.
-            if (IsLoadingSettings) ShowLSPlayValue();
+            if (IsUIReady) ShowLSPlayValue();
         }
 
         private void ShowLSPlayValue()
@@ -88,12 +88,12 @@ namespace IntelligentPlanning
         //停止刷新
         private void Ckb_LSStop_Click(object sender, EventArgs e)
         {
-            Thread Workthread = AppState.ThreadHolder.LSThread;
-            if (Workthread.ThreadState != System.Threading.ThreadState.Stopped)
+            Thread workThread = AppState.ThreadHolder.LSThread;
+            if (workThread.ThreadState != System.Threading.ThreadState.Stopped)
             {
                 // Aborting skips the worker's final Invoke, because ThreadAbortException is
                 // rethrown after its catch. The UI reset is therefore invoked here instead.
-                Workthread.Abort();
+                workThread.Abort();
                 Invoke(AppState.RefreshLSDataLater);
             }
         }
@@ -351,12 +351,12 @@ namespace IntelligentPlanning
             // The range runs from 31 days before the selected day through the selected day, 32
             // calendar days in all. The break below relies on OpenDataList being ordered newest first.
             DateTime dateTime = date.AddDays(-31).Date;
-            DateTime dateTime2 = date.Date;
+            DateTime rangeEnd = date.Date;
             for (int i = 0; i < AppState.OpenDataList.Count; i++)
             {
                 ConfigurationStatus.OpenData openData = AppState.OpenDataList[i];
                 DateTime item = openData.Time.Date;
-                if (item >= dateTime && item <= dateTime2)
+                if (item >= dateTime && item <= rangeEnd)
                     openDatas.Add(openData);
                 else if (item < dateTime)
                 {
@@ -374,9 +374,9 @@ namespace IntelligentPlanning
         private string GetStreakText(List<ConfigurationStatus.ExpectCount> pExpectList, DateTime date, int days)
         {
             string strValue = "";
-            DateTime endDate = date.AddDays(-days).Date;
-            DateTime startDate = date.Date;
-            if (days != 0) startDate = startDate.AddDays(-1);
+            DateTime windowStart = date.AddDays(-days).Date;
+            DateTime windowEnd = date.Date;
+            if (days != 0) windowEnd = windowEnd.AddDays(-1);
             int maxCount = -1;
             for (int i = pExpectList.Count - 1; i >= 0; i--)
             {
@@ -385,12 +385,12 @@ namespace IntelligentPlanning
                 // Data holds a date written by ToShortDateString, so parsing relies on the same
                 // current culture.
                 DateTime time = Convert.ToDateTime(data);
-                if (time >= endDate && time <= startDate)
+                if (time >= windowStart && time <= windowEnd)
                 {
                     int count = item.Count;
                     if (count > maxCount) maxCount = count;
                 }
-                else if (time < endDate)
+                else if (time < windowStart)
                 {
                     // Entries are stored oldest first, so once an entry is older than the window
                     // none of the earlier ones can match.
@@ -477,11 +477,11 @@ namespace IntelligentPlanning
         }
 
         //自动统计
-        private void InitLSDataGrid2()
+        private void InitTJDataGrid1()
         {
-            List<int> styleList = new List<int>();
+            List<int> columnTypes = new List<int>();
             // Style, width and flag lists need one entry per header, 11 here.
-            for (int i = 0; i < 11; i++) styleList.Add(1);
+            for (int i = 0; i < 11; i++) columnTypes.Add(1);
             List<string> headerList = new List<string>();
             headerList.Add("日期");
             headerList.Add("当天总投注次数");
@@ -506,11 +506,11 @@ namespace IntelligentPlanning
             widthList.Add(10);
             widthList.Add(10);
             widthList.Add(10);
-            List<bool> flagList1 = new List<bool>();
-            for (int i = 0; i < 11; i++) flagList1.Add(true);
-            List<bool> flagList2 = new List<bool>();
-            for (int i = 0; i < 11; i++) flagList2.Add(true);
-            Egv_TJDataList1.BuildColumns(styleList, headerList, widthList, flagList1, flagList2, null);
+            List<bool> readOnlyFlags = new List<bool>();
+            for (int i = 0; i < 11; i++) readOnlyFlags.Add(true);
+            List<bool> visibleFlags = new List<bool>();
+            for (int i = 0; i < 11; i++) visibleFlags.Add(true);
+            Egv_TJDataList1.BuildColumns(columnTypes, headerList, widthList, readOnlyFlags, visibleFlags, null);
             Egv_TJDataList1.MultiSelect = false;
             Egv_TJDataList1.VirtualMode = true;
             HelperUtils.SetGridFontSize(Egv_TJDataList1, 9);
@@ -526,19 +526,19 @@ namespace IntelligentPlanning
         {
             try
             {
-                // Cell values can be requested before list_9 is filled. Rows map one to one onto
-                // list_9 by index.
-                if (Egv_TJDataList1.RowCount == 0 || list_9.Count == 0) return;
+                // Cell values can be requested before tjDayViews is filled. Rows map one to one onto
+                // tjDayViews by index.
+                if (Egv_TJDataList1.RowCount == 0 || tjDayViews.Count == 0) return;
                 DataGridViewCell cell = Egv_TJDataList1.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                ConfigurationStatus.TJDataView1 view = list_9[e.RowIndex];
+                ConfigurationStatus.TJDataView1 view = tjDayViews[e.RowIndex];
                 string strValue = "";
                 if (e.ColumnIndex == 0) strValue = view.Date;else if (e.ColumnIndex == 1) strValue = view.BetsCount.ToString();else if (e.ColumnIndex == 2) strValue = view.YesCount.ToString();else if (e.ColumnIndex == 3) strValue = view.NoCount.ToString();else if (e.ColumnIndex == 4) strValue = HelperUtils.FormatMoney(view.MaxYL, true);else if (e.ColumnIndex == 5) strValue =HelperUtils.FormatMoney(view.MaxKS, true);else if (e.ColumnIndex == 6) strValue = HelperUtils.FormatMoney(view.XZMoney, true);else if (e.ColumnIndex == 7)
                 {
                     strValue = HelperUtils.FormatMoney(view.Gain, true);
-                    DataGridViewCellStyle stlye = cell.Style;
+                    DataGridViewCellStyle style = cell.Style;
                     // Same colouring as the gain columns of the second grid.
                     Color color = cell.Style.ForeColor = Convert.ToDouble(strValue) > 0 ? AppState.GetGainColor() : AppState.GetLossColor();
-                    stlye.SelectionForeColor = color;
+                    style.SelectionForeColor = color;
                 }
                 else if (e.ColumnIndex == 8) strValue = view.MaxLC.ToString();
                 else if (e.ColumnIndex == 9) strValue = view.ZRCount.ToString();
@@ -554,14 +554,14 @@ namespace IntelligentPlanning
         }
 
         //自动统计方案
-        private void InitTJDataGrid()
+        private void InitTJDataGrid2()
         {
             
             // 8 fixed columns, 7 plan columns and 3 gain columns. The cell handler reads values by
             // these positions: 3 to 7 are the five digits, 8 to 14 the plan, 15 to 17 the gains.
             // Changing the header order means changing the handler too.
             int columnCount = 18;
-            List<int> styleList = new List<int>();
+            List<int> columnTypes = new List<int>();
             List<string> headerList = new List<string>();
             headerList.Add("日期");
             headerList.Add("时间");
@@ -577,19 +577,19 @@ namespace IntelligentPlanning
             List<int> widthList = new List<int>() { 80, 50, 90, 30,30, 30, 30,30};
             List<int> planWidths = new List<int>() {50,50,50,50,50,50,50 };
             List< int> gainWidths = new List<int>() { 70, 70, 70 };
-            List<bool> flagList1 = new List<bool>();
-            List<bool> flagList2 = new List<bool>();
+            List<bool> readOnlyFlags = new List<bool>();
+            List<bool> visibleFlags = new List<bool>();
             for (int i = 0; i < columnCount; i++)
             {
-                styleList.Add(1);
-                flagList1.Add(true);
-                flagList2.Add(true);
+                columnTypes.Add(1);
+                readOnlyFlags.Add(true);
+                visibleFlags.Add(true);
             }
             headerList = HelperUtils.MergeLists(headerList, planHeaders);
             headerList = HelperUtils.MergeLists(headerList, gainHeaders);
             widthList = HelperUtils.MergeLists(widthList, planWidths);
             widthList = HelperUtils.MergeLists(widthList, gainWidths);
-            Egv_TJDataList2.BuildColumns(styleList, headerList, widthList, flagList1, flagList2, null);
+            Egv_TJDataList2.BuildColumns(columnTypes, headerList, widthList, readOnlyFlags, visibleFlags, null);
             Egv_TJDataList2.SelectionMode = DataGridViewSelectionMode.CellSelect;
             Egv_TJDataList2.MultiSelect = true;
             Egv_TJDataList2.VirtualMode = true;
@@ -607,9 +607,9 @@ namespace IntelligentPlanning
         {
             try
             {
-                if (Egv_TJDataList2.RowCount == 0 || list_10.Count == 0) return;
+                if (Egv_TJDataList2.RowCount == 0 || tjExpectViews.Count == 0) return;
                 DataGridViewCell cell = Egv_TJDataList2.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                ConfigurationStatus.TJDataView2 view = list_10[e.RowIndex];
+                ConfigurationStatus.TJDataView2 view = tjExpectViews[e.RowIndex];
                 string strValue = "";
                 if (e.ColumnIndex == 0) strValue = view.Date;
                 else if (e.ColumnIndex == 1) strValue = view.Time;
@@ -643,10 +643,10 @@ namespace IntelligentPlanning
                         else if (e.ColumnIndex == 11) strValue = plan.BetAmount;
                         else if (e.ColumnIndex == 12)
                         {
-                            ConfigurationStatus.Scheme mSetItem = GetSchemeOrSelected(plan.FNName);
+                            ConfigurationStatus.Scheme scheme = GetSchemeOrSelected(plan.FNName);
 
                             // An encrypted scheme shows a marker instead of its numbers.
-                            if (mSetItem.IsViewFNEncrypt)
+                            if (scheme.IsViewFNEncrypt)
                                 strValue = "【密】";
                             else
                                 strValue = plan.ViewFNNumberString;
@@ -697,8 +697,8 @@ namespace IntelligentPlanning
             if (Egv_TJDataList1.Rows.Count != 0 && Egv_TJDataList1.SelectedRows.Count != 0)
             {
                 int index = Egv_TJDataList1.SelectedRows[0].Index;
-                // In virtual mode a selected row's index is also its index in list_9.
-                result = list_9[index];
+                // In virtual mode a selected row's index is also its index in tjDayViews.
+                result = tjDayViews[index];
             }
             return result;
         }
@@ -707,7 +707,7 @@ namespace IntelligentPlanning
 
         private void Cbb_TJFN_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (IsLoadingSettings)  ShowTJPlayValue(); 
+            if (IsUIReady)  ShowTJPlayValue(); 
         }
         private void ShowTJPlayValue()
         {
@@ -756,7 +756,7 @@ namespace IntelligentPlanning
             // Index 0 means the prize is loaded from the platform, so the box is read-only. Other
             // choices allow typing a value.
             Txt_TJPrize.ReadOnly = Cbb_TJPrize.SelectedIndex == 0;
-            if (IsLoadingSettings) LoadTJPrize();
+            if (IsUIReady) LoadTJPrize();
         }
 
         private void LoadTJPrize()

@@ -56,21 +56,21 @@ namespace IntelligentPlanning
                         //添加到选项卡中
                         var showTapDic = BuildShowTapMap();
                         //寻找插入位置
-                        var tagCount = Tab_Main.TabPages.Count;
+                        var insertIndex = Tab_Main.TabPages.Count;
                         for (int i = 0; i < Tab_Main.TabPages.Count; ++i)
                         {
                             var tap = Tab_Main.TabPages[i];
-                            var tapNameHash = tap.Tag.ToString();
+                            var tapName = tap.Tag.ToString();
                             // Puts the page before the first shown tab whose configured Index is
                             // greater, keeping shown tabs in configured order. Tabs with no
                             // ShowTap entry are passed over.
-                            if (showTapDic.ContainsKey(tapNameHash) && showTapDic[tapNameHash].Index > showTap.Index)
+                            if (showTapDic.ContainsKey(tapName) && showTapDic[tapName].Index > showTap.Index)
                             {
-                                tagCount = i;
+                                insertIndex = i;
                                 break;
                             }
                         }
-                        Tab_Main.TabPages.Insert(tagCount, item);
+                        Tab_Main.TabPages.Insert(insertIndex, item);
                     }
                     else
                     {
@@ -228,7 +228,7 @@ namespace IntelligentPlanning
 
         private sealed class BalanceTypeLoader
         {
-            public Dictionary<string, string> res;
+            public Dictionary<string, string> balanceTypes;
             public AutoBetsWindow Owner;
 
             /// <summary>
@@ -239,7 +239,7 @@ namespace IntelligentPlanning
             internal void LoadBalanceTypes()
             {
                 Owner.Cbb_BalanceType.Items.Clear();
-                Owner.Cbb_BalanceType.Items.AddRange(res.OrderBy(x => int.Parse(x.Key)).Select(t => t.Value).ToArray());
+                Owner.Cbb_BalanceType.Items.AddRange(balanceTypes.OrderBy(x => int.Parse(x.Key)).Select(t => t.Value).ToArray());
                 Owner.Cbb_BalanceType.SelectedIndex = 0;
             }
         }
@@ -261,7 +261,7 @@ namespace IntelligentPlanning
 
         private sealed class ExpectCountComparer
         {
-            public Dictionary<string, int> pExtendCountDic;
+            public Dictionary<string, int> extendCountDic;
 
             /// <summary>
             /// Returns pre2 - pre1, which sorts in descending order. Lotteries missing from
@@ -276,10 +276,10 @@ namespace IntelligentPlanning
 
                 if (pre1 == pre2)
                 {
-                    if (pExtendCountDic.ContainsKey(lottery1))
-                        pre1 += pExtendCountDic[lottery1];
-                    if (pExtendCountDic.ContainsKey(lottery2))
-                        pre2 += pExtendCountDic[lottery2];
+                    if (extendCountDic.ContainsKey(lottery1))
+                        pre1 += extendCountDic[lottery1];
+                    if (extendCountDic.ContainsKey(lottery2))
+                        pre2 += extendCountDic[lottery2];
                 }
                 return pre2 - pre1;
             }
@@ -446,7 +446,7 @@ namespace IntelligentPlanning
         {
             public AutoBets AutoBets;
             public AutoBetsWindow Owner;
-            public string exepect;
+            public string expect;
 
             internal bool IsNotInExpectList(SCPlan t)
             {
@@ -476,20 +476,20 @@ namespace IntelligentPlanning
             internal void AddExpectIfMissing(BetsScheme t)
             {
                 // The check stops the same expect from being added twice.
-                if (!t.ExpectList.Contains(exepect))
+                if (!t.ExpectList.Contains(expect))
                 {
-                    t.ExpectList.Add(exepect);
+                    t.ExpectList.Add(expect);
                 }
             }
         }
 
         private sealed class PlanHolder2
         {
-            public SCPlan item2;
+            public SCPlan plan;
 
             internal bool PlayContainsItem(string t)
             {
-                return item2.Play.Contains(t);
+                return plan.Play.Contains(t);
             }
         }
 

@@ -12,7 +12,7 @@ namespace IntelligentPlanning
     public partial class AutoBetsWindow : Form
     {
         // 当前选择的平台名称
-        private string StatusMessage = "";
+        private string CurrentPTName = "";
 
         // 注册表路径，SetControlInfoByReg 设置
         public string ConfigFilePath { get; set; } = "";
@@ -21,7 +21,7 @@ namespace IntelligentPlanning
         private Dictionary<string, PTLine> LineByName = new Dictionary<string, PTLine>();
 
         // 启动参数给的平台名称，只用一次
-        private string ShareCodeText = "";
+        private string StartupPTName = "";
 
         private Dictionary<string, ConfigurationStatus.AutoBets> autoBetsByName = new Dictionary<string, ConfigurationStatus.AutoBets>();
 
@@ -32,9 +32,9 @@ namespace IntelligentPlanning
 
         private List<ConfigurationStatus.LSDataView> lsDataViews = new List<ConfigurationStatus.LSDataView>();
 
-        private List<ConfigurationStatus.TJDataView1> list_9 = new List<ConfigurationStatus.TJDataView1>();
+        private List<ConfigurationStatus.TJDataView1> tjDayViews = new List<ConfigurationStatus.TJDataView1>();
 
-        private List<ConfigurationStatus.TJDataView2> list_10 = new List<ConfigurationStatus.TJDataView2>();
+        private List<ConfigurationStatus.TJDataView2> tjExpectViews = new List<ConfigurationStatus.TJDataView2>();
 
         private List<ConfigurationStatus.ShowTap> ShowTaps = new List<ConfigurationStatus.ShowTap>();
 
@@ -52,17 +52,17 @@ namespace IntelligentPlanning
         /// <summary> 单平台版本的平台：当前平台 </summary>
         private string LotteryPT
         {
-            get { return StatusMessage; }
+            get { return CurrentPTName; }
         }
 
         /// <summary> 当前选项卡的标题，投注线程用它决定是否刷新投注界面 </summary>
-        private string LastErrorText
+        private string SelectedTabTitle
         {
             get
             {
                 if (InvokeRequired)
                 {
-                    return (string)Invoke(new Func<string>(() => LastErrorText));
+                    return (string)Invoke(new Func<string>(() => SelectedTabTitle));
                 }
                 return (Tab_Main.SelectedTab == null) ? "" : Tab_Main.SelectedTab.Text;
             }
@@ -73,14 +73,14 @@ namespace IntelligentPlanning
             InitializeComponent();
             if (args != null && args.Length > 0)
             {
-                ShareCodeText = args[0];
+                StartupPTName = args[0];
             }
             // Captured before any page is hidden.
             AllTabPages = Tab_Main.TabPages.Cast<TabPage>().ToList();
-            StringList = new List<string> { Cbb_FNCHType.Items[0].ToString() };
+            DefaultSchemeCHTypes = new List<string> { Cbb_FNCHType.Items[0].ToString() };
             // A new scheme takes the pick method shown; the first one until a scheme is shown.
             Cbb_FNCHType.SelectedIndex = 0;
-            PlanPathList = new List<string>();
+            OpenLotteryList = new List<string>();
             AppState.BetsMain = ApplyBetsSettings;
             AppState.AutoBetsMain = ToggleAutoBets;
             AppState.BetsRefresh = RefreshBetsView;
@@ -97,11 +97,11 @@ namespace IntelligentPlanning
             {
                 InitPlanGrid();
                 InitPTLineGrid();
-                executionHistory_init();
+                InitExecutionHistoryGrid();
                 InitSchemeGrid();
                 InitLSDataGrid();
-                InitLSDataGrid2();
-                InitTJDataGrid();
+                InitTJDataGrid1();
+                InitTJDataGrid2();
                 InitDataGrid();
                 InitBTFNGrid();
                 InitShowTapGrid();
@@ -112,9 +112,9 @@ namespace IntelligentPlanning
             {
                 if (Directory.Exists(BTFNPath))
                 {
-                    method_147(BTFNPath);
+                    LoadBTFNFolder(BTFNPath);
                 }
-                method_150(true, false);
+                RefreshBTFNGrids(true, false);
             });
             RunStep(SetControlInfoByReg);
             RunStep(ReloadLotterySettings);
@@ -130,14 +130,14 @@ namespace IntelligentPlanning
             RunStep(delegate
             {
                 RefreshTabTitles(true);
-                GetZTTimesInfo();
+                ShowZTTimesInfo();
                 LoadBalanceTypes();
                 ShowUserInfo();
                 RefreshBetsView(true);
                 LoadTime();
             });
             RunStep(StartOpenData);
-            IsLoadingSettings = true;
+            IsUIReady = true;
         }
 
         private void RunStep(MethodInvoker step)
@@ -155,10 +155,10 @@ namespace IntelligentPlanning
         /// <summary> 开奖数据线程 </summary>
         private void StartOpenData()
         {
-            OpenDataFeed class14 = AppState.ThreadHolder.OpenDataFeed;
-            class14.Window = this;
-            class14.RefreshData = RefreshData;
-            Thread thread = new Thread(class14.GetOpenDataMain);
+            OpenDataFeed openDataJob = AppState.ThreadHolder.OpenDataFeed;
+            openDataJob.Window = this;
+            openDataJob.RefreshData = RefreshData;
+            Thread thread = new Thread(openDataJob.GetOpenDataMain);
             thread.IsBackground = true;
             thread.Start();
         }
@@ -210,23 +210,23 @@ namespace IntelligentPlanning
 
         private void Cbb_LoginPT_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!IsLoadingSettings || Cbb_LoginPT.Text == StatusMessage)
+            if (!IsUIReady || Cbb_LoginPT.Text == CurrentPTName)
             {
                 return;
             }
-            IsLoadingSettings = false;
+            IsUIReady = false;
             try
             {
                 if (IsBetsRunning() || AppState.IsLoggingIn)
                 {
-                    HelperUtils.SelectComboText(Cbb_LoginPT, StatusMessage);
+                    HelperUtils.SelectComboText(Cbb_LoginPT, CurrentPTName);
                     HelperUtils.ShowMessage("投注正在进行中，无法设置！", true, MessageBoxIcon.Asterisk, "");
                     return;
                 }
                 RunStep(delegate { SaveBetsPlans(true); });
-                string text = Cbb_Lottery.Text;
+                string lotteryText = Cbb_Lottery.Text;
                 ReloadLoginData(Cbb_LoginPT.Text);
-                HelperUtils.SelectComboText(Cbb_Lottery, text);
+                HelperUtils.SelectComboText(Cbb_Lottery, lotteryText);
                 ReloadLotterySettings();
                 Lbl_LoginHint.Text = "";
                 LoadBalanceTypes();
@@ -238,7 +238,7 @@ namespace IntelligentPlanning
             }
             finally
             {
-                IsLoadingSettings = true;
+                IsUIReady = true;
             }
         }
 
@@ -405,14 +405,14 @@ namespace IntelligentPlanning
 
         private void LoadBalanceTypes()
         {
-            Dictionary<string, string> dictionary = (AppState.CurrentPT == null) ? new Dictionary<string, string>() : AppState.CurrentPT.GetBalanceTypeDic();
-            if (dictionary.Count == 0)
+            Dictionary<string, string> balanceTypes = (AppState.CurrentPT == null) ? new Dictionary<string, string>() : AppState.CurrentPT.GetBalanceTypeDic();
+            if (balanceTypes.Count == 0)
             {
                 Cbb_BalanceType.Items.Clear();
                 AppStatus.BalanceType = "";
                 return;
             }
-            new BalanceTypeLoader { res = dictionary, Owner = this }.LoadBalanceTypes();
+            new BalanceTypeLoader { balanceTypes = balanceTypes, Owner = this }.LoadBalanceTypes();
         }
 
         private void Cbb_BalanceType_SelectedIndexChanged(object sender, EventArgs e)
@@ -421,9 +421,9 @@ namespace IntelligentPlanning
             {
                 return;
             }
-            string text = Cbb_BalanceType.Text;
-            AppStatus.BalanceType = AppState.CurrentPT.GetBalanceTypeDic().FirstOrDefault(t => t.Value == text).Key ?? "";
-            if (IsLoadingSettings && AppState.CurrentPT.PTLoginStatus)
+            string balanceTypeText = Cbb_BalanceType.Text;
+            AppStatus.BalanceType = AppState.CurrentPT.GetBalanceTypeDic().FirstOrDefault(t => t.Value == balanceTypeText).Key ?? "";
+            if (IsUIReady && AppState.CurrentPT.PTLoginStatus)
             {
                 Thread thread = new Thread(RefreshAccountsMem);
                 thread.IsBackground = true;
@@ -454,8 +454,8 @@ namespace IntelligentPlanning
         /// <summary> 本机记录的使用次数："名称|次数,..."，服务没有给出的名称才用它 </summary>
         private void ReadLoginCounts(string pName, Dictionary<string, int> pCounts)
         {
-            string text = HelperUtils.ReadRegValue(ConfigFilePath, pName, "");
-            foreach (string item in text.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            string savedCounts = HelperUtils.ReadRegValue(ConfigFilePath, pName, "");
+            foreach (string item in savedCounts.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int index = item.LastIndexOf('|');
                 int count;
@@ -513,10 +513,10 @@ namespace IntelligentPlanning
         private void LoadLotteryOptions()
         {
             List<string> list = new List<string>();
-            foreach (string item in PlanPathList)
+            foreach (string item in OpenLotteryList)
             {
-                string text = item.Split(new char[] { ',', ';' })[0];
-                ConfigurationStatus.LotteryConfig lottery = AppState.Config.LotteryDic.Values.FirstOrDefault(t => t.ID == text || t.Name == text);
+                string lotteryKey = item.Split(new char[] { ',', ';' })[0];
+                ConfigurationStatus.LotteryConfig lottery = AppState.Config.LotteryDic.Values.FirstOrDefault(t => t.ID == lotteryKey || t.Name == lotteryKey);
                 if (lottery != null && !list.Contains(lottery.Name))
                 {
                     list.Add(lottery.Name);
@@ -527,11 +527,11 @@ namespace IntelligentPlanning
             {
                 Cbb_Lottery.SelectedIndex = 0;
             }
-            method_21();
+            ApplySelectedLottery();
         }
 
         /// <summary> 当前彩种取下拉框选中的彩种 </summary>
-        private void method_21()
+        private void ApplySelectedLottery()
         {
             ConfigurationStatus configurationStatus = AppState.Config;
             string text = GetSelectLotteryID();
@@ -548,7 +548,7 @@ namespace IntelligentPlanning
         /// <summary> 换彩种：开奖数据重新获取，玩法、方案分组和投注记录随彩种加载 </summary>
         private void ReloadLotterySettings()
         {
-            method_21();
+            ApplySelectedLottery();
             ConfigurationStatus.LotteryConfig lottery = AppState.Config.Lottery;
             if (lottery == null)
             {
@@ -576,12 +576,12 @@ namespace IntelligentPlanning
             LoadBetsPlans();
             RefreshBetsView(true);
             ResetTime();
-            method_42();
+            ShowCountdown();
         }
 
         private void Cbb_Lottery_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!IsLoadingSettings)
+            if (!IsUIReady)
             {
                 return;
             }
@@ -591,7 +591,7 @@ namespace IntelligentPlanning
             {
                 return;
             }
-            IsLoadingSettings = false;
+            IsUIReady = false;
             try
             {
                 if (IsBetsRunning())
@@ -610,7 +610,7 @@ namespace IntelligentPlanning
             }
             finally
             {
-                IsLoadingSettings = true;
+                IsUIReady = true;
             }
         }
 
@@ -662,14 +662,14 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 下期期号 </summary>
-        private void method_24(string pExpect, bool pIsOpenExpect)
+        private void ShowNextExpect(string pExpect, bool pIsOpenExpect)
         {
-            string text = pIsOpenExpect ? HelperUtils.GetNextExpect(pExpect, AppState.Config.Lottery.ID) : pExpect;
-            Lbl_NextExpect.Text = (text == "") ? "" : ("第 " + text + " 期");
+            string nextExpect = pIsOpenExpect ? HelperUtils.GetNextExpect(pExpect, AppState.Config.Lottery.ID) : pExpect;
+            Lbl_NextExpect.Text = (nextExpect == "") ? "" : ("第 " + nextExpect + " 期");
         }
 
         /// <summary> 开奖倒计时 </summary>
-        private void method_42()
+        private void ShowCountdown()
         {
             TimeSpan timeSpan = AppState.NextOpenTime - DateTime.Now;
             if (timeSpan < TimeSpan.Zero)
@@ -679,17 +679,17 @@ namespace IntelligentPlanning
             Lbl_NextTime.Text = string.Format("{0:00}:{1:00}:{2:00}", (int)timeSpan.TotalHours, timeSpan.Minutes, timeSpan.Seconds);
         }
 
-        private void timer_0_Tick(object sender, EventArgs e)
+        private void RefreshTimer_Tick(object sender, EventArgs e)
         {
             if (DateTime.Now >= AppState.NextOpenTime)
             {
                 ResetTime();
             }
-            method_42();
+            ShowCountdown();
         }
 
         /// <summary> 开奖提示 </summary>
-        private void method_31(ConfigurationStatus.OpenData pData)
+        private void ShowOpenHint(ConfigurationStatus.OpenData pData)
         {
             if (pData == null)
             {
@@ -747,8 +747,8 @@ namespace IntelligentPlanning
                 List<string> list = new List<string>();
                 try
                 {
-                    string text = HttpHelper.GetWebData(AppState.GetOpenDataUrl(lottery.ID, pCount), "");
-                    list = text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    string reply = HttpHelper.GetWebData(AppState.GetOpenDataUrl(lottery.ID, pCount), "");
+                    list = reply.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 catch (Exception ex)
                 {
@@ -785,7 +785,7 @@ namespace IntelligentPlanning
         #region 投注
 
         /// <summary> 开奖后结算前的检查：有开奖数据和投注 </summary>
-        private bool ReadyCodingBetsTradeCycle(bool pShowHint)
+        private bool HasOpenDataAndBets(bool pShowHint)
         {
             bool ready = AppState.Config.Lottery != null && GetOpenDataFirstExpect != null && autoBetsByName.Count > 0;
             if (!ready && pShowHint)
@@ -796,7 +796,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 开奖后：运行中的投注等待设定的秒数后投注下一期 </summary>
-        private void LoadBetsTime()
+        private void StartNextBets()
         {
             foreach (ConfigurationStatus.AutoBets autoBets in autoBetsByName.Values)
             {
@@ -809,7 +809,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 开启投注前的检查 </summary>
-        private bool method_44(bool pShowHint)
+        private bool CheckCanStartBets(bool pShowHint)
         {
             string text = "";
             if (AppState.CurrentPT == null || !AppState.CurrentPT.PTLoginStatus)
@@ -845,7 +845,7 @@ namespace IntelligentPlanning
         /// <summary>
         /// 投注一个计划。合并投注时这里只检查，计划在最后一起投注；模拟投注不发给平台。
         /// </summary>
-        private bool method_102(ConfigurationStatus.AutoBets autoBets, ConfigurationStatus.SCPlan plan, ConfigurationStatus.BetsScheme betsScheme)
+        private bool PlacePlanBet(ConfigurationStatus.AutoBets autoBets, ConfigurationStatus.SCPlan plan, ConfigurationStatus.BetsScheme betsScheme)
         {
             if (autoBets.IsCombinaBets || plan.IsMNBets)
             {
@@ -867,13 +867,13 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 真实投注成功后刷新余额（投注线程） </summary>
-        private void method_51()
+        private void RefreshBalanceAfterBet()
         {
             RefreshAccountsMem();
         }
 
         /// <summary> 投注状态 </summary>
-        private void method_53(ConfigurationStatus.AutoBets autoBets)
+        private void ShowBetsState(ConfigurationStatus.AutoBets autoBets)
         {
             string text;
             Color color = AppState.GetDefaultColor();
@@ -902,7 +902,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 共享投注、跟单投注的状态 </summary>
-        private void method_54(ConfigurationStatus.AutoBets autoBets)
+        private void ShowShareBetsState(ConfigurationStatus.AutoBets autoBets)
         {
             ConfigurationStatus.ShareBets shareBets = autoBets.ShareBetsInfo;
             string text = "";
@@ -918,7 +918,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 计划的显示行（一计划一行） </summary>
-        private void method_74(ConfigurationStatus.SCPlan plan, List<ConfigurationStatus.SCPlan> pList, ConfigurationStatus.BetsFNTotal pTotal)
+        private void AddPlanViewRows(ConfigurationStatus.SCPlan plan, List<ConfigurationStatus.SCPlan> pList, ConfigurationStatus.BetsFNTotal pTotal)
         {
             if (plan != null)
             {
@@ -929,10 +929,10 @@ namespace IntelligentPlanning
         /// <summary> 方案开始投注前：倍数、倍投跳转和整体倍数 </summary>
         private bool SetBetsSchemeInfo(ConfigurationStatus.AutoBets autoBets, ConfigurationStatus.BetsScheme betsScheme)
         {
-            string text = "";
-            if (!betsScheme.SchemeInfo.FNInfo.CheckCount(betsScheme, ref text) || !PrepareMultiplier(betsScheme, ref text) || !ValidateTimesJumps(betsScheme, ref text))
+            string error = "";
+            if (!betsScheme.SchemeInfo.FNInfo.CheckCount(betsScheme, ref error) || !PrepareMultiplier(betsScheme, ref error) || !ValidateTimesJumps(betsScheme, ref error))
             {
-                autoBets.ErrorState = text;
+                autoBets.ErrorState = error;
                 return false;
             }
             if (Ckb_ZTTimes.Checked)
@@ -950,7 +950,7 @@ namespace IntelligentPlanning
             return true;
         }
 
-        private void GetZTTimesInfo()
+        private void ShowZTTimesInfo()
         {
             Cbb_ZTTimes.Enabled = Nm_ZTTimes.Enabled = Ckb_ZTTimes.Checked;
             Lbl_ZTTimes.Text = Ckb_ZTTimes.Checked ? string.Format("全部方案的倍数{0}{1}", Cbb_ZTTimes.Text, Nm_ZTTimes.Value) : "";
@@ -964,7 +964,7 @@ namespace IntelligentPlanning
             {
                 return;
             }
-            Dictionary<string, ConfigurationStatus.QSGain> dictionary = new Dictionary<string, ConfigurationStatus.QSGain>();
+            Dictionary<string, ConfigurationStatus.QSGain> gainByExpect = new Dictionary<string, ConfigurationStatus.QSGain>();
             List<string> list = new List<string>();
             foreach (ConfigurationStatus.SCPlan plan in GetOrCreateAutoBets("").PlanList)
             {
@@ -973,12 +973,12 @@ namespace IntelligentPlanning
                     continue;
                 }
                 string expect = plan.CurrentExpect;
-                if (!dictionary.ContainsKey(expect))
+                if (!gainByExpect.ContainsKey(expect))
                 {
-                    dictionary[expect] = new ConfigurationStatus.QSGain();
+                    gainByExpect[expect] = new ConfigurationStatus.QSGain();
                     list.Add(expect);
                 }
-                ConfigurationStatus.QSGain qSGain = dictionary[expect];
+                ConfigurationStatus.QSGain qSGain = gainByExpect[expect];
                 qSGain.FNCount++;
                 qSGain.Money += plan.FNAutoTotalMoney;
                 qSGain.Gain += plan.Gain;
@@ -987,16 +987,16 @@ namespace IntelligentPlanning
             double totalGain = 0.0;
             foreach (string expect in list)
             {
-                totalMoney += dictionary[expect].Money;
-                totalGain += dictionary[expect].Gain;
-                dictionary[expect].TotalMoney = totalMoney;
-                dictionary[expect].TotalGain = totalGain;
+                totalMoney += gainByExpect[expect].Money;
+                totalGain += gainByExpect[expect].Gain;
+                gainByExpect[expect].TotalMoney = totalMoney;
+                gainByExpect[expect].TotalGain = totalGain;
             }
             // Newest first, as the chart window reads it.
             AppState.QSGainDic.Clear();
             for (int i = list.Count - 1; i >= 0; i--)
             {
-                AppState.QSGainDic[list[i]] = dictionary[list[i]];
+                AppState.QSGainDic[list[i]] = gainByExpect[list[i]];
             }
             if (frmQSGain != null && !frmQSGain.IsDisposed)
             {

@@ -61,7 +61,7 @@ namespace IntelligentPlanning
           
             HelperUtils.UseAppDirectory();
             ReloadLoginData("");
-            method_159();
+            LoadShowTaps();
             // The defaults below apply only after the stored values are restored, so a saved
             // choice is never overwritten by them.
             HelperUtils.LoadControlValues(ControlsPrimary, ConfigFilePath);
@@ -136,8 +136,8 @@ namespace IntelligentPlanning
         {
             // Values are keyed by StatusMessage plus the control name, so each StatusMessage value
             // has its own ID and password. An empty string is the default.
-            Txt_ID.Text = HelperUtils.ReadRegValue(ConfigFilePath, StatusMessage + Txt_ID.Name, "");
-            Txt_PW.Text = HelperUtils.ReadRegValue(ConfigFilePath, StatusMessage + Txt_PW.Name, "");
+            Txt_ID.Text = HelperUtils.ReadRegValue(ConfigFilePath, CurrentPTName + Txt_ID.Name, "");
+            Txt_PW.Text = HelperUtils.ReadRegValue(ConfigFilePath, CurrentPTName + Txt_PW.Name, "");
         }
         /// <summary>
         /// 保存平台信息
@@ -146,8 +146,8 @@ namespace IntelligentPlanning
         {
             // Must build the key the same way as SetPTInfoByReg, or the saved values will not be
             // read back.
-            HelperUtils.WriteRegValue(ConfigFilePath, StatusMessage + Txt_ID.Name, Txt_ID.Text);
-            HelperUtils.WriteRegValue(ConfigFilePath, StatusMessage + Txt_PW.Name, Txt_PW.Text);
+            HelperUtils.WriteRegValue(ConfigFilePath, CurrentPTName + Txt_ID.Name, Txt_ID.Text);
+            HelperUtils.WriteRegValue(ConfigFilePath, CurrentPTName + Txt_PW.Name, Txt_PW.Text);
         }
         /// <summary>
         /// 刷新最新开奖信息
@@ -262,7 +262,7 @@ namespace IntelligentPlanning
                 catch { }
             }
             // These steps still run when a display branch failed.
-            method_24(openData.Expect, true);
+            ShowNextExpect(openData.Expect, true);
             ResetTime();
             AppState.Config.Lottery.IsLoadServerData = true;
             // A warning message takes priority over the configured scroll text and is shown in
@@ -332,11 +332,11 @@ namespace IntelligentPlanning
                 {
                     if (Ckb_OpenHint.Checked)
                     {
-                        method_31(GetOpenDataFirstExpect);
+                        ShowOpenHint(GetOpenDataFirstExpect);
                     }
                     ProcessAutoBets();
                     SaveBetsPlans();
-                    LoadBetsTime();
+                    StartNextBets();
                     TV_Main.RefreshTrend(null, null);
                     RefreshBetsView(true);
                     RefreshQSGain(true);
@@ -404,8 +404,8 @@ namespace IntelligentPlanning
             if (AppState.ShowImportHint)
             {
                 Ckb_ImportCXG.Enabled = true;
-                string text2 = (AppState.OpenDataList.Count > 0) ? AppState.OpenDataList[AppState.OpenDataList.Count - 1].Expect : "";
-                HelperUtils.ShowMessage(string.Format("成功导入开奖数据【{0}】条！\r\n最后一期的期号为【{1}】。", AppState.OpenDataList.Count, text2), true, MessageBoxIcon.Asterisk, "");
+                string lastExpect = (AppState.OpenDataList.Count > 0) ? AppState.OpenDataList[AppState.OpenDataList.Count - 1].Expect : "";
+                HelperUtils.ShowMessage(string.Format("成功导入开奖数据【{0}】条！\r\n最后一期的期号为【{1}】。", AppState.OpenDataList.Count, lastExpect), true, MessageBoxIcon.Asterisk, "");
                 AppState.ShowImportHint = false;
             }
         }
@@ -474,24 +474,24 @@ namespace IntelligentPlanning
         {
             ConfigurationStatus.MNYZ mNYZ = null;
             string text = Cbb_MNYZExpect1.Text;
-            string text2 = Cbb_MNYZExpect2.Text;
+            string endExpect = Cbb_MNYZExpect2.Text;
             // The "latest draw" entry stands for the first loaded draw number.
-            if (text2 == "最新一期")
+            if (endExpect == "最新一期")
             {
-                text2 = GetOpenDataFirstExpectString;
+                endExpect = GetOpenDataFirstExpectString;
             }
             // Returns null, and leaves the count label unchanged, when either selection is not a
             // loaded draw.
-            if (AppState.ExpectIndexDic.ContainsKey(text) && AppState.ExpectIndexDic.ContainsKey(text2))
+            if (AppState.ExpectIndexDic.ContainsKey(text) && AppState.ExpectIndexDic.ContainsKey(endExpect))
             {
                 int num = AppState.ExpectIndexDic[text];
-                int num2 = AppState.ExpectIndexDic[text2];
+                int endIndex = AppState.ExpectIndexDic[endExpect];
                 // Start minus end plus one, because index 0 is the newest draw. With the start at
                 // index 99 and the end at index 0 this gives 100 draws. A start newer than the end
                 // gives zero or less.
-                int num3 = num - num2 + 1;
-                Lbl_MNYZCountValue.Text = string.Format("{0}期", num3);
-                mNYZ = new ConfigurationStatus.MNYZ(text, text2, num3);
+                int expectCount = num - endIndex + 1;
+                Lbl_MNYZCountValue.Text = string.Format("{0}期", expectCount);
+                mNYZ = new ConfigurationStatus.MNYZ(text, endExpect, expectCount);
             }
             return mNYZ;
         }
@@ -502,7 +502,7 @@ namespace IntelligentPlanning
             Cbb_MNYZExpect2.Items.Clear();
         }
         //加载中
-        public void ThreadStart()
+        public void ShowRunProgress()
         {
             // Any previous progress window is closed first, so only one is open at a time.
             if (runProgress != null)
@@ -510,10 +510,10 @@ namespace IntelligentPlanning
                 runProgress.Close();
             }
             runProgress = new FrmRunProgress("加载中...");
-            runProgress.ButtonClick += new EventHandler<EventArgs>(method_28);
+            runProgress.ButtonClick += new EventHandler<EventArgs>(RunProgress_ButtonClick);
             runProgress.Show(new WindowWrap(this.Handle));
         }
-        public void ThreadEnd()
+        public void CloseRunProgress()
         {
             // ThreadStart must have run before this; runProgress is not checked for null.
             runProgress.Close();
@@ -521,7 +521,7 @@ namespace IntelligentPlanning
             HelperUtils.SetForegroundWindow(this.Handle);
         }
         //跳转到智能投注
-        public void method_39(string pValue)
+        public void SwitchToBTCount(string pValue)
         {
             ConfigurationStatus.Scheme scheme = GetSchemeOrSelected("");
             // Does nothing when no scheme is found.
@@ -536,7 +536,7 @@ namespace IntelligentPlanning
         //倍投计算的倍投填回方案，保存方案后生效
         public void SetSchemeBTPlan(string pFNName, string pValue)
         {
-            if (!IsRefreshing)
+            if (!IsEditingScheme)
             {
                 HelperUtils.SelectGridRowByText(this.Egv_SchemeList, pFNName, 1);
                 if (GetSelectedSchemeName() != pFNName)
@@ -546,7 +546,7 @@ namespace IntelligentPlanning
                 Ckb_EditScheme_Click(null, null);
             }
             ConfigurationStatus.Scheme scheme = GetSchemeOrSelected("");
-            if (IsRefreshing && scheme != null)
+            if (IsEditingScheme && scheme != null)
             {
                 SetTabSelected(this.Tap_Scheme.Tag.ToString(), true, true);
                 HelperUtils.SelectTab(this.Tab_Main, this.Tap_Scheme.Text);
@@ -554,7 +554,7 @@ namespace IntelligentPlanning
             }
         }
         //跳转到自动投注
-        public void SetFNPHUserID(string pValue)
+        public void SwitchToFollowBets(string pValue)
         {
             ConfigurationStatus.AutoBets autoBets = GetOrCreateAutoBets("");
             // Refused while a plan is running, so the active bets are not changed under it.
@@ -603,12 +603,12 @@ namespace IntelligentPlanning
         public void LoadTime()
         {
             ResetTime();
-            this.method_42();
+            this.ShowCountdown();
             // The tick handler is attached together with the start.
             if (!this.RefreshTimer.Enabled)
             {
                 this.RefreshTimer.Start();
-                this.RefreshTimer.Tick += new EventHandler(this.timer_0_Tick);
+                this.RefreshTimer.Tick += new EventHandler(this.RefreshTimer_Tick);
             }
         }
     }

@@ -70,7 +70,7 @@ namespace IntelligentPlanning
 
         private void Egv_BTFNMain_SelectionChanged(object sender, EventArgs e)
         {
-            method_150(false, false);
+            RefreshBTFNGrids(false, false);
         }
 
         private string GetSelectedBTFNName()
@@ -94,7 +94,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 读取文件夹中的高级倍投，返回个数 </summary>
-        private int method_147(string pPath)
+        private int LoadBTFNFolder(string pPath)
         {
             int num = 0;
             foreach (FileInfo fileInfo in new DirectoryInfo(pPath).GetFiles("*.txt"))
@@ -112,12 +112,12 @@ namespace IntelligentPlanning
                 }
             }
             HelperUtils.SortNames(AppState.BTFNNameList);
-            method_150(true, false);
+            RefreshBTFNGrids(true, false);
             return num;
         }
 
         /// <summary> 高级倍投写入文件夹（空为 GJBTScheme 文件夹） </summary>
-        private void method_149(bool pShowHint, string pPath = "")
+        private void SaveBTFNFolder(bool pShowHint, string pPath = "")
         {
             if (pPath == "")
             {
@@ -138,7 +138,7 @@ namespace IntelligentPlanning
         }
 
         /// <summary> 刷新高级倍投列表（pRefreshList）和所选方案的局数，pSelectLast 时选中最后一个方案 </summary>
-        private void method_150(bool pRefreshList, bool pSelectLast)
+        private void RefreshBTFNGrids(bool pRefreshList, bool pSelectLast)
         {
             if (pRefreshList)
             {
@@ -148,7 +148,7 @@ namespace IntelligentPlanning
                     HelperUtils.SelectGridRow(Egv_BTFNMain, AppState.BTFNNameList.Count - 1);
                 }
                 // The scheme editors list the advanced multiplier schemes.
-                if (!IsRefreshing && IsLoadingSettings)
+                if (!IsEditingScheme && IsUIReady)
                 {
                     Egv_SchemeList_CellClick(null, null);
                 }
@@ -158,23 +158,23 @@ namespace IntelligentPlanning
             Pnl_TimesBottom.Enabled = gJBTScheme != null;
         }
 
-        private void method_155(List<ConfigurationStatus.TimesScheme> pList)
+        private void SortTimesSchemes(List<ConfigurationStatus.TimesScheme> pList)
         {
             pList.Sort((left, right) => left.ID.CompareTo(right.ID));
         }
 
         /// <summary> 切换到高级倍投并选中方案 </summary>
-        public void QHBTFN(string pName)
+        public void SwitchToBTFN(string pName)
         {
             SetTabSelected(Tap_BTFN.Tag.ToString(), true, true);
             HelperUtils.SelectTab(Tab_Main, Tap_BTFN.Text);
-            method_150(true, false);
+            RefreshBTFNGrids(true, false);
             int index = AppState.BTFNNameList.IndexOf(pName);
             if (index >= 0)
             {
                 HelperUtils.SelectGridRow(Egv_BTFNMain, index);
             }
-            method_150(false, false);
+            RefreshBTFNGrids(false, false);
         }
 
         private void Ckb_AddBTFN_Click(object sender, EventArgs e)
@@ -202,8 +202,8 @@ namespace IntelligentPlanning
             gJBTScheme.TimesSchemeList.Add(new ConfigurationStatus.TimesScheme { ID = 1, Times = 1.0, YesAfter = 1, NoAfter = 1 });
             AppState.GJBTSchemeDic[text] = gJBTScheme;
             AppState.BTFNNameList.Add(text);
-            method_149(false, "");
-            method_150(true, true);
+            SaveBTFNFolder(false, "");
+            RefreshBTFNGrids(true, true);
         }
 
         private void Ckb_DeleteBTFN_Click(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace IntelligentPlanning
             File.Delete(BTFNPath + text + ".txt");
             AppState.GJBTSchemeDic.Remove(text);
             AppState.BTFNNameList.Remove(text);
-            method_150(true, false);
+            RefreshBTFNGrids(true, false);
         }
 
         /// <summary> 输入一局："倍数,中后跳转局数,挂后跳转局数" </summary>
@@ -227,11 +227,11 @@ namespace IntelligentPlanning
             {
                 return false;
             }
-            string[] array = text.Split(new char[] { ',', '，' });
+            string[] parts = text.Split(new char[] { ',', '，' });
             double times;
             int yesAfter;
             int noAfter;
-            if (array.Length != 3 || !double.TryParse(array[0].Trim(), out times) || times <= 0.0 || !int.TryParse(array[1].Trim(), out yesAfter) || yesAfter < 1 || !int.TryParse(array[2].Trim(), out noAfter) || noAfter < 1)
+            if (parts.Length != 3 || !double.TryParse(parts[0].Trim(), out times) || times <= 0.0 || !int.TryParse(parts[1].Trim(), out yesAfter) || yesAfter < 1 || !int.TryParse(parts[2].Trim(), out noAfter) || noAfter < 1)
             {
                 HelperUtils.ShowMessage("输入格式不正确！", true, MessageBoxIcon.Asterisk, "");
                 return false;
@@ -255,7 +255,7 @@ namespace IntelligentPlanning
             if (InputTimesScheme(timesScheme, string.Format("{0},1,1", times)))
             {
                 list.Add(timesScheme);
-                method_150(false, false);
+                RefreshBTFNGrids(false, false);
                 HelperUtils.SelectGridRow(Egv_BTFNTimesList, list.Count - 1);
             }
         }
@@ -290,7 +290,7 @@ namespace IntelligentPlanning
             {
                 list[i].ID = i + 1;
             }
-            method_150(false, false);
+            RefreshBTFNGrids(false, false);
         }
 
         private void Ckb_ClearTimes_Click(object sender, EventArgs e)
@@ -299,7 +299,7 @@ namespace IntelligentPlanning
             if (gJBTScheme != null && HelperUtils.ShowConfirm("是否要清空【" + GetSelectedBTFNName() + "】的全部局数？", true, MessageBoxIcon.Asterisk, ""))
             {
                 gJBTScheme.TimesSchemeList.Clear();
-                method_150(false, false);
+                RefreshBTFNGrids(false, false);
             }
         }
 
@@ -315,8 +315,8 @@ namespace IntelligentPlanning
                 HelperUtils.ShowMessage("请先添加局数！", true, MessageBoxIcon.Asterisk, "");
                 return;
             }
-            method_155(gJBTScheme.TimesSchemeList);
-            method_149(true, "");
+            SortTimesSchemes(gJBTScheme.TimesSchemeList);
+            SaveBTFNFolder(true, "");
         }
 
         /// <summary> 批量修改倍数：乘以或加上一个数，可跳过第一局 </summary>
@@ -344,15 +344,15 @@ namespace IntelligentPlanning
         #region 选项卡
 
         /// <summary> 读取选项卡的显示设置（ShowTapData），没有设置的选项卡显示 </summary>
-        private void method_159()
+        private void LoadShowTaps()
         {
-            Dictionary<string, ConfigurationStatus.ShowTap> dictionary = new Dictionary<string, ConfigurationStatus.ShowTap>();
+            Dictionary<string, ConfigurationStatus.ShowTap> savedTaps = new Dictionary<string, ConfigurationStatus.ShowTap>();
             foreach (string item in HelperUtils.ReadRegValue(ConfigFilePath, "ShowTapData", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 try
                 {
                     ConfigurationStatus.ShowTap showTap = new ConfigurationStatus.ShowTap(item);
-                    dictionary[showTap.Name] = showTap;
+                    savedTaps[showTap.Name] = showTap;
                 }
                 catch
                 {
@@ -361,8 +361,8 @@ namespace IntelligentPlanning
             ShowTaps = new List<ConfigurationStatus.ShowTap>();
             for (int i = 0; i < AllTabPages.Count; i++)
             {
-                string text = AllTabPages[i].Tag.ToString();
-                ShowTaps.Add(dictionary.ContainsKey(text) ? dictionary[text] : new ConfigurationStatus.ShowTap(text, i, true));
+                string tabTag = AllTabPages[i].Tag.ToString();
+                ShowTaps.Add(savedTaps.ContainsKey(tabTag) ? savedTaps[tabTag] : new ConfigurationStatus.ShowTap(tabTag, i, true));
             }
             HelperUtils.SetGridRowCount(Egv_ShowTapList, ShowTaps.Count);
             Egv_ShowTapList.RefreshHeaderCheckState();
@@ -405,7 +405,7 @@ namespace IntelligentPlanning
 
         #region 加载中、统计
 
-        private void method_28(object sender, EventArgs e)
+        private void RunProgress_ButtonClick(object sender, EventArgs e)
         {
             if (runProgress != null)
             {
@@ -425,8 +425,8 @@ namespace IntelligentPlanning
 
         private void ResetTJRefreshState()
         {
-            HelperUtils.SetGridRowCount(Egv_TJDataList1, list_9.Count);
-            HelperUtils.SetGridRowCount(Egv_TJDataList2, list_10.Count);
+            HelperUtils.SetGridRowCount(Egv_TJDataList1, tjDayViews.Count);
+            HelperUtils.SetGridRowCount(Egv_TJDataList2, tjExpectViews.Count);
             Egv_TJDataList1.AutoResizeColumns();
             Btn_TJRefresh.Enabled = true;
             Pnl_TJRight3.Visible = false;
@@ -435,7 +435,7 @@ namespace IntelligentPlanning
         /// <summary> 点击上表的日期，下表转到当天的第一期 </summary>
         private void Egv_TJDataList1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            int index = (e.RowIndex < 0 || e.RowIndex >= list_9.Count) ? -1 : list_10.FindIndex(t => t.Date == list_9[e.RowIndex].Date);
+            int index = (e.RowIndex < 0 || e.RowIndex >= tjDayViews.Count) ? -1 : tjExpectViews.FindIndex(t => t.Date == tjDayViews[e.RowIndex].Date);
             if (index >= 0 && index < Egv_TJDataList2.RowCount)
             {
                 Egv_TJDataList2.CurrentCell = Egv_TJDataList2.Rows[index].Cells[0];
@@ -451,7 +451,7 @@ namespace IntelligentPlanning
 
         /// <summary>
         /// 自动统计：在日期（和时段）范围内从旧到新逐期回放方案，按统计的奖金结算，
-        /// 得出每期（list_10）和每天（list_9）的投注、盈亏和炸（最后一轮挂）的记录。
+        /// 得出每期（tjExpectViews）和每天（tjDayViews）的投注、盈亏和炸（最后一轮挂）的记录。
         /// </summary>
         private void CalculateTJResults(object state)
         {
@@ -600,8 +600,8 @@ namespace IntelligentPlanning
             }
             Invoke((MethodInvoker)delegate
             {
-                list_9 = dayList;
-                list_10 = expectList;
+                tjDayViews = dayList;
+                tjExpectViews = expectList;
                 ResetTJRefreshState();
                 if (error != "")
                 {

@@ -400,18 +400,18 @@ namespace IntelligentPlanning
         private CheckBox Ckb_BDQKCK;
         private CheckBox Ckb_MultiDevice;
         private ImageComboBox Cbb_Lottery;
-        private bool IsLoadingSettings;
+        private bool IsUIReady;
         private List<CheckBox> CheckBoxesPrimary;
         private List<Button> ButtonsList;
         private List<CheckBox> CheckBoxesSecondary;
         private List<RadioButton> RadioButtonsList;
         private List<Label> LabelsList;
         private List<ComboBox> ComboBoxesList;
-        private List<string> StringList;
-        private bool IsRefreshing;
+        private List<string> DefaultSchemeCHTypes;
+        private bool IsEditingScheme;
         private int RetryCount;
         private string[] ExpectValues;
-        private List<string> PlanPathList;
+        private List<string> OpenLotteryList;
         private List<Control> ControlsPrimary;
         private List<Control> ControlsSecondary;
         private TabPage Tap_ExecutionHistory;
@@ -472,10 +472,10 @@ namespace IntelligentPlanning
         {
             get
             {
-                ConfigurationStatus.OpenData getOpenDataFirstExpect = GetOpenDataFirstExpect;
-                if (getOpenDataFirstExpect != null)
+                ConfigurationStatus.OpenData openData = GetOpenDataFirstExpect;
+                if (openData != null)
                 {
-                    return getOpenDataFirstExpect.Expect;
+                    return openData.Expect;
                 }
                 return "";
             }
@@ -489,14 +489,14 @@ namespace IntelligentPlanning
         {
             get
             {
-                int getOpenDataFirstExpectIndex = this.GetOpenDataFirstExpectIndex;
+                int index = this.GetOpenDataFirstExpectIndex;
 
                 // The index from GetOpenDataFirstExpectIndex can run past the list, so it is
                 // checked against Count before the list is read.
-                if (AppState.OpenDataList.Count <= getOpenDataFirstExpectIndex)
+                if (AppState.OpenDataList.Count <= index)
                     return null;
 
-                return AppState.OpenDataList[getOpenDataFirstExpectIndex];
+                return AppState.OpenDataList[index];
             }
         }
 

@@ -502,20 +502,20 @@ namespace IntelligentPlanning
 
         public void RefreshFilteExpectControl()
         {
-            List<string> pObjectList1 = new List<string>();
-            List<string> pObjectList2 = new List<string>();
+            List<string> lowerExpects = new List<string>();
+            List<string> upperExpects = new List<string>();
             this.expectPositionMap.Clear();
             List<string> list = HelperUtils.GetKeys<QSGain>(AppState.QSGainDic);
             for (int index = 0; index < list.Count; ++index)
             {
-                string pString = list[index];
+                string expect = list[index];
                 // The upper-bound box gets the 9 newest periods plus "最新一期" on top, and the
                 // lower-bound box gets the 10 oldest, reversed so the oldest comes first.
                 if (index < 9)
-                    pObjectList2.Add(pString);
+                    upperExpects.Add(expect);
                 if (index >= list.Count - 10)
-                    pObjectList1.Add(pString);
-                this.expectPositionMap[pString] = index;
+                    lowerExpects.Add(expect);
+                this.expectPositionMap[expect] = index;
             }
             bool flag = false;
             // The boxes are rebuilt only when the first lower-bound entry is no longer the oldest
@@ -525,10 +525,10 @@ namespace IntelligentPlanning
                 flag = true;
             if (!flag && this.Cbb_FilteExpect1.Items.Count != 0 && this.Cbb_FilteExpect2.Items.Count != 0)
                 return;
-            pObjectList1.Reverse();
-            pObjectList2.Insert(0, "最新一期");
-            HelperUtils.FillCombo(this.Cbb_FilteExpect1, pObjectList1);
-            HelperUtils.FillCombo(this.Cbb_FilteExpect2, pObjectList2);
+            lowerExpects.Reverse();
+            upperExpects.Insert(0, "最新一期");
+            HelperUtils.FillCombo(this.Cbb_FilteExpect1, lowerExpects);
+            HelperUtils.FillCombo(this.Cbb_FilteExpect2, upperExpects);
         }
 
         private void Ckb_RefreshFilte_Click(object sender, EventArgs e)
@@ -548,8 +548,8 @@ namespace IntelligentPlanning
             this.chartControl.BringToFront();
             for (int index = 0; index < this.seriesTitles.Count; ++index)
             {
-                Series pSeries = this.CreateSeries(this.seriesTitles[index], this.cExpectIndex, this.seriesMembers[index], index, false);
-                this.chartControl.Series.Add(pSeries);
+                Series series = this.CreateSeries(this.seriesTitles[index], this.cExpectIndex, this.seriesMembers[index], index, false);
+                this.chartControl.Series.Add(series);
             }
             XYDiagram diagram = this.chartControl.Diagram as XYDiagram;
             diagram.AxisY.Interlaced = true;
@@ -599,24 +599,24 @@ namespace IntelligentPlanning
         {
             string key = this.GetSeriesName();
             double a = 0.0;
-            double num1 = 0.0;
+            double min = 0.0;
             // Titles and members are parallel lists, so the combo text finds the data column by
             // position.
             string memberName = this.seriesMembers[this.seriesTitles.IndexOf(key)];
             for (int index = 0; index < this.chartTable.Rows.Count; ++index)
             {
                 DataRow row = this.chartTable.Rows[index];
-                double num2 = Convert.ToDouble(row[memberName].ToString());
+                double value = Convert.ToDouble(row[memberName].ToString());
                 // The first row seeds both bounds. With no rows, both labels show 0.
                 if (index == 0)
-                    a = num1 = num2;
-                else if (a < num2)
-                    a = num2;
-                else if (num1 > num2)
-                    num1 = num2;
+                    a = min = value;
+                else if (a < value)
+                    a = value;
+                else if (min > value)
+                    min = value;
             }
             this.Lbl_MaxValue.Text = HelperUtils.FormatMoney(a, true);
-            this.Lbl_MinValue.Text = HelperUtils.FormatMoney(num1, true);
+            this.Lbl_MinValue.Text = HelperUtils.FormatMoney(min, true);
         }
 
         private void InitDataTable()
@@ -705,11 +705,11 @@ namespace IntelligentPlanning
         private void InitGrid()
         {
             List<int> pList1 = new List<int>() { 1, 1, 1, 1, 1, 1 };
-            List<string> pHerderTexts = new List<string>() { this.cExpectIndexString, this.cMoneyString, this.cGainString, this.cTotalMoneyString, this.cTotalGainString, this.cFNCountString };
+            List<string> headerTexts = new List<string>() { this.cExpectIndexString, this.cMoneyString, this.cGainString, this.cTotalMoneyString, this.cTotalGainString, this.cFNCountString };
             List<int> pWidths = new List<int>() { 100, 150, 150, 150, 150, 80 };
             List<bool> pList2 = new List<bool>() { true, true, true, true, true, true };
-            List<bool> pList3 = new List<bool>() { true, true, true, true, true, true };
-            this.Egv_QSGainList.BuildColumns(pList1, pHerderTexts, pWidths, pList2, pList3, null);
+            List<bool> visible = new List<bool>() { true, true, true, true, true, true };
+            this.Egv_QSGainList.BuildColumns(pList1, headerTexts, pWidths, pList2, visible, null);
             this.Egv_QSGainList.VirtualMode = true;
             this.Egv_QSGainList.MultiSelect = false;
             // Rows are served by position from expectIndexMap, so column sorting is turned off

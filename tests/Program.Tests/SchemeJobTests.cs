@@ -220,15 +220,15 @@ namespace Program.Tests
 
             // What Ckb_ExportScheme_Click and Ckb_ImportScheme_Click do once the folder is chosen.
             Call("ExportAllSchemes", folder + "\\");
-            Call("method_149", false, folder + "\\GJBTScheme\\");
+            Call("SaveBTFNFolder", false, folder + "\\GJBTScheme\\");
             Assert.True(File.Exists(Path.Combine(folder, "甲-定码轮换.txt")));
             Assert.True(File.Exists(Path.Combine(folder, "GJBTScheme", "倍投1.txt")));
             Call("ClearAllSchemes");
             Assert.Empty(AppState.BTFNNameList);
             Assert.Equal(2, (int)Call("LoadSchemesFromFolder", folder, false));
             Call("ExportAllSchemes", "");
-            Assert.Equal(1, (int)Call("method_147", folder + "\\GJBTScheme\\"));
-            Call("method_149", false, "");
+            Assert.Equal(1, (int)Call("LoadBTFNFolder", folder + "\\GJBTScheme\\"));
+            Call("SaveBTFNFolder", false, "");
             Assert.Equal(new List<string> { "01234" }, ((ConfigurationStatus.FNDMLH)AppState.AccountData.SchemeDic["甲"].FNInfo).DMList);
             Assert.True(File.Exists(SchemeFile("甲", "定码轮换")));
             Assert.True(File.Exists(AutoBetsWindow.BTFNPath + "倍投1.txt"));
@@ -256,7 +256,7 @@ namespace Program.Tests
             Assert.Equal(new List<string> { "1", "3", "9", "27" }, AppState.AccountData.SchemeDic["甲"].FNInfo.list_0);
 
             // The advanced multiplier scheme is opened on its tab.
-            window.QHBTFN("倍投1");
+            window.SwitchToBTFN("倍投1");
             Assert.Same(Get<TabPage>("Tap_BTFN"), Get<TabControl>("Tab_Main").SelectedTab);
             Assert.Equal(0, Get<DataGridView>("Egv_BTFNMain").SelectedRows[0].Index);
         }

@@ -145,9 +145,9 @@ namespace Program.Tests
             Assert.True(WaitFor(() => refresh.Enabled, 10000));
 
             // 5 bets of 2 yuan, times 1,2,3 after misses; a hit pays 19.5 a bet.
-            ConfigurationStatus.TJDataView1 day = Get<List<ConfigurationStatus.TJDataView1>>("list_9").Single();
+            ConfigurationStatus.TJDataView1 day = Get<List<ConfigurationStatus.TJDataView1>>("tjDayViews").Single();
             Assert.Equal(new object[] { 8, 3, 5, 120.0, -61.5, 19.0, -61.5, 3, 1 }, new object[] { day.BetsCount, day.YesCount, day.NoCount, day.XZMoney, day.Gain, day.MaxYL, day.MaxKS, day.MaxLC, day.ZRCount });
-            List<ConfigurationStatus.TJDataView2> draws = Get<List<ConfigurationStatus.TJDataView2>>("list_10");
+            List<ConfigurationStatus.TJDataView2> draws = Get<List<ConfigurationStatus.TJDataView2>>("tjExpectViews");
             Assert.Equal(new[] { 9.5, 9.5, -10, -20, -30, 9.5, -10, -20 }, draws.Select(t => t.Gain1));
             Assert.Equal(-61.5, draws.Last().Gain3);
             DataGridView grid = Get<DataGridView>("Egv_TJDataList2");

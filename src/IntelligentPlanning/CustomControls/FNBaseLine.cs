@@ -166,12 +166,12 @@ namespace IntelligentPlanning.CustomControls
 
         private void Ckb_BTCount_Click(object sender, EventArgs e)
         {
-            ((AutoBetsWindow)Launcher.MainForm).method_39(Txt_BTPlan.Text);
+            ((AutoBetsWindow)Launcher.MainForm).SwitchToBTCount(Txt_BTPlan.Text);
         }
 
         private void Ckb_BTFN_Click(object sender, EventArgs e)
         {
-            ((AutoBetsWindow)Launcher.MainForm).QHBTFN(Cbb_BTFN.Text);
+            ((AutoBetsWindow)Launcher.MainForm).SwitchToBTFN(Cbb_BTFN.Text);
         }
         #endregion
 

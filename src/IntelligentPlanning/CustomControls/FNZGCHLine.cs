@@ -692,13 +692,13 @@ namespace IntelligentPlanning.CustomControls
         private void Ckb_BTCount_Click(object sender, EventArgs e)
         {
             string access = Txt_BTPlan.Text;
-            ((AutoBetsWindow)Launcher.MainForm).method_39(access);
+            ((AutoBetsWindow)Launcher.MainForm).SwitchToBTCount(access);
         }
 
         private void Ckb_BTFN_Click(object sender, EventArgs e)
         {
             string access = Cbb_BTFN.Text;
-            ((AutoBetsWindow)Launcher.MainForm).QHBTFN(access);
+            ((AutoBetsWindow)Launcher.MainForm).SwitchToBTFN(access);
         }
         static int CompareSortIntDescending(ConfigurationStatus.SortInt first, ConfigurationStatus.SortInt second)
         {
