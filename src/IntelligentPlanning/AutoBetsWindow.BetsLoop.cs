@@ -12,13 +12,13 @@ namespace IntelligentPlanning
     {
         #region 界面效果
         /// <summary>
-        /// Does nothing when State is false.
+        /// Does nothing when refresh is false.
         /// </summary>
-        private void RefreshBetsView(bool State)
+        private void RefreshBetsView(bool refresh)
         {
             try
             {
-                if (State)
+                if (refresh)
                 {
                     AutoBets autoBets = GetOrCreateAutoBets("");
                     Btn_Bets.Enabled = true;
@@ -560,8 +560,8 @@ namespace IntelligentPlanning
 				// Parsing a time-only string gives today's date, so the stop works within the same
 				// day. Example: with EndTime "22:30", a check at 23:00 sets IsStopAddFN, but a
 				// check at 00:10 does not.
-				DateTime t = DateTime.Parse(autoBets.EndTime);
-				if (now >= t && autoBets.EndType == StopBetsType.AddFN)
+				DateTime endTime = DateTime.Parse(autoBets.EndTime);
+				if (now >= endTime && autoBets.EndType == StopBetsType.AddFN)
 				{
 					autoBets.IsStopAddFN = true;
 				}

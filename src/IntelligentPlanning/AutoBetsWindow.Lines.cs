@@ -359,7 +359,7 @@ namespace IntelligentPlanning
 		
 		private void InitExecutionHistoryGrid()
 		{
-			List<int> widths = new List<int>
+			List<int> columnTypes = new List<int>
 			{
 				1,
 				1,
@@ -389,7 +389,7 @@ namespace IntelligentPlanning
 				true,
 				true
 			};
-			egv_ExecutionHistory.BuildColumns(widths, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
+			egv_ExecutionHistory.BuildColumns(columnTypes, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
 			egv_ExecutionHistory.MultiSelect = false;
 			egv_ExecutionHistory.VirtualMode = true;
 			HelperUtils.SetGridFontSize(egv_ExecutionHistory, 9);
@@ -408,7 +408,7 @@ namespace IntelligentPlanning
 			List<int> list = new List<int>();
 			list.Add(1);
 			list.Add(1);
-			List<int> widths = list;
+			List<int> columnTypes = list;
 			List<string> list2 = new List<string>();
 			list2.Add("服务器");
 			list2.Add("状态");
@@ -425,7 +425,7 @@ namespace IntelligentPlanning
 			list5.Add(true);
 			list5.Add(true);
 			List<bool> visibleFlags = list5;
-			Egv_PTLineList.BuildColumns(widths, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
+			Egv_PTLineList.BuildColumns(columnTypes, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
 			Egv_PTLineList.MultiSelect = false;
 			Egv_PTLineList.VirtualMode = true;
 			HelperUtils.SetGridFontSize(Egv_PTLineList, 9);
@@ -489,12 +489,12 @@ namespace IntelligentPlanning
 			try
 			{
 				string text = state.ToString();
-				DateTime now = DateTime.Now;
+				DateTime startTime = DateTime.Now;
 				int speedTime = -1;
 				if (AppState.CurrentPT.SpeedLineMain(text))
 				{
 					DateTime endTime = DateTime.Now;
-					speedTime = (int)(endTime - now).TotalMilliseconds;
+					speedTime = (int)(endTime - startTime).TotalMilliseconds;
 				}
 				// A failed probe and a slow probe both store MaxSpeedTime. The line grid shows
 				// that exact value as "延迟".
@@ -756,7 +756,7 @@ namespace IntelligentPlanning
 			list.Add(1);
 			list.Add(1);
 			list.Add(1);
-			List<int> widths = list;
+			List<int> columnTypes = list;
 			List<string> list2 = new List<string>();
 			list2.Add("投注时间");
 			list2.Add("投注彩种");
@@ -833,7 +833,7 @@ namespace IntelligentPlanning
 			list5.Add(true);
 			list5.Add(true);
 			List<bool> visibleFlags = list5;
-			Egv_PlanList.BuildColumns(widths, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
+			Egv_PlanList.BuildColumns(columnTypes, headerTexts, columnWidths, readOnlyFlags, visibleFlags, null);
 			Egv_PlanList.MultiSelect = true;
 			Egv_PlanList.VirtualMode = true;
 			Egv_PlanList.ScrollBars = ScrollBars.Both;

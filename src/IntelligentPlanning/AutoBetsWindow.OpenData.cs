@@ -288,14 +288,14 @@ namespace IntelligentPlanning
         {
             // Returns an empty string when the combo text is not a known lottery, so callers must
             // handle an empty ID.
-            string Lottery = Cbb_Lottery.Text;
+            string lotteryName = Cbb_Lottery.Text;
             try
             {
-                return AppState.LotteryIDDic[Lottery];
+                return AppState.LotteryIDDic[lotteryName];
             }
             catch (Exception ex)
             {
-                Console.WriteLine(Lottery + " " + ex.Message); return string.Empty;
+                Console.WriteLine(lotteryName + " " + ex.Message); return string.Empty;
             }
         }
         /// <summary>

@@ -208,18 +208,18 @@ namespace IntelligentPlanning
                     foreach (string fnBaseName in list.Keys)
                     {
                         bool reached = false;
-                        double ztMoney = autoBets.GetDFNYLHTMoney;
+                        double dfnMoney = autoBets.GetDFNYLHTMoney;
                         double curGain = list[fnBaseName];
-                        if (curGain >= 0 && ztMoney >= 0)
+                        if (curGain >= 0 && dfnMoney >= 0)
                         {
-                            double nextZTGain = autoBets.NextDFNYLHTGain(fnBaseName);
-                            if (curGain >= nextZTGain)
+                            double nextDFNGain = autoBets.NextDFNYLHTGain(fnBaseName);
+                            if (curGain >= nextDFNGain)
                                 reached = true;
                         }
-                        if (curGain < 0 && ztMoney < 0)
+                        if (curGain < 0 && dfnMoney < 0)
                         {
-                            double nextZTGain = autoBets.NextDFNYLHTGain(fnBaseName);
-                            if (Math.Abs(curGain) >= Math.Abs(nextZTGain))
+                            double nextDFNGain = autoBets.NextDFNYLHTGain(fnBaseName);
+                            if (Math.Abs(curGain) >= Math.Abs(nextDFNGain))
                                 reached = true;
                         }
                         if (reached)

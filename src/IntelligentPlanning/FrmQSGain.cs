@@ -598,7 +598,7 @@ namespace IntelligentPlanning
         private void RefreshMaxMin()
         {
             string key = this.GetSeriesName();
-            double a = 0.0;
+            double max = 0.0;
             double min = 0.0;
             // Titles and members are parallel lists, so the combo text finds the data column by
             // position.
@@ -609,13 +609,13 @@ namespace IntelligentPlanning
                 double value = Convert.ToDouble(row[memberName].ToString());
                 // The first row seeds both bounds. With no rows, both labels show 0.
                 if (index == 0)
-                    a = min = value;
-                else if (a < value)
-                    a = value;
+                    max = min = value;
+                else if (max < value)
+                    max = value;
                 else if (min > value)
                     min = value;
             }
-            this.Lbl_MaxValue.Text = HelperUtils.FormatMoney(a, true);
+            this.Lbl_MaxValue.Text = HelperUtils.FormatMoney(max, true);
             this.Lbl_MinValue.Text = HelperUtils.FormatMoney(min, true);
         }
 
@@ -726,12 +726,12 @@ namespace IntelligentPlanning
             if (this.Egv_QSGainList.RowCount == 0 || this.expectIndexMap.Count == 0)
                 return;
             // Virtual mode: grid row n shows the period numbered n + 1 in expectIndexMap.
-            string index = this.expectIndexMap[e.RowIndex + 1];
-            QSGain gain = AppState.QSGainDic[index];
+            string expect = this.expectIndexMap[e.RowIndex + 1];
+            QSGain gain = AppState.QSGainDic[expect];
             DataGridViewCell cell = this.Egv_QSGainList.Rows[e.RowIndex].Cells[e.ColumnIndex];
             string str = "";
             if (e.ColumnIndex == 0)
-                str = index;
+                str = expect;
             else if (e.ColumnIndex == 1)
                 str = HelperUtils.FormatMoney(gain.Money, true);
             else if (e.ColumnIndex == 2)
