@@ -858,7 +858,7 @@ namespace IntelligentPlanning
             string responseText = "";
             HttpHelper.GetJsonResponse(ref responseText, this.GetLine() + "/wps/relay/MCS2_lottoCustomersSeries?merchantCode=timiyl", "GET",
                                    string.Empty, this.GetLine(), 10000, "UTF-8", true, "");
-            var ex = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylGameInfo>(responseText);
+            var gameInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylGameInfo>(responseText);
             string groupId = "SSC_1";
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
             {
@@ -872,8 +872,8 @@ namespace IntelligentPlanning
             {
                 groupId = "11X5_1";
             }
-            Bonus = ex.value.FirstOrDefault<TmylGameInfoValue>(t => t.type.Equals(groupId)).rebateValue;
-            Prize = ex.value.FirstOrDefault<TmylGameInfoValue>(t => t.type.Equals(groupId)).rebateValue;
+            Bonus = gameInfo.value.FirstOrDefault<TmylGameInfoValue>(t => t.type.Equals(groupId)).rebateValue;
+            Prize = gameInfo.value.FirstOrDefault<TmylGameInfoValue>(t => t.type.Equals(groupId)).rebateValue;
         }
 
         public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
@@ -1031,67 +1031,67 @@ namespace IntelligentPlanning
 
         private string GetDig(string playName)
         {
-            string playMethod = "";
+            string position = "";
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
                 if (playName.Contains("定位胆第一位"))
                 {
-                    playMethod = "4";
+                    position = "4";
                 }
                 else if (playName.Contains("定位胆第二位"))
                 {
-                    playMethod = "3";
+                    position = "3";
                 }
                 else if (playName.Contains("定位胆第三位"))
                 {
-                    playMethod = "2";
+                    position = "2";
                 }
                 else if (playName.Contains("定位胆第四位"))
                 {
-                    playMethod = "1";
+                    position = "1";
                 }
                 else if (playName.Contains("定位胆第五位"))
                 {
-                    playMethod = "0";
+                    position = "0";
                 }
-                return playMethod;
+                return position;
             }
             if (playName.Contains("定位胆万位"))
             {
-                playMethod = "4";
+                position = "4";
             }
             else if (playName.Contains("定位胆千位"))
             {
-                playMethod = "3";
+                position = "3";
             }
             else if (playName.Contains("定位胆百位"))
             {
-                playMethod = "2";
+                position = "2";
             }
             else if (playName.Contains("定位胆十位"))
             {
-                playMethod = "1";
+                position = "1";
             }
             else if (playName.Contains("定位胆个位"))
             {
-                playMethod = "0";
+                position = "0";
             }
             else if ((playName.Contains("前二") && playName.Contains("直选复式")) || (playName.Contains("前二") && playName.Contains("直选单式")))
             {
-                playMethod = "3";
+                position = "3";
             }
             else if (((playName.Contains("前三") && playName.Contains("混合组选")) || (playName.Contains("前二") && playName.Contains("直选单式"))
                 || (playName.Contains("前三") && playName.Contains("直选复式")) || (playName.Contains("前三") && playName.Contains("直选单式"))))
             {
-                playMethod = "2";
+                position = "2";
             }
             else if ((playName.Contains("前四") && playName.Contains("直选复式")) || (playName.Contains("前四") && playName.Contains("直选单式")) ||
                 (playName.Contains("中三") && playName.Contains("直选单式")) || (playName.Contains("中三") && playName.Contains("直选复式")) ||
                 (playName.Contains("中三") && playName.Contains("混合组选")))
             {
-                playMethod = "1";
+                position = "1";
             }
-            return playMethod;
+            return position;
         }
 
         private bool InputWeb(string pID, string pW, ref string hint)
