@@ -278,9 +278,9 @@ public sealed class GetShareSchemeListRequest<TShareUser, TAppName, TIndex, TPTI
   public TUserList UserList { get; }
 }
 
-public sealed class AddFNPHRequest<TAppName, TPTName, TUserID, TPTID, TPassword, TLotteryName, TLotteryID, TLastExpect, TFNCountRange, TBetsMoneyRange, TBetsGain, TBetsMoney, TString0, TString1, TMaxLZ, TMaxLG, TBetsCount, TZQL, TFNPHExtraType, TUserList>
+public sealed class AddFNPHRequest<TAppName, TPTName, TUserID, TPTID, TPassword, TLotteryName, TLotteryID, TLastExpect, TFNCountRange, TBetsMoneyRange, TBetsGain, TBetsMoney, TYLStopMoney, TKSStopMoney, TMaxLZ, TMaxLG, TBetsCount, TZQL, TFNPHExtraType, TUserList>
 {
-  public AddFNPHRequest(TAppName pAppName, TPTName pPTName, TUserID pUserID, TPTID pPTID, TPassword pPassword, TLotteryName pLotteryName, TLotteryID pLotteryID, TLastExpect pLastExpect, TFNCountRange pFNCountRange, TBetsMoneyRange pBetsMoneyRange, TBetsGain pBetsGain, TBetsMoney pBetsMoney, TString0 pString_0, TString1 pString_1, TMaxLZ pMaxLZ, TMaxLG pMaxLG, TBetsCount pBetsCount, TZQL pZQL, TFNPHExtraType pFNPHExtraType, TUserList pUserList)
+  public AddFNPHRequest(TAppName pAppName, TPTName pPTName, TUserID pUserID, TPTID pPTID, TPassword pPassword, TLotteryName pLotteryName, TLotteryID pLotteryID, TLastExpect pLastExpect, TFNCountRange pFNCountRange, TBetsMoneyRange pBetsMoneyRange, TBetsGain pBetsGain, TBetsMoney pBetsMoney, TYLStopMoney pYLStopMoney, TKSStopMoney pKSStopMoney, TMaxLZ pMaxLZ, TMaxLG pMaxLG, TBetsCount pBetsCount, TZQL pZQL, TFNPHExtraType pFNPHExtraType, TUserList pUserList)
   {
     AppName = pAppName;
     PTName = pPTName;
@@ -294,8 +294,8 @@ public sealed class AddFNPHRequest<TAppName, TPTName, TUserID, TPTID, TPassword,
     BetsMoneyRange = pBetsMoneyRange;
     BetsGain = pBetsGain;
     BetsMoney = pBetsMoney;
-    String_0 = pString_0;
-    String_1 = pString_1;
+    String_0 = pYLStopMoney;
+    String_1 = pKSStopMoney;
     MaxLZ = pMaxLZ;
     MaxLG = pMaxLG;
     BetsCount = pBetsCount;
@@ -316,8 +316,8 @@ public sealed class AddFNPHRequest<TAppName, TPTName, TUserID, TPTID, TPassword,
   public TBetsMoneyRange BetsMoneyRange { get; }
   public TBetsGain BetsGain { get; }
   public TBetsMoney BetsMoney { get; }
-  public TString0 String_0 { get; }
-  public TString1 String_1 { get; }
+  public TYLStopMoney String_0 { get; }
+  public TKSStopMoney String_1 { get; }
   public TMaxLZ MaxLZ { get; }
   public TMaxLG MaxLG { get; }
   public TBetsCount BetsCount { get; }
