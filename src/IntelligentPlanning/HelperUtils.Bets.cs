@@ -58,7 +58,7 @@ namespace IntelligentPlanning
             if (index < 0 || index >= text.Length)
                 return 0;
             char c = text[index];
-            return char.IsDigit(c) ? c - '0' : "一二三四五六七八九十".IndexOf(c) + 1;
+            return char.IsDigit(c) ? c - '0' : ChineseNumbers.IndexOf(c) + 1;
         }
 
         private static int CountCombination(int n, int k)

@@ -12,7 +12,7 @@ namespace IntelligentPlanning
         /// <summary> 当前彩种是否两位号码（11选5、PK10、PK6），两位号码之间用空格分开且不会重复 </summary>
         private static bool IsTwoDigitLottery()
         {
-            ConfigurationStatus.LotteryConfig lottery = AppState.Config == null ? null : AppState.Config.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config?.Lottery;
             if (lottery == null)
                 return false;
             return lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5 || lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10 || lottery.Group == ConfigurationStatus.LotteryGroup.PK6;
@@ -21,7 +21,7 @@ namespace IntelligentPlanning
         /// <summary> 当前彩种的全部单个号码 </summary>
         private static List<string> GetCodeNumbers(int pMin, int pMax)
         {
-            ConfigurationStatus.LotteryConfig lottery = AppState.Config == null ? null : AppState.Config.Lottery;
+            ConfigurationStatus.LotteryConfig lottery = AppState.Config?.Lottery;
             int min = 0, max = 9;
             if (lottery != null && lottery.Group == ConfigurationStatus.LotteryGroup.GP11X5)
             {
@@ -202,8 +202,7 @@ namespace IntelligentPlanning
             if (pCount <= 1)
                 return numbers;
             List<string> result = new List<string>();
-            List<int> current = new List<int>();
-            AddCombination(pType, numbers, pCount, twoDigit, current, result, split);
+            AddCombination(pType, numbers, pCount, twoDigit, new List<int>(), result, split);
             return result;
         }
 
