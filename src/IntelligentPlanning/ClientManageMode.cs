@@ -1,7 +1,3 @@
-using System;
-using System.Net;
-using System.Net.Security;
-
 namespace IntelligentPlanning
 {
   public enum ClientManageMode

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 
 namespace IntelligentPlanning
@@ -28,7 +27,7 @@ namespace IntelligentPlanning
                 }
                 return;
             }
-            HelperUtils.SetGridRowCount(grid, AppStatus.ExecutionHistoryList.Count());
+            HelperUtils.SetGridRowCount(grid, AppStatus.ExecutionHistoryList.Count);
         }
     }
 }
