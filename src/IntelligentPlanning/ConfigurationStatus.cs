@@ -1,12 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.NetworkInformation;
-using System.Data.SqlClient;
-using Microsoft.VisualBasic;
 using System.Collections.Generic;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace IntelligentPlanning
 {
@@ -94,14 +89,14 @@ namespace IntelligentPlanning
                                     // name, exe name without extension, and remark. With
                                     // "Tool-run-Helper", File becomes <path>\Tool\run.exe and
                                     // Remark becomes "Helper".
-                                    string[] parts = Strings.Split(app, "-", -1, CompareMethod.Binary);
+                                    string[] parts = app.Split('-');
                                     entry.moreAppData.Name = parts[0];
                                     string appDir = appPath + "\\" + entry.moreAppData.Name;
                                     // An app is added only when its folder already exists under
                                     // the GetAppDirectory path and MoreAppList has no match for the
                                     // entry's predicate. MoreAppList is never cleared here, so
                                     // calling this again only adds apps not already matched.
-                                    if (Directory.Exists(appDir) && !MoreAppList.Exists(new Predicate<MoreAppData>(entry.HasSameName)))
+                                    if (Directory.Exists(appDir) && !MoreAppList.Exists(entry.HasSameName))
                                     {
                                         entry.moreAppData.File = appDir + "\\" + parts[1] + ".exe";
                                         entry.moreAppData.Remark = parts[2];
@@ -136,7 +131,7 @@ namespace IntelligentPlanning
                             // "k" and the ID list comes from "1;2". An empty key, or a value
                             // with no dash, leaves FNEncrypIDList unchanged.
                             FNEncryptKey = pDic[k].Split('-')[0];
-                            if (FNEncryptKey.Count() > 0 && pDic[k].Contains("-"))
+                            if (FNEncryptKey.Length > 0 && pDic[k].Contains("-"))
                             {
                                 FNEncrypIDList = HelperUtils.SplitText(pDic[k].Split('-')[1], ";", -1);
                             }
