@@ -71,7 +71,7 @@ namespace IntelligentPlanning
                 {
                     if (RXWZList == null || RXWZList.Count == 0)
                         return Play;
-                    return Play + "[" + string.Join("", RXWZList.Where(t => t >= 0 && t < 5).Select(t => "万千百十个"[t].ToString())) + "]";
+                    return Play + "[" + string.Join("", RXWZList.Where(t => t >= 0 && t < 5).Select(t => PositionChars[t].ToString())) + "]";
                 }
             }
 
@@ -131,8 +131,7 @@ namespace IntelligentPlanning
                 // 同一期重复计算时号码不变；新的一期按换号规则决定是否换号。
                 if (info.Codes == null || info.Codes.Count == 0 || (info.Expect != expect && IsChange(info)))
                 {
-                    List<string> codes = CountCodeList(pBetsScheme, pDataList, pIndex, info);
-                    info.Codes = codes;
+                    info.Codes = CountCodeList(pBetsScheme, pDataList, pIndex, info);
                     info.ChangeCount++;
                     info.Reset();
                 }
