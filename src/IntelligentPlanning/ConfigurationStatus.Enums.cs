@@ -1,5 +1,3 @@
-using System;
-
 namespace IntelligentPlanning
 {
     public partial class ConfigurationStatus
