@@ -4,7 +4,6 @@ using DevExpress.XtraCharts;
 using IntelligentPlanning.CustomControls;
 using IntelligentPlanning.Properties;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -476,8 +475,8 @@ namespace IntelligentPlanning
                 int num = this.expectIndexMap.Count - count;
                 XYDiagram diagram = this.chartControl.Diagram as XYDiagram;
                 diagram.AxisX.Range.MaxValueInternal = diagram.AxisX.Range.MaxValueInternal + num;
-                if (diagram.AxisX.Range.MaxValueInternal - (double)this.expectIndexMap.Count < 10.0)
-                    diagram.AxisX.Range.MaxValueInternal = (double)(this.expectIndexMap.Count + 10);
+                if (diagram.AxisX.Range.MaxValueInternal - this.expectIndexMap.Count < 10.0)
+                    diagram.AxisX.Range.MaxValueInternal = this.expectIndexMap.Count + 10;
             }
             this.chartControl.Refresh();
             this.RefreshMaxMin();
@@ -517,13 +516,11 @@ namespace IntelligentPlanning
                     lowerExpects.Add(expect);
                 this.expectPositionMap[expect] = index;
             }
-            bool flag = false;
             // The boxes are rebuilt only when the first lower-bound entry is no longer the oldest
             // period (or there is none) or a box is empty, so the user's current choice survives
             // ordinary refreshes.
-            if (this.Cbb_FilteExpect1.Items.Count != 0 && (list.Count == 0 || this.Cbb_FilteExpect1.Items[0].ToString() != list[list.Count - 1]))
-                flag = true;
-            if (!flag && this.Cbb_FilteExpect1.Items.Count != 0 && this.Cbb_FilteExpect2.Items.Count != 0)
+            bool oldestChanged = this.Cbb_FilteExpect1.Items.Count != 0 && (list.Count == 0 || this.Cbb_FilteExpect1.Items[0].ToString() != list[list.Count - 1]);
+            if (!oldestChanged && this.Cbb_FilteExpect1.Items.Count != 0 && this.Cbb_FilteExpect2.Items.Count != 0)
                 return;
             lowerExpects.Reverse();
             upperExpects.Insert(0, "最新一期");
@@ -548,8 +545,7 @@ namespace IntelligentPlanning
             this.chartControl.BringToFront();
             for (int index = 0; index < this.seriesTitles.Count; ++index)
             {
-                Series series = this.CreateSeries(this.seriesTitles[index], this.cExpectIndex, this.seriesMembers[index], index, false);
-                this.chartControl.Series.Add(series);
+                this.chartControl.Series.Add(this.CreateSeries(this.seriesTitles[index], this.cExpectIndex, this.seriesMembers[index], index, false));
             }
             XYDiagram diagram = this.chartControl.Diagram as XYDiagram;
             diagram.AxisY.Interlaced = true;
@@ -588,7 +584,7 @@ namespace IntelligentPlanning
         private void RefreshSeries()
         {
             string name = this.GetSeriesName();
-            foreach (Series series in (CollectionBase)this.chartControl.Series)
+            foreach (Series series in this.chartControl.Series)
                 series.Visible = series.Name == name;
             XYDiagram diagram = this.chartControl.Diagram as XYDiagram;
             diagram.AxisY.Title.Text = name;
@@ -597,12 +593,11 @@ namespace IntelligentPlanning
 
         private void RefreshMaxMin()
         {
-            string key = this.GetSeriesName();
             double max = 0.0;
             double min = 0.0;
             // Titles and members are parallel lists, so the combo text finds the data column by
             // position.
-            string memberName = this.seriesMembers[this.seriesTitles.IndexOf(key)];
+            string memberName = this.seriesMembers[this.seriesTitles.IndexOf(this.GetSeriesName())];
             for (int index = 0; index < this.chartTable.Rows.Count; ++index)
             {
                 DataRow row = this.chartTable.Rows[index];
@@ -691,8 +686,7 @@ namespace IntelligentPlanning
 
         private void chartControl_MouseLeave(object sender, EventArgs e)
         {
-            string key = this.GetSeriesName();
-            ((LineSeriesView)this.chartControl.Series[key].View).LineMarkerOptions.Visible = false;
+            ((LineSeriesView)this.chartControl.Series[this.GetSeriesName()].View).LineMarkerOptions.Visible = false;
             this.toolTipController.HideHint();
         }
 
@@ -715,7 +709,7 @@ namespace IntelligentPlanning
             // Rows are served by position from expectIndexMap, so column sorting is turned off
             // below.
             HelperUtils.SetGridFontSize(this.Egv_QSGainList, 9);
-            this.Egv_QSGainList.CellValueNeeded += new DataGridViewCellValueEventHandler(this.Egv_QSGainList_CellValueNeeded);
+            this.Egv_QSGainList.CellValueNeeded += this.Egv_QSGainList_CellValueNeeded;
             for (int index = 0; index < this.Egv_QSGainList.ColumnCount; ++index)
                 this.Egv_QSGainList.Columns[index].SortMode = DataGridViewColumnSortMode.NotSortable;
             this.Egv_QSGainList.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -739,16 +733,14 @@ namespace IntelligentPlanning
                 str = HelperUtils.FormatMoney(gain.Gain, true);
                 // A zero gain takes the same colour as a loss. The selection colour is set to
                 // match so the colour stays when the row is selected.
-                Color color = cell.Style.ForeColor = gain.Gain > 0.0 ? AppState.GetGainColor() : AppState.GetLossColor();
-                cell.Style.SelectionForeColor = color;
+                cell.Style.SelectionForeColor = cell.Style.ForeColor = gain.Gain > 0.0 ? AppState.GetGainColor() : AppState.GetLossColor();
             }
             else if (e.ColumnIndex == 3)
                 str = HelperUtils.FormatMoney(gain.TotalMoney, true);
             else if (e.ColumnIndex == 4)
             {
                 str = HelperUtils.FormatMoney(gain.TotalGain, true);
-                Color color = cell.Style.ForeColor = gain.TotalGain > 0.0 ? AppState.GetGainColor() : AppState.GetLossColor();
-                cell.Style.SelectionForeColor = color;
+                cell.Style.SelectionForeColor = cell.Style.ForeColor = gain.TotalGain > 0.0 ? AppState.GetGainColor() : AppState.GetLossColor();
             }
             else if (e.ColumnIndex == 5)
                 str = gain.FNCount.ToString();
