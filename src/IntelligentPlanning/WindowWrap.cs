@@ -1,4 +1,3 @@
-using IntelligentPlanning;
 using System;
 using System.Windows.Forms;
 
