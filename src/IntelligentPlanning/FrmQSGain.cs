@@ -472,9 +472,8 @@ namespace IntelligentPlanning
                 // it, and the end is kept at least 10 past the last period. Example: 50 periods
                 // before and 52 after move an end of 55 to 57; 57 - 52 = 5 is under 10, so the end
                 // becomes 62.
-                int num = this.expectIndexMap.Count - count;
                 XYDiagram diagram = this.chartControl.Diagram as XYDiagram;
-                diagram.AxisX.Range.MaxValueInternal = diagram.AxisX.Range.MaxValueInternal + num;
+                diagram.AxisX.Range.MaxValueInternal += this.expectIndexMap.Count - count;
                 if (diagram.AxisX.Range.MaxValueInternal - this.expectIndexMap.Count < 10.0)
                     diagram.AxisX.Range.MaxValueInternal = this.expectIndexMap.Count + 10;
             }
