@@ -88,7 +88,7 @@ namespace IntelligentPlanning
 			string quitLine = GetQuitPTLine();
 			string indexLine = GetIndexLine();
 			string text = "";
-			HttpHelper.GetPageResponse(ref text, quitLine, "GET", string.Empty, indexLine, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref text, quitLine, "GET", string.Empty, indexLine, AppState.DefaultTimeout, "UTF-8", true);
 		}
 
 		public override bool CheckReturn(string pResponseText, bool pIsChange)
@@ -158,7 +158,7 @@ namespace IntelligentPlanning
 				string indexLine = GetIndexLine();
 				string text = "";
 				string pPostdata = "";
-				HttpHelper.GetResponse(ref text, userGameInfoLine, "POST", pPostdata, indexLine, 10000, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref text, userGameInfoLine, "POST", pPostdata, indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 				if (text != "")
 				{
 					base.Rebate = HelperUtils.GetBetween(text, "\"UserReturnPoint\":", ",", 0);
@@ -175,11 +175,11 @@ namespace IntelligentPlanning
 					string betsLotteryID = this.GetBetsLotteryID(pType);
 					string gameInfoLine = string.Format("{0}/api/Bet/GameInfo/{1}", GetLine(), betsLotteryID);
 					string lotteryLine = this.GetLotteryLine(pType, false);
-					HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+					HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 					if (text == "" || this.CheckBreakConnect(text))
 					{
 						this.AgainLoginMain(pType, text, 10, false);
-						HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+						HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 					}
 					try
 					{
@@ -259,7 +259,7 @@ namespace IntelligentPlanning
 				string indexLine = GetIndexLine();
 				string s = "";
 				string pPostdata = "";
-				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", pPostdata, indexLine, 10000, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", pPostdata, indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 				string text = s;
 				AppState.AccountData.BankBalance = System.Convert.ToDouble(text);
 			}
@@ -288,7 +288,7 @@ namespace IntelligentPlanning
 					gameType = "68"
 				};
 				string data = JsonConvert.SerializeObject(ddCgLoginRequest);
-				HttpHelper.GetJsonResponse(ref text, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", data, this.GetLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref text, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", data, this.GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
 				DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(text);
 				if (ddCgLoginResponse?.Success == true)
 				{
@@ -308,7 +308,7 @@ namespace IntelligentPlanning
 			string referer = "";
 			string text = this.GetLine() + "/auth?url=%2F";
 			string responseText = "";
-			HttpHelper.GetPageResponse(ref responseText, text, "GET", string.Empty, referer, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref responseText, text, "GET", string.Empty, referer, AppState.DefaultTimeout, "UTF-8", true);
 			HttpHelper.ConvertCookie(text, this.GetHostLine());
 			return true;
 		}
@@ -318,7 +318,7 @@ namespace IntelligentPlanning
 			string referer = "";
 			string loginLine = GetLoginLine();
 			string text = "";
-			HttpHelper.GetResponse(ref text, loginLine, "GET", string.Empty, referer, 10000, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, loginLine, "GET", string.Empty, referer, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			return text.Contains("鼎点");
 		}
 
@@ -343,7 +343,7 @@ namespace IntelligentPlanning
 				string authCode = HelperUtils.ComputeHash(pID.ToLower() + pW + key);
 				string pPostdata = string.Format("(\"LoginId\":{0},\"Password\":{1},\"AuthCode\":\"" + authCode + "\")", JsonConvert.ToString(pID), JsonConvert.ToString(pW));
 				pPostdata = this.ReplacePostdataChar(pPostdata);
-				HttpHelper.GetJsonResponse(ref responseText, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
+				HttpHelper.GetJsonResponse(ref responseText, text, "POST", pPostdata, loginLine, AppState.DefaultTimeout, "UTF-8", true, pID, false);
 				if (!(result = responseText.Contains("\"Result\":0")))
 				{
 					pHint = HelperUtils.GetBetween(responseText, "\"Result\":", "}", 0);
@@ -377,7 +377,7 @@ namespace IntelligentPlanning
 			{
 				string refreshLine = GetLine() + "/api/Token/Refresh";
 				string responseText = string.Empty;
-				HttpHelper.GetJsonResponse(ref responseText, refreshLine, "GET", string.Empty, GetIndexLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref responseText, refreshLine, "GET", string.Empty, GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
 				if (responseText.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";

@@ -284,7 +284,7 @@ namespace IntelligentPlanning
                 string authKey = GetKey(lineString);
                 string authCode = (pID.ToLower() + pW + authKey).MD5();
                 string postData = string.Format("username={0}&Password={1}&authCode={2}&grant_type=password", WebUtility.UrlEncode(pID.ToLower()), WebUtility.UrlEncode(pW), authCode);
-                HttpHelper.GetResponse(ref responseText, lineString, "POST", postData, refererLine, 10000, "UTF-8", true, true, pID);
+                HttpHelper.GetResponse(ref responseText, lineString, "POST", postData, refererLine, AppState.DefaultTimeout, "UTF-8", true, true, pID);
                 result = responseText.Contains("\"access_token\":\"");
                 if (!result)
                 {

@@ -41,7 +41,7 @@ namespace IntelligentPlanning
                 var refer = GetIndexLine();
                 string pResponseText = "";
 
-                HttpHelper.GetJsonResponse(ref pResponseText, accountsMemLine, "GET", string.Empty, refer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref pResponseText, accountsMemLine, "GET", string.Empty, refer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 List<TalledexWallet> walletList = JsonConvert.DeserializeObject<List<TalledexWallet>>(pResponseText);
                 AppState.AccountData.BankBalance = walletList.FirstOrDefault(t => t.code.Equals("100")).balance;
             }
@@ -76,18 +76,18 @@ namespace IntelligentPlanning
                 // 获取最大奖金数(整数)
                 content = string.Empty;
                 var requestUrl = GetLine() + "/api/v1/platform";
-                HttpHelper.GetJsonResponse(ref content, requestUrl, "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref content, requestUrl, "GET", string.Empty, GetLoginLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                 var platformInfo = JsonConvert.DeserializeObject<PlatformResponse>(content);
                 var max = platformInfo?.bonus?.max;
                 content = string.Empty;
                 var requestLoginUrl = GetLine() + "/api/v1/users/id=me";
-                HttpHelper.GetJsonResponse(ref content, requestLoginUrl, "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref content, requestLoginUrl, "GET", string.Empty, GetLoginLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                 var loginInfo = JsonConvert.DeserializeObject<FdUser>(content);
                 decimal loginCommission = decimal.Parse(loginInfo?.commissions?.FirstOrDefault()?.value);
                 //赔率
                 content = string.Empty;
                 string lotteryId = GetBetsLotteryID(pType);
-                HttpHelper.GetJsonResponse(ref content, GetLine() + $"/api/v1/lotteries/id={lotteryId}/plays", "GET", string.Empty, GetLoginLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref content, GetLine() + $"/api/v1/lotteries/id={lotteryId}/plays", "GET", string.Empty, GetLoginLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                 var oddsRes = JsonConvert.DeserializeObject<List<TalledexOdds>>(content);
                 var currentGame = oddsRes.FirstOrDefault(t => t.id.Equals(param.gameId));
 
@@ -208,7 +208,7 @@ namespace IntelligentPlanning
                 postData = JsonConvert.SerializeObject(new { userName = account, loginPassword = password, securityCode = otp });
             }
             var responseContent = string.Empty;
-            HttpHelper.GetJsonResponse(ref responseContent, GetLoginLine(), "POST", postData, GetLoginLine(), 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref responseContent, GetLoginLine(), "POST", postData, GetLoginLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
             return responseContent;
         }
         //登录
@@ -219,7 +219,7 @@ namespace IntelligentPlanning
             //检查账号是否需要otp认证
             string otpStatusUrl = GetLine() + "/api/v1/guests/username=" + pID;
 
-            HttpHelper.GetJsonResponse(ref responseText, otpStatusUrl, "GET", null, GetLoginLine(), 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref responseText, otpStatusUrl, "GET", null, GetLoginLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
             string code = string.Empty;
             try
             {
@@ -252,7 +252,7 @@ namespace IntelligentPlanning
                 try
                 {
                     var loginResult = JsonConvert.DeserializeObject<TalledexLoginResult>(responseText);
-                    HttpHelper.GetJsonResponse(ref responseText, GetLine() + "/api/v1/platform", "GET", "", GetLine(), 10000, "UTF-8", true, "", false);
+                    HttpHelper.GetJsonResponse(ref responseText, GetLine() + "/api/v1/platform", "GET", "", GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                     var platformBonus = JsonConvert.DeserializeObject<TalledexBonus>(responseText);
                     Prize = (platformBonus.bonus.max + int.Parse(loginResult.commissions.FirstOrDefault().value)).ToString();
                 }
@@ -261,7 +261,7 @@ namespace IntelligentPlanning
                 if (AppState.Config.Lottery.Name.Contains("涨跌"))
                 {
                     responseText = string.Empty;
-                    HttpHelper.GetJsonResponse(ref responseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(AppState.Config.Lottery.Type) + "/landing", "GET", null, GetLine(), 10000, "UTF-8", true, "", false);
+                    HttpHelper.GetJsonResponse(ref responseText, GetLine() + "/api/v1/3rd-platforms/id=5003/3rd-games/code=" + GetBetsLotteryID(AppState.Config.Lottery.Type) + "/landing", "GET", null, GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                     FdCgLoginResponse cgRes = JsonConvert.DeserializeObject<FdCgLoginResponse>(responseText);
 
                     if (!string.IsNullOrEmpty(cgRes?.url))

@@ -93,7 +93,7 @@ namespace IntelligentPlanning
 				string indexLine = this.GetIndexLine();
 				string b = "";
 				string postData = "";
-				HttpHelper.GetResponse(ref b, userGameInfoLine, "POST", postData, indexLine, 10000, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref b, userGameInfoLine, "POST", postData, indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 				if (b != "")
 				{
 					this.Rebate = HelperUtils.GetBetween(b, "\"UserReturnPoint\":", ",", 0);
@@ -110,11 +110,11 @@ namespace IntelligentPlanning
 					string betsLotteryID = this.GetBetsLotteryID(pType);
 					string betsLine = string.Format("{0}/api/Bet/GameInfo/{1}", this.GetLine(), betsLotteryID);
 					string lotteryLine = this.GetLotteryLine(pType, false);
-					HttpHelper.GetResponse(ref b, betsLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+					HttpHelper.GetResponse(ref b, betsLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 					if (b == "" || this.CheckBreakConnect(b))
 					{
 						this.AgainLoginMain(pType, b, 10, false);
-						HttpHelper.GetResponse(ref b, betsLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+						HttpHelper.GetResponse(ref b, betsLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 					}
 					try
 					{
@@ -191,7 +191,7 @@ namespace IntelligentPlanning
 			string betsLine = this.GetQuitPTLine();
 			string lotteryLine = this.GetIndexLine();
 			string text = "";
-			HttpHelper.GetPageResponse(ref text, betsLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref text, betsLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true);
 		}
 
 		public override bool CheckReturn(string pResponseText, bool pIsChange)
@@ -244,7 +244,7 @@ namespace IntelligentPlanning
 				string lotteryLine = this.GetIndexLine();
 				string s = "";
 				string postData = "";
-				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", postData, lotteryLine, 10000, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", postData, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 				string value = s;
 				AppState.AccountData.BankBalance = Convert.ToDouble(value);
 			}
@@ -272,7 +272,7 @@ namespace IntelligentPlanning
 			string referer = "";
 			string betsLine = this.GetLine() + "/auth?url=%2F";
 			string responseText = "";
-			HttpHelper.GetPageResponse(ref responseText, betsLine, "GET", string.Empty, referer, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref responseText, betsLine, "GET", string.Empty, referer, AppState.DefaultTimeout, "UTF-8", true);
 			HttpHelper.ConvertCookie(betsLine, this.GetHostLine());
 			return true;
 		}
@@ -298,7 +298,7 @@ namespace IntelligentPlanning
 				stringBuilder.Append("\"AuthCode\":\"" + authCode + "\"");
 				stringBuilder.Append("}");
 				string postData = stringBuilder.ToString();
-				HttpHelper.GetJsonResponse(ref responseResult, text, "POST", postData, lotteryLine, 10000, "UTF-8", true, pID, false);
+				HttpHelper.GetJsonResponse(ref responseResult, text, "POST", postData, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, pID, false);
 				flag = responseResult.Contains("\"Result\":0");
 				if (!flag)
 				{
@@ -320,7 +320,7 @@ namespace IntelligentPlanning
 							gameCode = QIYI.GetCgGameId(AppState.Config.Lottery.Type),
 							gameType = "68"
 						};
-						HttpHelper.GetJsonResponse(ref responseResult, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", JsonConvert.SerializeObject(ddCgLoginRequest), this.GetLine(), 10000, "UTF-8", true, "", false);
+						HttpHelper.GetJsonResponse(ref responseResult, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", JsonConvert.SerializeObject(ddCgLoginRequest), this.GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
 						DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(responseResult);
 						if (ddCgLoginResponse?.Success == true)
 						{
@@ -353,7 +353,7 @@ namespace IntelligentPlanning
 			{
 				string text = this.GetLine() + "/api/Token/Refresh";
 				string responseResult = string.Empty;
-				HttpHelper.GetJsonResponse(ref responseResult, text, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref responseResult, text, "GET", string.Empty, this.GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
 				if (responseResult.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";

@@ -133,7 +133,7 @@ namespace IntelligentPlanning
             {
                 var url = this.GetLine() + "/wps/session/touch";
                 string responseText = "";
-                HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "");
+                HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, this.GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, "");
                 ExpireTime = DateTime.Now.AddMinutes(20);
             }
             catch (Exception)
@@ -148,7 +148,7 @@ namespace IntelligentPlanning
                 var url = this.GetAccountsMemLine(pType);
                 string indexLine = this.GetIndexLine();
                 string responseText = "";
-                HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, indexLine, 10000, "UTF-8", true, "");
+                HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, indexLine, AppState.DefaultTimeout, "UTF-8", true, "");
                 var t = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylBalance>(responseText);
                 if (t.value != null)
                 {
@@ -857,7 +857,7 @@ namespace IntelligentPlanning
         {
             string responseText = "";
             HttpHelper.GetJsonResponse(ref responseText, this.GetLine() + "/wps/relay/MCS2_lottoCustomersSeries?merchantCode=timiyl", "GET",
-                                   string.Empty, this.GetLine(), 10000, "UTF-8", true, "");
+                                   string.Empty, this.GetLine(), AppState.DefaultTimeout, "UTF-8", true, "");
             var gameInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<TmylGameInfo>(responseText);
             string groupId = "SSC_1";
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.GPPK10)
@@ -892,10 +892,10 @@ namespace IntelligentPlanning
                 string index = this.GetIndexLine();
                 string responseText = "";
                 HttpStatusCode statusCode = HttpHelper.GetResponse(ref responseText, url,
-                    "GET", null, index, 10000, "UTF-8", true);
+                    "GET", null, index, AppState.DefaultTimeout, "UTF-8", true);
 
                 string seriesText = "";
-                HttpHelper.GetResponse(ref seriesText, this.GetLine() + "/lotto/lgw/customers/series", "GET", null, index, 10000, "UTF-8", true);
+                HttpHelper.GetResponse(ref seriesText, this.GetLine() + "/lotto/lgw/customers/series", "GET", null, index, AppState.DefaultTimeout, "UTF-8", true);
 
                 var info = Newtonsoft.Json.JsonConvert.DeserializeObject<List<TmylSeries>>(seriesText);
                 decimal maxBetSeries = decimal.One;
@@ -1109,7 +1109,7 @@ namespace IntelligentPlanning
                 string postData = Newtonsoft.Json.JsonConvert.SerializeObject(user);
 
                 HttpHelper.GetJsonResponse(ref responseText, url, "POST",
-                                   postData, url, 10000, "UTF-8", true, "");
+                                   postData, url, AppState.DefaultTimeout, "UTF-8", true, "");
                 returnValue = responseText.Contains("\"success\":true");
                 if (!returnValue)
                 {
