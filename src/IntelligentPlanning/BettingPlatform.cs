@@ -157,12 +157,11 @@ namespace IntelligentPlanning
 				string userGameInfoLine = string.Format("{0}/api/Bet/UserGameInfo/{1}", GetLine(), "1");
 				string indexLine = GetIndexLine();
 				string text = "";
-				string pPostdata = "";
-				HttpHelper.GetResponse(ref text, userGameInfoLine, "POST", pPostdata, indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref text, userGameInfoLine, "POST", "", indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 				if (text != "")
 				{
 					base.Rebate = HelperUtils.GetBetween(text, "\"UserReturnPoint\":", ",", 0);
-					double num = System.Convert.ToDouble(base.Rebate);
+					double num = Convert.ToDouble(base.Rebate);
 					string value = "1800";
 					if (AppState.AccountData.Configuration.BasePrize != "")
 					{
@@ -192,11 +191,11 @@ namespace IntelligentPlanning
 							Award award = new Award();
 							if (info.Awards?.Count == 1)
 							{
-								award = Enumerable.FirstOrDefault<KeyValuePair<string, Award>>(info.Awards).Value;
+								award = info.Awards.FirstOrDefault().Value;
 							}
 							else if (!info.Awards.TryGetValue(playMethodID, out award))
 							{
-								award = Enumerable.FirstOrDefault<KeyValuePair<string, Award>>(info.Awards).Value;
+								award = info.Awards.FirstOrDefault().Value;
 							}
 							num -= award.PrizeDiscount;
 						}
@@ -204,7 +203,7 @@ namespace IntelligentPlanning
 					catch (Exception)
 					{
 					}
-					base.Prize = (System.Convert.ToDouble(value) + num * 2.0 * 10.0).ToString();
+					base.Prize = (Convert.ToDouble(value) + num * 2.0 * 10.0).ToString();
 					prizeRead = true;
 				}
 			}
@@ -258,10 +257,8 @@ namespace IntelligentPlanning
 				string accountsMemLine = GetAccountsMemLine(pType);
 				string indexLine = GetIndexLine();
 				string s = "";
-				string pPostdata = "";
-				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", pPostdata, indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
-				string text = s;
-				AppState.AccountData.BankBalance = System.Convert.ToDouble(text);
+				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", "", indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
+				AppState.AccountData.BankBalance = Convert.ToDouble(s);
 			}
 			catch
 			{
@@ -499,8 +496,7 @@ namespace IntelligentPlanning
 
 		public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
 		{
-			List<ConfigurationStatus.SCPlan> list = new List<ConfigurationStatus.SCPlan> { plan };
-			return this.BetsMain(list, ref pHint);
+			return this.BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
 		}
 
 		public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
@@ -533,7 +529,7 @@ namespace IntelligentPlanning
 				}
 				else if (playName.Contains("二大小单双"))
 				{
-					result = Enumerable.FirstOrDefault<string>(pNumberList);
+					result = pNumberList.FirstOrDefault();
 					result = result.Replace("-", ",");
 				}
 				else if (!playName.Contains("定位胆"))
@@ -615,33 +611,33 @@ namespace IntelligentPlanning
 				}
 				else if (playName.Contains("龙虎"))
 				{
-					result = Enumerable.FirstOrDefault<string>(pNumberList);
+					result = pNumberList.FirstOrDefault();
 				}
 				else if (playName.Contains("大小单双"))
 				{
 					if (playName.Contains("冠军"))
 					{
-						result = Enumerable.FirstOrDefault<string>(pNumberList) + ",,,,,";
+						result = pNumberList.FirstOrDefault() + ",,,,,";
 					}
 					else if (playName.Contains("亚军"))
 					{
-						result = "," + Enumerable.FirstOrDefault<string>(pNumberList) + ",,,,";
+						result = "," + pNumberList.FirstOrDefault() + ",,,,";
 					}
 					else if (playName.Contains("第三名"))
 					{
-						result = ",," + Enumerable.FirstOrDefault<string>(pNumberList) + ",,,";
+						result = ",," + pNumberList.FirstOrDefault() + ",,,";
 					}
 					else if (playName.Contains("第四名"))
 					{
-						result = ",,," + Enumerable.FirstOrDefault<string>(pNumberList) + ",,";
+						result = ",,," + pNumberList.FirstOrDefault() + ",,";
 					}
 					else if (playName.Contains("第五名"))
 					{
-						result = ",,,," + Enumerable.FirstOrDefault<string>(pNumberList) + ",";
+						result = ",,,," + pNumberList.FirstOrDefault() + ",";
 					}
 					else if (playName.Contains("第六名"))
 					{
-						result = ",,,,," + Enumerable.FirstOrDefault<string>(pNumberList);
+						result = ",,,,," + pNumberList.FirstOrDefault();
 					}
 				}
 				else
