@@ -92,8 +92,7 @@ namespace IntelligentPlanning
 				string userGameInfoLine = string.Format("{0}/api/Bet/UserGameInfo/{1}", this.GetLine(), "1");
 				string indexLine = this.GetIndexLine();
 				string b = "";
-				string postData = "";
-				HttpHelper.GetResponse(ref b, userGameInfoLine, "POST", postData, indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref b, userGameInfoLine, "POST", "", indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 				if (b != "")
 				{
 					this.Rebate = HelperUtils.GetBetween(b, "\"UserReturnPoint\":", ",", 0);
@@ -243,10 +242,8 @@ namespace IntelligentPlanning
 				string accountsMemLine = this.GetAccountsMemLine(pType);
 				string lotteryLine = this.GetIndexLine();
 				string s = "";
-				string postData = "";
-				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", postData, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
-				string value = s;
-				AppState.AccountData.BankBalance = Convert.ToDouble(value);
+				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", "", lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
+				AppState.AccountData.BankBalance = Convert.ToDouble(s);
 			}
 			catch
 			{
@@ -411,11 +408,7 @@ namespace IntelligentPlanning
 
 		public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
 		{
-			List<ConfigurationStatus.SCPlan> list = new List<ConfigurationStatus.SCPlan>
-			{
-				plan
-			};
-			return this.BetsMain(list, ref pHint);
+			return this.BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
 		}
 
 		public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
@@ -502,7 +495,7 @@ namespace IntelligentPlanning
                 }
                 else if (playName.Contains("二大小单双"))
                 {
-                    text = pNumberList.FirstOrDefault<string>();
+                    text = pNumberList.FirstOrDefault();
                     text = text.Replace("-", ",");
                 }
                 else if (HelperUtils.IsCompoundPlay(playName))
