@@ -41,8 +41,7 @@ namespace IntelligentPlanning
                 string line = string.Format("{0}/AwardDetail/GetAllAwardData", GetLine());
                 string refererLine = GetIndexLine();
                 string responseText = "";
-                string postData = "";
-                HttpHelper.GetResponse(ref responseText, line, "POST", postData, refererLine);
+                HttpHelper.GetResponse(ref responseText, line, "POST", "", refererLine);
                 if (responseText != "")
                 {
                     AllAward all = JsonConvert.DeserializeObject<AllAward>(responseText);
@@ -233,10 +232,8 @@ namespace IntelligentPlanning
                 string line = GetAccountsMemLine(pType);
                 string refererLine = GetIndexLine();
                 string responseText = "";
-                string postData = "";
-                HttpHelper.GetResponse(ref responseText, line, "POST", postData, refererLine);
-                string text = responseText;
-                AppState.AccountData.BankBalance = Convert.ToDouble(text);
+                HttpHelper.GetResponse(ref responseText, line, "POST", "", refererLine);
+                AppState.AccountData.BankBalance = Convert.ToDouble(responseText);
             }
             catch
             {
@@ -410,8 +407,7 @@ namespace IntelligentPlanning
         }
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            List<ConfigurationStatus.SCPlan> planList = new List<ConfigurationStatus.SCPlan> { plan };
-            return this.BetsMain(planList, ref pHint);
+            return this.BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
         }
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
