@@ -183,7 +183,7 @@ namespace IntelligentPlanning
                         var winInfoPrize = ((max + loginCommission) + decimal.Parse(award.deltaBonus)) / rebate * decimal.Parse(award.denominator) / decimal.Parse(award.numerator);
                         var winInfoPrizeFinal = winInfoPrize.ToString();
                         if (!string.IsNullOrEmpty(winInfoPrizeFinal))
-                            result = winInfoPrizeFinal.ToString();
+                            result = winInfoPrizeFinal;
                     }
                 }
             }
@@ -306,9 +306,7 @@ namespace IntelligentPlanning
         }
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            List<ConfigurationStatus.SCPlan> planList = new List<ConfigurationStatus.SCPlan>();
-            planList.Add(plan);
-            return BetsMain(planList, ref pHint);
+            return BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
         }
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
@@ -345,8 +343,7 @@ namespace IntelligentPlanning
                                         if (plan.Play.StartsWith("龙虎"))
                                         {
                                             var wzStr = plan.Play.Replace("龙虎","");
-                                            var wzArr = wzStr.ToArray();
-                                            wz = string.Join(",", wzArr.Select(t=>t.ToString()).ToArray());
+                                            wz = string.Join(",", wzStr.Select(t=>t.ToString()).ToArray());
                                         }
                                     }
                                     var param = new
