@@ -360,8 +360,7 @@ namespace IntelligentPlanning
 
         public virtual bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            List<ConfigurationStatus.SCPlan> list = new List<ConfigurationStatus.SCPlan> { plan };
-            return BetsMain(list, ref pHint);
+            return BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
         }
 
         public virtual bool CheckReturn(string pResponseText, bool pIsChange)

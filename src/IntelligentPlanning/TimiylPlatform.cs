@@ -12,8 +12,7 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            var p = new List<ConfigurationStatus.SCPlan> { plan };
-            return this.BetsMain(p, ref pHint);
+            return this.BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
         }
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
@@ -238,7 +237,7 @@ namespace IntelligentPlanning
                 };
             pNumberList = (
                 from t in pNumberList
-                select (!dictionary.TryGetValue(t, out var t1) ? t : t1)).ToList<string>();
+                select (!dictionary.TryGetValue(t, out var t1) ? t : t1)).ToList();
             string str = "";
             if (AppState.Config.Lottery.Group == ConfigurationStatus.LotteryGroup.SSC)
             {
@@ -848,7 +847,7 @@ namespace IntelligentPlanning
                 }
                 rxwzString = string.Join(string.Empty, (
                     from t in positions
-                    select t.ToString()).ToArray<string>());
+                    select t.ToString()).ToArray());
             }
             return rxwzString;
         }
@@ -872,8 +871,8 @@ namespace IntelligentPlanning
             {
                 groupId = "11X5_1";
             }
-            Bonus = gameInfo.value.FirstOrDefault<TmylGameInfoValue>(t => t.type.Equals(groupId)).rebateValue;
-            Prize = gameInfo.value.FirstOrDefault<TmylGameInfoValue>(t => t.type.Equals(groupId)).rebateValue;
+            Bonus = gameInfo.value.FirstOrDefault(t => t.type.Equals(groupId)).rebateValue;
+            Prize = gameInfo.value.FirstOrDefault(t => t.type.Equals(groupId)).rebateValue;
         }
 
         public override string GetPrize(ConfigurationStatus.LotteryType pType, string playName)
