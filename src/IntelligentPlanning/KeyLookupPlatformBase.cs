@@ -517,13 +517,7 @@ namespace IntelligentPlanning
                 }
                 else if (playName.IsCompoundPlay())
                 {
-                    List<string> numberStringList = new List<string>();
-                    for (int i = 0; i < pNumberList.Count; i++)
-                    {
-                        string tempString = pNumberList[i];
-                        numberStringList.Add(tempString);
-                    }
-                    numberString = string.Join(",", numberStringList.ToArray());
+                    numberString = string.Join(",", pNumberList.ToArray());
                     numberString = numberString.Replace("*", "");
                 }
 

@@ -397,13 +397,7 @@ namespace IntelligentPlanning
             {
                 if (HelperUtils.IsCompoundPlay(playName))
                 {
-                    List<string> list = new List<string>();
-                    for (int i = 0; i < pNumberList.Count; i++)
-                    {
-                        string item = pNumberList[i];
-                        list.Add(item);
-                    }
-                    result = HelperUtils.JoinList(list, ",");
+                    result = HelperUtils.JoinList(pNumberList, ",");
                     result = result.Replace("*", "");
                 }
                 else if (playName.Contains("一帆风顺") || playName.Contains("好事成双"))

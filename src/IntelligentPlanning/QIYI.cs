@@ -500,13 +500,7 @@ namespace IntelligentPlanning
                 }
                 else if (HelperUtils.IsCompoundPlay(playName))
                 {
-                    List<string> list = new List<string>();
-                    for (int i = 0; i < pNumberList.Count; i++)
-                    {
-                        string item = pNumberList[i];
-                        list.Add(item);
-                    }
-                    text = HelperUtils.JoinList(list, ",");
+                    text = HelperUtils.JoinList(pNumberList, ",");
                     text = text.Replace("*", "");
                 }
                 else if (playName.Contains("定位胆"))
