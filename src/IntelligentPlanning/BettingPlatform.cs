@@ -575,8 +575,7 @@ namespace IntelligentPlanning
 				}
 				else
 				{
-					int num = -1;
-					num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
+					int num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
 					List<string> list3 = new List<string>();
 					int slotCount = (playName == "猜冠军猜冠军") ? 1 : 10;
 					for (int k = 0; k < slotCount; k++)
@@ -636,8 +635,7 @@ namespace IntelligentPlanning
 				}
 				else
 				{
-					int position = -1;
-					position = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
+					int position = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
 					List<string> list4 = new List<string>();
 					int slotCount = (playName == "猜冠军猜冠军") ? 1 : 6;
 					for (int l = 0; l < slotCount; l++)

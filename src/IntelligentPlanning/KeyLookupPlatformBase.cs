@@ -450,7 +450,7 @@ namespace IntelligentPlanning
                                     OrderNumber = "",    //号码
                                     OrderValue = GetNumberString(pNumberList, plan.Play),   //实际下注号码
                                     CombinationID = GetRXWZString(plan.RXWZ),//组合方式
-                                    TotalCost = plan.Money / 1,  //金额   
+                                    TotalCost = plan.Money,  //金额   
                                     BetCount = Convert.ToInt32(plan.AutoTimes(numberKey)), //下注注数
                                     BetMode = 0,
                                     IsCheckCode = false,

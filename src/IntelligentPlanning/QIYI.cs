@@ -472,13 +472,7 @@ namespace IntelligentPlanning
 			}
 			catch (Exception ex)
 			{
-				WebLogAgent.Error(string.Concat(new string[]
-				{
-					"投注报错:",
-					JsonConvert.SerializeObject(list),
-					" ",
-					ex.StackTrace
-				}));
+				WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(list) + " " + ex.StackTrace);
 				ErrorLogger.LogError(ex.ToString(), "");
 			}
 			return false;
