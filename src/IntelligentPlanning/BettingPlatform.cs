@@ -439,8 +439,7 @@ namespace IntelligentPlanning
 			List<object> list = new List<object>();
 			try
 			{
-				ConfigurationStatus.SCPlan sCPlan = planList[0];
-				string betsLine = GetBetsLine(sCPlan.Type);
+				string betsLine = GetBetsLine(planList[0].Type);
 				string responseText = "";
 				ConfigurationStatus.LotteryType pType = ConfigurationStatus.LotteryType.A65FC;
 				string lotteryId = string.Empty;
@@ -460,8 +459,7 @@ namespace IntelligentPlanning
 							if (!plan.SkipBets(numberKey, true))
 							{
 								List<string> numberList = plan.GetPTNumberList(dictionary[numberKey]);
-								BetItem2<string, string, bool, string, double, int, int> value = new BetItem2<string, string, bool, string, double, int, int>(GetPlayMethodID(plan.Type, plan.Play), GetNumberString(numberList, plan.Play), false, GetRXWZString(plan.RXWZ), plan.Money, Convert.ToInt32(plan.AutoTimes(numberKey, true)), 0);
-								list.Add(value);
+								list.Add(new BetItem2<string, string, bool, string, double, int, int>(GetPlayMethodID(plan.Type, plan.Play), GetNumberString(numberList, plan.Play), false, GetRXWZString(plan.RXWZ), plan.Money, Convert.ToInt32(plan.AutoTimes(numberKey, true)), 0));
 							}
 						}
 					}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using System.Net;
 using WebLog;
@@ -73,8 +72,7 @@ namespace IntelligentPlanning
                         {
                             Rebate = temp.ReturnPoint.ToString();
                             backWater = temp.ReturnPoint - temp.PrizeDiscount;
-                            int floorOdds = temp.CategoryFloorOdds;
-                            this.Prize = (floorOdds + backWater * 2.0M * 10.0M).ToString();
+                            this.Prize = (temp.CategoryFloorOdds + backWater * 2.0M * 10.0M).ToString();
                         }
                         try
                         {

@@ -420,8 +420,7 @@ namespace IntelligentPlanning
 				{
 					return CgHelper.Bet(this.GetBetsLotteryID(AppState.Config.Lottery.Type), this.Prize, planList, ref pHint);
 				}
-				ConfigurationStatus.SCPlan firstPlan = planList[0];
-				string betsLine = this.GetBetsLine(firstPlan.Type);
+				string betsLine = this.GetBetsLine(planList[0].Type);
 				string a = "";
 				string text = string.Empty;
 				string expect = string.Empty;
@@ -430,24 +429,15 @@ namespace IntelligentPlanning
 					if (!scplan.IsMNBets)
 					{
 						Dictionary<string, Dictionary<string, List<string>>> numberGroups = scplan.PTNumberListDic;
-						using (Dictionary<string, Dictionary<string, List<string>>>.KeyCollection.Enumerator groupEnumerator = numberGroups.Keys.GetEnumerator())
+						foreach (string key in numberGroups.Keys)
 						{
-							while (groupEnumerator.MoveNext())
+							Dictionary<string, List<string>> dictionary = numberGroups[key];
+							foreach (string numberKey in dictionary.Keys)
 							{
-								string key = groupEnumerator.Current;
-								Dictionary<string, List<string>> dictionary = numberGroups[key];
-								using (Dictionary<string, List<string>>.KeyCollection.Enumerator keyEnumerator = dictionary.Keys.GetEnumerator())
+								if (!scplan.SkipBets(numberKey, true))
 								{
-									while (keyEnumerator.MoveNext())
-									{
-										string numberKey = keyEnumerator.Current;
-										if (!scplan.SkipBets(numberKey, true))
-										{
-											List<string> numberList = scplan.GetPTNumberList(dictionary[numberKey]);
-											BetItem2<string, string, bool, string, double, int, int> item = new BetItem2<string, string, bool, string, double, int, int>(this.GetPlayMethodID(scplan.Type, scplan.Play), this.GetNumberString(numberList, scplan.Play, null), false, this.GetRXWZString(scplan.RXWZ), scplan.Money, Convert.ToInt32(scplan.AutoTimes(numberKey, true)), 0);
-											list.Add(item);
-										}
-									}
+									List<string> numberList = scplan.GetPTNumberList(dictionary[numberKey]);
+									list.Add(new BetItem2<string, string, bool, string, double, int, int>(this.GetPlayMethodID(scplan.Type, scplan.Play), this.GetNumberString(numberList, scplan.Play, null), false, this.GetRXWZString(scplan.RXWZ), scplan.Money, Convert.ToInt32(scplan.AutoTimes(numberKey, true)), 0));
 								}
 							}
 						}
