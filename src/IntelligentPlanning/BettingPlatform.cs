@@ -357,8 +357,8 @@ namespace IntelligentPlanning
 			}
 			catch (Exception ex)
 			{
-				WebLog.WebLogAgent.Error(pHint);
-				WebLog.WebLogAgent.Error(ex.ToString());
+				WebLogAgent.Error(pHint);
+				WebLogAgent.Error(ex.ToString());
 				pHint = "系统异常(exception)";
 			}
 			return result;

@@ -302,7 +302,7 @@ namespace IntelligentPlanning
                         var cgResponse = JsonConvert.DeserializeObject<CgLoginResponse>(responseText);
                         if (cgResponse.state)
                         {
-                            Games.CgHelper.DoCgLogin(cgResponse.url, false);
+                            CgHelper.DoCgLogin(cgResponse.url, false);
                         }
                         else
                         {

@@ -335,7 +335,7 @@ namespace IntelligentPlanning
 			{
 				flag = false;
 				pHint = "系统异常(exception)";
-				WebLog.WebLogAgent.Error("系统异常(exception) " + ex.ToString());
+				WebLogAgent.Error("系统异常(exception) " + ex.ToString());
 			}
 			return flag;
 		}
