@@ -88,7 +88,7 @@ namespace IntelligentPlanning
 			string quitLine = GetQuitPTLine();
 			string indexLine = GetIndexLine();
 			string text = "";
-			HttpHelper.GetPageResponse(ref text, quitLine, "GET", string.Empty, indexLine, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref text, quitLine, "GET", string.Empty, indexLine, AppState.DefaultTimeout, "UTF-8", true);
 		}
 
 		public override bool CheckReturn(string pResponseText, bool pIsChange)
@@ -157,12 +157,11 @@ namespace IntelligentPlanning
 				string userGameInfoLine = string.Format("{0}/api/Bet/UserGameInfo/{1}", GetLine(), "1");
 				string indexLine = GetIndexLine();
 				string text = "";
-				string pPostdata = "";
-				HttpHelper.GetResponse(ref text, userGameInfoLine, "POST", pPostdata, indexLine, 10000, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref text, userGameInfoLine, "POST", "", indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 				if (text != "")
 				{
 					base.Rebate = HelperUtils.GetBetween(text, "\"UserReturnPoint\":", ",", 0);
-					double num = System.Convert.ToDouble(base.Rebate);
+					double num = Convert.ToDouble(base.Rebate);
 					string value = "1800";
 					if (AppState.AccountData.Configuration.BasePrize != "")
 					{
@@ -175,11 +174,11 @@ namespace IntelligentPlanning
 					string betsLotteryID = this.GetBetsLotteryID(pType);
 					string gameInfoLine = string.Format("{0}/api/Bet/GameInfo/{1}", GetLine(), betsLotteryID);
 					string lotteryLine = this.GetLotteryLine(pType, false);
-					HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+					HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 					if (text == "" || this.CheckBreakConnect(text))
 					{
 						this.AgainLoginMain(pType, text, 10, false);
-						HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+						HttpHelper.GetResponse(ref text, gameInfoLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 					}
 					try
 					{
@@ -192,11 +191,11 @@ namespace IntelligentPlanning
 							Award award = new Award();
 							if (info.Awards?.Count == 1)
 							{
-								award = Enumerable.FirstOrDefault<KeyValuePair<string, Award>>(info.Awards).Value;
+								award = info.Awards.FirstOrDefault().Value;
 							}
 							else if (!info.Awards.TryGetValue(playMethodID, out award))
 							{
-								award = Enumerable.FirstOrDefault<KeyValuePair<string, Award>>(info.Awards).Value;
+								award = info.Awards.FirstOrDefault().Value;
 							}
 							num -= award.PrizeDiscount;
 						}
@@ -204,7 +203,7 @@ namespace IntelligentPlanning
 					catch (Exception)
 					{
 					}
-					base.Prize = (System.Convert.ToDouble(value) + num * 2.0 * 10.0).ToString();
+					base.Prize = (Convert.ToDouble(value) + num * 2.0 * 10.0).ToString();
 					prizeRead = true;
 				}
 			}
@@ -258,10 +257,8 @@ namespace IntelligentPlanning
 				string accountsMemLine = GetAccountsMemLine(pType);
 				string indexLine = GetIndexLine();
 				string s = "";
-				string pPostdata = "";
-				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", pPostdata, indexLine, 10000, "UTF-8", true, false, "");
-				string text = s;
-				AppState.AccountData.BankBalance = System.Convert.ToDouble(text);
+				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", "", indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
+				AppState.AccountData.BankBalance = Convert.ToDouble(s);
 			}
 			catch
 			{
@@ -288,7 +285,7 @@ namespace IntelligentPlanning
 					gameType = "68"
 				};
 				string data = JsonConvert.SerializeObject(ddCgLoginRequest);
-				HttpHelper.GetJsonResponse(ref text, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", data, this.GetLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref text, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", data, this.GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
 				DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(text);
 				if (ddCgLoginResponse?.Success == true)
 				{
@@ -308,7 +305,7 @@ namespace IntelligentPlanning
 			string referer = "";
 			string text = this.GetLine() + "/auth?url=%2F";
 			string responseText = "";
-			HttpHelper.GetPageResponse(ref responseText, text, "GET", string.Empty, referer, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref responseText, text, "GET", string.Empty, referer, AppState.DefaultTimeout, "UTF-8", true);
 			HttpHelper.ConvertCookie(text, this.GetHostLine());
 			return true;
 		}
@@ -318,7 +315,7 @@ namespace IntelligentPlanning
 			string referer = "";
 			string loginLine = GetLoginLine();
 			string text = "";
-			HttpHelper.GetResponse(ref text, loginLine, "GET", string.Empty, referer, 10000, "UTF-8", true, false, "");
+			HttpHelper.GetResponse(ref text, loginLine, "GET", string.Empty, referer, AppState.DefaultTimeout, "UTF-8", true, false, "");
 			return text.Contains("鼎点");
 		}
 
@@ -343,7 +340,7 @@ namespace IntelligentPlanning
 				string authCode = HelperUtils.ComputeHash(pID.ToLower() + pW + key);
 				string pPostdata = string.Format("(\"LoginId\":{0},\"Password\":{1},\"AuthCode\":\"" + authCode + "\")", JsonConvert.ToString(pID), JsonConvert.ToString(pW));
 				pPostdata = this.ReplacePostdataChar(pPostdata);
-				HttpHelper.GetJsonResponse(ref responseText, text, "POST", pPostdata, loginLine, 10000, "UTF-8", true, pID, false);
+				HttpHelper.GetJsonResponse(ref responseText, text, "POST", pPostdata, loginLine, AppState.DefaultTimeout, "UTF-8", true, pID, false);
 				if (!(result = responseText.Contains("\"Result\":0")))
 				{
 					pHint = HelperUtils.GetBetween(responseText, "\"Result\":", "}", 0);
@@ -360,8 +357,8 @@ namespace IntelligentPlanning
 			}
 			catch (Exception ex)
 			{
-				WebLog.WebLogAgent.Error(pHint);
-				WebLog.WebLogAgent.Error(ex.ToString());
+				WebLogAgent.Error(pHint);
+				WebLogAgent.Error(ex.ToString());
 				pHint = "系统异常(exception)";
 			}
 			return result;
@@ -377,7 +374,7 @@ namespace IntelligentPlanning
 			{
 				string refreshLine = GetLine() + "/api/Token/Refresh";
 				string responseText = string.Empty;
-				HttpHelper.GetJsonResponse(ref responseText, refreshLine, "GET", string.Empty, GetIndexLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref responseText, refreshLine, "GET", string.Empty, GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
 				if (responseText.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
@@ -442,8 +439,7 @@ namespace IntelligentPlanning
 			List<object> list = new List<object>();
 			try
 			{
-				ConfigurationStatus.SCPlan sCPlan = planList[0];
-				string betsLine = GetBetsLine(sCPlan.Type);
+				string betsLine = GetBetsLine(planList[0].Type);
 				string responseText = "";
 				ConfigurationStatus.LotteryType pType = ConfigurationStatus.LotteryType.A65FC;
 				string lotteryId = string.Empty;
@@ -463,8 +459,7 @@ namespace IntelligentPlanning
 							if (!plan.SkipBets(numberKey, true))
 							{
 								List<string> numberList = plan.GetPTNumberList(dictionary[numberKey]);
-								BetItem2<string, string, bool, string, double, int, int> value = new BetItem2<string, string, bool, string, double, int, int>(GetPlayMethodID(plan.Type, plan.Play), GetNumberString(numberList, plan.Play), false, GetRXWZString(plan.RXWZ), plan.Money, Convert.ToInt32(plan.AutoTimes(numberKey, true)), 0);
-								list.Add(value);
+								list.Add(new BetItem2<string, string, bool, string, double, int, int>(GetPlayMethodID(plan.Type, plan.Play), GetNumberString(numberList, plan.Play), false, GetRXWZString(plan.RXWZ), plan.Money, Convert.ToInt32(plan.AutoTimes(numberKey, true)), 0));
 							}
 						}
 					}
@@ -499,8 +494,7 @@ namespace IntelligentPlanning
 
 		public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
 		{
-			List<ConfigurationStatus.SCPlan> list = new List<ConfigurationStatus.SCPlan> { plan };
-			return this.BetsMain(list, ref pHint);
+			return this.BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
 		}
 
 		public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
@@ -510,13 +504,7 @@ namespace IntelligentPlanning
 			{
 				if (HelperUtils.IsCompoundPlay(playName))
 				{
-					List<string> list = new List<string>();
-					for (int i = 0; i < pNumberList.Count; i++)
-					{
-						string item = pNumberList[i];
-						list.Add(item);
-					}
-					result = HelperUtils.JoinList(list, ",");
+					result = HelperUtils.JoinList(pNumberList, ",");
 					result = result.Replace("*", "");
 				}
 				else if (playName.Contains("不定位") || playName.Contains("一帆风顺") || playName.Contains("好事成双"))
@@ -533,7 +521,7 @@ namespace IntelligentPlanning
 				}
 				else if (playName.Contains("二大小单双"))
 				{
-					result = Enumerable.FirstOrDefault<string>(pNumberList);
+					result = pNumberList.FirstOrDefault();
 					result = result.Replace("-", ",");
 				}
 				else if (!playName.Contains("定位胆"))
@@ -585,8 +573,7 @@ namespace IntelligentPlanning
 				}
 				else
 				{
-					int num = -1;
-					num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
+					int num = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
 					List<string> list3 = new List<string>();
 					int slotCount = (playName == "猜冠军猜冠军") ? 1 : 10;
 					for (int k = 0; k < slotCount; k++)
@@ -615,39 +602,38 @@ namespace IntelligentPlanning
 				}
 				else if (playName.Contains("龙虎"))
 				{
-					result = Enumerable.FirstOrDefault<string>(pNumberList);
+					result = pNumberList.FirstOrDefault();
 				}
 				else if (playName.Contains("大小单双"))
 				{
 					if (playName.Contains("冠军"))
 					{
-						result = Enumerable.FirstOrDefault<string>(pNumberList) + ",,,,,";
+						result = pNumberList.FirstOrDefault() + ",,,,,";
 					}
 					else if (playName.Contains("亚军"))
 					{
-						result = "," + Enumerable.FirstOrDefault<string>(pNumberList) + ",,,,";
+						result = "," + pNumberList.FirstOrDefault() + ",,,,";
 					}
 					else if (playName.Contains("第三名"))
 					{
-						result = ",," + Enumerable.FirstOrDefault<string>(pNumberList) + ",,,";
+						result = ",," + pNumberList.FirstOrDefault() + ",,,";
 					}
 					else if (playName.Contains("第四名"))
 					{
-						result = ",,," + Enumerable.FirstOrDefault<string>(pNumberList) + ",,";
+						result = ",,," + pNumberList.FirstOrDefault() + ",,";
 					}
 					else if (playName.Contains("第五名"))
 					{
-						result = ",,,," + Enumerable.FirstOrDefault<string>(pNumberList) + ",";
+						result = ",,,," + pNumberList.FirstOrDefault() + ",";
 					}
 					else if (playName.Contains("第六名"))
 					{
-						result = ",,,,," + Enumerable.FirstOrDefault<string>(pNumberList);
+						result = ",,,,," + pNumberList.FirstOrDefault();
 					}
 				}
 				else
 				{
-					int position = -1;
-					position = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
+					int position = (playName.Contains("冠军") ? 0 : (playName.Contains("亚军") ? 1 : (HelperUtils.GetRank(playName) - 1)));
 					List<string> list4 = new List<string>();
 					int slotCount = (playName == "猜冠军猜冠军") ? 1 : 6;
 					for (int l = 0; l < slotCount; l++)

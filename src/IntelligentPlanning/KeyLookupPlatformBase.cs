@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using System.Net;
 using WebLog;
@@ -41,8 +40,7 @@ namespace IntelligentPlanning
                 string line = string.Format("{0}/AwardDetail/GetAllAwardData", GetLine());
                 string refererLine = GetIndexLine();
                 string responseText = "";
-                string postData = "";
-                HttpHelper.GetResponse(ref responseText, line, "POST", postData, refererLine);
+                HttpHelper.GetResponse(ref responseText, line, "POST", "", refererLine);
                 if (responseText != "")
                 {
                     AllAward all = JsonConvert.DeserializeObject<AllAward>(responseText);
@@ -74,8 +72,7 @@ namespace IntelligentPlanning
                         {
                             Rebate = temp.ReturnPoint.ToString();
                             backWater = temp.ReturnPoint - temp.PrizeDiscount;
-                            int floorOdds = temp.CategoryFloorOdds;
-                            this.Prize = (floorOdds + backWater * 2.0M * 10.0M).ToString();
+                            this.Prize = (temp.CategoryFloorOdds + backWater * 2.0M * 10.0M).ToString();
                         }
                         try
                         {
@@ -233,10 +230,8 @@ namespace IntelligentPlanning
                 string line = GetAccountsMemLine(pType);
                 string refererLine = GetIndexLine();
                 string responseText = "";
-                string postData = "";
-                HttpHelper.GetResponse(ref responseText, line, "POST", postData, refererLine);
-                string text = responseText;
-                AppState.AccountData.BankBalance = Convert.ToDouble(text);
+                HttpHelper.GetResponse(ref responseText, line, "POST", "", refererLine);
+                AppState.AccountData.BankBalance = Convert.ToDouble(responseText);
             }
             catch
             {
@@ -284,7 +279,7 @@ namespace IntelligentPlanning
                 string authKey = GetKey(lineString);
                 string authCode = (pID.ToLower() + pW + authKey).MD5();
                 string postData = string.Format("username={0}&Password={1}&authCode={2}&grant_type=password", WebUtility.UrlEncode(pID.ToLower()), WebUtility.UrlEncode(pW), authCode);
-                HttpHelper.GetResponse(ref responseText, lineString, "POST", postData, refererLine, 10000, "UTF-8", true, true, pID);
+                HttpHelper.GetResponse(ref responseText, lineString, "POST", postData, refererLine, AppState.DefaultTimeout, "UTF-8", true, true, pID);
                 result = responseText.Contains("\"access_token\":\"");
                 if (!result)
                 {
@@ -307,7 +302,7 @@ namespace IntelligentPlanning
                         var cgResponse = JsonConvert.DeserializeObject<CgLoginResponse>(responseText);
                         if (cgResponse.state)
                         {
-                            Games.CgHelper.DoCgLogin(cgResponse.url, false);
+                            CgHelper.DoCgLogin(cgResponse.url, false);
                         }
                         else
                         {
@@ -410,8 +405,7 @@ namespace IntelligentPlanning
         }
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            List<ConfigurationStatus.SCPlan> planList = new List<ConfigurationStatus.SCPlan> { plan };
-            return this.BetsMain(planList, ref pHint);
+            return this.BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
         }
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
@@ -454,7 +448,7 @@ namespace IntelligentPlanning
                                     OrderNumber = "",    //号码
                                     OrderValue = GetNumberString(pNumberList, plan.Play),   //实际下注号码
                                     CombinationID = GetRXWZString(plan.RXWZ),//组合方式
-                                    TotalCost = plan.Money / 1,  //金额   
+                                    TotalCost = plan.Money,  //金额   
                                     BetCount = Convert.ToInt32(plan.AutoTimes(numberKey)), //下注注数
                                     BetMode = 0,
                                     IsCheckCode = false,
@@ -521,13 +515,7 @@ namespace IntelligentPlanning
                 }
                 else if (playName.IsCompoundPlay())
                 {
-                    List<string> numberStringList = new List<string>();
-                    for (int i = 0; i < pNumberList.Count; i++)
-                    {
-                        string tempString = pNumberList[i];
-                        numberStringList.Add(tempString);
-                    }
-                    numberString = string.Join(",", numberStringList.ToArray());
+                    numberString = string.Join(",", pNumberList.ToArray());
                     numberString = numberString.Replace("*", "");
                 }
 

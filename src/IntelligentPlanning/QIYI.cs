@@ -92,8 +92,7 @@ namespace IntelligentPlanning
 				string userGameInfoLine = string.Format("{0}/api/Bet/UserGameInfo/{1}", this.GetLine(), "1");
 				string indexLine = this.GetIndexLine();
 				string b = "";
-				string postData = "";
-				HttpHelper.GetResponse(ref b, userGameInfoLine, "POST", postData, indexLine, 10000, "UTF-8", true, false, "");
+				HttpHelper.GetResponse(ref b, userGameInfoLine, "POST", "", indexLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 				if (b != "")
 				{
 					this.Rebate = HelperUtils.GetBetween(b, "\"UserReturnPoint\":", ",", 0);
@@ -110,11 +109,11 @@ namespace IntelligentPlanning
 					string betsLotteryID = this.GetBetsLotteryID(pType);
 					string betsLine = string.Format("{0}/api/Bet/GameInfo/{1}", this.GetLine(), betsLotteryID);
 					string lotteryLine = this.GetLotteryLine(pType, false);
-					HttpHelper.GetResponse(ref b, betsLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+					HttpHelper.GetResponse(ref b, betsLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 					if (b == "" || this.CheckBreakConnect(b))
 					{
 						this.AgainLoginMain(pType, b, 10, false);
-						HttpHelper.GetResponse(ref b, betsLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true, false, "");
+						HttpHelper.GetResponse(ref b, betsLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
 					}
 					try
 					{
@@ -191,7 +190,7 @@ namespace IntelligentPlanning
 			string betsLine = this.GetQuitPTLine();
 			string lotteryLine = this.GetIndexLine();
 			string text = "";
-			HttpHelper.GetPageResponse(ref text, betsLine, "GET", string.Empty, lotteryLine, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref text, betsLine, "GET", string.Empty, lotteryLine, AppState.DefaultTimeout, "UTF-8", true);
 		}
 
 		public override bool CheckReturn(string pResponseText, bool pIsChange)
@@ -243,10 +242,8 @@ namespace IntelligentPlanning
 				string accountsMemLine = this.GetAccountsMemLine(pType);
 				string lotteryLine = this.GetIndexLine();
 				string s = "";
-				string postData = "";
-				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", postData, lotteryLine, 10000, "UTF-8", true, false, "");
-				string value = s;
-				AppState.AccountData.BankBalance = Convert.ToDouble(value);
+				HttpHelper.GetResponse(ref s, accountsMemLine, "POST", "", lotteryLine, AppState.DefaultTimeout, "UTF-8", true, false, "");
+				AppState.AccountData.BankBalance = Convert.ToDouble(s);
 			}
 			catch
 			{
@@ -272,7 +269,7 @@ namespace IntelligentPlanning
 			string referer = "";
 			string betsLine = this.GetLine() + "/auth?url=%2F";
 			string responseText = "";
-			HttpHelper.GetPageResponse(ref responseText, betsLine, "GET", string.Empty, referer, 10000, "UTF-8", true);
+			HttpHelper.GetPageResponse(ref responseText, betsLine, "GET", string.Empty, referer, AppState.DefaultTimeout, "UTF-8", true);
 			HttpHelper.ConvertCookie(betsLine, this.GetHostLine());
 			return true;
 		}
@@ -298,7 +295,7 @@ namespace IntelligentPlanning
 				stringBuilder.Append("\"AuthCode\":\"" + authCode + "\"");
 				stringBuilder.Append("}");
 				string postData = stringBuilder.ToString();
-				HttpHelper.GetJsonResponse(ref responseResult, text, "POST", postData, lotteryLine, 10000, "UTF-8", true, pID, false);
+				HttpHelper.GetJsonResponse(ref responseResult, text, "POST", postData, lotteryLine, AppState.DefaultTimeout, "UTF-8", true, pID, false);
 				flag = responseResult.Contains("\"Result\":0");
 				if (!flag)
 				{
@@ -320,7 +317,7 @@ namespace IntelligentPlanning
 							gameCode = QIYI.GetCgGameId(AppState.Config.Lottery.Type),
 							gameType = "68"
 						};
-						HttpHelper.GetJsonResponse(ref responseResult, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", JsonConvert.SerializeObject(ddCgLoginRequest), this.GetLine(), 10000, "UTF-8", true, "", false);
+						HttpHelper.GetJsonResponse(ref responseResult, this.GetLine() + "/api/ExternalGame/CreateOrLogin", "POST", JsonConvert.SerializeObject(ddCgLoginRequest), this.GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
 						DdCgLoginResponse ddCgLoginResponse = JsonConvert.DeserializeObject<DdCgLoginResponse>(responseResult);
 						if (ddCgLoginResponse?.Success == true)
 						{
@@ -338,7 +335,7 @@ namespace IntelligentPlanning
 			{
 				flag = false;
 				pHint = "系统异常(exception)";
-				WebLog.WebLogAgent.Error("系统异常(exception) " + ex.ToString());
+				WebLogAgent.Error("系统异常(exception) " + ex.ToString());
 			}
 			return flag;
 		}
@@ -353,7 +350,7 @@ namespace IntelligentPlanning
 			{
 				string text = this.GetLine() + "/api/Token/Refresh";
 				string responseResult = string.Empty;
-				HttpHelper.GetJsonResponse(ref responseResult, text, "GET", string.Empty, this.GetIndexLine(), 10000, "UTF-8", true, "", false);
+				HttpHelper.GetJsonResponse(ref responseResult, text, "GET", string.Empty, this.GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
 				if (responseResult.Contains("\"access_token\":\""))
 				{
 					HttpHelper.BetsTokenKey = "Authorization";
@@ -411,11 +408,7 @@ namespace IntelligentPlanning
 
 		public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
 		{
-			List<ConfigurationStatus.SCPlan> list = new List<ConfigurationStatus.SCPlan>
-			{
-				plan
-			};
-			return this.BetsMain(list, ref pHint);
+			return this.BetsMain(new List<ConfigurationStatus.SCPlan> { plan }, ref pHint);
 		}
 
 		public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
@@ -427,8 +420,7 @@ namespace IntelligentPlanning
 				{
 					return CgHelper.Bet(this.GetBetsLotteryID(AppState.Config.Lottery.Type), this.Prize, planList, ref pHint);
 				}
-				ConfigurationStatus.SCPlan firstPlan = planList[0];
-				string betsLine = this.GetBetsLine(firstPlan.Type);
+				string betsLine = this.GetBetsLine(planList[0].Type);
 				string a = "";
 				string text = string.Empty;
 				string expect = string.Empty;
@@ -437,24 +429,15 @@ namespace IntelligentPlanning
 					if (!scplan.IsMNBets)
 					{
 						Dictionary<string, Dictionary<string, List<string>>> numberGroups = scplan.PTNumberListDic;
-						using (Dictionary<string, Dictionary<string, List<string>>>.KeyCollection.Enumerator groupEnumerator = numberGroups.Keys.GetEnumerator())
+						foreach (string key in numberGroups.Keys)
 						{
-							while (groupEnumerator.MoveNext())
+							Dictionary<string, List<string>> dictionary = numberGroups[key];
+							foreach (string numberKey in dictionary.Keys)
 							{
-								string key = groupEnumerator.Current;
-								Dictionary<string, List<string>> dictionary = numberGroups[key];
-								using (Dictionary<string, List<string>>.KeyCollection.Enumerator keyEnumerator = dictionary.Keys.GetEnumerator())
+								if (!scplan.SkipBets(numberKey, true))
 								{
-									while (keyEnumerator.MoveNext())
-									{
-										string numberKey = keyEnumerator.Current;
-										if (!scplan.SkipBets(numberKey, true))
-										{
-											List<string> numberList = scplan.GetPTNumberList(dictionary[numberKey]);
-											BetItem2<string, string, bool, string, double, int, int> item = new BetItem2<string, string, bool, string, double, int, int>(this.GetPlayMethodID(scplan.Type, scplan.Play), this.GetNumberString(numberList, scplan.Play, null), false, this.GetRXWZString(scplan.RXWZ), scplan.Money, Convert.ToInt32(scplan.AutoTimes(numberKey, true)), 0);
-											list.Add(item);
-										}
-									}
+									List<string> numberList = scplan.GetPTNumberList(dictionary[numberKey]);
+									list.Add(new BetItem2<string, string, bool, string, double, int, int>(this.GetPlayMethodID(scplan.Type, scplan.Play), this.GetNumberString(numberList, scplan.Play, null), false, this.GetRXWZString(scplan.RXWZ), scplan.Money, Convert.ToInt32(scplan.AutoTimes(numberKey, true)), 0));
 								}
 							}
 						}
@@ -479,13 +462,7 @@ namespace IntelligentPlanning
 			}
 			catch (Exception ex)
 			{
-				WebLogAgent.Error(string.Concat(new string[]
-				{
-					"投注报错:",
-					JsonConvert.SerializeObject(list),
-					" ",
-					ex.StackTrace
-				}));
+				WebLogAgent.Error("投注报错:" + JsonConvert.SerializeObject(list) + " " + ex.StackTrace);
 				ErrorLogger.LogError(ex.ToString(), "");
 			}
 			return false;
@@ -502,18 +479,12 @@ namespace IntelligentPlanning
                 }
                 else if (playName.Contains("二大小单双"))
                 {
-                    text = pNumberList.FirstOrDefault<string>();
+                    text = pNumberList.FirstOrDefault();
                     text = text.Replace("-", ",");
                 }
                 else if (HelperUtils.IsCompoundPlay(playName))
                 {
-                    List<string> list = new List<string>();
-                    for (int i = 0; i < pNumberList.Count; i++)
-                    {
-                        string item = pNumberList[i];
-                        list.Add(item);
-                    }
-                    text = HelperUtils.JoinList(list, ",");
+                    text = HelperUtils.JoinList(pNumberList, ",");
                     text = text.Replace("*", "");
                 }
                 else if (playName.Contains("定位胆"))
