@@ -32,7 +32,7 @@ namespace Games {
             var loginToken = GetLoginToken(cgUrl, isGameId);
             string response = string.Empty;
             string data = @"[{""operationName"":""login"",""variables"":{""input"":{""token"":""" + loginToken + @"""}},""query"":""mutation login($input: LoginInput!) {\n  login(input: $input) {\n    player {\n      account\n      id\n      __typename\n    }\n    token\n    __typename\n  }\n}\n""}]";
-            HttpHelper.GetJsonResponse(ref response, loginUrl + "/graphql", "POST", data, loginUrl, 10000, "UTF-8", false, "");
+            HttpHelper.GetJsonResponse(ref response, loginUrl + "/graphql", "POST", data, loginUrl, AppState.DefaultTimeout, "UTF-8", false, "");
             var responseResult = JsonConvert.DeserializeObject<IEnumerable<CgTokenRes>>(response);
             HttpHelper.CgUrl = loginUrl;
             HttpHelper.CgTokenKey = "authorization";
@@ -50,7 +50,7 @@ namespace Games {
       },
       ""query"":""query lotteryGamePlayOdds($lottery_id: Int!, $game_play_id: Int!, $cycle_id: ID) {\n  lottery_detail(input: {lottery_id: $lottery_id}) {\n    lottery {\n      id\n      __typename\n    }\n    lottery_game_play_odds(\n      input: {game_play_id: $game_play_id, cycle_id: $cycle_id}\n    ) {\n      name\n      odds\n      __typename\n    }\n    __typename\n  }\n}\n""
    }";
-                HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", oddsRequest, HttpHelper.CgUrl, 10000, "UTF-8", true, "");
+                HttpHelper.GetJsonResponse(ref responseText, HttpHelper.CgUrl + "/graphql", "POST", oddsRequest, HttpHelper.CgUrl, AppState.DefaultTimeout, "UTF-8", true, "");
                 var cgPrize = JsonConvert.DeserializeObject<CgPrize>(responseText);
                 if (cgPrize.data == null) return string.Empty;
                 var pList = cgPrize.data.lottery_detail.lottery_game_play_odds.ToList();

@@ -23,7 +23,7 @@ namespace IntelligentPlanning
                 string referer = this.GetIndexLine();
                 string responseText = "";
                 string postDataStr = "";
-                HttpHelper.GetJsonResponse(ref responseText, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref responseText, line, "POST", postDataStr, referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 XbylMoneyResponse xbylMoneyResponse = JsonConvert.DeserializeObject<XbylMoneyResponse>(responseText);
                 AppState.AccountData.BankBalance = xbylMoneyResponse.data.money;
             }

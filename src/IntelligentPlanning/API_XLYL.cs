@@ -32,7 +32,7 @@ namespace IntelligentPlanning
                 string referer = this.GetIndexLine();
                 string responseText = "";
                 string postDataStr = "";
-                HttpHelper.GetJsonResponse(ref responseText, line, "POST", postDataStr, referer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref responseText, line, "POST", postDataStr, referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 XlylMoneyResponse xlylMoneyResponse = JsonConvert.DeserializeObject<XlylMoneyResponse>(responseText);
                 AppState.AccountData.BankBalance = xlylMoneyResponse.data.money;
             }

@@ -73,7 +73,7 @@ namespace IntelligentPlanning
             HttpHelper.BetsTokenKey = "";
             HttpHelper.BetsTokenValue = "";
             string text = "";
-            HttpHelper.GetJsonResponse(ref text, GetLoginLine(), "POST", new LoginRequest<string, string>(pID, pW).ToJson(), GetIndexLine(), 10000, "UTF-8", true, pID, false);
+            HttpHelper.GetJsonResponse(ref text, GetLoginLine(), "POST", new LoginRequest<string, string>(pID, pW).ToJson(), GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, pID, false);
             DzylResponse<DzylLoginData> response = null;
             try
             {
@@ -124,7 +124,7 @@ namespace IntelligentPlanning
             {
                 string text = "";
                 string data = JsonConvert.SerializeObject(new { refresh_token = RefreshTokenValue });
-                HttpHelper.GetJsonResponse(ref text, GetRefreshTokenLine(), "POST", data, GetIndexLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref text, GetRefreshTokenLine(), "POST", data, GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                 DzylResponse<DzylLoginData> response = JsonConvert.DeserializeObject<DzylResponse<DzylLoginData>>(text);
                 if (response != null && response.code == 200 && response.data != null)
                 {
@@ -147,7 +147,7 @@ namespace IntelligentPlanning
             try
             {
                 string text = "";
-                HttpHelper.GetJsonResponse(ref text, GetAccountsMemLine(pType), "POST", "", GetIndexLine(), 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref text, GetAccountsMemLine(pType), "POST", "", GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                 DzylResponse<DzylMoney> response = JsonConvert.DeserializeObject<DzylResponse<DzylMoney>>(text);
                 AppState.AccountData.BankBalance = response.data.money;
             }
@@ -175,7 +175,7 @@ namespace IntelligentPlanning
                     {
                         string text = "";
                         string data = JsonConvert.SerializeObject(new { game_id = int.Parse(GetBetsLotteryID(pType)), rule_id = int.Parse(playMethodID) });
-                        HttpHelper.GetJsonResponse(ref text, GetPrizeLine(), "POST", data, GetIndexLine(), 10000, "UTF-8", true, "", false);
+                        HttpHelper.GetJsonResponse(ref text, GetPrizeLine(), "POST", data, GetIndexLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                         DzylResponse<DzylPrize> response = JsonConvert.DeserializeObject<DzylResponse<DzylPrize>>(text);
                         if (response.code == 200 && response.data != null)
                         {

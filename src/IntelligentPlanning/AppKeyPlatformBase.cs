@@ -18,7 +18,7 @@ namespace IntelligentPlanning
             HttpHelper.BetsTokenValue = "";
             string sResponse = "";
             string sRequest = JsonConvert.SerializeObject(new { appKey = App_Key, username = pID, password = pW });
-            HttpHelper.GetJsonResponse(ref sResponse, GetLine() + "/api/openapi/login", "POST", sRequest, GetLoginLine(), 10000, "UTF-8", true, pID, false);
+            HttpHelper.GetJsonResponse(ref sResponse, GetLine() + "/api/openapi/login", "POST", sRequest, GetLoginLine(), AppState.DefaultTimeout, "UTF-8", true, pID, false);
             if (!sResponse.Contains("\"success\":true"))
             {
                 pHint = HelperUtils.GetBetween(sResponse, "\"message\":\"", "\"", 0);

@@ -149,7 +149,7 @@ namespace IntelligentPlanning
                 var balanceLink = GetAccountsMemLine(pType);
                 var referer = GetIndexLine();
                 var balanceResp = "";
-                HttpStatusCode statusCode = HttpHelper.GetResponse(ref balanceResp, balanceLink, "GET", null, referer, 10000, "UTF-8", true, false, "");
+                HttpStatusCode statusCode = HttpHelper.GetResponse(ref balanceResp, balanceLink, "GET", null, referer, AppState.DefaultTimeout, "UTF-8", true, false, "");
                 var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3BalanceData>>(balanceResp);
                 if (response.status == 0)
                 {
@@ -183,7 +183,7 @@ namespace IntelligentPlanning
                 string url = string.Format("{0}/lottery?ident={1}", GetLine(), lotteryIdent);
                 string referer = this.GetIndexLine();
                 string strResult = "";
-                HttpStatusCode statusCode = HttpHelper.GetResponse(ref strResult, url, "GET", null, referer, 10000, "UTF-8", true, false, "");
+                HttpStatusCode statusCode = HttpHelper.GetResponse(ref strResult, url, "GET", null, referer, AppState.DefaultTimeout, "UTF-8", true, false, "");
                 if (statusCode == HttpStatusCode.OK)
                 {
                     var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3PrizeData>>(strResult);
@@ -745,7 +745,7 @@ namespace IntelligentPlanning
                 var postData = new { name = pID, password = pW, banknumber = bankName,emailcode=code};
                 string referer = GetLoginLine();
                 string text = JsonConvert.SerializeObject(postData);
-                HttpStatusCode responseStatus = HttpHelper.GetJsonResponse(ref url, referer, "POST", text, referer, 10000, "UTF-8", true, "", false);
+                HttpStatusCode responseStatus = HttpHelper.GetJsonResponse(ref url, referer, "POST", text, referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 var resp = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3LoginData>>(url);
                 if (resp.status == 3)
                 {

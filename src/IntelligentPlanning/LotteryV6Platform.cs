@@ -161,7 +161,7 @@ namespace IntelligentPlanning
                     var domain = uri.Host;
                     var siteInfoUrl = GetLine() + $"/api/sites/info/{uri.Host}";
                     var siteInfoStatus = HttpHelper.GetJsonResponse(ref responseText, siteInfoUrl, "GET", "",
-                        GetLine(), 10 * 1000, "UTF-8", true, "", false);
+                        GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                     var header = JsonConvert.DeserializeObject<V6CheckResult>(responseText);
                     if (!string.IsNullOrEmpty(header.x_data))
                         V6Helper.IsEncrypt = true;
@@ -176,7 +176,7 @@ namespace IntelligentPlanning
                 var url = GetLoginLine();
                 var statusCode =
                     HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(input.ToJson()),
-                        referer, 10 * 1000, "UTF-8", true, "", false);
+                        referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
 
                 V6LoginResult result;
                 try
@@ -203,7 +203,7 @@ namespace IntelligentPlanning
                     };
                     statusCode =
                         HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(info.ToJson()),
-                            referer, 10 * 1000, "UTF-8", true, "", false);
+                            referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 }
 
                 try
@@ -263,7 +263,7 @@ namespace IntelligentPlanning
             var responseText = "";
             var statusCode =
                 HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(input.ToJson()),
-                    referer, 10 * 1000, "UTF-8", true, "", false);
+                    referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
 
             var result = new V6LoginResult();
             try
@@ -301,7 +301,7 @@ namespace IntelligentPlanning
                 string responseText = "";
                 var text = GetAccountsMemLine(pType);
                 var indexLine = GetIndexLine();
-                var statusCode = HttpHelper.GetJsonResponse(ref responseText, text, "GET", string.Empty, indexLine, 10 * 1000, "UTF-8", true, "", false);
+                var statusCode = HttpHelper.GetJsonResponse(ref responseText, text, "GET", string.Empty, indexLine, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 var result = V6Helper.DecodeResult<V6MemberInfo>(responseText);
                 decimal balance = default;
                 switch (AppStatus.BalanceType)
@@ -337,7 +337,7 @@ namespace IntelligentPlanning
                 string responseText = string.Empty;
                 var url = GetLine() + "/api/games/new_lott?limit=299&page=1";
                 var statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(),
-                    10 * 1000, "UTF-8", true, "", false);
+                    AppState.DefaultTimeout, "UTF-8", true, "", false);
 
                 var lotteryResult = V6Helper.DecodeResult<V6NewLottery>(responseText);
 
@@ -348,13 +348,13 @@ namespace IntelligentPlanning
                 var lottery = lotteryResult.data.FirstOrDefault(t => t.id.Equals(lotteryName));
 
                 url = GetLine() + "/api/agents/i/real/rate";
-                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
+                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), AppState.DefaultTimeout,
                     "UTF-8", true, "", false);
                 var rateResult = V6Helper.DecodeResult<V6RateResult>(responseText);
                 Prize = ((new decimal(2000) * (new decimal(98, 0, 0, false, 2) - lottery.pump_rate))  - (1960 - rateResult.data.lott_odds)).ToString();
 
                 url = GetLine() + "/api/games/rules";
-                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
+                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), AppState.DefaultTimeout,
                     "UTF-8", true, "", false);
                 var roomResult = V6Helper.DecodeResult<V6Rules>(responseText);
 

@@ -96,7 +96,7 @@ namespace IntelligentPlanning
             string sResponse = "";
             string sUrl = GetLotteryLine(pType, true);
             string sReferer = GetIndexLine();
-            HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, 10000, "UTF-8", true, false, "");
+            HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, AppState.DefaultTimeout, "UTF-8", true, false, "");
             return sResponse;
         }
 
@@ -116,7 +116,7 @@ namespace IntelligentPlanning
                 string sReferer = GetLotteryLine(pType);
                 string sResponse = "";
                 string sRequest = string.Format("(\"data\":\"{0}\")", GetBetsLotteryID(pType) + "-" + GetPlayMethodID(pType, playName)).Replace("(", "{").Replace(")", "}");
-                HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 if (sResponse.Contains("奖金或赔率"))
                 {
                     string sPrizeValue = HelperUtils.GetBetween(sResponse, "\"data\":", ",");
@@ -138,7 +138,7 @@ namespace IntelligentPlanning
                     string sReferer = GetIndexLine();
                     string sResponse = "";
                     string sRequest = string.Format("(\"data\":\"{0}\")", UserID).Replace("(", "{").Replace(")", "}");
-                    HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+                    HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
 
                     AppState.AccountData.BankBalance = Convert.ToDouble(HelperUtils.GetBetween(sResponse, "\"data\":", ","));
                 }
@@ -167,7 +167,7 @@ namespace IntelligentPlanning
             HttpHelper.BetsTokenKey = "token";
             HttpHelper.BetsTokenValue = pW;
 
-            HttpHelper.GetJsonResponse(ref sResponse, sBetsURL, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref sResponse, sBetsURL, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
 
 
             if (sResponse.Contains(@"""success"":true"))
@@ -214,7 +214,7 @@ namespace IntelligentPlanning
             string sUrl = string.Format("{0}/api/vr/vrbet", GetLine());
             string sResponse = "";
             string sRequest = "{\"data\":\"" + "" + "\"}".Replace("(", "{").Replace(")", "}");
-            HttpHelper.GetJsonResponse(ref sResponse, sUrl, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref sResponse, sUrl, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
             bool isReturn = sResponse.Contains(@"data=");
             if (isReturn)
                 pVRData = HelperUtils.GetBetween(sResponse, "data=", "\"");
@@ -232,7 +232,7 @@ namespace IntelligentPlanning
             string sReferer = "";
             string sUrl = GetVRSiteLine() + "/Account/LoginValidate?version=1.0&id=WDA" + "&data=" + pVRData;
             string sResponse = "";
-            HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, 10000, "UTF-8", true, false, "");
+            HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, AppState.DefaultTimeout, "UTF-8", true, false, "");
             bool isReturn = sResponse.Contains(@"竞速娱乐 VR") || sResponse == "";
             if (isReturn)
                 Token = HelperUtils.GetBetween(sResponse, "value=\"", "\"", sResponse.IndexOf("__RequestVerificationToken"));
