@@ -22,8 +22,7 @@ namespace IntelligentPlanning
                 string line = this.GetAccountsMemLine(pType);
                 string referer = this.GetIndexLine();
                 string responseText = "";
-                string postDataStr = "";
-                HttpHelper.GetJsonResponse(ref responseText, line, "POST", postDataStr, referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref responseText, line, "POST", "", referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 XbylMoneyResponse xbylMoneyResponse = JsonConvert.DeserializeObject<XbylMoneyResponse>(responseText);
                 AppState.AccountData.BankBalance = xbylMoneyResponse.data.money;
             }

@@ -1,6 +1,7 @@
 using IntelligentPlanning;
 using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
 
 namespace IntelligentPlanning
 {
@@ -31,8 +32,7 @@ namespace IntelligentPlanning
                 string line = this.GetAccountsMemLine(pType);
                 string referer = this.GetIndexLine();
                 string responseText = "";
-                string postDataStr = "";
-                HttpHelper.GetJsonResponse(ref responseText, line, "POST", postDataStr, referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref responseText, line, "POST", "", referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 XlylMoneyResponse xlylMoneyResponse = JsonConvert.DeserializeObject<XlylMoneyResponse>(responseText);
                 AppState.AccountData.BankBalance = xlylMoneyResponse.data.money;
             }
@@ -42,7 +42,7 @@ namespace IntelligentPlanning
             }
         }
 
-        public override bool BetsMain(System.Collections.Generic.List<ConfigurationStatus.SCPlan> planList, ref string pHint)
+        public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
         {
             if (planList != null && planList.Count == 0)
             {
@@ -56,20 +56,20 @@ namespace IntelligentPlanning
                 ConfigurationStatus.LotteryType type = ConfigurationStatus.LotteryType.A65FC;
                 string text = string.Empty;
                 string currentExpect = string.Empty;
-                System.Collections.Generic.List<DzylBetNumber> list = new System.Collections.Generic.List<DzylBetNumber>();
+                List<DzylBetNumber> list = new List<DzylBetNumber>();
                 foreach (ConfigurationStatus.SCPlan sc in planList)
                 {
-                    if (!sc.IsMNBets && !(sc.CurrentExpect == string.Empty))
+                    if (!sc.IsMNBets && sc.CurrentExpect != string.Empty)
                     {
-                        System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>> planNumbers = sc.PTNumberListDic;
+                        Dictionary<string, Dictionary<string, List<string>>> planNumbers = sc.PTNumberListDic;
                         foreach (string key in planNumbers.Keys)
                         {
-                            System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> dictionary = planNumbers[key];
+                            Dictionary<string, List<string>> dictionary = planNumbers[key];
                             foreach (string groupKey in dictionary.Keys)
                             {
                                 if (!sc.SkipBets(groupKey, true))
                                 {
-                                    System.Collections.Generic.List<string> numberList = sc.GetPTNumberList(dictionary[groupKey]);
+                                    List<string> numberList = sc.GetPTNumberList(dictionary[groupKey]);
                                     int value = Convert.ToInt32(sc.AutoTimes(groupKey, true));
                                     int betsCodeCount = HelperUtils.GetBetsCodeCount(sc.GetPTNumberList(dictionary[groupKey]), sc.Play, sc.RXWZ);
                                     decimal moneyUnit = Math.Round((decimal)sc.Money, 9);
@@ -89,15 +89,14 @@ namespace IntelligentPlanning
                                             moneyUnit = Math.Round(moneyUnit, 9);
                                         }
                                     }
-                                    decimal num = (decimal)value * moneyUnit * (decimal)betsCodeCount;
+                                    decimal num = value * moneyUnit * betsCodeCount;
                                     string betNumber = GetNumberString(numberList, sc.Play, null);
                                     int rxwzCount = sc.RXWZ?.Count ?? 0;
                                     if (rxwzCount > 0)
                                     {
-                                        string rxwzString = GetRXWZString(sc.RXWZ);
-                                        betNumber = rxwzString + "|" + betNumber;
+                                        betNumber = GetRXWZString(sc.RXWZ) + "|" + betNumber;
                                     }
-                                    XlzyBetNumber xlzyBetNumber = new XlzyBetNumber
+                                    list.Add(new XlzyBetNumber
                                     {
                                         rule_id = int.Parse(GetPlayMethodID(sc.Type, sc.Play)),
                                         bet_no = sc.CurrentExpect,
@@ -107,8 +106,7 @@ namespace IntelligentPlanning
                                         multiple = value,
                                         money = num,
                                         mode = Mode
-                                    };
-                                    list.Add(xlzyBetNumber);
+                                    });
                                 }
                             }
                         }
@@ -133,8 +131,7 @@ namespace IntelligentPlanning
                 {
                     dzylAddBet.token_id = int.Parse(AppStatus.BalanceType);
                 }
-                int timeout = AppState.BetsTimeout;
-                HttpHelper.GetJsonResponse(ref responseText, line, "POST", dzylAddBet.ToJson(), line, timeout, "UTF-8", true, "", true);
+                HttpHelper.GetJsonResponse(ref responseText, line, "POST", dzylAddBet.ToJson(), line, AppState.BetsTimeout, "UTF-8", true, "", true);
                 try
                 {
                     XlylAddBetResponse response = JsonConvert.DeserializeObject<XlylAddBetResponse>(responseText);
@@ -143,14 +140,7 @@ namespace IntelligentPlanning
                     {
                         this.AgainLoginMain(type, responseText, 10, false);
                     }
-                    if (flag)
-                    {
-                        pHint = response.msg;
-                    }
-                    else
-                    {
-                        pHint = response.msg;
-                    }
+                    pHint = response.msg;
                     return flag;
                 }
                 catch (Exception ex)
