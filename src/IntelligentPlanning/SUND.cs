@@ -150,18 +150,15 @@ namespace IntelligentPlanning
         {
             HttpHelper.BetsTokenKey = "";
             HttpHelper.BetsTokenValue = "";
-            if (LoginWeb(pID, pW, ref pHint) == false) return false;
-            return true;
+            return LoginWeb(pID, pW, ref pHint);
         }
 
         public bool LoginWeb(string pID, string pW, ref string pHint)
         {
-            string sRealURL = GetLine();
-
             string sResponse = "";
             string result = "挂机令牌不正确！";
             string sBetsURL = GetLine() + "/api/openapi/getBalance";
-            string sReferer = sRealURL;
+            string sReferer = GetLine();
 
             string sRequest = string.Format("(\"data\":\"{0}\")", UserID).Replace("(", "{").Replace(")", "}");
             HttpHelper.BetsTokenKey = "token";
@@ -213,7 +210,7 @@ namespace IntelligentPlanning
             string sReferer = GetIndexLine();
             string sUrl = string.Format("{0}/api/vr/vrbet", GetLine());
             string sResponse = "";
-            string sRequest = "{\"data\":\"" + "" + "\"}".Replace("(", "{").Replace(")", "}");
+            string sRequest = "{\"data\":\"\"}";
             HttpHelper.GetJsonResponse(ref sResponse, sUrl, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
             bool isReturn = sResponse.Contains(@"data=");
             if (isReturn)
@@ -247,8 +244,7 @@ namespace IntelligentPlanning
         /// <returns></returns>
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            List<ConfigurationStatus.SCPlan> planList = new List<ConfigurationStatus.SCPlan>() { plan };
-            return BetsMain(planList, ref pHint);
+            return BetsMain(new List<ConfigurationStatus.SCPlan>() { plan }, ref pHint);
         }
 
 
@@ -360,8 +356,7 @@ namespace IntelligentPlanning
                         List<string> numList = new List<string>();
                         for (int i = 0; i < pNumberList.Count; i++)
                         {
-                            string val = pNumberList[i];
-                            numList.Add(val);
+                            numList.Add(pNumberList[i]);
                         }
                         numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
@@ -557,8 +552,7 @@ namespace IntelligentPlanning
                     List<string> positionNames = new List<string>();
                     for (int i = 0; i < pRXWZ.Count; i++)
                     {
-                        string positionName = AppState.PositionNameMap[pRXWZ[i]];
-                        positionNames.Add(positionName);
+                        positionNames.Add(AppState.PositionNameMap[pRXWZ[i]]);
                     }
                     rxwzString = HelperUtils.JoinList(positionNames, ",");
                 }
