@@ -158,7 +158,6 @@ namespace IntelligentPlanning
                 try
                 {
                     var uri = new Uri(GetLine());
-                    var domain = uri.Host;
                     var siteInfoUrl = GetLine() + $"/api/sites/info/{uri.Host}";
                     var siteInfoStatus = HttpHelper.GetJsonResponse(ref responseText, siteInfoUrl, "GET", "",
                         GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
@@ -351,7 +350,7 @@ namespace IntelligentPlanning
                 statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), AppState.DefaultTimeout,
                     "UTF-8", true, "", false);
                 var rateResult = V6Helper.DecodeResult<V6RateResult>(responseText);
-                Prize = ((new decimal(2000) * (new decimal(98, 0, 0, false, 2) - lottery.pump_rate))  - (1960 - rateResult.data.lott_odds)).ToString();
+                Prize = ((2000m * (0.98m - lottery.pump_rate))  - (1960 - rateResult.data.lott_odds)).ToString();
 
                 url = GetLine() + "/api/games/rules";
                 statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), AppState.DefaultTimeout,
@@ -381,8 +380,8 @@ namespace IntelligentPlanning
                                 {
                                     if (rule.allow_extra_pump)
                                     {
-                                        Prize = ((((new decimal(2000)) *
-                                                  (new decimal(98, 0, 0, false, 2) - lottery.pump_rate -
+                                        Prize = (((2000m *
+                                                  (0.98m - lottery.pump_rate -
                                                    rule.extra_pump_rate)) - (1960 - rateResult.data.lott_odds)))
                                             .ToString();
                                     }
@@ -400,8 +399,8 @@ namespace IntelligentPlanning
                             {
                                 if (rule.allow_extra_pump)
                                 {
-                                    Prize = ((((new decimal(2000)) *
-                                              (new decimal(98, 0, 0, false, 2) - lottery.pump_rate -
+                                    Prize = (((2000m *
+                                              (0.98m - lottery.pump_rate -
                                                rule.extra_pump_rate)) - (1960 - rateResult.data.lott_odds)))
                                         .ToString();
                                 }
@@ -454,8 +453,7 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            var planList = new List<ConfigurationStatus.SCPlan>() { plan };
-            return BetsMain(planList, ref pHint);
+            return BetsMain(new List<ConfigurationStatus.SCPlan>() { plan }, ref pHint);
         }
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
@@ -491,9 +489,8 @@ namespace IntelligentPlanning
                                     var betCount =
                                         HelperUtils.GetBetsCodeCount(p.GetPTNumberList(dictionary[groupKey]), p.Play, p.RXWZ);
                                     var times = (decimal)p.AutoTimes(groupKey, true);
-                                    var unitType = p.UnitType;
-                                    var unitMoney = GetUnitMoney(unitType);
-                                    var costMoney = times * (decimal)betCount * unitMoney;
+                                    var unitMoney = GetUnitMoney(p.UnitType);
+                                    var costMoney = times * betCount * unitMoney;
                                     var soloCount = 0;
                                     
                                     var soloKey = $"{AppState.AccountData.PTID}_{p.Type}_{p.Play}";
