@@ -16,11 +16,7 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(SCPlan plan, ref string pHint)
         {
-            var planList = new List<SCPlan>()
-            {
-                plan
-            };
-            return BetsMain(planList, ref pHint);
+            return BetsMain(new List<SCPlan>() { plan }, ref pHint);
         }
 
         public override bool BetsMain(List<SCPlan> planList, ref string pHint)
@@ -220,9 +216,7 @@ namespace IntelligentPlanning
 
         public override string GetBetsLine(LotteryType pType)
         {
-            var betsLine = string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
-
-            return betsLine;
+            return string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
         }
         public override string GetBetsLotteryID(LotteryType pType)
         {
@@ -233,8 +227,7 @@ namespace IntelligentPlanning
 
         public override string GetIndexCode(LotteryType pType)
         {
-            string addr = string.Format("{0}/lottery/historycode?ident={1}&limit=50", GetLine(), GetBetsLotteryID(pType));
-            return addr;
+            return string.Format("{0}/lottery/historycode?ident={1}&limit=50", GetLine(), GetBetsLotteryID(pType));
         }
 
         public override string GetIndexLine()
@@ -249,9 +242,7 @@ namespace IntelligentPlanning
 
         public override string GetLotteryLine(LotteryType pType, bool pAll = false)
         {
-
-            var lotteryLine = string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
-            return lotteryLine;
+            return string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
         }
         public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
@@ -730,11 +721,7 @@ namespace IntelligentPlanning
         }
         public override bool WebLoginMain(string pID, string pW, ref string pHint)
         {
-            if (!this.InputWeb(pID, pW,"","", ref pHint))
-            {
-                return false;
-            }
-            return true;
+            return this.InputWeb(pID, pW,"","", ref pHint);
         }
         private bool InputWeb(string pID, string pW,string bankName,string code, ref string pHint)
         {
