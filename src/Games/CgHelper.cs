@@ -24,8 +24,7 @@ namespace Games {
             return HttpUtility.UrlDecode(tokenMatch.Groups[1].Value);
         }
         private static string GetLoginUrl(string url) {
-            Uri uri = new Uri(url);
-            return uri.GetLeftPart(UriPartial.Authority);
+            return new Uri(url).GetLeftPart(UriPartial.Authority);
         }
         public static void DoCgLogin(string cgUrl, bool isGameId = true) {
             string loginUrl = GetLoginUrl(cgUrl);
@@ -156,7 +155,6 @@ namespace Games {
         }
         static string ConvertBetInfo(List<string> pNumberList)
         {
-            string betInfo = string.Empty;
             List<string> quotedNumbers = new List<string>();
 
             foreach (var item in pNumberList)
@@ -164,11 +162,10 @@ namespace Games {
                 Console.WriteLine(item);
                 string number = item.Replace("涨", "up");
                 number = number.Replace("跌", "down");
-                string quotedNumber = "\\\"" + number + "\\\"";
-                quotedNumbers.Add(quotedNumber);
+                quotedNumbers.Add("\\\"" + number + "\\\"");
             }
 
-            betInfo = HelperUtils.JoinList(quotedNumbers, ",");
+            string betInfo = HelperUtils.JoinList(quotedNumbers, ",");
 
             return "[[" + betInfo + "]]";
         }
