@@ -1,4 +1,3 @@
-using IntelligentPlanning;
 using Newtonsoft.Json;
 
 namespace IntelligentPlanning

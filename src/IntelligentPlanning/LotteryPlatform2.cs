@@ -1,5 +1,4 @@
 using static IntelligentPlanning.ConfigurationStatus;
-using Models;
 using Models.TMYL3;
 using Newtonsoft.Json;
 using System;

@@ -1,5 +1,3 @@
-using Newtonsoft.Json.Linq;
-using System.Windows.Forms;
 namespace IntelligentPlanning
 {
     public class MappedLotteryPlatform : AppKeyPlatformBase

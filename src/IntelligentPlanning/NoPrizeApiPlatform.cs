@@ -1,5 +1,3 @@
-using IntelligentPlanning;
-
 namespace IntelligentPlanning
 {
     public class NoPrizeApiPlatform : AccountBalancePlatformBase

@@ -1,7 +1,3 @@
-using System;
-using System.Linq;
-using Newtonsoft.Json.Linq;
-using System.Windows.Forms;
 namespace IntelligentPlanning
 {
     public class ReplaceDemoKeyProvider : BettingPlatform

@@ -1,6 +1,3 @@
-using IntelligentPlanning;
-using System;
-
 namespace IntelligentPlanning
 {
     public class TestAwareKeyPlatform : KeyLookupPlatformBase

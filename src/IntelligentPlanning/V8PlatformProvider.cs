@@ -1,5 +1,3 @@
-using System.Web;
-
 namespace IntelligentPlanning
 {
     public class V8PlatformProvider : LotteryV6Platform
