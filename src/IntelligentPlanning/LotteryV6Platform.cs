@@ -59,45 +59,45 @@ namespace IntelligentPlanning
 
         public override string GetIndexCode(LotteryType pType)
         {
-            var indexCode = $"lottery_log";
+            var indexCode = "lottery_log";
             if (AppState.Config.Lottery.Name.Contains("以太坊极速彩") || AppState.Config.Lottery.Name.Contains("以太极速赛车"))
             {
-                indexCode = $"eth_block_log";
+                indexCode = "eth_block_log";
             }
             else if (AppState.Config.Lottery.Name.Contains("以太"))
             {
-                indexCode = $"eth_lottery_log";
+                indexCode = "eth_lottery_log";
             }
             else if (AppState.Config.Lottery.Name.Contains("币安"))
             {
-                indexCode = $"bsc_lottery_log";
+                indexCode = "bsc_lottery_log";
             }
 
             switch (pType)
             {
                 case ConfigurationStatus.LotteryType.V6HASHHFC:
-                    indexCode += $"05";
+                    indexCode += "05";
                     break;
                 case ConfigurationStatus.LotteryType.V6HASHFFC:
-                    indexCode += $"";
+                    indexCode += "";
                     break;
                 case ConfigurationStatus.LotteryType.V6HASH3FC:
-                    indexCode += $"3";
+                    indexCode += "3";
                     break;
                 case ConfigurationStatus.LotteryType.V6HASH5FC:
-                    indexCode += $"5";
+                    indexCode += "5";
                     break;
                 case ConfigurationStatus.LotteryType.V6TRXHFC:
-                    indexCode += $"033";
+                    indexCode += "033";
                     break;
                 case ConfigurationStatus.LotteryType.V6TRXFFC:
-                    indexCode += $"103";
+                    indexCode += "103";
                     break;
                 case ConfigurationStatus.LotteryType.V6TRX3FC:
-                    indexCode += $"303";
+                    indexCode += "303";
                     break;
                 case ConfigurationStatus.LotteryType.V6TRX5FC:
-                    indexCode += $"503";
+                    indexCode += "503";
                     break;
                 default:
                 {
@@ -106,19 +106,19 @@ namespace IntelligentPlanning
                     {
                         if (openInterval == 0.5)
                         {
-                            indexCode += $"033";
+                            indexCode += "033";
                         }
                         else if (openInterval == 1)
                         {
-                            indexCode += $"103";
+                            indexCode += "103";
                         }
                         else if (openInterval == 3)
                         {
-                            indexCode += $"303";
+                            indexCode += "303";
                         }
                         else if (openInterval == 5)
                         {
-                            indexCode += $"503";
+                            indexCode += "503";
                         }
                     }
                     else if (AppState.Config.Lottery.Name.Contains("以太") ||
@@ -126,11 +126,11 @@ namespace IntelligentPlanning
                     {
                         if (openInterval == 3)
                         {
-                            indexCode += $"3";
+                            indexCode += "3";
                         }
                         else if (openInterval == 5)
                         {
-                            indexCode += $"5";
+                            indexCode += "5";
                         }
                     }
                     break;
