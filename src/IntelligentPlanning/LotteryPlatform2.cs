@@ -1,5 +1,4 @@
 using static IntelligentPlanning.ConfigurationStatus;
-using Models;
 using Models.TMYL3;
 using Newtonsoft.Json;
 using System;
@@ -16,11 +15,7 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(SCPlan plan, ref string pHint)
         {
-            var planList = new List<SCPlan>()
-            {
-                plan
-            };
-            return BetsMain(planList, ref pHint);
+            return BetsMain(new List<SCPlan>() { plan }, ref pHint);
         }
 
         public override bool BetsMain(List<SCPlan> planList, ref string pHint)
@@ -149,7 +144,7 @@ namespace IntelligentPlanning
                 var balanceLink = GetAccountsMemLine(pType);
                 var referer = GetIndexLine();
                 var balanceResp = "";
-                HttpStatusCode statusCode = HttpHelper.GetResponse(ref balanceResp, balanceLink, "GET", null, referer, 10000, "UTF-8", true, false, "");
+                HttpStatusCode statusCode = HttpHelper.GetResponse(ref balanceResp, balanceLink, "GET", null, referer, AppState.DefaultTimeout, "UTF-8", true, false, "");
                 var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3BalanceData>>(balanceResp);
                 if (response.status == 0)
                 {
@@ -183,7 +178,7 @@ namespace IntelligentPlanning
                 string url = string.Format("{0}/lottery?ident={1}", GetLine(), lotteryIdent);
                 string referer = this.GetIndexLine();
                 string strResult = "";
-                HttpStatusCode statusCode = HttpHelper.GetResponse(ref strResult, url, "GET", null, referer, 10000, "UTF-8", true, false, "");
+                HttpStatusCode statusCode = HttpHelper.GetResponse(ref strResult, url, "GET", null, referer, AppState.DefaultTimeout, "UTF-8", true, false, "");
                 if (statusCode == HttpStatusCode.OK)
                 {
                     var response = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3PrizeData>>(strResult);
@@ -220,9 +215,7 @@ namespace IntelligentPlanning
 
         public override string GetBetsLine(LotteryType pType)
         {
-            var betsLine = string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
-
-            return betsLine;
+            return string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
         }
         public override string GetBetsLotteryID(LotteryType pType)
         {
@@ -233,8 +226,7 @@ namespace IntelligentPlanning
 
         public override string GetIndexCode(LotteryType pType)
         {
-            string addr = string.Format("{0}/lottery/historycode?ident={1}&limit=50", GetLine(), GetBetsLotteryID(pType));
-            return addr;
+            return string.Format("{0}/lottery/historycode?ident={1}&limit=50", GetLine(), GetBetsLotteryID(pType));
         }
 
         public override string GetIndexLine()
@@ -249,9 +241,7 @@ namespace IntelligentPlanning
 
         public override string GetLotteryLine(LotteryType pType, bool pAll = false)
         {
-
-            var lotteryLine = string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
-            return lotteryLine;
+            return string.Format("{0}/lottery/bet?ident={1}", this.GetLine(), GetBetsLotteryID(pType));
         }
         public override string GetNumberString(List<string> pNumberList, string playName, List<int> pRXWZ = null)
         {
@@ -730,11 +720,7 @@ namespace IntelligentPlanning
         }
         public override bool WebLoginMain(string pID, string pW, ref string pHint)
         {
-            if (!this.InputWeb(pID, pW,"","", ref pHint))
-            {
-                return false;
-            }
-            return true;
+            return this.InputWeb(pID, pW,"","", ref pHint);
         }
         private bool InputWeb(string pID, string pW,string bankName,string code, ref string pHint)
         {
@@ -745,7 +731,7 @@ namespace IntelligentPlanning
                 var postData = new { name = pID, password = pW, banknumber = bankName,emailcode=code};
                 string referer = GetLoginLine();
                 string text = JsonConvert.SerializeObject(postData);
-                HttpStatusCode responseStatus = HttpHelper.GetJsonResponse(ref url, referer, "POST", text, referer, 10000, "UTF-8", true, "", false);
+                HttpStatusCode responseStatus = HttpHelper.GetJsonResponse(ref url, referer, "POST", text, referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 var resp = JsonConvert.DeserializeObject<Tm3ResponseBase<Tm3LoginData>>(url);
                 if (resp.status == 3)
                 {

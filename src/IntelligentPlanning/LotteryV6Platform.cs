@@ -59,45 +59,45 @@ namespace IntelligentPlanning
 
         public override string GetIndexCode(LotteryType pType)
         {
-            var indexCode = $"lottery_log";
+            var indexCode = "lottery_log";
             if (AppState.Config.Lottery.Name.Contains("以太坊极速彩") || AppState.Config.Lottery.Name.Contains("以太极速赛车"))
             {
-                indexCode = $"eth_block_log";
+                indexCode = "eth_block_log";
             }
             else if (AppState.Config.Lottery.Name.Contains("以太"))
             {
-                indexCode = $"eth_lottery_log";
+                indexCode = "eth_lottery_log";
             }
             else if (AppState.Config.Lottery.Name.Contains("币安"))
             {
-                indexCode = $"bsc_lottery_log";
+                indexCode = "bsc_lottery_log";
             }
 
             switch (pType)
             {
                 case ConfigurationStatus.LotteryType.V6HASHHFC:
-                    indexCode += $"05";
+                    indexCode += "05";
                     break;
                 case ConfigurationStatus.LotteryType.V6HASHFFC:
-                    indexCode += $"";
+                    indexCode += "";
                     break;
                 case ConfigurationStatus.LotteryType.V6HASH3FC:
-                    indexCode += $"3";
+                    indexCode += "3";
                     break;
                 case ConfigurationStatus.LotteryType.V6HASH5FC:
-                    indexCode += $"5";
+                    indexCode += "5";
                     break;
                 case ConfigurationStatus.LotteryType.V6TRXHFC:
-                    indexCode += $"033";
+                    indexCode += "033";
                     break;
                 case ConfigurationStatus.LotteryType.V6TRXFFC:
-                    indexCode += $"103";
+                    indexCode += "103";
                     break;
                 case ConfigurationStatus.LotteryType.V6TRX3FC:
-                    indexCode += $"303";
+                    indexCode += "303";
                     break;
                 case ConfigurationStatus.LotteryType.V6TRX5FC:
-                    indexCode += $"503";
+                    indexCode += "503";
                     break;
                 default:
                 {
@@ -106,19 +106,19 @@ namespace IntelligentPlanning
                     {
                         if (openInterval == 0.5)
                         {
-                            indexCode += $"033";
+                            indexCode += "033";
                         }
                         else if (openInterval == 1)
                         {
-                            indexCode += $"103";
+                            indexCode += "103";
                         }
                         else if (openInterval == 3)
                         {
-                            indexCode += $"303";
+                            indexCode += "303";
                         }
                         else if (openInterval == 5)
                         {
-                            indexCode += $"503";
+                            indexCode += "503";
                         }
                     }
                     else if (AppState.Config.Lottery.Name.Contains("以太") ||
@@ -126,11 +126,11 @@ namespace IntelligentPlanning
                     {
                         if (openInterval == 3)
                         {
-                            indexCode += $"3";
+                            indexCode += "3";
                         }
                         else if (openInterval == 5)
                         {
-                            indexCode += $"5";
+                            indexCode += "5";
                         }
                     }
                     break;
@@ -158,10 +158,9 @@ namespace IntelligentPlanning
                 try
                 {
                     var uri = new Uri(GetLine());
-                    var domain = uri.Host;
                     var siteInfoUrl = GetLine() + $"/api/sites/info/{uri.Host}";
                     var siteInfoStatus = HttpHelper.GetJsonResponse(ref responseText, siteInfoUrl, "GET", "",
-                        GetLine(), 10 * 1000, "UTF-8", true, "", false);
+                        GetLine(), AppState.DefaultTimeout, "UTF-8", true, "", false);
                     var header = JsonConvert.DeserializeObject<V6CheckResult>(responseText);
                     if (!string.IsNullOrEmpty(header.x_data))
                         V6Helper.IsEncrypt = true;
@@ -176,7 +175,7 @@ namespace IntelligentPlanning
                 var url = GetLoginLine();
                 var statusCode =
                     HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(input.ToJson()),
-                        referer, 10 * 1000, "UTF-8", true, "", false);
+                        referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
 
                 V6LoginResult result;
                 try
@@ -203,7 +202,7 @@ namespace IntelligentPlanning
                     };
                     statusCode =
                         HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(info.ToJson()),
-                            referer, 10 * 1000, "UTF-8", true, "", false);
+                            referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 }
 
                 try
@@ -263,7 +262,7 @@ namespace IntelligentPlanning
             var responseText = "";
             var statusCode =
                 HttpHelper.GetJsonResponse(ref responseText, url, "POST", V6Helper.EncodeData(input.ToJson()),
-                    referer, 10 * 1000, "UTF-8", true, "", false);
+                    referer, AppState.DefaultTimeout, "UTF-8", true, "", false);
 
             var result = new V6LoginResult();
             try
@@ -301,7 +300,7 @@ namespace IntelligentPlanning
                 string responseText = "";
                 var text = GetAccountsMemLine(pType);
                 var indexLine = GetIndexLine();
-                var statusCode = HttpHelper.GetJsonResponse(ref responseText, text, "GET", string.Empty, indexLine, 10 * 1000, "UTF-8", true, "", false);
+                var statusCode = HttpHelper.GetJsonResponse(ref responseText, text, "GET", string.Empty, indexLine, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 var result = V6Helper.DecodeResult<V6MemberInfo>(responseText);
                 decimal balance = default;
                 switch (AppStatus.BalanceType)
@@ -337,7 +336,7 @@ namespace IntelligentPlanning
                 string responseText = string.Empty;
                 var url = GetLine() + "/api/games/new_lott?limit=299&page=1";
                 var statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(),
-                    10 * 1000, "UTF-8", true, "", false);
+                    AppState.DefaultTimeout, "UTF-8", true, "", false);
 
                 var lotteryResult = V6Helper.DecodeResult<V6NewLottery>(responseText);
 
@@ -348,13 +347,13 @@ namespace IntelligentPlanning
                 var lottery = lotteryResult.data.FirstOrDefault(t => t.id.Equals(lotteryName));
 
                 url = GetLine() + "/api/agents/i/real/rate";
-                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
+                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), AppState.DefaultTimeout,
                     "UTF-8", true, "", false);
                 var rateResult = V6Helper.DecodeResult<V6RateResult>(responseText);
-                Prize = ((new decimal(2000) * (new decimal(98, 0, 0, false, 2) - lottery.pump_rate))  - (1960 - rateResult.data.lott_odds)).ToString();
+                Prize = ((2000m * (0.98m - lottery.pump_rate))  - (1960 - rateResult.data.lott_odds)).ToString();
 
                 url = GetLine() + "/api/games/rules";
-                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), 10 * 1000,
+                statusCode = HttpHelper.GetJsonResponse(ref responseText, url, "GET", string.Empty, GetIndexLine(), AppState.DefaultTimeout,
                     "UTF-8", true, "", false);
                 var roomResult = V6Helper.DecodeResult<V6Rules>(responseText);
 
@@ -381,8 +380,8 @@ namespace IntelligentPlanning
                                 {
                                     if (rule.allow_extra_pump)
                                     {
-                                        Prize = ((((new decimal(2000)) *
-                                                  (new decimal(98, 0, 0, false, 2) - lottery.pump_rate -
+                                        Prize = (((2000m *
+                                                  (0.98m - lottery.pump_rate -
                                                    rule.extra_pump_rate)) - (1960 - rateResult.data.lott_odds)))
                                             .ToString();
                                     }
@@ -400,8 +399,8 @@ namespace IntelligentPlanning
                             {
                                 if (rule.allow_extra_pump)
                                 {
-                                    Prize = ((((new decimal(2000)) *
-                                              (new decimal(98, 0, 0, false, 2) - lottery.pump_rate -
+                                    Prize = (((2000m *
+                                              (0.98m - lottery.pump_rate -
                                                rule.extra_pump_rate)) - (1960 - rateResult.data.lott_odds)))
                                         .ToString();
                                 }
@@ -454,8 +453,7 @@ namespace IntelligentPlanning
 
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            var planList = new List<ConfigurationStatus.SCPlan>() { plan };
-            return BetsMain(planList, ref pHint);
+            return BetsMain(new List<ConfigurationStatus.SCPlan>() { plan }, ref pHint);
         }
 
         public override bool BetsMain(List<ConfigurationStatus.SCPlan> planList, ref string pHint)
@@ -491,9 +489,8 @@ namespace IntelligentPlanning
                                     var betCount =
                                         HelperUtils.GetBetsCodeCount(p.GetPTNumberList(dictionary[groupKey]), p.Play, p.RXWZ);
                                     var times = (decimal)p.AutoTimes(groupKey, true);
-                                    var unitType = p.UnitType;
-                                    var unitMoney = GetUnitMoney(unitType);
-                                    var costMoney = times * (decimal)betCount * unitMoney;
+                                    var unitMoney = GetUnitMoney(p.UnitType);
+                                    var costMoney = times * betCount * unitMoney;
                                     var soloCount = 0;
                                     
                                     var soloKey = $"{AppState.AccountData.PTID}_{p.Type}_{p.Play}";

@@ -96,7 +96,7 @@ namespace IntelligentPlanning
             string sResponse = "";
             string sUrl = GetLotteryLine(pType, true);
             string sReferer = GetIndexLine();
-            HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, 10000, "UTF-8", true, false, "");
+            HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, AppState.DefaultTimeout, "UTF-8", true, false, "");
             return sResponse;
         }
 
@@ -116,7 +116,7 @@ namespace IntelligentPlanning
                 string sReferer = GetLotteryLine(pType);
                 string sResponse = "";
                 string sRequest = string.Format("(\"data\":\"{0}\")", GetBetsLotteryID(pType) + "-" + GetPlayMethodID(pType, playName)).Replace("(", "{").Replace(")", "}");
-                HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+                HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
                 if (sResponse.Contains("奖金或赔率"))
                 {
                     string sPrizeValue = HelperUtils.GetBetween(sResponse, "\"data\":", ",");
@@ -138,7 +138,7 @@ namespace IntelligentPlanning
                     string sReferer = GetIndexLine();
                     string sResponse = "";
                     string sRequest = string.Format("(\"data\":\"{0}\")", UserID).Replace("(", "{").Replace(")", "}");
-                    HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+                    HttpHelper.GetJsonResponse(ref sResponse, sLine, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
 
                     AppState.AccountData.BankBalance = Convert.ToDouble(HelperUtils.GetBetween(sResponse, "\"data\":", ","));
                 }
@@ -150,24 +150,21 @@ namespace IntelligentPlanning
         {
             HttpHelper.BetsTokenKey = "";
             HttpHelper.BetsTokenValue = "";
-            if (LoginWeb(pID, pW, ref pHint) == false) return false;
-            return true;
+            return LoginWeb(pID, pW, ref pHint);
         }
 
         public bool LoginWeb(string pID, string pW, ref string pHint)
         {
-            string sRealURL = GetLine();
-
             string sResponse = "";
             string result = "挂机令牌不正确！";
             string sBetsURL = GetLine() + "/api/openapi/getBalance";
-            string sReferer = sRealURL;
+            string sReferer = GetLine();
 
             string sRequest = string.Format("(\"data\":\"{0}\")", UserID).Replace("(", "{").Replace(")", "}");
             HttpHelper.BetsTokenKey = "token";
             HttpHelper.BetsTokenValue = pW;
 
-            HttpHelper.GetJsonResponse(ref sResponse, sBetsURL, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+            HttpHelper.GetJsonResponse(ref sResponse, sBetsURL, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
 
 
             if (sResponse.Contains(@"""success"":true"))
@@ -213,8 +210,8 @@ namespace IntelligentPlanning
             string sReferer = GetIndexLine();
             string sUrl = string.Format("{0}/api/vr/vrbet", GetLine());
             string sResponse = "";
-            string sRequest = "{\"data\":\"" + "" + "\"}".Replace("(", "{").Replace(")", "}");
-            HttpHelper.GetJsonResponse(ref sResponse, sUrl, "POST", sRequest, sReferer, 10000, "UTF-8", true, "", false);
+            string sRequest = "{\"data\":\"\"}";
+            HttpHelper.GetJsonResponse(ref sResponse, sUrl, "POST", sRequest, sReferer, AppState.DefaultTimeout, "UTF-8", true, "", false);
             bool isReturn = sResponse.Contains(@"data=");
             if (isReturn)
                 pVRData = HelperUtils.GetBetween(sResponse, "data=", "\"");
@@ -232,7 +229,7 @@ namespace IntelligentPlanning
             string sReferer = "";
             string sUrl = GetVRSiteLine() + "/Account/LoginValidate?version=1.0&id=WDA" + "&data=" + pVRData;
             string sResponse = "";
-            HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, 10000, "UTF-8", true, false, "");
+            HttpHelper.GetResponse(ref sResponse, sUrl, "GET", string.Empty, sReferer, AppState.DefaultTimeout, "UTF-8", true, false, "");
             bool isReturn = sResponse.Contains(@"竞速娱乐 VR") || sResponse == "";
             if (isReturn)
                 Token = HelperUtils.GetBetween(sResponse, "value=\"", "\"", sResponse.IndexOf("__RequestVerificationToken"));
@@ -247,8 +244,7 @@ namespace IntelligentPlanning
         /// <returns></returns>
         public override bool BetsMain(ConfigurationStatus.SCPlan plan, ref string pHint)
         {
-            List<ConfigurationStatus.SCPlan> planList = new List<ConfigurationStatus.SCPlan>() { plan };
-            return BetsMain(planList, ref pHint);
+            return BetsMain(new List<ConfigurationStatus.SCPlan>() { plan }, ref pHint);
         }
 
 
@@ -360,8 +356,7 @@ namespace IntelligentPlanning
                         List<string> numList = new List<string>();
                         for (int i = 0; i < pNumberList.Count; i++)
                         {
-                            string val = pNumberList[i];
-                            numList.Add(val);
+                            numList.Add(pNumberList[i]);
                         }
                         numbers = HelperUtils.JoinList(numList, ",");
                         numbers = numbers.Replace("*", "");
@@ -557,8 +552,7 @@ namespace IntelligentPlanning
                     List<string> positionNames = new List<string>();
                     for (int i = 0; i < pRXWZ.Count; i++)
                     {
-                        string positionName = AppState.PositionNameMap[pRXWZ[i]];
-                        positionNames.Add(positionName);
+                        positionNames.Add(AppState.PositionNameMap[pRXWZ[i]]);
                     }
                     rxwzString = HelperUtils.JoinList(positionNames, ",");
                 }
