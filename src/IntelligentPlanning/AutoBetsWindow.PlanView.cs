@@ -60,23 +60,18 @@ namespace IntelligentPlanning
             backColors.Add(AppState.ExpectBackColor1);
             backColors.Add(AppState.ExpectBackColor2);
             backColors.Add(AppState.ExpectBackColor3);
-            List<Color> lstColor2 = backColors;
             int colorIndex = 0;
             // Colours cycle from the last draw backwards. For draws A,B,C,D: D gets ExpectBackColor1, C
             // gets ExpectBackColor2, B gets ExpectBackColor3, A gets ExpectBackColor1.
             for (int i = expects.Count - 1; i >= 0; i--)
             {
-                int num = colorIndex++ % lstColor2.Count;
-                Color colorTemp = lstColor2[num];
-                autoBets.ExpectBackColorDic[expects[i]] = colorTemp;
+                autoBets.ExpectBackColorDic[expects[i]] = backColors[colorIndex++ % backColors.Count];
             }
 
             // Colours are keyed by draw number, so reversing the list does not change them.
             if (Ckb_BetsSort.Checked)
                 viewPlans.Reverse();
             autoBets.PlanViewList = viewPlans;
-
-            return;
         }
     }
 }
