@@ -81,7 +81,7 @@ namespace IntelligentPlanning
                             int zjIndex = fn.ZHFNZJCountDic[currentExpect];
                             List<int> zhfnzjlist = fn.SchemeInfo.FNInfo.GetZHFNZJList(fn);
                             bool isZJ = zhfnzjlist.Contains(zjIndex);
-                            if (zhfnzjlist.Contains(zjIndex))
+                            if (isZJ)
                                 autoBets.LastExpectFNZJCount++;
                             fn.CountAutoTimes(autoBets, isZJ);
                             if (autoBets.BetsZHFNSchemeDic.Count == 0)
@@ -114,14 +114,12 @@ namespace IntelligentPlanning
                     bool reached = false;
                     if (curGain >= 0 && ztMoney >= 0)
                     {
-                        double nextZTGain = autoBets.NextZTYLHTGain;
-                        if (curGain >= nextZTGain)
+                        if (curGain >= autoBets.NextZTYLHTGain)
                             reached = true;
                     }
                     if (curGain < 0 && ztMoney < 0)
                     {
-                        double nextZTGain = autoBets.NextZTYLHTGain;
-                        if (Math.Abs(curGain) >= Math.Abs(nextZTGain))
+                        if (Math.Abs(curGain) >= Math.Abs(autoBets.NextZTYLHTGain))
                             reached = true;
                     }
                     if (reached)
@@ -157,20 +155,17 @@ namespace IntelligentPlanning
                     double curGain = autoBets.LastExpectGain;
                     foreach (double listMoney in autoBets.DQYLHTMoneyList)
                     {
-                        double dqMoney = listMoney;
-                        if (curGain >= 0 && dqMoney >= 0)
+                        if (curGain >= 0 && listMoney >= 0)
                         {
-                            double nextGain = dqMoney;
-                            if (curGain >= nextGain)
+                            if (curGain >= listMoney)
                             {
                                 reached = true;
                                 break;
                             }
                         }
-                        if (curGain < 0 && dqMoney < 0)
+                        if (curGain < 0 && listMoney < 0)
                         {
-                            double nextGain = dqMoney;
-                            if (Math.Abs(curGain) >= Math.Abs(nextGain))
+                            if (Math.Abs(curGain) >= Math.Abs(listMoney))
                             {
                                 reached = true;
                                 break;
@@ -212,14 +207,12 @@ namespace IntelligentPlanning
                         double curGain = list[fnBaseName];
                         if (curGain >= 0 && dfnMoney >= 0)
                         {
-                            double nextDFNGain = autoBets.NextDFNYLHTGain(fnBaseName);
-                            if (curGain >= nextDFNGain)
+                            if (curGain >= autoBets.NextDFNYLHTGain(fnBaseName))
                                 reached = true;
                         }
                         if (curGain < 0 && dfnMoney < 0)
                         {
-                            double nextDFNGain = autoBets.NextDFNYLHTGain(fnBaseName);
-                            if (Math.Abs(curGain) >= Math.Abs(nextDFNGain))
+                            if (Math.Abs(curGain) >= Math.Abs(autoBets.NextDFNYLHTGain(fnBaseName)))
                                 reached = true;
                         }
                         if (reached)
@@ -298,20 +291,17 @@ namespace IntelligentPlanning
                     totalMoney = autoBets.Gain(AppState.IsMNBets);
                     foreach (double listMoney in autoBets.GBQKCKMoneyList)
                     {
-                        double dqMoney = listMoney;
-                        if (totalMoney >= 0 && dqMoney >= 0)
+                        if (totalMoney >= 0 && listMoney >= 0)
                         {
-                            double nextGain = dqMoney;
-                            if (totalMoney >= nextGain)
+                            if (totalMoney >= listMoney)
                             {
                                 gbqkckReached = true;
                                 break;
                             }
                         }
-                        if (totalMoney < 0 && dqMoney < 0)
+                        if (totalMoney < 0 && listMoney < 0)
                         {
-                            double nextGain = dqMoney;
-                            if (Math.Abs(totalMoney) >= Math.Abs(nextGain))
+                            if (Math.Abs(totalMoney) >= Math.Abs(listMoney))
                             {
                                 gbqkckReached = true;
                                 break;
@@ -329,7 +319,7 @@ namespace IntelligentPlanning
             // The clear goes to the AutoBets that GetOrCreateAutoBets returns. IsQKCK is true only
             // while its options and lists are reset. GBQKCKCount counts only resets caused by the gain
             // limit, not by BD.
-            if (gbqkckReached | bdqkckReached)
+            if (gbqkckReached || bdqkckReached)
             {
                 ConfigurationStatus.AutoBets mainAutoBets = GetOrCreateAutoBets("");
                 mainAutoBets.IsQKCK = true;
@@ -367,9 +357,8 @@ namespace IntelligentPlanning
                     if (CheckTXFFCIsCH(currentExpect, null))
                     {
                         plan.IsTXFFCCH = true;
-                        double zeroGain = 0.0;
                         plan.Gain = 0.0;
-                        plan.Money = zeroGain;
+                        plan.Money = 0.0;
                         plan.State = plan.AlreadLottery;
                         plan.Code = str;
                         return true;
@@ -508,12 +497,10 @@ namespace IntelligentPlanning
 
         private bool ClearBetsRecord(bool confirm = true)
         {
-            string name = "";
-            ConfigurationStatus.AutoBets ab = GetOrCreateAutoBets(name);
-            bool ask = confirm;
+            ConfigurationStatus.AutoBets ab = GetOrCreateAutoBets("");
             // Passing false clears without asking. The return value tells the caller whether
             // anything was cleared.
-            if (!ask || HelperUtils.ShowConfirm("是否清空【" + ab.Name + "】的投注记录？", true, MessageBoxIcon.Asterisk, ""))
+            if (!confirm || HelperUtils.ShowConfirm("是否清空【" + ab.Name + "】的投注记录？", true, MessageBoxIcon.Asterisk, ""))
             {
                 // The in-memory entry is removed before the file is deleted, so the view refreshes
                 // without it.
@@ -524,8 +511,7 @@ namespace IntelligentPlanning
                     // The name is appended with no separator, so BetsPlanListPath must end in one.
                     // File.Delete raises nothing for an absent file, but a missing directory would
                     // throw, hence the check.
-                    string fullFileName = path + ab.Name + ".txt";
-                    File.Delete(fullFileName);
+                    File.Delete(path + ab.Name + ".txt");
                 }
                 RefreshBetsView(true);
                 return true;
@@ -994,8 +980,8 @@ namespace IntelligentPlanning
             Egv_SchemeList.VirtualMode = true;
             HelperUtils.SetGridFontSize(Egv_SchemeList, 9);
             Egv_SchemeList.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            Egv_SchemeList.CellValueNeeded += new DataGridViewCellValueEventHandler(Egv_SchemeList_CellValueNeeded);
-            Egv_SchemeList.CellValuePushed += new DataGridViewCellValueEventHandler(Egv_SchemeList_CellValuePushed);
+            Egv_SchemeList.CellValueNeeded += Egv_SchemeList_CellValueNeeded;
+            Egv_SchemeList.CellValuePushed += Egv_SchemeList_CellValuePushed;
             // No column sorts, so a header click never reorders rows the grid does not hold.
             for (int i = 0; i < Egv_SchemeList.ColumnCount; i++)
                 Egv_SchemeList.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
