@@ -103,8 +103,7 @@ namespace IntelligentPlanning
             Cbb_LSBJType.SelectedIndex = 4;
             Dtp_LSDataRange.Value = DateTime.Now;
             // Both statistics range pickers start on the current moment.
-            DateTime t = Dtp_TJDataRange2.Value = DateTime.Now;
-            Dtp_TJDataRange1.Value = t;
+            Dtp_TJDataRange1.Value = Dtp_TJDataRange2.Value = DateTime.Now;
         }
         /// <summary>
         /// 保存控件信息到注册表
@@ -155,7 +154,7 @@ namespace IntelligentPlanning
         public void RefreshNewData()
         {
             // Nothing is shown for missing or empty data. Index 0 is treated as the latest draw.
-            if (AppState.OpenDataList == null || AppState.OpenDataList.Count() == 0)
+            if (AppState.OpenDataList == null || AppState.OpenDataList.Count == 0)
             {
                 return;
             }
@@ -278,7 +277,7 @@ namespace IntelligentPlanning
                 Sct_Notice.ForeColor = AppState.GetHintColor();
             }
             // The execution history grid gets one row per error message.
-            HelperUtils.SetGridRowCount(this.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
+            HelperUtils.SetGridRowCount(this.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count);
         }
         /// <summary>
         /// 获取当前选择彩种ID
@@ -315,8 +314,7 @@ namespace IntelligentPlanning
             {
                 AppState.RecentOpenDataList.Add(AppState.OpenDataList[i]);
             }
-            int count = AppState.RecentOpenDataList.Count;
-            HelperUtils.SetGridRowCount(this.Egv_DataList, count);
+            HelperUtils.SetGridRowCount(this.Egv_DataList, AppState.RecentOpenDataList.Count);
         }
         /// <summary>
         /// 刷新开奖数据
@@ -364,10 +362,9 @@ namespace IntelligentPlanning
             for (int i = 0; i < count; i++)
             {
                 // Empty lines are skipped, and lines the parser returns null for are dropped.
-                if (!(pList[i] == ""))
+                if (pList[i] != "")
                 {
-                    string pStr = pList[i];
-                    ConfigurationStatus.OpenData openData = HelperUtils.ParseOpenData(pStr, AppState.Config.Lottery.ID, ref AppState.OpenDataDic);
+                    ConfigurationStatus.OpenData openData = HelperUtils.ParseOpenData(pList[i], AppState.Config.Lottery.ID, ref AppState.OpenDataDic);
                     if (openData != null)
                     {
                         list.Add(openData);
@@ -387,15 +384,12 @@ namespace IntelligentPlanning
             {
                 Ckb_Login.Enabled = true;
             }
-            CheckBox ckb_DownMore = Ckb_DownMore;
-            bool flag;
-            Ckb_DownMore1.Visible = flag = AppState.AccountData.Configuration.DownMore;
-            ckb_DownMore.Visible = flag;
+            Ckb_DownMore.Visible = Ckb_DownMore1.Visible = AppState.AccountData.Configuration.DownMore;
             // One-shot flag: the message shows once, then the flag is cleared. The last draw
             // number is empty when nothing was loaded.
             if (AppState.ShowDownloadHint)
             {
-                this.Ckb_DownMore.Enabled = (this.Ckb_DownMore1.Enabled = true);
+                this.Ckb_DownMore.Enabled = this.Ckb_DownMore1.Enabled = true;
                 string text = (AppState.OpenDataList.Count > 0) ? AppState.OpenDataList[AppState.OpenDataList.Count - 1].Expect : "";
                 HelperUtils.ShowMessage("下载历史开奖号码成功！\r\n最后一期的期号为【" + text + "】。", true, MessageBoxIcon.Asterisk, "");
                 AppState.ShowDownloadHint = false;
@@ -510,7 +504,7 @@ namespace IntelligentPlanning
                 runProgress.Close();
             }
             runProgress = new FrmRunProgress("加载中...");
-            runProgress.ButtonClick += new EventHandler<EventArgs>(RunProgress_ButtonClick);
+            runProgress.ButtonClick += RunProgress_ButtonClick;
             runProgress.Show(new WindowWrap(this.Handle));
         }
         public void CloseRunProgress()
@@ -527,10 +521,9 @@ namespace IntelligentPlanning
             // Does nothing when no scheme is found.
             if (scheme != null)
             {
-                string value = scheme.Name;
                 SetTabSelected(this.Tap_BTCount.Tag.ToString(), true, true);
                 HelperUtils.SelectTab(this.Tab_Main, this.Tap_BTCount.Text);
-                BT_Main.SetSelectBTFN(value, pValue);
+                BT_Main.SetSelectBTFN(scheme.Name, pValue);
             }
         }
         //倍投计算的倍投填回方案，保存方案后生效
@@ -569,8 +562,7 @@ namespace IntelligentPlanning
             if (this.Rdb_ShareBets.Text == "跟单投注")
             {
                 this.Rdb_ShareBets.Checked = true;
-                FrmFollowBets frmFollowBets = new FrmFollowBets(this.ConfigFilePath, pValue);
-                frmFollowBets.ShowDialog();
+                new FrmFollowBets(this.ConfigFilePath, pValue).ShowDialog();
             }
         }
         /// <summary>
@@ -608,7 +600,7 @@ namespace IntelligentPlanning
             if (!this.RefreshTimer.Enabled)
             {
                 this.RefreshTimer.Start();
-                this.RefreshTimer.Tick += new EventHandler(this.RefreshTimer_Tick);
+                this.RefreshTimer.Tick += this.RefreshTimer_Tick;
             }
         }
     }
