@@ -1,13 +1,8 @@
-using Microsoft.Win32;
-using Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
-using WebSocketSharp;
 namespace IntelligentPlanning
 {
     public partial class AutoBetsWindow : Form

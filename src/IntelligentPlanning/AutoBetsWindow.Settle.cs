@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using System.Text.RegularExpressions;
-using DevExpress.XtraCharts;
-using System.Diagnostics.CodeAnalysis;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic.Devices;
-using Microsoft.Win32;
 
 namespace IntelligentPlanning
 {
