@@ -350,11 +350,10 @@ namespace IntelligentPlanning
         public void LoadDataList(List<string> pList)
         {
             List<ConfigurationStatus.OpenData> list = new List<ConfigurationStatus.OpenData>();
-            int count = pList.Count;
             // Cleared before parsing so it holds only entries from this load; it is passed by ref
             // to the parser.
             AppState.OpenDataDic.Clear();
-            for (int i = 0; i < count; i++)
+            for (int i = 0; i < pList.Count; i++)
             {
                 // Empty lines are skipped, and lines the parser returns null for are dropped.
                 if (pList[i] != "")

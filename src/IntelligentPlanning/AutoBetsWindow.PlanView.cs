@@ -48,9 +48,7 @@ namespace IntelligentPlanning
             // other. One betsFNTotal is shared by all of them.
             foreach (string expect in plansByExpect.Keys)
             {
-                List<SCPlan> expectPlans = plansByExpect[expect];
-
-                foreach (SCPlan sc in expectPlans)
+                foreach (SCPlan sc in plansByExpect[expect])
                 {
                     AddPlanViewRows(sc, viewPlans, betsFNTotal);
                 }
