@@ -53,9 +53,7 @@ namespace IntelligentPlanning.CustomControls
         {
             get
             {
-                string cbbType = Cbb_PlayType.Text;
-                string cbbName = Cbb_PlayName.Text;
-                return cbbType + cbbName;
+                return Cbb_PlayType.Text + Cbb_PlayName.Text;
             }
         }
         /// <summary>
@@ -65,9 +63,7 @@ namespace IntelligentPlanning.CustomControls
         {
             get
             {
-                string cbbType = Cbb_PlayType.Text;
-                string cbbName = Cbb_PlayName.Text;
-                return HelperUtils.GetPlayBase(cbbType, cbbName);
+                return HelperUtils.GetPlayBase(Cbb_PlayType.Text, Cbb_PlayName.Text);
             }
         }
         public FNZGCHLine()
@@ -206,10 +202,9 @@ namespace IntelligentPlanning.CustomControls
         }
         private void Cbb_Mode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string item = Cbb_Mode.Text;
             // The period count is only meaningful for rules whose text contains "N", such as
             // 连挂N期换号.
-            Nm_ModeExpect.Visible = Lbl_ModeExpect.Visible = item.Contains("N");
+            Nm_ModeExpect.Visible = Lbl_ModeExpect.Visible = Cbb_Mode.Text.Contains("N");
         }
         private void Ckb_BetsJK_CheckedChanged(object sender, EventArgs e)
         {
@@ -238,8 +233,7 @@ namespace IntelligentPlanning.CustomControls
             FrmInputJK dlg = new FrmInputJK();
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                string str = FrmInputJK.OutValue;
-                Txt_BetsJK.Text = str;
+                Txt_BetsJK.Text = FrmInputJK.OutValue;
             }
         }
         #endregion
@@ -299,8 +293,8 @@ namespace IntelligentPlanning.CustomControls
             Ckb_KSHT.Checked = pInfo.bool_1;
             Txt_YLHT.Text = pInfo.string_4;
             Txt_KSHT.Text = pInfo.string_5;
-            Nm_YLHT.Value = (decimal)pInfo.YLHTID;
-            Nm_KSHT.Value = (decimal)pInfo.KSHTID;
+            Nm_YLHT.Value = pInfo.YLHTID;
+            Nm_KSHT.Value = pInfo.KSHTID;
             Ckb_YLStopBets.Checked = pInfo.YLStopSelect;
             Ckb_KSStopBets.Checked = pInfo.KSStopSelect;
             Txt_YLStopBets.Text = pInfo.string_6;
@@ -484,7 +478,7 @@ namespace IntelligentPlanning.CustomControls
                     List<string> dataList = GetZJPlanValue(info, AppState.OpenDataList, GetPosition());
                     // Index 1 is "固定号码". The user's typed code is kept, and any other choice
                     // overwrites the box with the generated plan.
-                    if ((Cbb_BetType.SelectedIndex) == 1)
+                    if (GetZGCHType() == ConfigurationStatus.ZGCHType.Fixed)
                         info.BetCode = this.Txt_BetCode.Text;
                     else
                         this.Txt_BetCode.Text = HelperUtils.GetBetsCodeText(dataList, info.Play);
@@ -492,7 +486,7 @@ namespace IntelligentPlanning.CustomControls
                     Lbl_NumberValue.Text = string.Format("{0} 注", HelperUtils.GetBetsCodeCount(dataList, info.Play, null));
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
         }
 
@@ -591,7 +585,7 @@ namespace IntelligentPlanning.CustomControls
                     string[] counts = pInfo.ZGCount.Split(',');
                     // Qualifies when the comma list holds the match count as an exact token.
                     // Example: "0,2" with 2 matches qualifies, and "02" does not.
-                    qualified = counts.Any(t => counts.Select(x => x.ToString()).Contains(matchCount.ToString()));
+                    qualified = counts.Contains(matchCount.ToString());
                 }
 
 
@@ -606,10 +600,10 @@ namespace IntelligentPlanning.CustomControls
                     // separated by spaces or line breaks, not commas.
                     string[] codes = pInfo.BetCode.Split();
 
-                    return codes.Select(t => t.ToString()).ToList();
+                    return codes.ToList();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
             return new List<string>();
         }
@@ -635,7 +629,7 @@ namespace IntelligentPlanning.CustomControls
                     break;
                 }
             }
-            List<string> codes = codeSet.Select(t => t).ToList();
+            List<string> codes = codeSet.ToList();
             if (pInfo.IsAntiSet)//反集
             {
                 // The complement is taken against LegalBetList for the current lottery group,
@@ -691,14 +685,12 @@ namespace IntelligentPlanning.CustomControls
 
         private void Ckb_BTCount_Click(object sender, EventArgs e)
         {
-            string access = Txt_BTPlan.Text;
-            ((AutoBetsWindow)Launcher.MainForm).SwitchToBTCount(access);
+            ((AutoBetsWindow)Launcher.MainForm).SwitchToBTCount(Txt_BTPlan.Text);
         }
 
         private void Ckb_BTFN_Click(object sender, EventArgs e)
         {
-            string access = Cbb_BTFN.Text;
-            ((AutoBetsWindow)Launcher.MainForm).SwitchToBTFN(access);
+            ((AutoBetsWindow)Launcher.MainForm).SwitchToBTFN(Cbb_BTFN.Text);
         }
         static int CompareSortIntDescending(ConfigurationStatus.SortInt first, ConfigurationStatus.SortInt second)
         {
@@ -737,7 +729,7 @@ namespace IntelligentPlanning.CustomControls
         {
             // Index 0 is "最近开出": the count and complement options apply and the code box is
             // read-only. Any other index, including -1, makes the code box editable.
-            if (Cbb_BetType.SelectedIndex == 0)
+            if (GetZGCHType() == ConfigurationStatus.ZGCHType.Last)
             {
                 Lbl_CodeNum.Visible = true;
                 Txt_CodeNum.Visible = true;
