@@ -25,9 +25,8 @@ internal class FollowPlanHelper
 
   public static string GetRandomValue()
   {
-    string postData = string.Empty;
     string response = string.Empty;
-    IntelligentPlanning.HttpHelper.GetShareResponse(ref response, string.Format(string.Format("{0}/getRandom", FollowPlanHelper.ServiceBaseUrl)), "GET", postData, FollowPlanHelper.RequestReferer, 5000);
+    IntelligentPlanning.HttpHelper.GetShareResponse(ref response, string.Format("{0}/getRandom", FollowPlanHelper.ServiceBaseUrl), "GET", string.Empty, FollowPlanHelper.RequestReferer, 5000);
     // Any reply that HelperUtils.IsNumber rejects, including an empty one, becomes "0".
     return HelperUtils.IsNumber(response) ? response : "0";
   }
@@ -81,8 +80,7 @@ internal class FollowPlanHelper
         {
           for (int i = index; i < num; ++i)
           {
-            IntelligentPlanning.ConfigurationStatus.SCPlan scPlan = planList[i];
-            scPlan.addShare = true;
+            planList[i].addShare = true;
           }
         }
       }
@@ -100,12 +98,11 @@ internal class FollowPlanHelper
     bool flag = false;
     try
     {
-      string empty = string.Empty;
-      string userList = HelperUtils.GetUserList(empty);
+      string userList = HelperUtils.GetUserList(string.Empty);
       string sendUrl = FollowPlanHelper.RequestReferer;
       string url = string.Format("{0}/addSharePlanState", FollowPlanHelper.ServiceBaseUrl);
       string response = string.Empty;
-      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new AddSharePlanStateRequest<string, string, string, string, string, string, int, bool, string>(AppState.AccountData.SendUserID, AppState.AccountData.AppName, IntelligentPlanning.ConfigurationStatus.ShareBets.GetEncodeShareCode(empty), AppState.CurrentPT.PTID, autoBets.LotteryID, autoBets.Expect, state, enabled, userList), sendUrl, AppState.DefaultTimeout);
+      IntelligentPlanning.HttpHelper.GetShareResponse(ref response, url, "POST", new AddSharePlanStateRequest<string, string, string, string, string, string, int, bool, string>(AppState.AccountData.SendUserID, AppState.AccountData.AppName, IntelligentPlanning.ConfigurationStatus.ShareBets.GetEncodeShareCode(string.Empty), AppState.CurrentPT.PTID, autoBets.LotteryID, autoBets.Expect, state, enabled, userList), sendUrl, AppState.DefaultTimeout);
       flag = HelperUtils.IsShareSuccess(response);
       return flag;
     }
@@ -189,7 +186,7 @@ internal class FollowPlanHelper
       }
       // An empty reply or an error reply marks every requested index as failed. Indices already in
       // FollowErrorIndexList are not added twice.
-      if (!(response != "") || response.Contains("【错误】-"))
+      if (response == "" || response.Contains("【错误】-"))
       {
         autoBets.ErrorState = autoBets.ShareBetsInfo.FollowErrorHint = string.Format("{0}期发现没有成功获取的共享计划！", autoBets.Expect);
         foreach (int pIndex in pIndexList)
