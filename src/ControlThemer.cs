@@ -51,10 +51,10 @@ class ControlThemer
                 {
                     continue;
                 }
-                c.MouseDown += new System.Windows.Forms.MouseEventHandler(OnControlMouseDown);
-                c.MouseEnter += new System.EventHandler(OnControlMouseEnter);
-                c.MouseLeave += new System.EventHandler(OnControlMouseLeave);
-                c.MouseUp += new MouseEventHandler(OnControlMouseUp);
+                c.MouseDown += OnControlMouseDown;
+                c.MouseEnter += OnControlMouseEnter;
+                c.MouseLeave += OnControlMouseLeave;
+                c.MouseUp += OnControlMouseUp;
 
                 String pKey = c.Tag.ToString();
                 c.BackgroundImage = LoadImage(pKey);
@@ -90,7 +90,7 @@ class ControlThemer
             (pControl as RadioButton).Tag = DefaultTag();
         }
         (pControl as RadioButton).FlatAppearance.BorderSize = 0;
-        (pControl as RadioButton).CheckedChanged += new System.EventHandler(OnRadioCheckedChanged);
+        (pControl as RadioButton).CheckedChanged += OnRadioCheckedChanged;
     }
 
     /// <summary>
@@ -140,7 +140,7 @@ class ControlThemer
     private static void OnControlMouseLeave(object sender, EventArgs e)
     {
         Control control = (sender as Control);
-        String pKey = (sender as Control).Tag.ToString();
+        String pKey = control.Tag.ToString();
         Bitmap image = GetStateImage(pKey, ImageState.Normal);
         if (control is RadioButton)
         {
@@ -165,7 +165,6 @@ class ControlThemer
         control.BackgroundImage?.Dispose();
         control.BackgroundImage = GetStateImage(pKey, ImageState.FocusDown);
         control.Invalidate();
-        return;
     }
     /// <summary>
     /// Description:鼠标监听
@@ -202,9 +201,7 @@ class ControlThemer
         if (pImageName == null || pImageName == "")
             return null;
 
-        Bitmap b = (Bitmap)IntelligentPlanning.Properties.Resources.ResourceManager.GetObject(pImageName);
-
-        return b;
+        return (Bitmap)IntelligentPlanning.Properties.Resources.ResourceManager.GetObject(pImageName);
     }
     /// <summary>
     /// 根据图片名及图片指针类型获取图片
