@@ -69,8 +69,7 @@ class CheckBoxCell : DataGridViewCheckBoxCell
         DataGridViewAdvancedBorderStyle advancedBorderStyle,
         DataGridViewPaintParts paintParts)
     {
-        Color back;
-        back = cellStyle.BackColor;
+        Color back = cellStyle.BackColor;
 
         // The cell is drawn with the selection color while it is in the grid's selection.
         if (this.DataGridView.SelectedCells.Contains(this))

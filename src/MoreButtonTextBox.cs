@@ -78,8 +78,8 @@ class MoreButtonTextBox: TextBox
             this.moreButton.FlatAppearance.MouseDownBackColor = base.BackColor;
             this.moreButton.FlatAppearance.MouseOverBackColor = base.BackColor;
             this.Controls.Add(this.moreButton);
-            this.moreButton.MouseEnter += new EventHandler(this.MoreButton_MouseEnter);
-            this.moreButton.Click += new EventHandler(this.MoreButton_Click);
+            this.moreButton.MouseEnter += this.MoreButton_MouseEnter;
+            this.moreButton.Click += this.MoreButton_Click;
             this.moreButton.Top = -1;
             try //设置按钮显示的图标
             {

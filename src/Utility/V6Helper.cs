@@ -52,7 +52,7 @@ namespace Utility
             string currentYear = DateTime.Now.Year.ToString();
             int yearIndex = expect.IndexOf(currentYear);
             if(yearIndex < 0) return expect;
-            return yearIndex>=0 ? expect.Substring(yearIndex) : string.Empty;
+            return expect.Substring(yearIndex);
         }
     }
 }

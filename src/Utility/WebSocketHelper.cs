@@ -675,7 +675,7 @@ namespace Utility
                             lock (_lock) HelperUtils.WriteFileText("v6.txt", JsonConvert.SerializeObject(expectDic));
                             break;  // 寫入成功，退出循環
                         }
-                        catch (Exception er)
+                        catch (Exception)
                         {
                             count++;
                             System.Threading.Thread.Sleep(500);

@@ -37,7 +37,7 @@ namespace WebLog
             LogSender sender = new LogSender();
             sender.Message = sMessage;
             sender.Level = level;
-            Thread thread = new Thread(new ThreadStart(sender.Send)) { IsBackground = true };
+            Thread thread = new Thread(sender.Send) { IsBackground = true };
             thread.Start();
         }
 
