@@ -65,14 +65,15 @@ class ControlThemer
 
     public static void ApplyButtonStyle(Control pControl)
     {
-        (pControl as Button).FlatStyle = FlatStyle.Flat;
-        (pControl as Button).FlatAppearance.CheckedBackColor = (pControl as Button).FlatAppearance.MouseOverBackColor = (pControl as Button).FlatAppearance.MouseDownBackColor = Color.Transparent;
-        (pControl as Button).ForeColor = AppState.WhiteColor;
+        Button button = pControl as Button;
+        button.FlatStyle = FlatStyle.Flat;
+        button.FlatAppearance.CheckedBackColor = button.FlatAppearance.MouseOverBackColor = button.FlatAppearance.MouseDownBackColor = Color.Transparent;
+        button.ForeColor = AppState.WhiteColor;
         // An empty Tag keeps the mouse handlers from failing on Tag.ToString(). With an empty key,
         // LoadImage returns null and the background image is cleared.
-        if ((pControl as Button).Tag == null)
+        if (button.Tag == null)
         {
-            (pControl as Button).Tag = DefaultTag();
+            button.Tag = DefaultTag();
         }
     }
     public static void ApplyLabelStyle(Control pControl)
@@ -82,15 +83,16 @@ class ControlThemer
 
     public static void ApplyRadioStyle(Control pControl)
     {
-        (pControl as RadioButton).FlatStyle = FlatStyle.Flat;
-        (pControl as RadioButton).FlatAppearance.CheckedBackColor = (pControl as RadioButton).FlatAppearance.MouseOverBackColor = (pControl as RadioButton).FlatAppearance.MouseDownBackColor = Color.Transparent;
-        (pControl as RadioButton).ForeColor = AppState.WhiteColor;
-        if ((pControl as RadioButton).Tag == null)
+        RadioButton rb = pControl as RadioButton;
+        rb.FlatStyle = FlatStyle.Flat;
+        rb.FlatAppearance.CheckedBackColor = rb.FlatAppearance.MouseOverBackColor = rb.FlatAppearance.MouseDownBackColor = Color.Transparent;
+        rb.ForeColor = AppState.WhiteColor;
+        if (rb.Tag == null)
         {
-            (pControl as RadioButton).Tag = DefaultTag();
+            rb.Tag = DefaultTag();
         }
-        (pControl as RadioButton).FlatAppearance.BorderSize = 0;
-        (pControl as RadioButton).CheckedChanged += OnRadioCheckedChanged;
+        rb.FlatAppearance.BorderSize = 0;
+        rb.CheckedChanged += OnRadioCheckedChanged;
     }
 
     /// <summary>

@@ -43,7 +43,7 @@ class ImageButtonCell2 : DataGridViewTextBoxCell
         base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
         // Hover or a selected row switches to SelectedImage; InvalidateCell in the mouse handlers
         // triggers this repaint.
-        if (isMouseOverButton || (this.DataGridView.SelectedRows.Contains(this.OwningRow)))
+        if (isMouseOverButton || this.DataGridView.SelectedRows.Contains(this.OwningRow))
         {
             currentImage = OwningButtonColumn().SelectedImage;
         }
@@ -99,7 +99,7 @@ class ImageButtonCell2 : DataGridViewTextBoxCell
     }
     protected override void OnMouseDoubleClick(DataGridViewCellMouseEventArgs e)
     {
-        if ((this.OwningButtonColumn().DoubleClickEnabled) && ((e.X < this.OwningColumn.Width - this.imageWidth)))
+        if (this.OwningButtonColumn().DoubleClickEnabled && e.X < this.OwningColumn.Width - this.imageWidth)
         {
             this.OwningButtonColumn().RaiseButtonClick(this, e);
         }

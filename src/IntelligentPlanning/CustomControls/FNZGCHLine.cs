@@ -184,8 +184,7 @@ namespace IntelligentPlanning.CustomControls
                 // 3 checks WZ5, WZ4 and WZ3 (个, 十, 百) for i = 4, 3, 2.
                 for (int i = 4; i >= 0; i--)
                 {
-                    CheckBox item = positionCheckBoxes[i];
-                    item.Checked = (4 - i) < PlayInfo.IndexList.Count;
+                    positionCheckBoxes[i].Checked = (4 - i) < PlayInfo.IndexList.Count;
                 }
             }
             UpdatePlan();
