@@ -51,10 +51,10 @@ class ControlThemer
                 {
                     continue;
                 }
-                c.MouseDown += new System.Windows.Forms.MouseEventHandler(OnControlMouseDown);
-                c.MouseEnter += new System.EventHandler(OnControlMouseEnter);
-                c.MouseLeave += new System.EventHandler(OnControlMouseLeave);
-                c.MouseUp += new MouseEventHandler(OnControlMouseUp);
+                c.MouseDown += OnControlMouseDown;
+                c.MouseEnter += OnControlMouseEnter;
+                c.MouseLeave += OnControlMouseLeave;
+                c.MouseUp += OnControlMouseUp;
 
                 String pKey = c.Tag.ToString();
                 c.BackgroundImage = LoadImage(pKey);
@@ -65,14 +65,15 @@ class ControlThemer
 
     public static void ApplyButtonStyle(Control pControl)
     {
-        (pControl as Button).FlatStyle = FlatStyle.Flat;
-        (pControl as Button).FlatAppearance.CheckedBackColor = (pControl as Button).FlatAppearance.MouseOverBackColor = (pControl as Button).FlatAppearance.MouseDownBackColor = Color.Transparent;
-        (pControl as Button).ForeColor = AppState.WhiteColor;
+        Button button = pControl as Button;
+        button.FlatStyle = FlatStyle.Flat;
+        button.FlatAppearance.CheckedBackColor = button.FlatAppearance.MouseOverBackColor = button.FlatAppearance.MouseDownBackColor = Color.Transparent;
+        button.ForeColor = AppState.WhiteColor;
         // An empty Tag keeps the mouse handlers from failing on Tag.ToString(). With an empty key,
         // LoadImage returns null and the background image is cleared.
-        if ((pControl as Button).Tag == null)
+        if (button.Tag == null)
         {
-            (pControl as Button).Tag = DefaultTag();
+            button.Tag = DefaultTag();
         }
     }
     public static void ApplyLabelStyle(Control pControl)
@@ -82,15 +83,16 @@ class ControlThemer
 
     public static void ApplyRadioStyle(Control pControl)
     {
-        (pControl as RadioButton).FlatStyle = FlatStyle.Flat;
-        (pControl as RadioButton).FlatAppearance.CheckedBackColor = (pControl as RadioButton).FlatAppearance.MouseOverBackColor = (pControl as RadioButton).FlatAppearance.MouseDownBackColor = Color.Transparent;
-        (pControl as RadioButton).ForeColor = AppState.WhiteColor;
-        if ((pControl as RadioButton).Tag == null)
+        RadioButton rb = pControl as RadioButton;
+        rb.FlatStyle = FlatStyle.Flat;
+        rb.FlatAppearance.CheckedBackColor = rb.FlatAppearance.MouseOverBackColor = rb.FlatAppearance.MouseDownBackColor = Color.Transparent;
+        rb.ForeColor = AppState.WhiteColor;
+        if (rb.Tag == null)
         {
-            (pControl as RadioButton).Tag = DefaultTag();
+            rb.Tag = DefaultTag();
         }
-        (pControl as RadioButton).FlatAppearance.BorderSize = 0;
-        (pControl as RadioButton).CheckedChanged += new System.EventHandler(OnRadioCheckedChanged);
+        rb.FlatAppearance.BorderSize = 0;
+        rb.CheckedChanged += OnRadioCheckedChanged;
     }
 
     /// <summary>
@@ -140,7 +142,7 @@ class ControlThemer
     private static void OnControlMouseLeave(object sender, EventArgs e)
     {
         Control control = (sender as Control);
-        String pKey = (sender as Control).Tag.ToString();
+        String pKey = control.Tag.ToString();
         Bitmap image = GetStateImage(pKey, ImageState.Normal);
         if (control is RadioButton)
         {
@@ -165,7 +167,6 @@ class ControlThemer
         control.BackgroundImage?.Dispose();
         control.BackgroundImage = GetStateImage(pKey, ImageState.FocusDown);
         control.Invalidate();
-        return;
     }
     /// <summary>
     /// Description:鼠标监听
@@ -202,9 +203,7 @@ class ControlThemer
         if (pImageName == null || pImageName == "")
             return null;
 
-        Bitmap b = (Bitmap)IntelligentPlanning.Properties.Resources.ResourceManager.GetObject(pImageName);
-
-        return b;
+        return (Bitmap)IntelligentPlanning.Properties.Resources.ResourceManager.GetObject(pImageName);
     }
     /// <summary>
     /// 根据图片名及图片指针类型获取图片
