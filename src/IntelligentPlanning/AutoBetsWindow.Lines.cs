@@ -110,7 +110,7 @@ namespace IntelligentPlanning
 		    Cbb_Lottery.Items.Clear();
 			List<string> openList = new List<string>(); 
 
-			if (AppState.AccountData.Configuration.LotteryList!=null && AppState.AccountData.Configuration.LotteryList.Count()>0)
+			if (AppState.AccountData.Configuration.LotteryList!=null && AppState.AccountData.Configuration.LotteryList.Count>0)
 			{
 				openList = HelperUtils.CloneList(AppState.AccountData.Configuration.LotteryList);
 			}
@@ -452,8 +452,7 @@ namespace IntelligentPlanning
 				AppState.CurrentPT.LineList.Clear();
 				// Old speed results are discarded so a new test set starts empty.
 				AppState.CurrentPT.SpeedLineDic.Clear();
-				List<string> lineList = pTLine.LineList;
-				AppState.CurrentPT.LineList = PTBase.ExcludeSkipUrls(lineList, AppState.CurrentPT);
+				AppState.CurrentPT.LineList = PTBase.ExcludeSkipUrls(pTLine.LineList, AppState.CurrentPT);
 				SetLineGridRowCount();
 				StartSpeedTests();
 			}
@@ -580,7 +579,7 @@ namespace IntelligentPlanning
 			}
 			string value = string.Empty;
 			// Rows are shown newest first. With 5 messages, row 0 reads index 4.
-			ExecutionHistory executionHistory = AppStatus.ExecutionHistoryList[AppStatus.ExecutionHistoryList.Count() - e.RowIndex - 1];
+			ExecutionHistory executionHistory = AppStatus.ExecutionHistoryList[AppStatus.ExecutionHistoryList.Count - e.RowIndex - 1];
 			if (e.ColumnIndex == 0)
 			{
 				value = executionHistory.Type;
@@ -852,7 +851,7 @@ namespace IntelligentPlanning
 
 		private bool IsEncryptedContentHidden()
 		{
-			if (AppState.AccountData.CJEncryptFollowDic?.Count() > 0)
+			if (AppState.AccountData.CJEncryptFollowDic?.Count > 0)
 			{
 				string sharecode = HelperUtils.ReadRegValue(ConfigFilePath, "ShareCode", "");
 				// Content is shown only when the saved share code's entry contains SendUserID.
@@ -1021,20 +1020,14 @@ namespace IntelligentPlanning
 				{
 					return;
 				}
-				string code = sCPlan.ViewFNNumberString;
-				FrmViewValue frmViewValue = new FrmViewValue(code, sCPlan.PlayInfo);
+				FrmViewValue frmViewValue = new FrmViewValue(sCPlan.ViewFNNumberString, sCPlan.PlayInfo);
 				frmViewValue.ShowDialog();
 			}
 		}
 
 		private void Ckb_PlanShowHide_CheckedChanged(object sender, EventArgs e)
 		{
-			List<int> list = new List<int>();
-			list.Add(0);
-			list.Add(1);
-			list.Add(4);
-			List<int> list2 = list;
-			foreach (int item in list2)
+			foreach (int item in new List<int> { 0, 1, 4 })
 			{
 				// Toggles the time, lottery and play columns (0, 1, 4) together.
 				Egv_PlanList.Columns[item].Visible = !Ckb_PlanShowHide.Checked;
