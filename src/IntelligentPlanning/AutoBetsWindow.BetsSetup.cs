@@ -16,8 +16,7 @@ namespace IntelligentPlanning
 			numberList.Clear();
 			string currentExpect = plan.CurrentExpect;
 			int index = 0;
-			bool isSimulating = AppState.IsMNYZ;
-			if (isSimulating)
+			if (AppState.IsMNYZ)
 			{
 				// While simulating, codes are counted from the draw after the current one, clamped
 				// to the last index. For example, CurrentIndex 9 with 10 draws gives nextIndex 10,
@@ -55,8 +54,7 @@ namespace IntelligentPlanning
 					bool notConsecutive = digitGap != 1 && digitGap != 9;
 					if (notConsecutive)
 					{
-						bool notNewDay = !isNewDay;
-						if (notNewDay)
+						if (!isNewDay)
 						{
 							return false;
 						}
@@ -128,8 +126,8 @@ namespace IntelligentPlanning
 				// now, so "01:30" gives now plus 1 h 30 min. Seconds are dropped.
 				DateTime d = DateTime.Parse(betsScheme.SchemeInfo.FNInfo.GetDJSEndTime);
 				DateTime endTime = DateTime.Now;
-				endTime = endTime.AddHours((double)d.Hour);
-				betsScheme.DSJEndBetsTime = endTime.AddMinutes((double)d.Minute);
+				endTime = endTime.AddHours(d.Hour);
+				betsScheme.DSJEndBetsTime = endTime.AddMinutes(d.Minute);
 			}
 			return true;
 		}
@@ -359,8 +357,7 @@ namespace IntelligentPlanning
 					}
 				}
 			}
-			bool mustClear = !canBet;
-			if (mustClear)
+			if (!canBet)
 			{
 				codeDic.Clear();
 			}
@@ -435,8 +432,7 @@ namespace IntelligentPlanning
 				this.StopBetThread(name);
 			}
 			autoBets.StartBets = true;
-			ParameterizedThreadStart parameterizedThreadStart = new ParameterizedThreadStart(this.RunBetsLoop);
-			Thread thread = new Thread(parameterizedThreadStart);
+			Thread thread = new Thread(this.RunBetsLoop);
 			// A background thread does not keep the process alive after the window closes.
 			thread.IsBackground = true;
 			// The thread is registered before Start, so StopBetThread can find it as soon as it
@@ -453,8 +449,7 @@ namespace IntelligentPlanning
 			// The global simulation flag is set from the checkbox on every start, including when
 			// simulation is off.
 			AppState.IsMNYZ = this.SimulatedVerifyCheckBox.Checked;
-			bool isSimulating = AppState.IsMNYZ;
-			if (isSimulating)
+			if (AppState.IsMNYZ)
 			{
 				AppState.MNYZ = this.CountMNYZExpect();
 				bool invalid = AppState.MNYZ == null;
@@ -853,7 +848,7 @@ namespace IntelligentPlanning
 			{
 				// Blank entries are skipped; the first invalid entry stops parsing, sets errorText
 				// and returns null.
-				bool notBlank = !(str == "");
+				bool notBlank = str != "";
 				if (notBlank)
 				{
 					string message = "";
@@ -881,7 +876,7 @@ namespace IntelligentPlanning
 			else
 			{
 				this.ToggleAutoBets(true);
-				HelperUtils.SetGridRowCount(this.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count<Models.ExecutionHistory>());
+				HelperUtils.SetGridRowCount(this.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count);
 			}
 		}
 
@@ -903,8 +898,7 @@ namespace IntelligentPlanning
 				Type = AppStatus.ProcessLogText,
 				Message = text
 			});
-			bool notRunning = !autoBets.PlanRun;
-			if (notRunning)
+			if (!autoBets.PlanRun)
 			{
 				this.Ckb_MNBets.Enabled = false;
 				string beginHint = "";
@@ -988,8 +982,7 @@ namespace IntelligentPlanning
 
 		private void StopAutoBets(AutoBets autoBets)
 		{
-			string name = autoBets.Name;
-			this.StopBetThread(name);
+			this.StopBetThread(autoBets.Name);
 			autoBets.DefaultOption(true);
 		}
 
@@ -1012,7 +1005,7 @@ namespace IntelligentPlanning
 
 		private AutoBets GetOrCreateAutoBets(string name = "")
 		{
-			AutoBets autoBets = null;
+			AutoBets autoBets;
 			// An empty name maps to the default set, and each name is created once and then
 			// reused.
 			bool useDefault = name == "";
@@ -1035,10 +1028,9 @@ namespace IntelligentPlanning
 
 		private void RefreshBetsStatus(AutoBets autoBets)
 		{
-			string lastError = this.SelectedTabTitle;
-			bool isAutoBets = lastError.Contains("自动投注");
+			bool isAutoBets = this.SelectedTabTitle.Contains("自动投注");
 			// Invoke runs the delegate on the UI thread and blocks the caller until it finishes.
-			// The flag tells whether the last error mentions auto betting.
+			// The flag tells whether the selected tab's title mentions auto betting.
 			base.Invoke(AppState.BetsRefresh, new object[]
 			{
 				isAutoBets
