@@ -25,7 +25,7 @@ namespace IntelligentPlanning
                     bool planRun = autoBets.PlanRun;
                     // Settings that affect a running plan are locked while it runs.
                     Pnl_MNYZ.Enabled = !planRun;
-                    Btn_Bets.ForeColor = (planRun ? AppState.WhiteColor : AppState.WhiteColor);
+                    Btn_Bets.ForeColor = AppState.WhiteColor;
                     Btn_Bets.BackColor = (planRun ? AppState.AlertBackColor : AppState.GetBetsButtonColor());
                     Btn_Bets.Text = (planRun ? "关闭\r\n自动投注" : "开启\r\n自动投注");
                     Ckb_ClearBetsList.Enabled = (!planRun && autoBets.PlanList.Count > 0);
@@ -168,8 +168,7 @@ namespace IntelligentPlanning
 							{
 								RefreshBalanceAfterBet();
 							}
-							string planKey = autoBets.GetKey;
-							PendingPlanKeys.Remove(planKey);
+							PendingPlanKeys.Remove(autoBets.GetKey);
 							if (autoBets.BetsNumber > 0)
 							{
 								HelperUtils.PlayHintSound("投注成功");
