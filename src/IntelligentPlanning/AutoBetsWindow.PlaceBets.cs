@@ -58,10 +58,7 @@ namespace IntelligentPlanning
                 }
                 // Where/ToList builds a new list, so the shared follow list keeps plans for other
                 // draws. Only plans that begin or end on this draw go on.
-                planList = Enumerable.ToList<ConfigurationStatus.SCPlan>(Enumerable.Where<ConfigurationStatus.SCPlan>(planList, (plan) =>
-                {
-                    return ((plan.EndExpect == expect) || (plan.BeginExpect == expect));
-                }));
+                planList = planList.Where(plan => plan.EndExpect == expect || plan.BeginExpect == expect).ToList();
                 using (List<ConfigurationStatus.SCPlan>.Enumerator enumerator = planList.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
@@ -127,9 +124,7 @@ namespace IntelligentPlanning
                                     // Rounding goes through decimal, and Math.Round on decimal
                                     // rounds half to even. For example, 1.2345 becomes 1.234 and
                                     // 1.2355 becomes 1.236.
-                                    decimal roundedMode = (decimal)plan.Mode;
-                                    roundedMode = Math.Round(roundedMode, 3);
-                                    plan.Mode = (double)roundedMode;
+                                    plan.Mode = (double)Math.Round((decimal)plan.Mode, 3);
                                 }
                                 else
                                 {
@@ -174,8 +169,7 @@ namespace IntelligentPlanning
                                         }
                                         else
                                         {
-                                            Dictionary<string, int> countDic = autoBets.ShareBetsInfo.FollowPlanCountDic;
-                                            countDic[currentExpect]++;
+                                            autoBets.ShareBetsInfo.FollowPlanCountDic[currentExpect]++;
                                         }
                                         double betsMoney = Convert.ToDouble(plan.AutoTotalMoney("0", true));
                                         autoBets.ShareBetsInfo.CurrentBetsMoney += betsMoney;
@@ -197,13 +191,12 @@ namespace IntelligentPlanning
             {
                 // Only schemes in the 顺投 or 反投 state build plans. All other states are skipped for
                 // this draw.
-                List<ConfigurationStatus.BetsScheme> schemes = Enumerable.ToList<ConfigurationStatus.BetsScheme>(Enumerable.Where<ConfigurationStatus.BetsScheme>(autoBets.BetsSchemeDic.Values, candidate => candidate.BDWState == ConfigurationStatus.BDWStates.顺投 || candidate.BDWState == ConfigurationStatus.BDWStates.反投));
+                List<ConfigurationStatus.BetsScheme> schemes = autoBets.BetsSchemeDic.Values.Where(candidate => candidate.BDWState == ConfigurationStatus.BDWStates.顺投 || candidate.BDWState == ConfigurationStatus.BDWStates.反投).ToList();
                 // Read once before the loop, so every plan built this draw copies its running
                 // totals from the same previous plan.
                 ConfigurationStatus.SCPlan lastPlan = autoBets.GetLastPlan;
-                foreach (ConfigurationStatus.BetsScheme scheme in schemes)
+                foreach (ConfigurationStatus.BetsScheme betsScheme in schemes)
                 {
-                    ConfigurationStatus.BetsScheme betsScheme = scheme;
                     betsScheme.IsBetsYes = false;
                     ConfigurationStatus.SCPlan newPlan = new ConfigurationStatus.SCPlan();
                     // In combined mode the plan joins the list before it is filled in or checked.
@@ -411,9 +404,7 @@ namespace IntelligentPlanning
                                     }
                                     else if (AppInfo.Biaoshi.Equals("DZYL") || AppInfo.Biaoshi.Equals("ZTYL") || AppInfo.Biaoshi.Equals("XBYL") || AppInfo.Biaoshi.Equals("XLYL") || AppInfo.Biaoshi.Equals("CYYL") || (AppState.CurrentPT is LotteryV6Platform || AppState.CurrentPT is LotteryPlatform2) || AppState.CurrentPT is LTYL)
                                     {
-                                        decimal roundedMode = (decimal)newPlan.Mode;
-                                        roundedMode = Math.Round(roundedMode, 3);
-                                        newPlan.Mode = (double)roundedMode;
+                                        newPlan.Mode = (double)Math.Round((decimal)newPlan.Mode, 3);
                                     }
                                     else
                                     {
@@ -479,7 +470,7 @@ namespace IntelligentPlanning
             if (!autoBets.IsCombinaBets)
             {
                 string startMessage = "第" + expect + "期开始方案投注";
-                if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ExecutionHistoryList, history => history.Message), startMessage))
+                if (!AppStatus.ExecutionHistoryList.Select(history => history.Message).Contains(startMessage))
                 {
                     AppStatus.AddExecutionHistory(new ExecutionHistory
                     {
@@ -510,7 +501,7 @@ namespace IntelligentPlanning
                 if (betPlans.Count > 0)
                 {
                     string startMessage = string.Format("第{0}期开始{1}个方案投注", expect, betPlans.Count);
-                    if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ExecutionHistoryList, history => history.Message), startMessage))
+                    if (!AppStatus.ExecutionHistoryList.Select(history => history.Message).Contains(startMessage))
                     {
                         AppStatus.AddExecutionHistory(new ExecutionHistory
                         {
@@ -529,7 +520,7 @@ namespace IntelligentPlanning
                 if (betPlans.Count <= 0 || !AppState.CurrentPT.BetsMain(betPlans, ref autoBets.PTState))
                 {
                     string failMessage = "第" + expect + "期投注失败(" + AppState.CurrentPT.ParseBetResponse(autoBets.PTState) + ")";
-                    if (!Enumerable.Contains<string>(Enumerable.Select<ExecutionHistory, string>(AppStatus.ExecutionHistoryList, history => history.Message), failMessage))
+                    if (!AppStatus.ExecutionHistoryList.Select(history => history.Message).Contains(failMessage))
                     {
                         AppStatus.AddExecutionHistory(new ExecutionHistory
                         {
@@ -562,8 +553,7 @@ namespace IntelligentPlanning
                             }
                             else
                             {
-                                Dictionary<string, int> countDic = autoBets.ShareBetsInfo.FollowPlanCountDic;
-                                countDic[currentExpect]++;
+                                autoBets.ShareBetsInfo.FollowPlanCountDic[currentExpect]++;
                             }
                             double betsMoney = Convert.ToDouble(betPlan.AutoTotalMoney("0", true));
                             autoBets.ShareBetsInfo.CurrentBetsMoney += betsMoney;
@@ -576,7 +566,7 @@ namespace IntelligentPlanning
                     }
                     // Every scheme, not just the submitted ones, records this draw. This keeps
                     // skipped or failed schemes out of any later combined pass for the same draw.
-                    List<ConfigurationStatus.BetsScheme> schemeList = Enumerable.ToList<ConfigurationStatus.BetsScheme>(autoBets.BetsSchemeDic.Values);
+                    List<ConfigurationStatus.BetsScheme> schemeList = autoBets.BetsSchemeDic.Values.ToList();
                     schemeList.ForEach(delegate(ConfigurationStatus.BetsScheme scheme)
                     {
                         if (!scheme.ExpectList.Contains(expect))
@@ -622,7 +612,7 @@ namespace IntelligentPlanning
                     {
                         // Empty lines are skipped. Any line that fails to decrypt or parse is
                         // silently dropped.
-                        if (!(line == ""))
+                        if (line != "")
                         {
                             string data = HelperUtils.DecryptPlanLine(line, AppState.AccountData.Configuration.FNEncryptKey);
                             ConfigurationStatus.SCPlan plan = new ConfigurationStatus.SCPlan();
