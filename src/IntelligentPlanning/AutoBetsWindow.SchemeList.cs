@@ -58,7 +58,7 @@ namespace IntelligentPlanning
 				{
 					string text = AppState.SchemeNameList[e.RowIndex];
 					ConfigurationStatus.Scheme scheme = AppState.AccountData.SchemeDic[text];
-					bool selected = scheme.Selected = System.Convert.ToBoolean(e.Value);
+					scheme.Selected = System.Convert.ToBoolean(e.Value);
 					if (scheme.Selected)
 					{
 						WebLog.WebLogAgent.Info("加入新方案 " + scheme.Name + " " + scheme.GetFileValue(true, false));
@@ -87,8 +87,7 @@ namespace IntelligentPlanning
 			}
 			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(folderPath);
 			System.IO.FileInfo[] files = directoryInfo.GetFiles("*.txt");
-			System.IO.FileInfo[] array = files;
-			foreach (System.IO.FileInfo fileInfo in array)
+			foreach (System.IO.FileInfo fileInfo in files)
 			{
 				try
 				{
@@ -155,10 +154,9 @@ namespace IntelligentPlanning
 			string filePath = path + schemeName + "-" + scheme.CHType + ".txt";
 			System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(path);
 			System.IO.FileInfo[] files = directoryInfo.GetFiles(schemeName + "-*.txt");
-			System.IO.FileInfo[] array = files;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < files.Length; i++)
 			{
-				System.IO.FileInfo fileInfo = array[i];
+				System.IO.FileInfo fileInfo = files[i];
 				fileInfo.Delete();
 			}
 			HelperUtils.WriteFileText(filePath, fileValue);
@@ -176,10 +174,9 @@ namespace IntelligentPlanning
 				string path = folderPath + schemeName + "-" + scheme.CHType + ".txt";
 				System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(folderPath);
 				System.IO.FileInfo[] files = directoryInfo.GetFiles(schemeName + "-*.txt");
-				System.IO.FileInfo[] array = files;
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < files.Length; i++)
 				{
-					System.IO.FileInfo fileInfo = array[i];
+					System.IO.FileInfo fileInfo = files[i];
 					fileInfo.Delete();
 				}
 				HelperUtils.WriteFileText(path, fileValue);
@@ -276,8 +273,7 @@ namespace IntelligentPlanning
 		{
 			bool clearSchemes = AppState.AccountData.SchemeDic.Count + AppState.BTFNNameList.Count > 0 && HelperUtils.ShowConfirm("在导入方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 			string text = "";
-			string dsc = "请选择导入方案的文件夹";
-			if (HelperUtils.SelectFolder(ref text, this.Name, dsc))
+			if (HelperUtils.SelectFolder(ref text, this.Name, "请选择导入方案的文件夹"))
 			{
 				if (clearSchemes)
 				{
@@ -298,8 +294,7 @@ namespace IntelligentPlanning
 		private void Ckb_ExportScheme_Click(object sender, System.EventArgs e)
 		{
 			string text = "";
-			string dsc = "请选择保存导出方案的文件夹";
-			if (HelperUtils.SelectFolder(ref text, this.Name, dsc))
+			if (HelperUtils.SelectFolder(ref text, this.Name, "请选择保存导出方案的文件夹"))
 			{
 				text += "\\";
 				this.ExportAllSchemes(text);
@@ -522,7 +517,7 @@ namespace IntelligentPlanning
 		}
 		private void Ckb_ShareBetsManage_Click(object sender, System.EventArgs e)
 		{
-			if (!(AppState.AccountData.SendUserID == ""))
+			if (AppState.AccountData.SendUserID != "")
 			{
 				if (this.Rdb_ShareBets.Text == "共享投注")
 				{
@@ -539,7 +534,7 @@ namespace IntelligentPlanning
 		}
 		private void Ckb_ShareSchemeManage_Click(object sender, System.EventArgs e)
 		{
-			if (!(AppState.AccountData.SendUserID == ""))
+			if (AppState.AccountData.SendUserID != "")
 			{
 				if (this.Ckb_ShareScheme.Text == "上传")
 				{
@@ -553,7 +548,7 @@ namespace IntelligentPlanning
 		}
 		private void SyncSharedSchemesClick(object sender, System.EventArgs e)
 		{
-			if (!(AppState.AccountData.SendUserID == ""))
+			if (AppState.AccountData.SendUserID != "")
 			{
 				try
 				{
@@ -563,7 +558,7 @@ namespace IntelligentPlanning
 						int btfnCount = AppState.BTFNNameList.Count;
 						int num = 0;
 						int uploadedBtfnCount = 0;
-						long progressMax = (long)count + (long)btfnCount;
+						long progressMax = (long)count + btfnCount;
 						if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要上传当前", count, btfnCount, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 						{
 							if (!FollowPlanHelper.DeleteShareSchemeRow())
@@ -661,7 +656,7 @@ namespace IntelligentPlanning
 										bool clearSchemes = AppState.AccountData.SchemeDic.Count + AppState.BTFNNameList.Count > 0 && HelperUtils.ShowConfirm("在下载方案之前是否要清空当前全部方案？\r\n确定：清空当前全部方案，取消：不清空", false, System.Windows.Forms.MessageBoxIcon.Asterisk, "");
 										int downloadedSchemeCount = 0;
 										int downloadedBtfnCount = 0;
-										long progressMax = (long)(sharedSchemeCount + sharedBtfnCount);
+										long progressMax = sharedSchemeCount + sharedBtfnCount;
 										if (HelperUtils.ShowConfirm(HelperUtils.GetSchemeCountText("是否要下载上级共享的", sharedSchemeCount, sharedBtfnCount, true), false, System.Windows.Forms.MessageBoxIcon.Asterisk, ""))
 										{
 											if (clearSchemes)
@@ -831,7 +826,7 @@ namespace IntelligentPlanning
 			this.Egv_LSDataList.VirtualMode = true;
 			HelperUtils.SetGridFontSize(this.Egv_LSDataList, 9);
 			this.Egv_LSDataList.Columns[1].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.Egv_LSDataList.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.Egv_LSDataList_CellValueNeeded);
+			this.Egv_LSDataList.CellValueNeeded += this.Egv_LSDataList_CellValueNeeded;
 			List<string> list = new List<string>
 			{
 				"方案名称",
