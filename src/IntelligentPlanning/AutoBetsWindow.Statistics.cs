@@ -61,7 +61,7 @@ namespace IntelligentPlanning
                 Pnl_LSDataRight.Visible = true;
                 // A background thread does not keep the process alive on exit. Results come back
                 // to the form through Invoke.
-                AppState.ThreadHolder.LSThread = (new Thread(new ParameterizedThreadStart(AppState.RefreshLSData.Invoke)));
+                AppState.ThreadHolder.LSThread = new Thread(AppState.RefreshLSData.Invoke);
                 AppState.ThreadHolder.LSThread.IsBackground = true;
                 AppState.ThreadHolder.LSThread.Start(lsdata);
 
@@ -185,7 +185,7 @@ namespace IntelligentPlanning
                                         // recorded below.
                                         if ("撤".Equals(strState)) betsCode.IsCancel = true; else
                                         {
-                                            betsCode.IsWin = HelperUtils.CountsAsWin(winCount, betsScheme.Play, (scheme.FNInfo).RXZJList);
+                                            betsCode.IsWin = HelperUtils.CountsAsWin(winCount, betsScheme.Play, scheme.FNInfo.RXZJList);
                                             if (betsCode.IsWin)
                                             {
 
@@ -214,9 +214,9 @@ namespace IntelligentPlanning
                                                 // one entry holding the running total. For example,
                                                 // win, miss, miss, miss leaves counts [0, 3]. Every
                                                 // win keeps its own 0 entry.
-                                                if ((expectCountDic).ContainsKey(zuKey))
+                                                if (expectCountDic.ContainsKey(zuKey))
                                                 {
-                                                    List<ConfigurationStatus.ExpectCount> lastList = (expectCountDic)[zuKey];
+                                                    List<ConfigurationStatus.ExpectCount> lastList = expectCountDic[zuKey];
                                                     ConfigurationStatus.ExpectCount expectCount = lastList[lastList.Count - 1];
                                                     if (expectCount.Count != 0) lastList.RemoveAt(lastList.Count - 1);
                                                 }
@@ -233,7 +233,7 @@ namespace IntelligentPlanning
                                             if (!betsCode.IsCancel) betsScheme.SchemeInfo.FNInfo.CountZuKeyList(zuKey, betsScheme, betsCode.IsWin);
                                         }
                                     ConfigurationStatus.ExpectCount item = new ConfigurationStatus.ExpectCount(expect, missCountDic[zuKey], openDate);
-                                    if (!(expectCountDic).ContainsKey(zuKey)) (expectCountDic)[zuKey] = new List<ConfigurationStatus.ExpectCount>() { item }; else (expectCountDic)[zuKey].Add(item);
+                                    if (!expectCountDic.ContainsKey(zuKey)) expectCountDic[zuKey] = new List<ConfigurationStatus.ExpectCount>() { item }; else expectCountDic[zuKey].Add(item);
                                 }
                             }
                     }
@@ -517,7 +517,7 @@ namespace IntelligentPlanning
             // The last column, 炸人凶手, fills the remaining width and is left-aligned.
             Egv_TJDataList1.Columns[Egv_TJDataList1.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             Egv_TJDataList1.Columns[Egv_TJDataList1.Columns.Count - 1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            Egv_TJDataList1.CellValueNeeded += new DataGridViewCellValueEventHandler(Egv_TJDataList1_CellValueNeeded);
+            Egv_TJDataList1.CellValueNeeded += Egv_TJDataList1_CellValueNeeded;
             for (int i = 0; i < Egv_TJDataList1.ColumnCount; i++) Egv_TJDataList1.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
             Egv_TJDataList1.AutoResizeColumns();
         }
@@ -535,10 +535,9 @@ namespace IntelligentPlanning
                 if (e.ColumnIndex == 0) strValue = view.Date;else if (e.ColumnIndex == 1) strValue = view.BetsCount.ToString();else if (e.ColumnIndex == 2) strValue = view.YesCount.ToString();else if (e.ColumnIndex == 3) strValue = view.NoCount.ToString();else if (e.ColumnIndex == 4) strValue = HelperUtils.FormatMoney(view.MaxYL, true);else if (e.ColumnIndex == 5) strValue =HelperUtils.FormatMoney(view.MaxKS, true);else if (e.ColumnIndex == 6) strValue = HelperUtils.FormatMoney(view.XZMoney, true);else if (e.ColumnIndex == 7)
                 {
                     strValue = HelperUtils.FormatMoney(view.Gain, true);
-                    DataGridViewCellStyle style = cell.Style;
                     // Same colouring as the gain columns of the second grid.
                     Color color = cell.Style.ForeColor = Convert.ToDouble(strValue) > 0 ? AppState.GetGainColor() : AppState.GetLossColor();
-                    style.SelectionForeColor = color;
+                    cell.Style.SelectionForeColor = color;
                 }
                 else if (e.ColumnIndex == 8) strValue = view.MaxLC.ToString();
                 else if (e.ColumnIndex == 9) strValue = view.ZRCount.ToString();
@@ -595,7 +594,7 @@ namespace IntelligentPlanning
             Egv_TJDataList2.VirtualMode = true;
             HelperUtils.SetGridFontSize(Egv_TJDataList2, 9);
             Egv_TJDataList2.RowTemplate.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            Egv_TJDataList2.CellValueNeeded += new DataGridViewCellValueEventHandler(Egv_TJDataList2_CellValueNeeded);
+            Egv_TJDataList2.CellValueNeeded += Egv_TJDataList2_CellValueNeeded;
             for (int i = 0; i < Egv_TJDataList2.ColumnCount; i++) Egv_TJDataList2.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             // Column 12 is 内容, the bet content, which takes the spare width.
@@ -623,12 +622,11 @@ namespace IntelligentPlanning
                     else if (header.Contains("当日")) strValue = HelperUtils.FormatMoney(view.Gain2, true);
                     else if (header.Contains("累计")) strValue = HelperUtils.FormatMoney(view.Gain3, true);
                     // 颜色
-                    DataGridViewCellStyle style = cell.Style;
                     // Positive values use the GetGainColor colour, while zero and negative values use
                     // GetLossColor. If the text fails to parse, the catch leaves this cell with no
                     // value.
                     Color color = cell.Style.ForeColor = Convert.ToDouble(strValue) > 0 ? AppState.GetGainColor() : AppState.GetLossColor();
-                    style.SelectionForeColor = color;
+                    cell.Style.SelectionForeColor = color;
                 }
                 else
                 {
@@ -665,18 +663,16 @@ namespace IntelligentPlanning
                         }
                         if (e.ColumnIndex != 14)
                         {
-                            DataGridViewCellStyle selectionStyle = cell.Style;
-                            DataGridViewCellStyle style = cell.Style;
                             // Both fore and selection colours are set so a selected cell keeps the
                             // win or loss colour. A cancelled bet overrides it with gray.
                             Color color = plan.IsWin ? AppState.GetGainColor() : AppState.GetLossColor();
-                            style.ForeColor = color;
-                            selectionStyle.SelectionForeColor = color;
+                            cell.Style.ForeColor = color;
+                            cell.Style.SelectionForeColor = color;
                             //撤单
                             if (plan.IsCancel)
                             {
                                 cell.Style.ForeColor = Color.Gray;
-                                selectionStyle.SelectionForeColor = Color.Gray;
+                                cell.Style.SelectionForeColor = Color.Gray;
                             }
                              
                         }
@@ -832,7 +828,7 @@ namespace IntelligentPlanning
                 tjdata.LSDataInfo = lsdata;
                 Btn_TJRefresh.Enabled = false;
                 Pnl_TJRight3.Visible = true;
-                AppState.ThreadHolder.TJThread = (new Thread(new ParameterizedThreadStart(AppState.RefreshTJData.Invoke)));
+                AppState.ThreadHolder.TJThread = new Thread(AppState.RefreshTJData.Invoke);
                 AppState.ThreadHolder.TJThread.IsBackground = true;
                 AppState.ThreadHolder.TJThread.Start(tjdata);
             }
