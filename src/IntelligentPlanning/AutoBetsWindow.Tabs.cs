@@ -222,7 +222,7 @@ namespace IntelligentPlanning
 
             internal void ShowErrorCount(object sender, EventArgs e)
             {
-                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
+                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count);
             }
         }
 
@@ -460,17 +460,17 @@ namespace IntelligentPlanning
 
             internal void OnExecutionCountClick(object sender, EventArgs e)
             {
-                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
+                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count);
             }
 
             internal void OnExecutionCountChanged(object sender, EventArgs e)
             {
-                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
+                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count);
             }
 
             internal void OnExecutionCountRefresh(object sender, EventArgs e)
             {
-                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count());
+                HelperUtils.SetGridRowCount(Owner.egv_ExecutionHistory, AppStatus.ExecutionHistoryList.Count);
             }
 
             internal void AddExpectIfMissing(BetsScheme t)
