@@ -175,8 +175,7 @@ namespace IntelligentPlanning
 								string rest = "";
 								foreach (string single in allCodes)
 								{
-									bool notContained = !code.Contains(single);
-									if (notContained)
+									if (!code.Contains(single))
 									{
 										rest = rest + separator + single;
 									}
@@ -199,8 +198,7 @@ namespace IntelligentPlanning
 							List<string> dragonTigerCodes = HelperUtils.SplitChars("龙虎和");
 							foreach (string item in dragonTigerCodes)
 							{
-								bool notContained = !codeList.Contains(item);
-								if (notContained)
+								if (!codeList.Contains(item))
 								{
 									list.Add(item);
 								}
@@ -214,8 +212,7 @@ namespace IntelligentPlanning
 								List<string> sizeParityCodes = HelperUtils.SplitChars("大小单双");
 								foreach (string sizeParityCode in sizeParityCodes)
 								{
-									bool notContained = !codeList.Contains(sizeParityCode);
-									if (notContained)
+									if (!codeList.Contains(sizeParityCode))
 									{
 										list.Add(sizeParityCode);
 									}
@@ -229,8 +226,7 @@ namespace IntelligentPlanning
 									List<string> riseFallCodes = HelperUtils.SplitChars("涨跌");
 									foreach (string riseFallCode in riseFallCodes)
 									{
-										bool notContained = !codeList.Contains(riseFallCode);
-										if (notContained)
+										if (!codeList.Contains(riseFallCode))
 										{
 											list.Add(riseFallCode);
 										}
@@ -243,8 +239,7 @@ namespace IntelligentPlanning
 									List<string> combinations = HelperUtils.GetCombinaCodes(combinaType, codeCount, -1, -1);
 									foreach (string combination in combinations)
 									{
-										bool notContained = !codeList.Contains(combination);
-										if (notContained)
+										if (!codeList.Contains(combination))
 										{
 											list.Add(combination);
 										}
