@@ -68,13 +68,11 @@ namespace IntelligentPlanning
 				Console.WriteLine(ex);
 			}
 			Dictionary<string, BetsCode> dictionary = betsScheme.SchemeInfo.FNInfo.CountNumber(betsScheme, AppState.OpenDataList, index);
-			bool notBetsZJ = !betsScheme.SchemeInfo.FNInfo.IsBetsZJ;
-			if (notBetsZJ)
+			if (!betsScheme.SchemeInfo.FNInfo.IsBetsZJ)
 			{
 				this.RebuildCodeLists(ref dictionary, betsScheme.SchemeInfo.FNInfo);
 			}
-			bool isQQG = betsScheme.IsQQG;
-			if (isQQG)
+			if (betsScheme.IsQQG)
 			{
 				this.AppendExpectSuffix(ref dictionary, betsScheme, currentExpect);
 			}
@@ -110,8 +108,7 @@ namespace IntelligentPlanning
 			foreach (string number in numberList)
 			{
 				// A single blank number rejects the whole set rather than being skipped.
-				bool isBlank = number == "";
-				if (isBlank)
+				if (number == "")
 				{
 					autoBets.ErrorState = "投注号码不正确";
 					return false;
@@ -169,8 +166,7 @@ namespace IntelligentPlanning
 						{
 							// "*" codes produce no entry, so the result can be shorter than
 							// codeList.
-							bool isWildcard = code == "*";
-							if (!isWildcard)
+							if (code != "*")
 							{
 								string rest = "";
 								foreach (string single in allCodes)
@@ -263,8 +259,7 @@ namespace IntelligentPlanning
 		{
 			string getYLStopMoney = betsScheme.SchemeInfo.FNInfo.GetYLStopMoney;
 			string getKSStopMoney = betsScheme.SchemeInfo.FNInfo.GetKSStopMoney;
-			bool hasProfitStop = getYLStopMoney != "";
-			if (hasProfitStop)
+			if (getYLStopMoney != "")
 			{
 				double profitStop = Convert.ToDouble(getYLStopMoney);
 				bool reached = gain >= 0.0 && gain >= profitStop;
@@ -274,8 +269,7 @@ namespace IntelligentPlanning
 					codeDic.Clear();
 				}
 			}
-			bool hasLossStop = getKSStopMoney != "";
-			if (hasLossStop)
+			if (getKSStopMoney != "")
 			{
 				double lossStop = Convert.ToDouble(getKSStopMoney);
 				bool reached = gain < 0.0 && Math.Abs(gain) >= lossStop;
@@ -304,8 +298,7 @@ namespace IntelligentPlanning
 					// A time-only string parses to that time today, so the window is checked
 					// against today's clock.
 					DateTime beginTime = DateTime.Parse(betsScheme.SchemeInfo.FNInfo.GetFWBeginTime);
-					bool beforeBegin = now < beginTime;
-					if (beforeBegin)
+					if (now < beginTime)
 					{
 						canBet = false;
 					}
@@ -390,8 +383,7 @@ namespace IntelligentPlanning
 			foreach (string oldKey in codeDic.Keys)
 			{
 				string newKey = oldKey;
-				bool noSuffix = !newKey.Contains("-");
-				if (noSuffix)
+				if (!newKey.Contains("-"))
 				{
 					newKey = newKey + "-" + expect;
 				}
@@ -447,8 +439,7 @@ namespace IntelligentPlanning
 			if (AppState.IsMNYZ)
 			{
 				AppState.MNYZ = this.CountMNYZExpect();
-				bool invalid = AppState.MNYZ == null;
-				if (invalid)
+				if (AppState.MNYZ == null)
 				{
 					HelperUtils.ShowMessage("模拟验证期数设置错误，请重新设置！", true, MessageBoxIcon.Asterisk, "");
 					return false;
@@ -458,8 +449,7 @@ namespace IntelligentPlanning
 				if (tooMany)
 				{
 					string text = string.Format("当前模拟验证期数为【{0}】期，验证时间将会很久，是否继续模拟验证？", AppState.MNYZ.Count);
-					bool declined = !HelperUtils.ShowConfirm(text, true, MessageBoxIcon.Asterisk, "");
-					if (declined)
+					if (!HelperUtils.ShowConfirm(text, true, MessageBoxIcon.Asterisk, ""))
 					{
 						return false;
 					}
@@ -620,19 +610,16 @@ namespace IntelligentPlanning
 			foreach (string schemeName in list2)
 			{
 				BetsScheme childScheme = betsSchemeDic[schemeName];
-				bool isZHFNChildren = childScheme.IsZHFNChildren;
-				if (isZHFNChildren)
+				if (childScheme.IsZHFNChildren)
 				{
 					List<string> childNames = new List<string>();
 					BetsScheme parentScheme = betsZHFNSchemeDic.ContainsKey(childScheme.ParentFNName) ? betsZHFNSchemeDic[childScheme.ParentFNName] : null;
-					bool hasParent = parentScheme != null;
-					if (hasParent)
+					if (parentScheme != null)
 					{
 						childNames = parentScheme.SchemeInfo.FNInfo.GetZHFNNameList(parentScheme);
 					}
 					// A child survives only while its parent still exists and still lists it.
-					bool notChild = !childNames.Contains(childScheme.SchemeInfo.Name);
-					if (notChild)
+					if (!childNames.Contains(childScheme.SchemeInfo.Name))
 					{
 						betsSchemeDic.Remove(schemeName);
 					}
@@ -692,14 +679,12 @@ namespace IntelligentPlanning
 			// UnitIndex is one more than the numeric value of Unit.
 			scTimesCount.UnitIndex = Convert.ToInt32(scTimesCount.Unit) + 1;
 			scTimesCount.BTType = betsScheme.SchemeInfo.FNInfo.BTType;
-			bool isList = scTimesCount.BTType == SCTimesType.Plan;
-			if (isList)
+			if (scTimesCount.BTType == SCTimesType.Plan)
 			{
 				List<double> list = this.ParseTimesList(betsScheme.BTPlanList, betsScheme, ref errorText);
 				// ParseTimesList returns null on failure, so errorText is checked rather than the
 				// list.
-				bool hasError = errorText != "";
-				if (hasError)
+				if (errorText != "")
 				{
 					return false;
 				}
@@ -712,8 +697,7 @@ namespace IntelligentPlanning
 				if (isScheme)
 				{
 					string btfnname = betsScheme.BTFNName;
-					bool missing = !AppState.GJBTSchemeDic.ContainsKey(btfnname);
-					if (missing)
+					if (!AppState.GJBTSchemeDic.ContainsKey(btfnname))
 					{
 						errorText = "倍投【" + btfnname + "】不存在，请重新选择！";
 						return false;
@@ -744,13 +728,11 @@ namespace IntelligentPlanning
 					foreach (TimesScheme timesScheme in timesSchemes)
 					{
 						string prefix = string.Format("倍投【{0}】中第【{1}】局", btfnname, timesScheme.ID);
-						bool isYLTZ = timesScheme.IsYLTZ;
-						if (isYLTZ)
+						if (timesScheme.IsYLTZ)
 						{
 							foreach (int target in timesScheme.GetYLAfterList)
 							{
-								bool invalid = !ids.Contains(target);
-								if (invalid)
+								if (!ids.Contains(target))
 								{
 									errorText = prefix + "盈利跳转局数设置不正确！";
 									return false;
@@ -759,20 +741,17 @@ namespace IntelligentPlanning
 						}
 						else
 						{
-							bool invalid = !ids.Contains(timesScheme.YesAfter);
-							if (invalid)
+							if (!ids.Contains(timesScheme.YesAfter))
 							{
 								errorText = prefix + "中后跳转局数设置不正确！";
 								return false;
 							}
 						}
-						bool isKSTZ = timesScheme.IsKSTZ;
-						if (isKSTZ)
+						if (timesScheme.IsKSTZ)
 						{
 							foreach (int lossTarget in timesScheme.GetKSAfterList)
 							{
-								bool invalid = !ids.Contains(lossTarget);
-								if (invalid)
+								if (!ids.Contains(lossTarget))
 								{
 									errorText = prefix + "亏损跳转局数设置不正确！";
 									return false;
@@ -781,8 +760,7 @@ namespace IntelligentPlanning
 						}
 						else
 						{
-							bool invalid = !ids.Contains(timesScheme.NoAfter);
-							if (invalid)
+							if (!ids.Contains(timesScheme.NoAfter))
 							{
 								errorText = prefix + "挂后跳转局数设置不正确！";
 								return false;
@@ -843,8 +821,7 @@ namespace IntelligentPlanning
 			{
 				// Blank entries are skipped; the first invalid entry stops parsing, sets errorText
 				// and returns null.
-				bool notBlank = str != "";
-				if (notBlank)
+				if (str != "")
 				{
 					string message = "";
 					bool invalid = !HelperUtils.CheckTimes(str, ref message);
@@ -882,8 +859,7 @@ namespace IntelligentPlanning
 			this.gb_currency.Enabled = false;
 			// PlanRun true means betting is running and this call stops it, so the currency group
 			// is enabled again.
-			bool planRun = autoBets.PlanRun;
-			if (planRun)
+			if (autoBets.PlanRun)
 			{
 				text = "关闭自动投注";
 				this.gb_currency.Enabled = true;
@@ -897,8 +873,7 @@ namespace IntelligentPlanning
 			{
 				this.Ckb_MNBets.Enabled = false;
 				string beginHint = "";
-				bool hasBeginHint = AppState.AccountData.Configuration.BetsBeginHint != "";
-				if (hasBeginHint)
+				if (AppState.AccountData.Configuration.BetsBeginHint != "")
 				{
 					beginHint = AppState.AccountData.Configuration.BetsBeginHint;
 				}
@@ -946,8 +921,7 @@ namespace IntelligentPlanning
 			else
 			{
 				string endHint = "注意：关闭自动投注隔期再次开启时软件将重置之前的方案！";
-				bool hasEndHint = AppState.AccountData.Configuration.BetsEndHint != "";
-				if (hasEndHint)
+				if (AppState.AccountData.Configuration.BetsEndHint != "")
 				{
 					endHint = AppState.AccountData.Configuration.BetsEndHint;
 				}
@@ -1003,8 +977,7 @@ namespace IntelligentPlanning
 			AutoBets autoBets;
 			// An empty name maps to the default set, and each name is created once and then
 			// reused.
-			bool useDefault = name == "";
-			if (useDefault)
+			if (name == "")
 			{
 				name = "自动投注";
 			}
