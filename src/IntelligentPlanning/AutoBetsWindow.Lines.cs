@@ -474,8 +474,7 @@ namespace IntelligentPlanning
 			StopSpeedThreads();
 			foreach (string url in AppState.CurrentPT.LineList)
 			{
-				ParameterizedThreadStart threadStart = MeasureLineSpeed;
-				Thread thread = new Thread(threadStart);
+				Thread thread = new Thread(MeasureLineSpeed);
 				thread.IsBackground = true;
 				AppState.SpeedThreadDic[url] = thread;
 				thread.Start(url);
