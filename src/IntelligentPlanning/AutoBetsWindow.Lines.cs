@@ -49,7 +49,7 @@ namespace IntelligentPlanning
 			}
 			// Fills LineByName by ref and returns the platform names in file order.
 			List<string> ptNames = HelperUtils.ParsePTLines(ref LineByName, lineText);
-			// StatusMessage still holds the previously selected platform here, so its settings are
+			// CurrentPTName still holds the previously selected platform here, so its settings are
 			// saved before the selection changes.
 			if (CurrentPTName != "")
 			{
@@ -84,7 +84,7 @@ namespace IntelligentPlanning
 				}
 				HelperUtils.FillCombo(Cbb_LoginPT, ptNames);
 				ptName = HelperUtils.ReadRegValue(ConfigFilePath, "PTNameValue", "");
-				// A pending share code overrides the saved platform once, then is cleared so later
+				// A platform name given at start overrides the saved platform once, then is cleared so later
 				// reloads use the saved value.
 				if (StartupPTName != "")
 				{
@@ -161,8 +161,8 @@ namespace IntelligentPlanning
 					openList.Remove(skiplottery);
 				}
 			}
-			// ConfigStatus and PlanPathList are built after the skip list is removed, so skipped
-			// lotteries are left out; LoadLotteryOptions refills the combo box from PlanPathList.
+			// ConfigStatus and OpenLotteryList are built after the skip list is removed, so skipped
+			// lotteries are left out; LoadLotteryOptions refills the combo box from OpenLotteryList.
 			AppState.Config = new ConfigurationStatus(openList);
 			OpenLotteryList = HelperUtils.CloneList(openList);
 			if (AppState.AccountData.Configuration.LotteryLoginCountSort)

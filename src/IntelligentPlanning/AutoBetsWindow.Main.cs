@@ -509,7 +509,7 @@ namespace IntelligentPlanning
 
         #region 彩种和开奖
 
-        /// <summary> 彩种下拉框：按 PlanPathList 的顺序列出开放的彩种名称 </summary>
+        /// <summary> 彩种下拉框：按 OpenLotteryList 的顺序列出开放的彩种名称 </summary>
         private void LoadLotteryOptions()
         {
             List<string> list = new List<string>();

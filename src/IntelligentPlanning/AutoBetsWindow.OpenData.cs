@@ -128,7 +128,7 @@ namespace IntelligentPlanning
         /// </summary>
         public void SetPTInfoByReg()
         {
-            // Values are keyed by StatusMessage plus the control name, so each StatusMessage value
+            // Values are keyed by CurrentPTName plus the control name, so each CurrentPTName value
             // has its own ID and password. An empty string is the default.
             Txt_ID.Text = HelperUtils.ReadRegValue(ConfigFilePath, CurrentPTName + Txt_ID.Name, "");
             Txt_PW.Text = HelperUtils.ReadRegValue(ConfigFilePath, CurrentPTName + Txt_PW.Name, "");
@@ -503,12 +503,12 @@ namespace IntelligentPlanning
         }
         public void CloseRunProgress()
         {
-            // ThreadStart must have run before this; runProgress is not checked for null.
+            // ShowRunProgress must have run before this; runProgress is not checked for null.
             runProgress.Close();
             HelperUtils.DoEvents();
             HelperUtils.SetForegroundWindow(this.Handle);
         }
-        //跳转到智能投注
+        //跳转到倍投计算
         public void SwitchToBTCount(string pValue)
         {
             ConfigurationStatus.Scheme scheme = GetSchemeOrSelected("");

@@ -23,7 +23,7 @@ namespace IntelligentPlanning
         
         private void Cbb_LSFN_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The play label updates only while IsLoadingSettings is true.
+            // The play label updates only while IsUIReady is true.
             if (IsUIReady) ShowLSPlayValue();
         }
 

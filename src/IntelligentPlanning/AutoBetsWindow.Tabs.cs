@@ -232,8 +232,8 @@ namespace IntelligentPlanning
             public AutoBetsWindow Owner;
 
             /// <summary>
-            /// Every key in res must parse as an int or int.Parse throws. Sorting is numeric, so
-            /// "10" comes after "2". res needs at least one entry for SelectedIndex = 0 to be
+            /// Every key in balanceTypes must parse as an int or int.Parse throws. Sorting is numeric, so
+            /// "10" comes after "2". balanceTypes needs at least one entry for SelectedIndex = 0 to be
             /// valid.
             /// </summary>
             internal void LoadBalanceTypes()
